@@ -1,0 +1,6 @@
+namespace JalraRo.Api.Deployment;
+
+public interface IAfterStart
+{
+    public void Run();
+}

@@ -1,0 +1,20 @@
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Http;
+using System.Security.Cryptography.X509Certificates;
+using JalraRo.BL.Permissions;
+using JalraRo.BL.Security;
+
+namespace JalraRo.Api.Permissions
+{
+    /// <summary>
+    /// Marker requirement; APIAuthorizationHandler does all the checking.
+    /// </summary>
+    public class APIAuthorizationRequirement : IAuthorizationRequirement
+    {
+
+        public APIAuthorizationRequirement()
+        {
+           
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace JalraRo.Api.Security.Models;
+
+public class AppLoginRequest : IExtendedLoginRequest
+{
+    [Required(ErrorMessage = "User Name is required")]
+    public string Username { get; set; } = null!;
+
+    [Required(ErrorMessage = "Password is required", AllowEmptyStrings = true)]
+    public string Password { get; set; } = null!;
+
+    public string? Code { get; set; }
+
+    public string? Language { get; set; }
+
+    public string? LicenseId { get; set; }
+
+    public object? MetaData { get; set; }
+}

@@ -1,0 +1,9 @@
+using JalraRo.Core.Base.Common;
+
+namespace JalraRo.Api.Security.Models;
+public interface IExtendedLoginRequest
+{
+    string Code { get; set; }
+    string Language { get; set; }
+    string LicenseId { get; set; }
+}

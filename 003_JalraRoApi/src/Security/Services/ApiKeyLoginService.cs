@@ -1,0 +1,40 @@
+using JalraRo.Api.Security.Configuration;
+using JalraRo.BL;
+using JalraRo.Core.BL.Security;
+using Microsoft.Extensions.Options;
+
+namespace JalraRo.Api.Security.Services;
+
+public class ApiKeyLoginService : ILoginService
+{
+    private readonly SecurityConfig _securityConfig;
+
+    public ApiKeyLoginService(IOptions<SecurityConfig> securityConfig)
+    {
+        _securityConfig = securityConfig.Value;
+    }
+
+    public async Task<LoginResult?> LoginAsync(string? apiKey, string? ignore)
+    {
+        return await Task.Run(() =>
+        {
+            var keys = _securityConfig.ApiKeys;
+
+            var mandantId = _securityConfig.CompanyId ?? _securityConfig.MandantId?.ToString();
+            var userId = _securityConfig.UserId;
+            var userLanguage = _securityConfig.UserLanguage;
+
+            if (keys == null || keys.Count == 0) throw new Exception("ApiKey not set in config");
+
+            if (!keys.Contains(apiKey)) return null;
+
+            return new LoginResult
+            {
+                Username = apiKey,
+                Code = mandantId ?? "0",
+                Id = userId ?? "0",
+                Language = userLanguage != null ? LanguageUtils.ConvertLanguage(userLanguage) : Core.Base.Common.UserLanguage.En
+            };
+        }).ConfigureAwait(false);
+    }
+}

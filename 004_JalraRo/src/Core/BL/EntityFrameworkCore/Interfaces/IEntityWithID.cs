@@ -1,0 +1,11 @@
+namespace JalraRo.Core.BL.EntityFrameworkCore.Interfaces
+{
+    /// <summary>
+    /// Entity with a string primary key.
+    /// </summary>
+    public interface IEntityWithID
+    {
+        string ID { get; set; }
+    }
+
+}

@@ -1,0 +1,26 @@
+using CYNOVIK.MasterData.BL.Features.Deposit;
+using CYNOVIK.MasterData.BL.Features.Stockposition;
+
+namespace CYNOVIK.MasterData.BL.Features.Article.ArticledepositData;
+
+/// <summary>
+/// Stock limits for one product in one warehouse and storage slot; warehouse limits and slot limits
+/// are kept as separate pairs.
+/// </summary>
+public class ArticledepositDataDto
+{
+    public string Id { get; set; }
+    public string CompanyId { get; set; }
+    public string ArticleId { get; set; }
+    public DepositDto Deposit { get; set; }
+    public StockpositionDto Stockposition { get; set; }
+    public decimal MinQuantityDeposit { get; set; }
+    public decimal MaxQuantityDeposit { get; set; }
+    public decimal MinQuantityStoringposition { get; set; }
+    public decimal MaxQuantityStoringposition { get; set; }
+
+    /// <summary>
+    /// Decimal, so fractional packaging units are representable.
+    /// </summary>
+    public decimal PackagingUnit { get; set; }
+}

@@ -1,0 +1,13 @@
+using MediatR;
+
+namespace CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
+
+/// <summary>
+/// One FkId applies to every field in the list.
+/// </summary>
+public class AdditionalfieldsPutCommand: IRequest<string>
+{
+    public string FkId { get; set; }
+
+    public List<AdditionalfieldPutBase> Additionalfields { get; set; }
+}

@@ -1,0 +1,13 @@
+using CYNOVIK.MasterData.BL.Common.ValueObjects;
+using MediatR;
+
+namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress;
+
+/// <summary>
+/// Inherits every address field and the string response type; CustomerId names the owner the new
+/// address is created under.
+/// </summary>
+public class CustomerShippingAddressPostCommand :ShippingAddressPostCommand
+{
+    public string CustomerId { get; set; }
+}

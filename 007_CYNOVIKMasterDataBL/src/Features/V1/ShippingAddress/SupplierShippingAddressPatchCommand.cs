@@ -1,0 +1,13 @@
+using CYNOVIK.MasterData.BL.Common.ValueObjects;
+using MediatR;
+
+namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress;
+
+
+/// <summary>
+/// Shares the Put field set; Id picks the supplier address to patch.
+/// </summary>
+public class SupplierShippingAddressPatchCommand : ShippingAddressPostCommand
+{
+    public string Id { get; set; }
+}

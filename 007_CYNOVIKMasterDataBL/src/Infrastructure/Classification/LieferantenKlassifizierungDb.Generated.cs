@@ -1,0 +1,29 @@
+using System;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Classification
+{
+    /// <summary>
+    /// Assigns a classification value to a supplier (LiefID), with the same shape as the customer
+    /// assignment, including ID as the last column.
+    /// </summary>
+    public class LieferantenKlassifizierungDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEntityWithID, IEntityWithUpdateCnt
+    {
+        #region Generated Code
+
+        public string LiefID { get; set; }
+        public string KlaID { get; set; }
+        public string FirmaID { get; set; }
+        public DateTime? CreateDate { get; set; }
+        public DateTime? UpdateDate { get; set; }
+        public DateTime? ModifyDate { get; set; }
+        public long? UpdateCnt { get; set; }
+        public string CreateUser { get; set; }
+        public string UpdateUser { get; set; }
+        public string ID { get; set; }
+
+        #endregion
+
+        public virtual KlassifizierungenDb Klassifizierungen { get; set; }
+    }
+}

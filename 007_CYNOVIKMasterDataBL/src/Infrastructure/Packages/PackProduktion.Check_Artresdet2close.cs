@@ -1,0 +1,29 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Runs the database routine with no parameters and no return value; only its effects in
+        /// the database remain.
+        /// </summary>
+        public async Task Check_Artresdet2closeAsync(DbContext context)
+        {
+            var temp = PackageCall("Check_Artresdet2close", context);
+            await temp
+                .ExecuteAsync();
+
+        }
+    }
+}

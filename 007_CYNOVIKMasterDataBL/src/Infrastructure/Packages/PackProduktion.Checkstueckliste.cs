@@ -1,0 +1,37 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Runs the bill-of-material check in the database; it takes the same level and result
+        /// parameters as the article check.
+        /// </summary>
+        public async Task<string> CheckstuecklisteAsync(DbContext context, string p_Stuid, int? p_Maxebene, int? p_Aktebene, string p_Result)
+        {
+            var temp = PackageCall("Checkstueckliste", context);
+            OracleParameter p_Tmp;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
+                .AddInParam("p_Stuid", OracleDbType.Char, 14, p_Stuid)
+                .AddInParam("p_Maxebene", OracleDbType.Number, p_Maxebene)
+                .AddInParam("p_Aktebene", OracleDbType.Number, p_Aktebene)
+                .AddInParam("p_Result", OracleDbType.VarChar, p_Result)
+                .ExecuteAsync();
+
+            // The routine's text result is returned as is, or null when it returns none.
+            return p_Tmp.AsNullableString();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Passes p_Vklfsid as CHAR and returns the routine's text result, or null when it returns
+        /// none.
+        /// </summary>
+        public async Task<string> Createlager4prodllAsync(DbContext context, string p_Vklfsid)
+        {
+            var temp = PackageCall("Createlager4prodll", context);
+            OracleParameter p_Tmp;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
+                .AddInParam("p_Vklfsid", OracleDbType.Char, p_Vklfsid)
+                .ExecuteAsync();
+
+            // Null comes back when the routine returns no value.
+            return p_Tmp.AsNullableString();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Builds an implosion filter in the database; nothing is returned, so results are read
+        /// elsewhere.
+        /// </summary>
+        public async Task GenerateimplosionfilterAsync(DbContext context, string p_Tmprepdatkode, string p_Tmprepcreatedate, string p_Artid, decimal p_Ebene)
+        {
+            var temp = PackageCall("Generateimplosionfilter", context);
+            await temp
+                .AddInParam("p_Tmprepdatkode", OracleDbType.VarChar, p_Tmprepdatkode)
+                .AddInParam("p_Tmprepcreatedate", OracleDbType.VarChar, p_Tmprepcreatedate)
+                .AddInParam("p_Artid", OracleDbType.VarChar, p_Artid)
+                .AddInParam("p_Ebene", OracleDbType.Number, p_Ebene)
+                .ExecuteAsync();
+
+        }
+    }
+}

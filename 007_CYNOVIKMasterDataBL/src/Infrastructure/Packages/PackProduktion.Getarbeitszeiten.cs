@@ -1,0 +1,32 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the routine's numeric result for the firm, or null when it returns none.
+        /// </summary>
+        public async Task<decimal?> GetarbeitszeitenAsync(DbContext context, string p_Firmaid)
+        {
+            var temp = PackageCall("Getarbeitszeiten", context);
+            OracleParameter p_Tmpnr;
+            await temp
+                .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
+                .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
+                .ExecuteAsync();
+
+            return p_Tmpnr.AsNullableDecimal();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the routine's article ID text for this firm, or null when it returns none.
+        /// </summary>
+        public async Task<string> Getartid4duplstuecklistenAsync(DbContext context, string p_Firmaid)
+        {
+            var temp = PackageCall("Getartid4duplstuecklisten", context);
+            OracleParameter p_Tmpartid;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmpartid)
+                .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
+                .ExecuteAsync();
+
+            // The value is returned as text with no check of its format.
+            return p_Tmpartid.AsNullableString();
+        }
+    }
+}

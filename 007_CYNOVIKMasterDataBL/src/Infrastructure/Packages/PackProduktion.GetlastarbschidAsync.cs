@@ -1,0 +1,34 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the routine's text result for the given work-step ID, or null when it returns
+        /// none.
+        /// </summary>
+        public async Task<string> GetlastarbschidAsync(DbContext context, string p_Arbschid)
+        {
+            var temp = PackageCall("Getlastarbschid", context);
+            OracleParameter p_Tmpcode;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmpcode)
+                .AddInParam("p_Arbschid", OracleDbType.VarChar, p_Arbschid)
+                .ExecuteAsync();
+
+            // Null comes back when the routine returns no value.
+            return p_Tmpcode.AsNullableString();
+        }
+    }
+}

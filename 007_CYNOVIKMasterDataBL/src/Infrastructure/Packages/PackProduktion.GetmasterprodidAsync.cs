@@ -1,0 +1,32 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the master production ID for the production, or null when there is none.
+        /// </summary>
+        public async Task<string> GetmasterprodidAsync(DbContext context, string p_Prodid)
+        {
+            var temp = PackageCall("Getmasterprodid", context);
+            OracleParameter p_Tmp;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
+                .AddInParam("p_Prodid", OracleDbType.Char, 14, p_Prodid)
+                .ExecuteAsync();
+
+            return p_Tmp.AsNullableString();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the available status for the production; p_Modus is passed through to the
+        /// routine.
+        /// </summary>
+        public async Task<decimal?> GetprodstatusverfuegbarAsync(DbContext context, string p_Prodid, decimal? p_Modus)
+        {
+            var temp = PackageCall("Getprodstatusverfuegbar", context);
+            OracleParameter p_Tmpstatus;
+            await temp
+                .AddReturnParam(OracleDbType.Number, out p_Tmpstatus)
+                .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
+                .AddInParam("p_Modus", OracleDbType.Number, p_Modus)
+                .ExecuteAsync();
+
+            // Null comes back when the routine returns no status.
+            return p_Tmpstatus.AsNullableDecimal();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the reserved status for a production bill-of-material entry, or null when the
+        /// routine returns none.
+        /// </summary>
+        public async Task<decimal?> GetprodstustatusreserviertAsync(DbContext context, string p_Prodstuid)
+        {
+            var temp = PackageCall("Getprodstustatusreserviert", context);
+            OracleParameter p_Tmpstatus;
+            await temp
+                .AddReturnParam(OracleDbType.Number, out p_Tmpstatus)
+                .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
+                .ExecuteAsync();
+
+            return p_Tmpstatus.AsNullableDecimal();
+        }
+    }
+}

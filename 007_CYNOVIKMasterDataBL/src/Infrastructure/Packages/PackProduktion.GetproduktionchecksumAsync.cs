@@ -1,0 +1,34 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the checksum text for the production and firm; comparing two results can tell
+        /// whether data changed.
+        /// </summary>
+        public async Task<string> GetproduktionchecksumAsync(DbContext context, string p_Prodid, string p_Firmaid)
+        {
+            var temp = PackageCall("Getproduktionchecksum", context);
+            OracleParameter p_Tmp;
+            await temp
+                .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
+                .AddInParam("p_Prodid", OracleDbType.Char, 14, p_Prodid)
+                .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
+                .ExecuteAsync();
+
+            return p_Tmp.AsNullableString();
+        }
+    }
+}

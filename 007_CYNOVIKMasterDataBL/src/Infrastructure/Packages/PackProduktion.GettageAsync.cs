@@ -1,0 +1,37 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the number of days between the two dates as the routine counts them for the firm
+        /// and supplier.
+        /// </summary>
+        public async Task<decimal?> GettageAsync(DbContext context, string p_Firmaid, DateTime p_Datumvon, DateTime p_Datumbis, string p_Liefid)
+        {
+            var temp = PackageCall("Gettage", context);
+            OracleParameter p_Tmptage;
+            await temp
+                .AddReturnParam(OracleDbType.Number, out p_Tmptage)
+                .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
+                .AddInParam("p_Datumvon", OracleDbType.Date, p_Datumvon)
+                .AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
+                .AddInParam("p_Liefid", OracleDbType.VarChar, p_Liefid)
+                .ExecuteAsync();
+
+            // Null comes back when the routine returns no count.
+            return p_Tmptage.AsNullableDecimal();
+        }
+    }
+}

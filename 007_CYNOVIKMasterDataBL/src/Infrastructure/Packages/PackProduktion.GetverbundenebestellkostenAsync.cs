@@ -1,0 +1,36 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Returns the linked order costs for the production; p_Nurmaterialien is passed through to
+        /// the routine.
+        /// </summary>
+        public async Task<decimal?> GetverbundenebestellkostenAsync(DbContext context, string p_Prodid, string p_Bestbewid, decimal p_Nurmaterialien)
+        {
+            var temp = PackageCall("Getverbundenebestellkosten", context);
+            OracleParameter p_Tmpkosten;
+            await temp
+                .AddReturnParam(OracleDbType.Number, out p_Tmpkosten)
+                .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
+                .AddInParam("p_Bestbewid", OracleDbType.VarChar, p_Bestbewid)
+                .AddInParam("p_Nurmaterialien", OracleDbType.Number, p_Nurmaterialien)
+                .ExecuteAsync();
+
+            // Null comes back when the routine returns no cost.
+            return p_Tmpkosten.AsNullableDecimal();
+        }
+    }
+}

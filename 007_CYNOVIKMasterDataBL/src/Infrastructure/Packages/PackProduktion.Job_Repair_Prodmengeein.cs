@@ -1,0 +1,29 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Runs the repair job with a required mode number; nothing is returned.
+        /// </summary>
+        public async Task Job_Repair_ProdmengeeinAsync(DbContext context, decimal p_Modus)
+        {
+            var temp = PackageCall("Job_Repair_Prodmengeein", context);
+            await temp
+                .AddInParam("p_Modus", OracleDbType.Number, p_Modus)
+                .ExecuteAsync();
+
+        }
+    }
+}

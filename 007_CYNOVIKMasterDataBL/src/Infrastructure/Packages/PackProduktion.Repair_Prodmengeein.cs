@@ -1,0 +1,28 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Runs the repair routine with no parameters; its effects stay in the database.
+        /// </summary>
+        public async Task Repair_ProdmengeeinAsync(DbContext context)
+        {
+            var temp = PackageCall("Repair_Prodmengeein", context);
+            await temp
+                .ExecuteAsync();
+
+        }
+    }
+}

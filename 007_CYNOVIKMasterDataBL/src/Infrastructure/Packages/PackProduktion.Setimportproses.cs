@@ -1,0 +1,29 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Passes p_Import to the database routine; nothing is returned.
+        /// </summary>
+        public async Task SetimportprosesAsync(DbContext context, decimal p_Import)
+        {
+            var temp = PackageCall("Setimportproses", context);
+            await temp
+                .AddInParam("p_Import", OracleDbType.Number, p_Import)
+                .ExecuteAsync();
+
+        }
+    }
+}

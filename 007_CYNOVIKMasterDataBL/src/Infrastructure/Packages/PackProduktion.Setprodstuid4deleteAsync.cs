@@ -1,0 +1,30 @@
+using Ardalis.GuardClauses;
+using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using Devart.Data.Oracle;
+using System;
+using System.Data.Common;
+using System.Threading.Tasks;
+using JalraRo.Core.Lib.Configuration;
+using Microsoft.EntityFrameworkCore;
+using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
+
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
+{
+    public partial class PackProduktion : IPackProduktion
+    {
+        /// <summary>
+        /// Passes the production bill-of-material ID to the routine; Getprodstuid4deleteAsync reads
+        /// an ID back.
+        /// </summary>
+        public async Task Setprodstuid4deleteAsync(DbContext context, string p_Prodstuid)
+        {
+            var temp = PackageCall("Setprodstuid4delete", context);
+            await temp
+                .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
+                .ExecuteAsync();
+
+        }
+    }
+}

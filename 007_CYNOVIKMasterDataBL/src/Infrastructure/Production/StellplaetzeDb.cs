@@ -1,0 +1,80 @@
+using System;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Production;
+
+/// <summary>
+/// Storage location within a depot; Kode identifies it to users while ID is the key other entities
+/// reference through their StplID fields.
+/// </summary>
+public class StellplaetzeDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEntityWithID, IEntityWithUpdateCnt
+{
+    public string ID { get; set; }
+
+    public string FirmaID { get; set; }
+
+    public string Kode { get; set; }
+
+    public string DepotID { get; set; }
+
+    public int Art { get; set; }
+
+    public int Status { get; set; }
+
+    public string SperrGrund { get; set; }
+
+    public bool Vertikallager { get; set; }
+
+    /// <summary>
+    /// Shelf number and position are stored as longs.
+    /// </summary>
+    public long VLFachNummer { get; set; }
+
+    public long VLFachPosition { get; set; }
+
+    public string Bemerkung { get; set; }
+
+    public DateTime? CreateDate { get; set; }
+
+    public DateTime? UpdateDate { get; set; }
+
+    public DateTime? ModifyDate { get; set; }
+
+    public long? UpdateCnt { get; set; }
+
+    public string CreateUser { get; set; }
+
+    public string UpdateUser { get; set; }
+
+    public bool Standard { get; set; }
+
+    public bool Versandlager { get; set; }
+
+    public bool Ladeliste { get; set; }
+    public bool Produktion { get; set; }
+
+    public bool VKAusstellung { get; set; }
+
+    public int Palettenart { get; set; }
+
+    public string ABC { get; set; }
+
+    public bool LoseWare { get; set; }
+
+    public bool InLadelistenNichtVorschlag { get; set; }
+
+    public bool DispositionAusschluss { get; set; }
+
+    public string MitArbID { get; set; }
+
+    public DateTime? DatumInventar { get; set; }
+
+    public string BemerkungInventar { get; set; }
+
+    /// <summary>
+    /// Stored as an int code rather than a bool like the other location flags.
+    /// </summary>
+    public int Staplerstellplatz { get; set; }
+
+    public int Prioritaet { get; set; }
+}

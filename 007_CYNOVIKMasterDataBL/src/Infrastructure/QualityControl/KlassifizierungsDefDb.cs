@@ -1,0 +1,122 @@
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using System;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.QualityControl;
+
+/// <summary>
+/// Classification definition that holds up to ten levels of names, each in three language variants,
+/// plus flags saying which areas of the system the classification can be used for.
+/// </summary>
+public class KlassifizierungsDefDb :
+    IEntityWithBezeichnung123,
+    IEntityWithCreateUpdateModify,
+    IEntityWithFirmaID,
+    IEntityWithID,
+    IEntityWithUpdateCnt,
+    IEntityWithRadixInaktivGesperrt
+{
+    /// <summary>
+    /// ID and FirmaID are non-nullable strings initialised with null!, so the caller must set both
+    /// before the entity is saved.
+    /// </summary>
+    public string ID { get; set; } = null!;
+    public string FirmaID { get; set; } = null!;
+    public string? Kode { get; set; }
+    public int Typ { get; set; }
+    public int Art { get; set; }
+    /// <summary>
+    /// The shown code does not tie Ebenen to the EbeneNBez fields, so nothing here limits it to the
+    /// ten levels that have names.
+    /// </summary>
+    public int Ebenen { get; set; }
+    public int Folge { get; set; }
+    public string? Bezeichnung1 { get; set; }
+    public string? Bezeichnung2 { get; set; }
+    public string? Bezeichnung3 { get; set; }
+    public string? Ebene1Bez1 { get; set; }
+    public string? Ebene1Bez2 { get; set; }
+    public string? Ebene1Bez3 { get; set; }
+    public string? Ebene2Bez1 { get; set; }
+    public string? Ebene2Bez2 { get; set; }
+    public string? Ebene2Bez3 { get; set; }
+    public string? Ebene3Bez1 { get; set; }
+    public string? Ebene3Bez2 { get; set; }
+    public string? Ebene3Bez3 { get; set; }
+    public string? Ebene4Bez1 { get; set; }
+    public string? Ebene4Bez2 { get; set; }
+    public string? Ebene4Bez3 { get; set; }
+    public string? Ebene5Bez1 { get; set; }
+    public string? Ebene5Bez2 { get; set; }
+    public string? Ebene5Bez3 { get; set; }
+    public string? Ebene6Bez1 { get; set; }
+    public string? Ebene6Bez2 { get; set; }
+    public string? Ebene6Bez3 { get; set; }
+    public string? Ebene7Bez1 { get; set; }
+    public string? Ebene7Bez2 { get; set; }
+    public string? Ebene7Bez3 { get; set; }
+    public string? Ebene8Bez1 { get; set; }
+    public string? Ebene8Bez2 { get; set; }
+    public string? Ebene8Bez3 { get; set; }
+    public string? Ebene9Bez1 { get; set; }
+    public string? Ebene9Bez2 { get; set; }
+    public string? Ebene9Bez3 { get; set; }
+    public string? Ebene10Bez1 { get; set; }
+    public string? Ebene10Bez2 { get; set; }
+    public string? Ebene10Bez3 { get; set; }
+    /// <summary>
+    /// Each of these booleans marks one area the definition applies to; several can be true at
+    /// once, and no check here keeps them exclusive.
+    /// </summary>
+    public bool Zone { get; set; }
+    public bool WarenGruppe { get; set; }
+    public bool InventarGruppe { get; set; }
+    public bool PreisGruppe { get; set; }
+    public bool PreisListeKunde { get; set; }
+    public bool PreisListeLieferant { get; set; }
+    public bool ProvisionsGrp { get; set; }
+    public bool DispositionsGrp { get; set; }
+    public bool EigenschaftGrp { get; set; }
+    /// <summary>
+    /// Gesperrt is a nullable time stamp while Inaktiv is a plain flag, so a record can be blocked,
+    /// inactive, both or neither.
+    /// </summary>
+    public DateTime? Gesperrt { get; set; }
+    public bool Inaktiv { get; set; }
+    public DateTime? CreateDate { get; set; }
+    public DateTime? UpdateDate { get; set; }
+    public DateTime? ModifyDate { get; set; }
+    public long? UpdateCnt { get; set; }
+    public string? CreateUser { get; set; }
+    public string? UpdateUser { get; set; }
+    public bool InternetSuche { get; set; }
+    public string? TxtID { get; set; }
+    public bool MitarbeiterFunktion { get; set; }
+    public bool Abteilung { get; set; }
+    public bool Zertifikat { get; set; }
+    public bool Provisionsklasse { get; set; }
+    public bool Einsatzpauschale { get; set; }
+    public bool Farbe { get; set; }
+    public bool Verrechnungsart { get; set; }
+    public bool KalkGruppe { get; set; }
+    public bool AmortisatiosDaten { get; set; }
+    public bool TourenplanKunde { get; set; }
+    public bool ServiceVertraege { get; set; }
+    public bool SN { get; set; }
+    public bool OutlookKategorie { get; set; }
+    public bool Artikeltyp { get; set; }
+    public bool WartungsTyp { get; set; }
+    public bool Vertrag { get; set; }
+    public bool Kopieren { get; set; }
+    public bool QualMerkGrp { get; set; }
+    public bool Jahreskalender { get; set; }
+    public bool Stichwortparameter { get; set; }
+    public bool ZugriffslevelKunde { get; set; }
+    public bool CallsTyp { get; set; }
+    public bool Bonuspunkte { get; set; }
+    public bool Abschlusswahrsch { get; set; }
+    public bool SortimentCluster { get; set; }
+    public bool ServiceKatalog { get; set; }
+    public bool KennZSla { get; set; }
+    public bool InPivotTable { get; set; }
+    public bool ZugriffslevelLieferant { get; set; }
+}

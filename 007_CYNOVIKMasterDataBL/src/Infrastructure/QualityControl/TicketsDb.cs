@@ -1,0 +1,206 @@
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using System;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.QualityControl;
+
+/// <summary>
+/// Service ticket with number, state, timings, service-level times and links to billing documents.
+/// </summary>
+public class TicketsDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEntityWithID, IEntityWithUpdateCnt
+{
+    public string ID { get; set; }
+
+    public string FirmaID { get; set; }
+
+    public string TckRegID { get; set; }
+
+    public string KJahr { get; set; }
+
+    public long Nummer { get; set; }
+
+    public string NummerZusatz { get; set; }
+
+    public string DokID { get; set; }
+
+    public int DokZeit { get; set; }
+
+    public string TckVerantwMitArbID { get; set; }
+
+    public string TckAktTeamID { get; set; }
+
+    public string TckAktMitArbID { get; set; }
+
+    public DateTime? LetzteAktion { get; set; }
+
+    public string PriorID { get; set; }
+
+    public string SMZustandID { get; set; }
+
+    public DateTime? Beginn { get; set; }
+
+    /// <summary>
+    /// Time of day is kept as an int next to the nullable Beginn date; EndeZeit works the same way
+    /// with Ende.
+    /// </summary>
+    public int BeginnZeit { get; set; }
+
+    public DateTime? Ende { get; set; }
+
+    public int EndeZeit { get; set; }
+
+    public int GeplanteDauer { get; set; }
+
+    public string Beschreibung { get; set; }
+
+    public string TechnischenText { get; set; }
+
+    public string KundenText { get; set; }
+
+    /// <summary>
+    /// TckVaterTckID links a ticket to its parent through Tickets_TckVaterTckID. VaterTckID1 to
+    /// VaterTckID5 hold up to five more parent levels next to AktuelleEbene, so changing the parent
+    /// may mean updating all of them.
+    /// </summary>
+    public string TckVaterTckID { get; set; }
+
+    public string SMFakArtID { get; set; }
+
+    public DateTime? CreateDate { get; set; }
+
+    public DateTime? UpdateDate { get; set; }
+
+    public DateTime? ModifyDate { get; set; }
+
+    public long? UpdateCnt { get; set; }
+
+    public string CreateUser { get; set; }
+
+    public string UpdateUser { get; set; }
+
+    public int AktuelleEbene { get; set; }
+
+    public string VaterTckID1 { get; set; }
+
+    public string VaterTckID2 { get; set; }
+
+    public string VaterTckID3 { get; set; }
+
+    public string VaterTckID4 { get; set; }
+
+    public string VaterTckID5 { get; set; }
+
+    public string EPKlaID { get; set; }
+
+    public string SMVertrID { get; set; }
+
+    public string AufBewID { get; set; }
+
+    public int FakturierStatus { get; set; }
+
+    public string VKRecID { get; set; }
+
+    public string VKLfsID { get; set; }
+
+    public string LagerBewID { get; set; }
+
+    public string AufID { get; set; }
+
+    public string BestID { get; set; }
+
+    public bool ZeitenFakturieren { get; set; }
+
+    public bool ErsatzteileFakturieren { get; set; }
+
+    public string KassID { get; set; }
+
+    public DateTime? KunAuftragDatum { get; set; }
+
+    public string KunAuftragNummer { get; set; }
+
+    public string VKRecGruppeID { get; set; }
+
+    public string OutlookTerminText { get; set; }
+
+    public bool FlagWartung { get; set; }
+
+    public bool FlagCRT { get; set; }
+
+    public bool FlagCDT { get; set; }
+
+    public bool FlagCST { get; set; }
+
+    public bool FlagMCBC { get; set; }
+
+    public bool FlagMDBC { get; set; }
+
+    /// <summary>
+    /// CRT, CDT and CST are int values with matching Flag, SLA, SLA end-date and SMZustaendeDb
+    /// Ignore fields; keep all of these in step when one changes.
+    /// </summary>
+    public int CRT { get; set; }
+
+    public int CDT { get; set; }
+
+    public int CST { get; set; }
+
+    public string VKRecIDUmbuchung { get; set; }
+
+    public string PSPDetID { get; set; }
+
+    public string CallID { get; set; }
+
+    public string PlanTermin { get; set; }
+
+    public string OutlookTerminBeschreibung { get; set; }
+
+    public int MwstSplitPayment { get; set; }
+
+    public string ProtokollierungNummer { get; set; }
+
+    public DateTime? ProtokollierungDatum { get; set; }
+
+    public string RifAmministrazione { get; set; }
+
+    public bool RecalcNachkalk { get; set; }
+
+    public string AufStuID { get; set; }
+
+    /// <summary>
+    /// Marks the ticket as a template.
+    /// </summary>
+    public bool Template { get; set; }
+
+    public int CRTSLA { get; set; }
+
+    public int CDTSLA { get; set; }
+
+    public int CSTSLA { get; set; }
+
+    public DateTime? CRTSLAEnde { get; set; }
+
+    public DateTime? CDTSLAEnde { get; set; }
+
+    public DateTime? CSTSLAEnde { get; set; }
+
+    public string KunExporteurID { get; set; }
+
+    public string SMVertrIDSLA { get; set; }
+
+    public string EKLfsID { get; set; }
+
+    public string VKLfsIDEingang { get; set; }
+
+    public string ZartID { get; set; }
+
+    public virtual RegisterDb Register_TckRegID { get; set; }
+
+    public virtual SMZustaendeDb SMZustaende { get; set; }
+
+    public virtual TicketsDb Tickets_TckVaterTckID { get; set; }
+
+    public virtual KlassifizierungenDb Klassifizierungen_EPKlaID { get; set; }
+
+    public TicketsDb ( )
+    {
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+
+#nullable disable
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement
+{
+    /// <summary>
+    /// Entity for a customer's additional address. It keeps its own copy of the commercial terms
+    /// (currency, VAT, payment, pricing, delivery, representatives, e-invoicing, bank data), so
+    /// each field can differ from the customer record it belongs to. The interfaces tie it to the
+    /// shared EF Core handling of ID, company scope, audit stamps, update counter and inactive or
+    /// blocked state.
+    /// </summary>
+    public class KundenZusatzAdressenDb :  IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEntityWithID, IEntityWithUpdateCnt, IEntityWithRadixInaktivGesperrt {
+        public string ID { get; set; }
+        public string FirmaID { get; set; }
+        public int Typ { get; set; }
+        public bool Vorschlag { get; set; }
+        /// <summary>
+        /// KunID and AdrID are the keys behind the Kunden and Adressen navigations below. Changing
+        /// one without the other can point the row at an address of a different customer.
+        /// </summary>
+        public string KunID { get; set; }
+        public string AdrID { get; set; }
+        public string Suchbegriff { get; set; }
+        public string MwStID { get; set; }
+        public string WaehrID { get; set; }
+        public string ZartID { get; set; }
+        /// <summary>
+        /// Payment stops come in pairs of fields (Von, Bis, Ziel), once for stop 1 and once for
+        /// stop 2. All three are plain strings, so the mapping enforces no format or ordering
+        /// between them.
+        /// </summary>
+        public string ZahlStop1Von { get; set; }
+        public string ZahlStop1Bis { get; set; }
+        public string ZahlStop1Ziel { get; set; }
+        public string ZahlStop2Von { get; set; }
+        public string ZahlStop2Bis { get; set; }
+        public string ZahlStop2Ziel { get; set; }
+        public string PreisSchlID { get; set; }
+        public bool RabatteAnzeigen { get; set; }
+        public string VersArtID { get; set; }
+        public string VersMittelID { get; set; }
+        public string FraID { get; set; }
+        public string VertrID { get; set; }
+        public int BesuchsZyklus { get; set; }
+        public string LiefBedID { get; set; }
+        public decimal LiefBedWert { get; set; }
+        public int LiefBedAnzahlKM { get; set; }
+        public int LiefBedAnzahlFahrtZeit { get; set; }
+        public decimal VerpackSpesen { get; set; }
+        public string VerpackArt { get; set; }
+        public bool SpesenBerech { get; set; }
+        public int SammelRechn { get; set; }
+        public int FakturierPeriode { get; set; }
+        public int DokVorschlag { get; set; }
+        public int PreisDruckLfs { get; set; }
+        public int PreisInklusive { get; set; }
+        public int Restposten { get; set; }
+        public int NichtLieferbar { get; set; }
+        public string Bemerkung { get; set; }
+        /// <summary>
+        /// Gesperrt is a nullable timestamp, not a flag. Null means not blocked, so a blocked state
+        /// is recorded together with when it was set.
+        /// </summary>
+        public DateTime? Gesperrt { get; set; }
+        public bool Inaktiv { get; set; }
+        public DateTime? CreateDate { get; set; }
+        public DateTime? UpdateDate { get; set; }
+        public DateTime? ModifyDate { get; set; }
+        /// <summary>
+        /// UpdateCnt is nullable, so rows created without a counter have to be handled as null
+        /// rather than as zero.
+        /// </summary>
+        public long? UpdateCnt { get; set; }
+        public string CreateUser { get; set; }
+        public string UpdateUser { get; set; }
+        /// <summary>
+        /// The five invoice discounts are doubles, while the money amounts such as LiefBedWert and
+        /// VerpackSpesen are decimals. Mixing the two in calculations needs an explicit conversion.
+        /// </summary>
+        public double RechnungsRabatt1 { get; set; }
+        public double RechnungsRabatt2 { get; set; }
+        public double RechnungsRabatt3 { get; set; }
+        public double RechnungsRabatt4 { get; set; }
+        public double RechnungsRabatt5 { get; set; }
+        public string PreisListeKlaID { get; set; }
+        public string EPKlaID { get; set; }
+        public string ZoneKlaID { get; set; }
+        /// <summary>
+        /// There are representative slots 1 to 5, each paired with a label field (VertrLabel
+        /// through Vertr5Label). Slot 1 is VertrID, without a number.
+        /// </summary>
+        public string VertrID2 { get; set; }
+        public string VertrID3 { get; set; }
+        public string VertrID4 { get; set; }
+        public string VertrID5 { get; set; }
+        public string VertrLabel { get; set; }
+        public string Vertr2Label { get; set; }
+        public string Vertr3Label { get; set; }
+        public string Vertr4Label { get; set; }
+        public string Vertr5Label { get; set; }
+        /// <summary>
+        /// The delivery condition block repeats as a primary set, a set with suffix 2, and an
+        /// alternative set (LiefBedIDAlternativ) whose value, km and drive-time fields carry suffix
+        /// 3.
+        /// </summary>
+        public string LiefBedID2 { get; set; }
+        public decimal LiefBedWert2 { get; set; }
+        public int LiefBedAnzahlKM2 { get; set; }
+        public int LiefBedAnzahlFahrtZeit2 { get; set; }
+        public int EVAn { get; set; }
+        public bool EVRechnung { get; set; }
+        public string EVRechnungEMail { get; set; }
+        public bool EVMahnung { get; set; }
+        public string EVMahnungEMail { get; set; }
+        /// <summary>
+        /// The En fields hold person and land-register data for the holder. They belong together,
+        /// and the dates EnDatumBeginn and EnDatumEnde are nullable, so an open range is possible.
+        /// </summary>
+        public bool EnPhysPerson { get; set; }
+        public string EnNachname { get; set; }
+        public string EnVorname { get; set; }
+        public int EnGeschlecht { get; set; }
+        public DateTime? EnGeburtsdatum { get; set; }
+        public string EnGeburtsort { get; set; }
+        public string EnGeburtsprovinz { get; set; }
+        public int EnInhaberTyp { get; set; }
+        public DateTime? EnDatumBeginn { get; set; }
+        public DateTime? EnDatumEnde { get; set; }
+        public int EnNutzungsTyp { get; set; }
+        public string EnKatastral { get; set; }
+        public string EnKatastralKode { get; set; }
+        public int EnAnschlussTyp { get; set; }
+        public string EnSektion { get; set; }
+        public int EnParzelleArt { get; set; }
+        public int EnFehlKatasterDaten { get; set; }
+        public string TPLKlaID { get; set; }
+        public string EnBlattAN { get; set; }
+        public string EnParzelleAN { get; set; }
+        public string EnParzelleErweitAN { get; set; }
+        public string EnParzelleSubAN { get; set; }
+        public int KZusMwStBerechnung { get; set; }
+        public int Teuerungszuschlag { get; set; }
+        public string BnkGrpID { get; set; }
+        public string BankID { get; set; }
+        public string CodiceSia { get; set; }
+        public string Kontonummer { get; set; }
+        public string KontonummerCIN { get; set; }
+        public string IBAN { get; set; }
+        public bool EVLieferAvis { get; set; }
+        public string EVLieferAvisEMail { get; set; }
+        public DateTime? EnDatumAender { get; set; }
+        public string MandatNummer { get; set; }
+        public DateTime? MandatDatum { get; set; }
+        public bool Mandat1Export { get; set; }
+        public string VertrBesuchsZeiten { get; set; }
+        public string AnlieferZeiten { get; set; }
+        public string OeffnungsZeiten { get; set; }
+        public string CodiceDestinario { get; set; }
+        public string RifAmministrazione { get; set; }
+        public string KZusCodiceDestinario { get; set; }
+        public bool EVRechnungUeberPEC { get; set; }
+        public string CIG { get; set; }
+        public string CUP { get; set; }
+        public int FatturaPACausale { get; set; }
+        public string BenID { get; set; }
+        public bool LiefBedMontag { get; set; }
+        public bool LiefBedDienstag { get; set; }
+        public bool LiefBedMittwoch { get; set; }
+        public bool LiefBedDonnerstag { get; set; }
+        public bool LiefBedFreitag { get; set; }
+        public bool LiefBedSamstag { get; set; }
+        public bool LiefBedSonntag { get; set; }
+        public string LiefBedIDAlternativ { get; set; }
+        public decimal LiefBedWert3 { get; set; }
+        public int LiefBedAnzahlKM3 { get; set; }
+        public int LiefBedAnzahlFahrtZeit3 { get; set; }
+        public int KZusStGrpBehandlung { get; set; }
+        public string StgrpID { get; set; }
+        public string CodiceDestinarioB2B { get; set; }
+        public string CodiceDestinarioB2BPec { get; set; }
+    
+        public virtual KundenDb Kunden { get; set; }
+        public virtual AdressenDb Adressen { get; set; }
+        public virtual WaehrungenDb Waehrungen { get; set; }
+        /// <summary>
+        /// The four Klassifizierungen navigations share one target type. EF Core needs the distinct
+        /// property names to map each one to its own key: PreisListeKlaID, EPKlaID, ZoneKlaID and
+        /// TPLKlaID.
+        /// </summary>
+        public virtual KlassifizierungenDb Klassifizierungen_PreisListeKlaID { get; set; }
+        public virtual KlassifizierungenDb Klassifizierungen_EPKlaID { get; set; }
+        public virtual KlassifizierungenDb Klassifizierungen_ZoneKlaID { get; set; }
+        public virtual KlassifizierungenDb Klassifizierungen_TPLKlaID { get; set; }
+    }
+}

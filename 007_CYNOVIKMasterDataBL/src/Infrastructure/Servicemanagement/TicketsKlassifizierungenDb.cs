@@ -1,0 +1,34 @@
+using System;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
+
+/// <summary>
+/// Many-to-many link between a ticket and a classification. Nothing here enforces one row per pair.
+/// </summary>
+public class TicketsKlassifizierungenDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEntityWithID, IEntityWithUpdateCnt
+{
+    public string ID { get; set; }
+
+    public string TckID { get; set; }
+
+    public string KlaID { get; set; }
+
+    public DateTime? CreateDate { get; set; }
+
+    public string FirmaID { get; set; }
+
+    public DateTime? UpdateDate { get; set; }
+
+    public DateTime? ModifyDate { get; set; }
+
+    public long? UpdateCnt { get; set; }
+
+    public string CreateUser { get; set; }
+
+    public string UpdateUser { get; set; }
+
+    public virtual TicketsDb Tickets { get; set; }
+
+    public virtual KlassifizierungenDb Klassifizierungen { get; set; }
+}
