@@ -1,0 +1,1 @@
+namespace Backend.Tests;
