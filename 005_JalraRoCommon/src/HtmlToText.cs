@@ -31,7 +31,7 @@ namespace JalraRo.Common
             }
         }
 
-        private static void ReadContent(HtmlNode node, StringBuilder plainTextRemark)
+        internal static void ReadContent(HtmlNode node, StringBuilder plainTextRemark)
         {
             if (node.NodeType == HtmlNodeType.Element)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using Polly;
 using System.Threading.Tasks;
 using JalraRo.Exchange.Attachments;
-using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using NLog;
 

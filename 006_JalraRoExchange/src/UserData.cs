@@ -9,6 +9,7 @@ namespace JalraRo.Exchange
         public string     AutodiscoverUrl  { get; set; }
         public string     EmailAddress     { get; set; }
         public bool       IsImpersonation  { get; set; }
+        public IOAuthApplicationCredentials OAuthApplicationCredentials { get; set; }
 
         [JsonConstructor]
         private UserData() { }
@@ -34,6 +35,39 @@ namespace JalraRo.Exchange
 
             // A blank URL leaves AutodiscoverUrl null, which makes the connect path use
             // autodiscovery.
+            if (!string.IsNullOrWhiteSpace(autodiscoverUrl))
+            {
+                lData.AutodiscoverUrl = autodiscoverUrl;
+            }
+
+            return lData;
+        }
+
+        /// <summary>
+        /// Token-based sign-in with an application id, tenant id and client secret; the
+        /// application acts for the mailbox emailAddress, so impersonation is on. The connect
+        /// code in EwsService reads only LoginAccount and Password, so these credentials are
+        /// kept but not used there.
+        /// </summary>
+        public static UserData GetUserData(
+            string    appId,
+            string    tenantId,
+            string    clientSecret,
+            string    emailAddress,
+            string    autodiscoverUrl)
+        {
+            UserData lData = new UserData
+            {
+                OAuthApplicationCredentials = new OAuthApplicationCredentials
+                {
+                    AppId        = appId,
+                    TenantId     = tenantId,
+                    ClientSecret = clientSecret
+                },
+                EmailAddress    = emailAddress,
+                IsImpersonation = true
+            };
+
             if (!string.IsNullOrWhiteSpace(autodiscoverUrl))
             {
                 lData.AutodiscoverUrl = autodiscoverUrl;

@@ -73,7 +73,7 @@ namespace JalraRo.Common.Smtp
                     client.ServerCertificateValidationCallback = ServerCertificateValidationCallback;
                 }
                 client.SslProtocols = client.SslProtocols | SslProtocols.Tls11;
-                client.Connect(Host, Port, EnableSsl ? SocketOptions : SecureSocketOptions.None);
+                client.Connect(Host, Port, (MailKit.Security.SecureSocketOptions)(EnableSsl ? SocketOptions : SecureSocketOptions.None));
 
                 if (!string.IsNullOrEmpty(Username))
                 {
@@ -154,7 +154,7 @@ namespace JalraRo.Common.Smtp
                     client.ServerCertificateValidationCallback = ServerCertificateValidationCallback;
                 }                
                 client.SslProtocols = client.SslProtocols | SslProtocols.Tls11;                
-                client.Connect(Host, Port, EnableSsl ? SocketOptions : SecureSocketOptions.None);
+                client.Connect(Host, Port, (MailKit.Security.SecureSocketOptions)(EnableSsl ? SocketOptions : SecureSocketOptions.None));
 
                 if (!string.IsNullOrEmpty(Username))
                 {

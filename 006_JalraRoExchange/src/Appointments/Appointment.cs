@@ -48,7 +48,7 @@ namespace JalraRo.Exchange.Appointments
         /// Uses the library's own Attachment type, so AttachmentManager can match these by Name
         /// against an item's attachments.
         /// </summary>
-        public List<Attachment> Attachments { get; set; }
+        public List<JalraRo.Exchange.Attachments.Attachment> Attachments { get; set; }
         public bool NotFound { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using JalraRo.Exchange.Appointments.Objects;
 using JalraRo.Exchange.Attachments;
 using Microsoft.Exchange.WebServices.Data;
 using Newtonsoft.Json;
@@ -177,7 +176,7 @@ namespace JalraRo.Exchange.Appointments
         private AppointmentManager()
         { }
 
-        public async Task CreateOrUpdateAsync(Global.Models.Appointment appointment, IEnumerable<string> knownCategories, bool withoutTimes)
+        public async System.Threading.Tasks.Task CreateOrUpdateAsync(JalraRo.Exchange.Appointments.Appointment appointment, IEnumerable<string> knownCategories, bool withoutTimes)
         {
 
             var ewsAppointment = await ConvertToExchangeAsync(appointment, knownCategories, true, withoutTimes, false);
@@ -220,12 +219,12 @@ namespace JalraRo.Exchange.Appointments
             }
 
         }
-        public Task CreateOrUpdateAsync(Global.Models.Appointment appointment, IEnumerable<string> knownCategories)
+        public System.Threading.Tasks.Task CreateOrUpdateAsync(JalraRo.Exchange.Appointments.Appointment appointment, IEnumerable<string> knownCategories)
         {
             return CreateOrUpdateAsync(appointment, knownCategories, false);
         }
 
-        public async Task UpdateAsync(Global.Models.Appointment appointment, IEnumerable<string> knownCategories)
+        public async System.Threading.Tasks.Task UpdateAsync(JalraRo.Exchange.Appointments.Appointment appointment, IEnumerable<string> knownCategories)
         {
             await UpdateAsync(appointment, knownCategories, false);
         }
@@ -234,7 +233,7 @@ namespace JalraRo.Exchange.Appointments
         /// With onlyCategories, only the categories are changed. The appointment's own Id and
         /// GlobalObjectId are filled in only where they are empty.
         /// </summary>
-        public async Task UpdateAsync(Global.Models.Appointment appointment, IEnumerable<string> knownCategories, bool onlyCategories)
+        public async System.Threading.Tasks.Task UpdateAsync(JalraRo.Exchange.Appointments.Appointment appointment, IEnumerable<string> knownCategories, bool onlyCategories)
         {
             var ewsAppointment = await ConvertToExchangeAsync(appointment, knownCategories, false, false, onlyCategories);
             if (ewsAppointment != null)
@@ -252,13 +251,13 @@ namespace JalraRo.Exchange.Appointments
 
         }
 
-        public async Task<Global.Models.Appointment> GetAppointmentByIdAsync(string id)
+        public async Task<JalraRo.Exchange.Appointments.Appointment> GetAppointmentByIdAsync(string id)
         {
             var ewsAppointment = await GetEwsAppointmentByIdAsync(id, AppointmentPropertySet);
             return await ConvertFromExchangeAsync(ewsAppointment);
         }
 
-        public async Task DeleteAsync(string id)
+        public async System.Threading.Tasks.Task DeleteAsync(string id)
         {
             // Only the id is loaded because nothing else is needed to delete. The item goes to a
             // soft delete.
@@ -266,7 +265,7 @@ namespace JalraRo.Exchange.Appointments
             await ewsAppointment.Delete(DeleteMode.SoftDelete);
         }
 
-        private void SetCategories(Appointment ewsAppointment, IEnumerable<string> categories, IEnumerable<string> knownCategories = null)
+        private void SetCategories(Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment, IEnumerable<string> categories, IEnumerable<string> knownCategories = null)
         {
             // Categories that the application does not manage (not in knownCategories) are kept.
             // Known ones are replaced by the new list. For example, item {A, X} with known {A, B}
@@ -282,9 +281,9 @@ namespace JalraRo.Exchange.Appointments
             ewsAppointment.Categories.AddRange(tempCategories);
         }
 
-        private async Task<Appointment> ConvertToExchangeAsync(Global.Models.Appointment appointment, IEnumerable<string> knownCategories, bool forceCreateIfNotFound, bool withoutTimes, bool onlyCategories)
+        private async Task<Microsoft.Exchange.WebServices.Data.Appointment> ConvertToExchangeAsync(JalraRo.Exchange.Appointments.Appointment appointment, IEnumerable<string> knownCategories, bool forceCreateIfNotFound, bool withoutTimes, bool onlyCategories)
         {
-            Appointment ewsAppointment = null;
+            Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment = null;
             if (!string.IsNullOrEmpty(appointment.Id))
             {
                 try
@@ -349,7 +348,7 @@ namespace JalraRo.Exchange.Appointments
             // the body code below has an object to write into.
             if (ewsAppointment == null)
             {
-                ewsAppointment = new Appointment(service)
+                ewsAppointment = new Microsoft.Exchange.WebServices.Data.Appointment(service)
                 {
                     Body = new MessageBody()
                 };
@@ -419,9 +418,9 @@ namespace JalraRo.Exchange.Appointments
             return ewsAppointment;
         }
 
-        private async Task<Appointment> GetEwsAppointmentByIdAsync(string id, PropertySet propertySet)
+        private async Task<Microsoft.Exchange.WebServices.Data.Appointment> GetEwsAppointmentByIdAsync(string id, PropertySet propertySet)
         {
-            return await Appointment.Bind(service, id, propertySet);
+            return await Microsoft.Exchange.WebServices.Data.Appointment.Bind(service, id, propertySet);
         }
 
         /// <summary>
@@ -438,7 +437,7 @@ namespace JalraRo.Exchange.Appointments
         /// The hex global object id is matched against the Base64 form of the binary property. The
         /// caller must pass an even-length hex string.
         /// </summary>
-        private async Task<Appointment> GetEwsAppointmentByGlobalObjectIdAsync(string globalObjectId, PropertySet propertySet)
+        private async Task<Microsoft.Exchange.WebServices.Data.Appointment> GetEwsAppointmentByGlobalObjectIdAsync(string globalObjectId, PropertySet propertySet)
         {
             // Create the search filter.
             SearchFilter searchFilter = new SearchFilter.IsEqualTo()
@@ -453,7 +452,7 @@ namespace JalraRo.Exchange.Appointments
 
             FindItemsResults<Item> results = await service.FindItems(folderId, searchFilter, view);
 
-            var appointment = (results.FirstOrDefault() as Appointment);
+            var appointment = (results.FirstOrDefault() as Microsoft.Exchange.WebServices.Data.Appointment);
             if (appointment != null)
                 await appointment.Load(propertySet);
             return appointment;
@@ -463,7 +462,7 @@ namespace JalraRo.Exchange.Appointments
         /// All three ids must match, and a null or empty id is compared as given. The search
         /// requests only ids and then loads the full set on the single hit.
         /// </summary>
-        private async Task<Appointment> GetEwsAppointmentByRadixIdsAsync(string smPlanId, string tckId, string aktId, PropertySet propertySet)
+        private async Task<Microsoft.Exchange.WebServices.Data.Appointment> GetEwsAppointmentByRadixIdsAsync(string smPlanId, string tckId, string aktId, PropertySet propertySet)
         {
             // Create the search filter.
             var searchFilterCollection = new SearchFilter.SearchFilterCollection();
@@ -490,7 +489,7 @@ namespace JalraRo.Exchange.Appointments
 
             FindItemsResults<Item> results = await service.FindItems(folderId, searchFilterCollection, view);
 
-            var appointment = (results.FirstOrDefault() as Appointment);
+            var appointment = (results.FirstOrDefault() as Microsoft.Exchange.WebServices.Data.Appointment);
             if (appointment != null)
                 await appointment.Load(propertySet);
             return appointment;
@@ -535,7 +534,7 @@ namespace JalraRo.Exchange.Appointments
         /// Returns the global object id as hex, or an empty string if the item has no such property
         /// even after loading it explicitly.
         /// </summary>
-        private static async Task<string> GetObjectIdStringFromUidAsync(Appointment ewsAppointment)
+        private static async Task<string> GetObjectIdStringFromUidAsync(Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment)
         {
             string goidString = "";
             byte[] goidData = null;
@@ -552,9 +551,9 @@ namespace JalraRo.Exchange.Appointments
             return goidString;
         }
 
-        public async Task<Global.Models.Appointment> ConvertFromExchangeAsync(Appointment ewsAppointment)
+        public async Task<JalraRo.Exchange.Appointments.Appointment> ConvertFromExchangeAsync(Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment)
         {
-            var appointment = new Global.Models.Appointment();
+            var appointment = new JalraRo.Exchange.Appointments.Appointment();
 
             // The body may be absent from the loaded set, and then it defaults to an empty string.
             // The link fields are never read back and are always set to empty.
@@ -618,19 +617,19 @@ namespace JalraRo.Exchange.Appointments
             return appointment;
         }
 
-        private async Task<Global.Models.Appointment> ConvertFromExchangeSecureAsync(ChangeType changeType, ItemChange itemChange, IEnumerable<string> knownCategories, PropertySet propertySet)
+        private async Task<JalraRo.Exchange.Appointments.Appointment> ConvertFromExchangeSecureAsync(ChangeType changeType, ItemChange itemChange, IEnumerable<string> knownCategories, PropertySet propertySet)
         {
             return await retryServiceRequestExceptionPolicy
                 .ExecuteAsync(() => ConvertFromExchangeAsync(changeType, itemChange, knownCategories, propertySet));
         }
 
-        private async Task<Global.Models.Appointment> ConvertFromExchangeAsync(ChangeType changeType, ItemChange itemChange, IEnumerable<string> knownCategories, PropertySet propertySet)
+        private async Task<JalraRo.Exchange.Appointments.Appointment> ConvertFromExchangeAsync(ChangeType changeType, ItemChange itemChange, IEnumerable<string> knownCategories, PropertySet propertySet)
         {
-            var ewsAppointment = (Appointment)itemChange.Item;
+            var ewsAppointment = (Microsoft.Exchange.WebServices.Data.Appointment)itemChange.Item;
             // Deleted items carry only an id, so no properties are read for them.
             if (changeType == ChangeType.Delete)
             {
-                return new Global.Models.Appointment()
+                return new JalraRo.Exchange.Appointments.Appointment()
                 {
                     Id = itemChange.ItemId.UniqueId,
                     Action = itemChange.ChangeType
@@ -651,14 +650,14 @@ namespace JalraRo.Exchange.Appointments
             return appointment;
         }
 
-        private static T TryGetProperty<T>(Appointment ewsAppointment, PropertyDefinitionBase propDef, T defaultValue)
+        private static T TryGetProperty<T>(Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment, PropertyDefinitionBase propDef, T defaultValue)
         {
             T value;
             if (!ewsAppointment.TryGetProperty(propDef, out value))
                 return defaultValue;
             return value;
         }
-        public async Task<(IEnumerable<Global.Models.Appointment> appointments, string syncState)> SyncWithSyncStateAsync(SyncMode syncMode, IEnumerable<string> knownCategories, string syncState)
+        public async Task<(IEnumerable<JalraRo.Exchange.Appointments.Appointment> appointments, string syncState)> SyncWithSyncStateAsync(JalraRo.Exchange.Tasks.TaskManager.SyncMode syncMode, IEnumerable<string> knownCategories, string syncState)
         {
 
             SearchFilter searchFilter = null;
@@ -700,13 +699,13 @@ namespace JalraRo.Exchange.Appointments
         {
             // Non-appointments are always rejected. When the manager is not limited to the
             // application's appointments, every appointment is accepted.
-            bool valid = item is Appointment;
+            bool valid = item is Microsoft.Exchange.WebServices.Data.Appointment;
             if (valid)
-                valid = !RadixAppointments || await IsRadixAppointmentAsync((Appointment)item);
+                valid = !RadixAppointments || await IsRadixAppointmentAsync((Microsoft.Exchange.WebServices.Data.Appointment)item);
             return valid;
         }
 
-        private static async Task<bool> IsRadixAppointmentAsync(Appointment ewsAppointment)
+        private static async Task<bool> IsRadixAppointmentAsync(Microsoft.Exchange.WebServices.Data.Appointment ewsAppointment)
         {
             // Any of these stored ids marks the item as the application's own. Checking them needs
             // no extra server call.

@@ -62,7 +62,7 @@ namespace JalraRo.Exchange.Categories
         /// <summary>
         /// Add or Update Category in mailbox
         /// </summary>
-        public async Task AddOrUpdateCategoryAsync(Category category)
+        public async System.Threading.Tasks.Task AddOrUpdateCategoryAsync(Category category)
         {
             // force is always false here, while AddOrUpdateCategoriesAsync passes on its caller's
             // value.
@@ -115,7 +115,7 @@ namespace JalraRo.Exchange.Categories
         /// Add Or Update multiple Categories to mailbox
         /// </summary>
         /// <param name="categories">Categories to add or update</param>
-        public async Task AddOrUpdateCategoriesAsync(IEnumerable<Category> categories, bool force)
+        public async System.Threading.Tasks.Task AddOrUpdateCategoriesAsync(IEnumerable<Category> categories, bool force)
         {
             bool changed = false;
             MasterCategoryList categoryList = await MasterCategoryList.BindOrCreateAsync(service, folderId, force);

@@ -28,11 +28,11 @@ namespace JalraRo.Exchange.Tasks
         public string   Body              { get; set; }
 
         [JsonConverter (typeof (StringEnumConverter))]
-        public TaskStatus      Status     { get; set; }
+        public Microsoft.Exchange.WebServices.Data.TaskStatus Status     { get; set; }
 
         [JsonConverter(typeof(StringEnumConverter))]
         public Importance      Importance { get; set; }
         public double          PercentComplete    { get; set; }
-        public List<Attachment> Attachments       { get; set; }
+        public List<JalraRo.Exchange.Attachments.Attachment> Attachments       { get; set; }
     }
 }

@@ -151,7 +151,7 @@ namespace JalraRo.Exchange.Tasks
                 if (attachments != null && attachments.Any())
                 {
                     var tmpPath = GetTemporaryDirectory();
-                    result.Attachments = new List<Lib.Exchange.Attachments.Attachment>();
+                    result.Attachments = new List<JalraRo.Exchange.Attachments.Attachment>();
                     foreach(var att in attachments)
                     {
                         if (att is FileAttachment ewsFileAttachment)
