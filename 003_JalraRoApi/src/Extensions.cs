@@ -1,6 +1,7 @@
 using JalraRo.Api.Exceptions;
 using JalraRo.Api.Permissions;
 using JalraRo.Api.Security;
+using JalraRo.Api.Security.Services;
 using JalraRo.Api.Versioning;
 using JalraRo.Core.BL.Security;
 using Microsoft.AspNetCore.Builder;

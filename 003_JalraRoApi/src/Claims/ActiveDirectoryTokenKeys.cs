@@ -1,9 +1,6 @@
 using JalraRo.Api.CurrentUserResolverServices.Exceptions;
 using JalraRo.Api.Exceptions;
-using JalraRo.BL;
-using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Localize;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using System.Security.Claims;

@@ -52,7 +52,7 @@ public class HeaderCurrentUserResolverService : ICurrentUserResolverService
 
     public UserLanguage GetUserLanguage()
     {
-        if (customLanguage != UserLanguage.Empty)
+        if (customLanguage != UserLanguage.Undefined)
             return customLanguage;
         try
         {
@@ -62,7 +62,7 @@ public class HeaderCurrentUserResolverService : ICurrentUserResolverService
         }
         catch
         {
-            return UserLanguage.En;
+            return UserLanguage.English;
         }
     }
 

@@ -88,7 +88,7 @@ public class TokenMetaDataCurrentUserResolverService : IMetaDataCurrentUserResol
 
     public UserLanguage GetUserLanguage()
     {
-        if (customLanguage != UserLanguage.Empty)
+        if (customLanguage != UserLanguage.Undefined)
             return customLanguage;
         try
         {
@@ -98,7 +98,7 @@ public class TokenMetaDataCurrentUserResolverService : IMetaDataCurrentUserResol
         }
         catch
         {
-            return UserLanguage.En;
+            return UserLanguage.English;
         }
     }
 

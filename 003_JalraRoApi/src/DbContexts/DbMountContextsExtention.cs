@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
-using JalraRo.BL.DB;
 
 namespace JalraRo.Api.DbContexts
 {

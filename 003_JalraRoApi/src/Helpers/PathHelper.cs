@@ -63,6 +63,24 @@ namespace JalraRo.Api.Helpers
             return false;
         }
 
+        /// <summary>
+        /// True when the file can be opened for writing by the current user.
+        /// </summary>
+        public static bool HasWritePermissionOnFile(string path)
+        {
+            try
+            {
+                using (File.Open(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    return true;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         [Obsolete("Not working in lib")] 
         public static string GetServiceNameNotWorkingInLib()
         {

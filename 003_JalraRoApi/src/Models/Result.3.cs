@@ -1,5 +1,3 @@
-using JalraRo.BL;
-using JalraRo.Core.BL.Localize;
 using System.Collections.Generic;
 using System.Text.Json;
 using System.Text.Json.Serialization;

@@ -20,8 +20,8 @@ public static class OpenTelemetryServiceCollectionExtension
                 .AddAspNetCoreInstrumentation()
                 .AddEntityFrameworkCoreInstrumentation(o =>
                 {
-                    o.SetDbStatementForText = true;
-                    o.SetDbStatementForStoredProcedure = true;
+                    // SetDbStatementForText/-ForStoredProcedure are gone from instrumentation 1.20,
+                    // which records the statement text of every command itself.
                 })
                 .AddOtlpExporter(o =>
                 {

@@ -1,4 +1,3 @@
-using JalraRo.BL.Security;
 using JalraRo.Core.BL.Security;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;

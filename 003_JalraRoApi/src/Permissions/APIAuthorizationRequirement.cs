@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using System.Security.Cryptography.X509Certificates;
-using JalraRo.BL.Permissions;
-using JalraRo.BL.Security;
 
 namespace JalraRo.Api.Permissions
 {

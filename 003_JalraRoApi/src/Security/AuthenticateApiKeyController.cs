@@ -1,5 +1,6 @@
 using JalraRo.Api.Exceptions;
 using JalraRo.Api.Security.Models;
+using JalraRo.Api.Security.Services;
 using JalraRo.Core.BL.Security;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;

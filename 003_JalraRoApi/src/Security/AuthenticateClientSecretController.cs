@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using JalraRo.Api.Exceptions;
 using JalraRo.Api.Security.Models;
 using JalraRo.BL;
-using JalraRo.Core.BL.Common;
+using JalraRo.Api.Security.Services;
 using JalraRo.Core.BL.Security;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;

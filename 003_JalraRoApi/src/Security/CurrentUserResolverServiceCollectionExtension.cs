@@ -1,10 +1,9 @@
 using JalraRo.Api.Security.ActiveDirectory;
-using JalraRo.Api.Claims.ActiveDirectoryTokenKeys;
+using static JalraRo.Api.Claims.ActiveDirectoryTokenKeys;
 using JalraRo.Api.Security.Configuration;
-using JalraRo.BL.Base.Security;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Core.BL.Security;
-using JalraRo.Core.BL.Security.Models;
+using JalraRo.Api.Security.Services;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;

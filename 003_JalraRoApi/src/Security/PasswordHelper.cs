@@ -83,7 +83,7 @@ public static class PasswordHelper
             if (section != null)
                 if (section["Password"]?.GetValue<string>() == password)
                 {
-                    if (OperatingSystem.IsWindows() && BL.Base.Helpers.PathHelper.HasWritePermissionOnFile(path))
+                    if (OperatingSystem.IsWindows() && Helpers.PathHelper.HasWritePermissionOnFile(path))
                     {
                         // here we add the encrypted password to the appsettings.json file.
                         // if we do not have permission to write to the file, we still use the decrypted password

@@ -3,6 +3,7 @@ using JalraRo.Api.OpenApi.Docs;
 using System.Linq;
 using System.Reflection;
 using JalraRo.Api.Security;
+using JalraRo.Api.Security.Services;
 using JalraRo.Api.Versioning;
 using JalraRo.BL.Base.Security;
 using JalraRo.Core.BL.Security;

@@ -1,7 +1,5 @@
 using JalraRo.Api.Attributes;
 using JalraRo.Api.Security;
-using JalraRo.BL;
-using JalraRo.Core.Base.Common;
 using MediatR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

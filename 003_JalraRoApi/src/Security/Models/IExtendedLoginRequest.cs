@@ -1,5 +1,3 @@
-using JalraRo.Core.Base.Common;
-
 namespace JalraRo.Api.Security.Models;
 public interface IExtendedLoginRequest
 {

@@ -24,7 +24,7 @@ public class ActiveDirectoryLoginService : IActiveDirectoryLoginService
         {
             Id = id,
             Username = userName,
-            Language = language != null ? LanguageUtils.ConvertLanguage(language) : Core.Base.Common.UserLanguage.En,
+            Language = language != null ? LanguageUtils.ConvertLanguage(language) : Core.Base.Common.UserLanguage.English,
             Code = code,
             UserGroup = "Unknown",
             LiceseId = licenseId

@@ -33,7 +33,7 @@ public class ApiKeyLoginService : ILoginService
                 Username = apiKey,
                 Code = mandantId ?? "0",
                 Id = userId ?? "0",
-                Language = userLanguage != null ? LanguageUtils.ConvertLanguage(userLanguage) : Core.Base.Common.UserLanguage.En
+                Language = userLanguage != null ? LanguageUtils.ConvertLanguage(userLanguage) : Core.Base.Common.UserLanguage.English
             };
         }).ConfigureAwait(false);
     }

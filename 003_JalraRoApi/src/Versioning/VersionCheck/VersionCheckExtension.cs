@@ -1,7 +1,6 @@
 using System.Text.Json.Serialization;
 using JalraRo.Api.Exceptions;
 using JalraRo.Api.Helpers;
-using JalraRo.BL;
 using JalraRo.BL.Versioning;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;

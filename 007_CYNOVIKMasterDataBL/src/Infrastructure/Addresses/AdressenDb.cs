@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses
@@ -100,5 +101,11 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses
         /// Navigation to the country name entry; its key mapping lives in the configuration class.
         /// </summary>
         public virtual LandesbezeichnungenDb Landesbezeichnungen { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<KundenDb> Kunden { get; set; }
+        [NotMapped] public virtual ICollection<KundenDb> KundenVerwaltungAdrIDs { get; set; }
+        [NotMapped] public virtual ICollection<KundenZusatzAdressenDb> KundenZusatzAdressens { get; set; }
     }
 }

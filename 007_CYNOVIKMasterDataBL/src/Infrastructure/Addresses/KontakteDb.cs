@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses
@@ -67,5 +68,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses
         /// </summary>
         public virtual AdressenDb Adressen { get; set; }
         public virtual AdressenDb Adressen_KontaktAdrID { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<KundenDb> KundenKontaktIdStandards { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses;
@@ -235,4 +236,8 @@ public class LieferantenDb
     public virtual LandesbezeichnungenDb Landesbezeichnungen_Lief770GeburtsLandID { get; set; }
     public virtual KundenDb Kunden_KunIDVerknuepfung { get; set; }
     public virtual KontakteDb Kontakte_KontaktIdStandard { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<KundenDb> KundenLiefIDVertrKunPrs { get; set; }
 }

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Models;
 
 #pragma warning disable CS1591
 

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System;
 
@@ -110,6 +111,11 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         /// </summary>
         public virtual LandesbezeichnungenDb Landesbezeichnungen { get; set; }
         public virtual FirmenGruppenDb FirmenGruppen { get; set; }
-        
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_VerwaltungAdrID { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
     }
 }

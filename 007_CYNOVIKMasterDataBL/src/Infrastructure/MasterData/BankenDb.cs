@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
@@ -94,5 +95,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public string HausnummerZS { get; set; }
 
         public string Schatzamt { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
     }
 }

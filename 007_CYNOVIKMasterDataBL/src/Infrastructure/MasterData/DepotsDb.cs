@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
@@ -161,5 +162,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public virtual VersandartenDb Versandarten_Versartid { get; set; }
 
         public virtual VersandmittelDb Versandmittel_Versmittelid { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_LiefDepotID { get; set; }
     }
 }

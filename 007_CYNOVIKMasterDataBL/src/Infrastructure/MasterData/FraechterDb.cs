@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
@@ -37,4 +38,10 @@ public class FraechterDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IE
 	public virtual AdressenDb Adressen { get; set; }
 	public virtual LieferantenDb Lieferanten_LiefID { get; set; }
 	public virtual ArtikelDb Artikel { get; set; }
+
+	// Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+	// these relations with WithMany() and no collection, so they stay out of the model.
+	[NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+	[NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
+	[NotMapped] public virtual ICollection<LieferbedingungenDb> Lieferbedingungen { get; set; }
 }

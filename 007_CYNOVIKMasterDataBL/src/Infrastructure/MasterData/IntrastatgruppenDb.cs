@@ -96,5 +96,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         /// </summary>
         public virtual MasseinheitenDb Masseinheiten { get; set; }
 
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
     }
 }

@@ -134,5 +134,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         /// KlassifizierungenDb links.
         /// </summary>
         public virtual KlassifizierungenDb Klassifizierungen_KlaVaterID { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenKlassifizierungDb> LieferantenKlassifizierung { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen_PreisListeKlaID { get; set; }
     }
 }

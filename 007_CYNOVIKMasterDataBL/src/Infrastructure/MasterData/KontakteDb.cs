@@ -86,4 +86,9 @@ public class KontakteDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEn
 
     public virtual AdressenDb Adressen { get; set; }
     public virtual AdressenDb Adressen_KontaktAdrID { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_KontaktIdStandard { get; set; }
+    [NotMapped] public virtual ICollection<LieferantenNotizenDb> LieferantenNotizen { get; set; }
 }

@@ -126,4 +126,9 @@ public class KontenDb : IEntityWithBezeichnung123, IEntityWithCreateUpdateModify
     public virtual KontenDb Konten_AntizAbgrenzKontoID { get; set; }
     public virtual KontenDb Konten_AntizAbgrenzGutKontoID { get; set; }
     public virtual KontenDb Konten_KontoLiqPlanZahlKontoID { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_AufwandsKontoID { get; set; }
 }

@@ -50,4 +50,8 @@ public class KostenebenenDb : IEntityWithBezeichnung123, IEntityWithCreateUpdate
     public string MitArbIDWrkFlow { get; set; }
     public string MitArbIDWrkFlowFilter { get; set; }
     public string MitArbIDWrkFlowFilterWhere { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
 }

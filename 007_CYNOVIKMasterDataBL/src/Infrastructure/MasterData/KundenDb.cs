@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System;
 
@@ -363,4 +364,8 @@ public class KundenDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID, IEnti
     public virtual LieferantenDb? Lieferanten_LiefIDVertrKunPr { get; set; }
     public virtual KontakteDb? Kontakte_KontaktIdStandard { get; set; }
     public virtual LieferbedingungenDb? Lieferbedingungen_LiefBedIDAlternativ { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_KunIDVerknuepfung { get; set; }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
@@ -40,4 +41,9 @@ public class LandesbezeichnungenDb : IEntityWithBezeichnung123, IEntityWithUpdat
     public int ExportFE { get; set; }
     public int BehandlungDok { get; set; }
     public virtual SteuergruppenDb Steuergruppen { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_LandIDGesVertr { get; set; }
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten_Lief770GeburtsLandID { get; set; }
 }

@@ -10,7 +10,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 /// this type keeps no field of its own and does not create or dispose the context, so its lifetime
 /// is whoever supplies it.
 /// </summary>
-public class MasterDataContextReadOnly(MasterDataContext context) : Lib.Core.BL.EntityFrameworkCore.DbContextReadOnly<MasterDataContext>(context)
+public class MasterDataContextReadOnly(MasterDataContext context) : JalraRo.Core.BL.EntityFrameworkCore.DbContextReadOnly<MasterDataContext>(context)
 {
     /// <summary>
     /// Every property follows the same pattern: a lambda selecting the matching set is passed to

@@ -393,5 +393,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public virtual DepotsDb Depots { get; set; }
         public virtual KostenebenenDb Kostenebenen { get; set; }
         public virtual KontenDb Konten { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenNotizenDb> LieferantenNotizen { get; set; }
     }
 }

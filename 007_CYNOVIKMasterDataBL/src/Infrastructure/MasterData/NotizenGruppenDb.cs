@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System;
 
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
@@ -36,6 +37,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         /// Binary data stored inline, so loading this entity also loads the icon bytes.
         /// </summary>
         public byte[] Icon { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenNotizenDb> LieferantenNotizen { get; set; }
     }
 
     #endregion

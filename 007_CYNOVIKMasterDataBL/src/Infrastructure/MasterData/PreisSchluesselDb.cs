@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System;
 
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
@@ -62,6 +63,11 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public virtual WaehrungenDb Waehrungen_WaehrID1 { get; set; }
         public virtual WaehrungenDb Waehrungen_WaehrID2 { get; set; }
         public virtual WaehrungenDb Waehrungen_WaehrID3 { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
     }
     #endregion
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 #nullable disable
 /// <summary>
@@ -115,4 +117,8 @@ public class SteuergruppenDb : IEntityWithBezeichnung123, IEntityWithCreateUpdat
     public virtual KontenDb Konten_BankSpesenEkKontoID {get;set;}
     public virtual KontenDb Konten_StempelSpesenEkKontoID {get;set;}
     public virtual VertreterDb Vertreter {get;set;}
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
 }

@@ -1,3 +1,4 @@
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 #nullable disable
 /// <summary>

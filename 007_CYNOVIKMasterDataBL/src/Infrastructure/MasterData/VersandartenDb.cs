@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 #nullable disable
 /// <summary>
@@ -25,4 +27,9 @@ public class VersandartenDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID,
     /// Free-text delivery term carried along with the shipping type.
     /// </summary>
     public string Lieferbedingung { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+    [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 #nullable disable
 /// <summary>
@@ -26,4 +28,9 @@ public class VersandmittelDb : IEntityWithCreateUpdateModify, IEntityWithFirmaID
     /// Marks whether a carrier may be used with this shipping means.
     /// </summary>
     public bool FraechterZulaessig { get; set; }
+
+    // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+    // these relations with WithMany() and no collection, so they stay out of the model.
+    [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+    [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
 }

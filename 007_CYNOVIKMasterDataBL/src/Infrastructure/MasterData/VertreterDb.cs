@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System;
 
@@ -66,5 +67,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public virtual VertreterDb Vertreter_VertrGrpVertrID { get; set; }
         public virtual LieferantenDb Lieferanten_LiefID { get; set; }
         public virtual PreisSchluesselDb PreisSchluessel_VertrPreisSchlIDEKPreissuche { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System;
 
@@ -46,5 +47,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         public string UpdateUser { get; set; }
         public DateTime? CreateDate { get; set; }
         public string ExternKey { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
     }
 }

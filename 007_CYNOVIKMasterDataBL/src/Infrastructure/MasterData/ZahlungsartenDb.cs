@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System;
 
@@ -187,5 +188,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData
         /// </summary>
         public virtual ZahlungsartenDb Zahlungsarten_ZArtAlternativZArtID { get; set; }
         public virtual KontenDb Konten_ZahlungKontoID { get; set; }
+
+        // Inverse sides named by [InverseProperty] on the dependent entities. The configurations map
+        // these relations with WithMany() and no collection, so they stay out of the model.
+        [NotMapped] public virtual ICollection<LieferantenDb> Lieferanten { get; set; }
+        [NotMapped] public virtual ICollection<LieferantenZusatzAdressenDb> LieferantenZusatzAdressen { get; set; }
     }
 }

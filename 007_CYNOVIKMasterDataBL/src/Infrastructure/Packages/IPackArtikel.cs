@@ -421,7 +421,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// This returns eleven outputs, one more than Getvalueartikelmasseinheit1Async; the extra
 		/// double? sits at output6. Index-based reads must not be shared between the two.
 		/// </summary>
-		Task<(string output1, string output2, int? output3, double? output4, double? output5, double? output6, int? output7, decimal? output8, decimal? output9, decimal? output10, double? output11)> Getvalueartikelmasseinheit2Async(
+		Task<(string Cmassidvpk1, string Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> Getvalueartikelmasseinheit2Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -432,7 +432,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// <summary>
 		/// The first two outputs are declared string?, so null strings must be expected here.
 		/// </summary>
-		Task<(string? output1, string? output2, int? output3, double? output4, double? output5, int? output6, decimal? output7, decimal? output8, decimal? output9, double? output10)> Getvalueartikelmasseinheit1Async(
+		Task<(string? Cmassidvpk1, string? Cmassidvpk2, int? Ngewichteinheit, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> Getvalueartikelmasseinheit1Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -440,7 +440,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			decimal Ndokart,
 			string Csprid);
 
-		Task<(string output1, string output2)> GetvalueartikelbeschrAsync(
+		Task<(string Cartbezeichnung, string Cbeschreibung)> GetvalueartikelbeschrAsync(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -455,7 +455,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// This returns twenty-nine outputs. Cdokdatum is a string here, not a DateTime, so its
 		/// format is up to the caller.
 		/// </summary>
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, int? output8, decimal? output9, string output10, string output11, string output12, int? output13, double? output14, double? output15, double? output16, int? output17, decimal? output18, decimal? output19, decimal? output20, double? output21, string output22, string output23, string output24, string output25, string output26, string output27, string output28, string output29)> Getvalueartikel4mov1Async(
+		Task<(string Carttxtnumfeld, string Cartkode, string Cartbezeichnung, string Cbeschreibung, string Cmassid, string Cmwstid, string Ckontoid, int? Nartsummenfeld, decimal? Nlizenz, string Cmassidexakt, string Cmassidvpk1, string Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid, string Ckundegargrpid, string Cherstellergargrpid, string Clieferantgargrpid, string Cartnumnummer)> Getvalueartikel4mov1Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -507,7 +507,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			decimal Ndokwiederverkaeufer,
 			string Carttxtnumfeld);
 
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, int? output8, decimal? output9, string output10, string output11, string output12, int? output13, double? output14, double? output15, double? output16, int? output17, decimal? output18, decimal? output19, decimal? output20, double? output21, string output22, string output23, string output24, string output25, string output26, string output27, string output28, string output29)> Getvalueartikel4mov3Async(
+		Task<(string Carttxtnumfeld, string Cartkode, string Cartbezeichnung, string Cbeschreibung, string Cmassid, string Cmwstid, string Ckontoid, int? Nartsummenfeld, decimal? Nlizenz, string Cmassidexakt, string Cmassidvpk1, string Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid, string Ckundegargrpid, string Cherstellergargrpid, string Clieferantgargrpid, string Cartnumnummer)> Getvalueartikel4mov3Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -520,7 +520,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			string Ckorrsprid,
 			string Carttxtnumfeld);
 
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, int? output8, decimal? output9, string output10, string output11, string output12, int? output13, double? output14, double? output15, double? output16, int? output17, decimal? output18, decimal? output19, decimal? output20, double? output21, string output22, string output23, string output24, string output25, string output26, string output27, string output28)> Getvalueartikel4mov4Async(
+		Task<(string Carttxtnumfeld, string Cartkode, string Cartbezeichnung, string Cbeschreibung, string Cmassid, string Cmwstid, string Ckontoid, int? Nartsummenfeld, decimal? Nlizenz, string Cmassidexakt, string Cmassidvpk1, string Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung, string Ckoaid, string Ckoeid, string Cvtsid, string Ckundegargrpid, string Cherstellergargrpid, string Clieferantgargrpid, string Cartnumnummer)> Getvalueartikel4mov4Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -537,7 +537,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// Compared with Getvalueartikel4mov4Async, this has one fewer double? in its middle block.
 		/// Every output after output15 shifts down by one.
 		/// </summary>
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, int? output8, decimal? output9, string output10, string output11, string output12, int? output13, double? output14, double? output15, int? output16, decimal? output17, decimal? output18, decimal? output19, double? output20, string output21, string output22, string output23, string output24, string output25, string output26, string output27, string output28)> Getvalueartikel4mov5Async(
+		Task<(string Carttxtnumfeld, string Cartkode, string Cartbezeichnung, string Cbeschreibung, string Cmassid, string Cmwstid, string Ckontoid, int? Nartsummenfeld, decimal? Nlizenz, string Cmassidexakt, string Cmassidvpk1, string Cmassidvpk2, int? Ngewichteinheit, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid, string Ckundegargrpid, string Cherstellergargrpid, string Clieferantgargrpid, string Cartnumnummer)> Getvalueartikel4mov5Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -555,7 +555,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// Odd-numbered versions return five outputs and even-numbered versions return six, except
 		/// 6, which returns four.
 		/// </summary>
-		Task<(string output1, string output2, string output3, string output4, string output5)> Getvaluekonto1Async(
+		Task<(string Ckontoid, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid)> Getvaluekonto1Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -563,7 +563,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			string Cmwstid,
 			decimal Ndokart);
 
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6)> Getvaluekonto2Async(
+		Task<(string Ckontoid, string Csktkontoid, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid)> Getvaluekonto2Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
@@ -571,27 +571,27 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			string Cmwstid,
 			decimal Ndokart);
 
-		Task<(string output1, string output2, string output3, string output4, string output5)> Getvaluekonto3Async(
+		Task<(string Ckontoid, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid)> Getvaluekonto3Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
 			string Cstgrpid,
 			decimal Ndokart);
 
-		Task<(string output1, string output2, string output3, string output4, string output5, string output6)> Getvaluekonto4Async(
+		Task<(string Ckontoid, string Csktkontoid, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid)> Getvaluekonto4Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
 			string Cstgrpid,
 			decimal Ndokart);
 
-		Task<(string output1, string output2, string output3, string output4, string output5)> Getvaluekonto5Async(
+		Task<(string Ckontoid, string Ckoaid, string Ckoeid, string Cvtsid, string Czktrid)> Getvaluekonto5Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,
 			decimal Ndokart);
 
-		Task<(string output1, string output2, string output3, string output4)> Getvaluekonto6Async(
+		Task<(string Ckontoid, string Ckoaid, string Ckoeid, string Cvtsid)> Getvaluekonto6Async(
 			Microsoft.EntityFrameworkCore.DbContext context,
 			string Cfirmaid,
 			string Cartid,

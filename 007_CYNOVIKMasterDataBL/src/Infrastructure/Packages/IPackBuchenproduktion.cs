@@ -12,21 +12,21 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Returns a pair of strings; with p_Errorstring also passed in, one element is plausibly
         /// the error text coming back, but the shape alone does not say which.
         /// </summary>
-        Task<(string, string)> CreateausbuchungAsync(DbContext context, string p_Prodid, string p_Prodstuids, DateTime p_Datum, double p_Menge, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
+        Task<(string out_Prosnid, string out_Errorstring)> CreateausbuchungAsync(DbContext context, string p_Prodid, string p_Prodstuids, DateTime p_Datum, double p_Menge, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
 
         /// <summary>
         /// Same booking as Rueckmelden2Async except the date is passed as a string, so its format
         /// must match what the package expects.
         /// </summary>
-        Task<(string, string)> Rueckmelden1Async(DbContext context, string p_Prodid, string p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
+        Task<(string out_Prosnid, string out_Errorstring)> Rueckmelden1Async(DbContext context, string p_Prodid, string p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
 
-        Task<(string, string)> Rueckmelden2Async(DbContext context, string p_Prodid, DateTime p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
+        Task<(string out_Prosnid, string out_Errorstring)> Rueckmelden2Async(DbContext context, string p_Prodid, DateTime p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
 
-        Task<(string, string)> CreateeinbuchungAsync(DbContext context, string p_Prodid, DateTime p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, string p_Errorstring, int p_Commit, string p_Lagerid);
+        Task<(string out_Prosnid, string out_Errorstring)> CreateeinbuchungAsync(DbContext context, string p_Prodid, DateTime p_Datum, double p_Menge, string p_Snseriennummer, string p_Benid, string p_Errorstring, int p_Commit, string p_Lagerid);
 
-        Task<(string, string)> CreateausbuchungarbeitsvorgangAsync(DbContext context, string p_Prodid, string p_Mitarbzeitvgid, DateTime p_Datum, double p_Menge, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
+        Task<(string out_Prosnid, string out_Errorstring)> CreateausbuchungarbeitsvorgangAsync(DbContext context, string p_Prodid, string p_Mitarbzeitvgid, DateTime p_Datum, double p_Menge, string p_Benid, int p_Autorueckmelden, string p_Errorstring, int p_Commit);
 
-        Task<(string, string)> AddtempprodstusnAsync(DbContext context, string p_Firmaid, string p_Tmpprodstusnkode, string p_Prodstuid, string p_Snid, decimal p_Menge, string p_Benid, string p_Errorstring, int p_Commit, string p_Stplid, string p_Gegenstplid);
+        Task<(string out_Tmpprodstusnkode, string out_Errorstring)> AddtempprodstusnAsync(DbContext context, string p_Firmaid, string p_Tmpprodstusnkode, string p_Prodstuid, string p_Snid, decimal p_Menge, string p_Benid, string p_Errorstring, int p_Commit, string p_Stplid, string p_Gegenstplid);
 
         /// <summary>
         /// Returns nothing, so failure can only surface as an exception.
@@ -36,7 +36,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// p_Updprodstumenge and p_Optionnum are nullable and may be left null.
         /// </summary>
-        Task<(string, string)> CreateausbuchungtempprodstusnAsync(DbContext context, string p_Firmaid, string p_Tmpprodstusnkode, decimal p_Buchungstyp, string p_Prodid, string p_Lagerid, DateTime p_Datum, string p_Benid, string p_Errorstring, int p_Commit, int? p_Updprodstumenge, decimal? p_Optionnum);
+        Task<(string out_Prosnid, string out_Errorstring)> CreateausbuchungtempprodstusnAsync(DbContext context, string p_Firmaid, string p_Tmpprodstusnkode, decimal p_Buchungstyp, string p_Prodid, string p_Lagerid, DateTime p_Datum, string p_Benid, string p_Errorstring, int p_Commit, int? p_Updprodstumenge, decimal? p_Optionnum);
 
         Task<string> ProduktionerledigenAsync(DbContext context, string p_Prodid, string p_Sprid, decimal? p_Commit);
 

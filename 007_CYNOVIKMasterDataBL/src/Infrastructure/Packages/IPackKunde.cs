@@ -8,17 +8,17 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
     /// </summary>
     public interface IPackKunde
     {
-        Task<(string, string)> CreatekorradrAsync(DbContext context, string p_Firmaid, string p_Adrsuchtext, string p_Adrbezeichnung, string p_Sprid, string p_Landid, string p_Benid, string p_Errorstring);
+        Task<(string Name, string Result)> CreatekorradrAsync(DbContext context, string p_Firmaid, string p_Adrsuchtext, string p_Adrbezeichnung, string p_Sprid, string p_Landid, string p_Benid, string p_Errorstring);
 
-        Task<(string, string)> Copykorradr2kundeAsync(DbContext context, string p_Firmaid, string p_Korradrid, string p_Kunid, string p_Kontoid, string p_Benid, string p_Errorstring);
+        Task<(string Name, string Result)> Copykorradr2kundeAsync(DbContext context, string p_Firmaid, string p_Korradrid, string p_Kunid, string p_Kontoid, string p_Benid, string p_Errorstring);
 
-        Task<(string, string)> CreatekontaktAsync(DbContext context, string p_Firmaid, string p_Adrid, string p_Bezeichnung, string p_Benid, string p_Errorstring);
+        Task<(string Name, string Result)> CreatekontaktAsync(DbContext context, string p_Firmaid, string p_Adrid, string p_Bezeichnung, string p_Benid, string p_Errorstring);
 
         /// <summary>
         /// Unlike CreatekontaktAsync, this takes p_Commit as bool and the birth date p_Gebdatum as
         /// a string.
         /// </summary>
-        Task<(string, string)> Createkontakt2Async(DbContext context, string p_Firmaid, string p_Adrid, string p_Bezeichnung, string p_Benid, string p_Errorstring, string p_Titel, string p_Vorname, string p_Nachname, string p_Position, string p_Abteilung, string p_Telgesch, string p_Telmobil, string p_Telprivat, string p_Telgesch2, string p_Fax, string p_Email, string p_Anredeadr, string p_Anredebrief, string p_Korrsprid, string p_Gebdatum, string p_Geschlecht, string p_Kundennummer, string p_Liefadrsuchtxt, bool p_Commit);
+        Task<(string Name, string Result)> Createkontakt2Async(DbContext context, string p_Firmaid, string p_Adrid, string p_Bezeichnung, string p_Benid, string p_Errorstring, string p_Titel, string p_Vorname, string p_Nachname, string p_Position, string p_Abteilung, string p_Telgesch, string p_Telmobil, string p_Telprivat, string p_Telgesch2, string p_Fax, string p_Email, string p_Anredeadr, string p_Anredebrief, string p_Korrsprid, string p_Gebdatum, string p_Geschlecht, string p_Kundennummer, string p_Liefadrsuchtxt, bool p_Commit);
 
         /// <summary>
         /// p_Modus and p_Default recur in several getters with the same names and types, but this
@@ -32,7 +32,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Takes only p_Kunnummer and no customer id, so it depends on that number finding a
         /// customer.
         /// </summary>
-        Task<(string, string)> CreatekunzusliefadrAsync(DbContext context, string p_Firmaid, string p_Kunnummer, string p_Adranrede, string p_Adrbezeichnung, string p_Adrzusatz, string p_Adrstrasse, string p_Adrhausnummer, string p_Adrort, string p_Adrplz, string p_Landid, string p_Sprache, string p_Tel1, string p_Tel2, string p_Tel3, string p_Adrfax, string p_Adremail, string p_Anredebrief, string p_Liefadrid, string p_Adradresse, string p_Errorstring, string p_Userid, string p_Verkaufchance, string p_Kostenstelle, decimal p_Liefadrorprojekt);
+        Task<(string Name, string Result)> CreatekunzusliefadrAsync(DbContext context, string p_Firmaid, string p_Kunnummer, string p_Adranrede, string p_Adrbezeichnung, string p_Adrzusatz, string p_Adrstrasse, string p_Adrhausnummer, string p_Adrort, string p_Adrplz, string p_Landid, string p_Sprache, string p_Tel1, string p_Tel2, string p_Tel3, string p_Adrfax, string p_Adremail, string p_Anredebrief, string p_Liefadrid, string p_Adradresse, string p_Errorstring, string p_Userid, string p_Verkaufchance, string p_Kostenstelle, decimal p_Liefadrorprojekt);
 
         Task<string> GetvaluefirmengruppenAsync(DbContext context, string p_Firmengrpid, string p_Firmaid, string p_Feld, decimal p_Modus, string p_Default, string p_Sprid);
 

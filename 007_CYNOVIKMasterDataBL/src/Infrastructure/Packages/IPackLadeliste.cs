@@ -12,11 +12,11 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Several of the options are nullable decimals rather than bool, so flags are passed as
         /// numbers.
         /// </summary>
-        Task<(string, string)> CreateladfromaufAsync(DbContext context, string p_Firmaid, string p_Aufid, string p_Fakschabid, decimal? p_Modus, string p_Benid, string p_Errorstring, decimal? p_Ladsuchenundergaenzen, decimal? p_Ladelistennristaufnr, decimal? p_Provisionenkopieren);
+        Task<(string p_Vklfsid, string p_Errorstring)> CreateladfromaufAsync(DbContext context, string p_Firmaid, string p_Aufid, string p_Fakschabid, decimal? p_Modus, string p_Benid, string p_Errorstring, decimal? p_Ladsuchenundergaenzen, decimal? p_Ladelistennristaufnr, decimal? p_Provisionenkopieren);
 
-        Task<(string, string)> CreatevklfsAsync(DbContext context, string p_Aufid, string p_Fakschabid, string p_Benid, string p_Errorstring, decimal? p_Ladelistennristaufnr);
+        Task<(string p_Vklfsid, string p_Errorstring)> CreatevklfsAsync(DbContext context, string p_Aufid, string p_Fakschabid, string p_Benid, string p_Errorstring, decimal? p_Ladelistennristaufnr);
 
-        Task<(string, string)> CreateladbewfromaufAsync(DbContext context, string p_Firmaid, string p_Aufid, string p_Fakschabid, string p_Vklfsid, decimal? p_Modus, string p_Benid, string p_Errorstring, decimal? p_Ladelistennristaufnr);
+        Task<(string p_Vklfsid, string p_Errorstring)> CreateladbewfromaufAsync(DbContext context, string p_Firmaid, string p_Aufid, string p_Fakschabid, string p_Vklfsid, decimal? p_Modus, string p_Benid, string p_Errorstring, decimal? p_Ladelistennristaufnr);
 
         /// <summary>
         /// p_Newmenge is non-nullable, while p_Bewmenge in CreateladbewfromaufbewAsync is nullable.
@@ -26,7 +26,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// p_Direct_Called is a nullable bool and may be passed as null.
         /// </summary>
-        Task<(string, string)> CreateladbewfromaufbewAsync(DbContext context, string p_Firmaid, string p_Aufbewid, string p_Vklfsid, decimal? p_Bewmenge, bool? p_Direct_Called, decimal? p_Modus, decimal? p_Vklfsbewladelisteohnelager, string p_Benid, string p_Errorstring);
+        Task<(string p_Vklfsbewid, string p_Errorstring)> CreateladbewfromaufbewAsync(DbContext context, string p_Firmaid, string p_Aufbewid, string p_Vklfsid, decimal? p_Bewmenge, bool? p_Direct_Called, decimal? p_Modus, decimal? p_Vklfsbewladelisteohnelager, string p_Benid, string p_Errorstring);
 
         Task CopyzusatzfelderAsync(DbContext context, string p_Aufid, string p_Vklfsid);
 
@@ -43,7 +43,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
         Task<string> GetbuchschabidAsync(DbContext context, string p_Fakschabid, string p_Kunid, string p_Kunrechntraegerid);
 
-        Task<(string, string)> UmbuchenkollonummerAsync(DbContext context, string p_Firmaid, string p_Lagerschabid, string p_Kollonummer, string p_Stplid, string p_Benid, string p_Errorstring);
+        Task<(string transferId, string error)> UmbuchenkollonummerAsync(DbContext context, string p_Firmaid, string p_Lagerschabid, string p_Kollonummer, string p_Stplid, string p_Benid, string p_Errorstring);
 
         /// <summary>
         /// p_Checkpreis lets the caller turn price checking on or off for the header check.

@@ -447,7 +447,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Procedure: Lock_Lagersatz
         /// </summary>
-        Task<(string? Cregnumid, string? Cregnumnummer, string? Clagerregid, string? Clockhandle)> Lock_LagersatzAsync(
+        Task<(string? Clockhandle, string? Clagerregid, string? Cregnumid, string? Cregnumnummer)> Lock_LagersatzAsync(
             DbContext context,
             string Cdokid,
             string Cfirmaid,

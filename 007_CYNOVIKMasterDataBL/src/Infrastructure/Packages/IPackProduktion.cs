@@ -44,7 +44,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Quantity, quantity kind and order position are required; only the message strings and
         /// commit flag may be left at default.
         /// </summary>
-        Task<(string returnValue, string Errorstring, string Warningstring)> CreatestudetAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Artid, string p_Massid, System.Decimal p_Studetmenge, System.Int32 p_Studetmengeart, System.Int32 p_Studetreihenfolge, string p_Errorstring = default, string p_Warningstring = default, System.Int32? p_Commit = default);
+        Task<(string packageResultId, string error, string Warningstring)> CreatestudetAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Artid, string p_Massid, System.Decimal p_Studetmenge, System.Int32 p_Studetmengeart, System.Int32 p_Studetreihenfolge, string p_Errorstring = default, string p_Warningstring = default, System.Int32? p_Commit = default);
         /// <summary>
         /// The rebooking flag is nullable, so null is passed through unchanged and not replaced by
         /// zero.

@@ -17,7 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Returns a status value plus the next number and error text through output parameters;
         /// check the error string, not only the status.
         /// </summary>
-        Task<(System.Decimal? returnValue, string Nextregnumber, string Errorstring)> GetnaechstenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Errorstring = default);
+        Task<(System.Decimal? nummer, string p_Lockhandle, string errormessage)> GetnaechstenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Errorstring = default);
         /// <summary>
         /// Release on commit defaults to zero when left out.
         /// </summary>

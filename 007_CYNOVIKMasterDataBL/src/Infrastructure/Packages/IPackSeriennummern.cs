@@ -17,25 +17,25 @@ public interface IPackSeriennummern
     /// simulate flag. All three values of the result tuple are nullable, so callers must handle
     /// each one being absent.
     /// </summary>
-    Task<(decimal?, decimal?, decimal?)> Calctonerdaten1Async(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten);
+    Task<(decimal? p_Gesamtseiten, decimal? p_Tonerstand, decimal? p_Restseiten)> Calctonerdaten1Async(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten);
 
     /// <summary>
     /// Variant without the calculated toner level and date; the result tuple has the same three
     /// nullable values as variant 1.
     /// </summary>
-    Task<(decimal?, decimal?, decimal?)> Calctonerdaten2Async(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten);
+    Task<(decimal? p_Gesamtseiten, decimal? p_Tonerstand, decimal? p_Restseiten)> Calctonerdaten2Async(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten);
 
     /// <summary>
     /// Takes p_Simulatetonerwechsel as a decimal flag and no company id; returns three nullable
     /// values.
     /// </summary>
-    Task<(decimal?, decimal?, decimal?)> Calctonerdaten3Async(DbContext context, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten, decimal p_Simulatetonerwechsel);
+    Task<(decimal? p_Gesamtseiten, decimal? p_Tonerstand, decimal? p_Restseiten)> Calctonerdaten3Async(DbContext context, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten, decimal p_Simulatetonerwechsel);
 
     /// <summary>
     /// Same inputs as variant 3 but returns a fourth nullable value, so the two are not
     /// interchangeable at the call site.
     /// </summary>
-    Task<(decimal?, decimal?, decimal?, decimal?)> Calctonerdaten4Async(DbContext context, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten, decimal p_Simulatetonerwechsel);
+    Task<(decimal? p_Gesamtseiten, decimal? p_Tonerstand, decimal? p_Restseiten, decimal? p_Gedruckteseiten)> Calctonerdaten4Async(DbContext context, string p_Snid, decimal p_Sntonertyp, decimal p_Berechnetonerstand, DateTime p_Datum, decimal p_Gesamtseiten, decimal p_Tonerstand, decimal p_Restseiten, decimal p_Simulatetonerwechsel);
 
     /// <summary>
     /// Create new seriennumer from upload_id
@@ -172,7 +172,7 @@ public interface IPackSeriennummern
     /// <summary>
     /// Returns the next serial number (if possible)
     /// </summary>
-    Task<(string RetCbenid, string RetErrorstring)> GetnewseriennummerAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Benid, string p_Errorstring);
+    Task<(string newSerienNummer, string error)> GetnewseriennummerAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Benid, string p_Errorstring);
 
     /// <summary>
     /// Page count for one toner type of a serial number as of the given date.

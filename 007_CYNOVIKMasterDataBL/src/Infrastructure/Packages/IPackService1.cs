@@ -22,7 +22,7 @@ public interface IPackService1
 	/// p_Errorstring and p_Warningstring go in and come back in the result tuple. Read the returned
 	/// values, not the ones that were passed in.
 	/// </summary>
-	Task<(string result, string p_Errorstring, string p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit);
+	Task<(string Result, string Description, string p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit);
 
 	/// <summary>
 	/// p_Setep and p_Commit are int? here, but UpdateaktzeitenAsync takes them as decimal?. Callers

@@ -132,7 +132,7 @@ public interface IPackVerkauf
     /// Returns the error text, message ids and a year number and does not throw;
     /// Unlock_LagersatzAsync takes the lock handle and register ids that the locking step produced.
     /// </summary>
-    Task<(string P_Addmessageartid, string P_Addmessagekunid, string P_Errorstring, string P_Starjahrnummer)> Lock_LagersatzAsync(DbContext context, string Cdokid, string Cfirmaid, string Clagerschabid, string Cdokdatum);
+    Task<(string Clockhandle, string Clagerregid, string Cregnumid, string Cregnumnummer)> Lock_LagersatzAsync(DbContext context, string Cdokid, string Cfirmaid, string Clagerschabid, string Cdokdatum);
     Task<decimal?> RechnungauslieferscheinAsync(DbContext context, string p_Dokid);
     Task Setlagerschab4buchungAsync(DbContext context);
     /// <summary>

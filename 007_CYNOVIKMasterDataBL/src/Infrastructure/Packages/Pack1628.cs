@@ -45,7 +45,7 @@ public class Pack1628 : IPack1628
     /// p_Masterartid is sent only as input, and the returned id comes from the function result.
     /// p_Commit is passed through to the routine, which decides whether to commit.
     /// </summary>
-    public async Task<(string? p_Masterartid, string? p_Errorstring, string? p_Warningstring)> CreateartAsync(DbContext context, string? p_Firmaid, string? p_Artkode, string? p_Artbarcode, string? p_Artsuchtext, string? p_Beschr_De, string? p_Beschr_It, string? p_Massid, string? p_Klaidpreisgruppe, string? p_Masterartid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+    public async Task<(string? Result, string? P_Artid, string? P_Warningstring)> CreateartAsync(DbContext context, string? p_Firmaid, string? p_Artkode, string? p_Artbarcode, string? p_Artsuchtext, string? p_Beschr_De, string? p_Beschr_It, string? p_Massid, string? p_Klaidpreisgruppe, string? p_Masterartid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
     {
         OracleParameter? returnValueParam = null;
         OracleParameter? pOut = null;
@@ -79,7 +79,7 @@ public class Pack1628 : IPack1628
     /// Creates a parts list for an article and returns the new parts-list id with the error and
     /// warning text.
     /// </summary>
-    public async Task<(string? p_Masterstuid, string? p_Errorstring, string? p_Warningstring)> CreatestuAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Massid, string? p_Beschr_De, string? p_Beschr_It, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+    public async Task<(string? Result, string? P_Stuid, string? P_Warningstring)> CreatestuAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Massid, string? p_Beschr_De, string? p_Beschr_It, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
     {
         OracleParameter? returnValueParam = null;
         OracleParameter? pOut = null;
@@ -104,7 +104,7 @@ public class Pack1628 : IPack1628
     /// Quantity, quantity kind and sequence are non-nullable here, unlike the other inputs, so a
     /// caller can never pass null for them to the routine.
     /// </summary>
-    public async Task<(string? p_Masterstudetid, string? p_Errorstring, string? p_Warningstring)> CreatestudetAsync(DbContext context, string? p_Firmaid, string? p_Stuid, string? p_Artid, string? p_Massid, decimal p_Studetmenge, int p_Studetmengeart, int p_Studetreihenfolge, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+    public async Task<(string? Result, string? P_Studetid, string? P_Warningstring)> CreatestudetAsync(DbContext context, string? p_Firmaid, string? p_Stuid, string? p_Artid, string? p_Massid, decimal p_Studetmenge, int p_Studetmengeart, int p_Studetreihenfolge, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
     {
         OracleParameter? returnValueParam = null;
         OracleParameter? pOut = null;

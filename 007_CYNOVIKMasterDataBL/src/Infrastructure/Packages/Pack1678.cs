@@ -123,7 +123,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return rv.AsNullableString();
         }
 
-        public async Task<(decimal? returnvalue, string p_Errorstring)> TransferladelisteAsync(DbContext context,string p_Firmaid, string p_Dokid, string p_Fakschabid, string p_Benid, string p_Errorstring)
+        public async Task<(decimal? Result, string P_Errorstring)> TransferladelisteAsync(DbContext context,string p_Firmaid, string p_Dokid, string p_Fakschabid, string p_Benid, string p_Errorstring)
         {
             // Initialised with default! because the out variables are only assigned inside the
             // fluent chain; they hold the bound parameters once ExecuteAsync has finished.

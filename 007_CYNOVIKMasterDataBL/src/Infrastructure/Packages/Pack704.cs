@@ -48,7 +48,7 @@ public class Pack704 : IPack704
 		// The return parameter is registered first and the inputs follow in the routine's declared
 		// order. Parameters are named, but keep the same order when adding fields, so positional
 		// binding still lines up if the call builder uses it.
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Fraid", OracleDbType.Varchar2, p_Fraid)
 			.AddInParam("p_Frakode", OracleDbType.Varchar2, p_Frakode)
@@ -90,7 +90,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatefrakontakt", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Fraid", OracleDbType.Varchar2, p_Fraid)
 			.AddInParam("p_Kontaktid", OracleDbType.Varchar2, p_Kontaktid)
@@ -125,7 +125,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatekontakt", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Adrid", OracleDbType.Varchar2, p_Adrid)
 			.AddInParam("p_Kontaktid", OracleDbType.Varchar2, p_Kontaktid)
@@ -162,7 +162,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatekunde", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
 			.AddInParam("p_Adrkorrsprid", OracleDbType.Varchar2, p_Adrkorrsprid)
@@ -219,7 +219,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatekunkontakt", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
 			.AddInParam("p_Kontaktid", OracleDbType.Varchar2, p_Kontaktid)
@@ -255,7 +255,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatekunrechntraeger", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
 			.AddInParam("p_Kunrechntraegerid", OracleDbType.Varchar2, p_Kunrechntraegerid)
@@ -315,7 +315,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatekunzusadresse", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
 			.AddInParam("p_Kzusadrid", OracleDbType.Varchar2, p_Kzusadrid)
@@ -367,7 +367,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatelieferant", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Liefid", OracleDbType.Varchar2, p_Liefid)
 			.AddInParam("p_Adrkorrsprid", OracleDbType.Varchar2, p_Adrkorrsprid)
@@ -415,7 +415,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdateliefkontakt", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Liefid", OracleDbType.Varchar2, p_Liefid)
 			.AddInParam("p_Kontaktid", OracleDbType.Varchar2, p_Kontaktid)
@@ -450,7 +450,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createupdatevervaltungadrkunde", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
 			.AddInParam("p_Verwaltungadrid", OracleDbType.Varchar2, p_Verwaltungadrid)
@@ -483,7 +483,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createvklfsbew", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsid", OracleDbType.Varchar2, p_Vklfsid)
 			.AddInParam("p_Vklfsbewposition", OracleDbType.Integer, p_Vklfsbewposition)
@@ -510,7 +510,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Createvklieferschein", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Fakschabid", OracleDbType.Varchar2, p_Fakschabid)
 			.AddInParam("p_Vklfskjahr", OracleDbType.Varchar2, p_Vklfskjahr)
@@ -550,7 +550,7 @@ public class Pack704 : IPack704
 		// The routine name here is the same as in Createvklieferschein1Async; only the parameter
 		// list tells the two calls apart.
 		var packageCall = PackageCall("Createvklieferschein", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Fakschabid", OracleDbType.Varchar2, p_Fakschabid)
 			.AddInParam("p_Vklfskjahr", OracleDbType.Varchar2, p_Vklfskjahr)
@@ -582,7 +582,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Deleteallvklfsbew", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsid", OracleDbType.Varchar2, p_Vklfsid)
 ;
@@ -599,7 +599,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Deletevklfsbew", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsbewid", OracleDbType.Varchar2, p_Vklfsbewid)
 ;
@@ -616,7 +616,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Updatevklfsbew", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsbewid", OracleDbType.Varchar2, p_Vklfsbewid)
 			.AddInParam("p_Vklfsbewposition", OracleDbType.Integer, p_Vklfsbewposition)
@@ -639,7 +639,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Updatevklfsbewpreis", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsbewid", OracleDbType.Varchar2, p_Vklfsbewid)
 			.AddInParam("p_Vklfsbewpreisow", OracleDbType.Decimal, p_Vklfsbewpreisow)
@@ -658,7 +658,7 @@ public class Pack704 : IPack704
 	{
 		OracleParameter returnParam = null;
 		var packageCall = PackageCall("Updatevklieferschein", context);
-		packageCall.AddReturnParam(OracleDbType.Varchar2, ref returnParam)
+		packageCall.AddReturnParam(OracleDbType.Varchar2, out returnParam)
 			.AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
 			.AddInParam("p_Vklfsid", OracleDbType.Varchar2, p_Vklfsid)
 			.AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)

@@ -30,7 +30,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <param name="p_Searchinfirma000whennotfound">NUMBER</param>
         /// <param name="p_Uebertragin">NUMBER</param>
         /// <param name="p_Defaultwert">nvarchar2</param>
-        public async Task<(int? Uebertragout, string? Wert)> EinstellungengetstringAsync(DbContext context, string? p_Firmaid, string? p_Einstsection, string? p_Einstlabel, decimal p_Searchinfirma000whennotfound, int p_Uebertragin, string? p_Defaultwert)
+        public async Task<(int? Result, string? P_Einstwert)> EinstellungengetstringAsync(DbContext context, string? p_Firmaid, string? p_Einstsection, string? p_Einstlabel, decimal p_Searchinfirma000whennotfound, int p_Uebertragin, string? p_Defaultwert)
         {
             var cmd = PackageCall("Einstellungengetstring", context);
             // These start as null and are assigned through the ref arguments of AddOutParam. They
@@ -50,8 +50,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             cmd.AddInParam("p_Uebertragin", OracleDbType.Number, p_Uebertragin);
             cmd.AddInParam("p_Defaultwert", OracleDbType.NVarChar, p_Defaultwert);
 
-            cmd.AddOutParam("p_Uebertragout", OracleDbType.Number, ref Uebertragout);
-            cmd.AddOutParam("p_Wert", OracleDbType.NVarChar, ref Wert);
+            cmd.AddOutParam("p_Uebertragout", OracleDbType.Number, out Uebertragout);
+            cmd.AddOutParam("p_Wert", OracleDbType.NVarChar, out Wert);
 
             await cmd.ExecuteAsync();
 
@@ -95,7 +95,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter? p = null;
             // The routine's return value is read as CHAR, the same as the other id getters. The
             // computer name getter is the one exception and uses NVarChar.
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
 
@@ -106,7 +106,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getbenid", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
         }
@@ -116,7 +116,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getcompanyid", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
         }
@@ -126,7 +126,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getcomputername", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.NVarChar, ref p);
+            cmd.AddReturnParam(OracleDbType.NVarChar, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
         }
@@ -142,7 +142,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The return parameter is registered before the input parameters, and every
             // function-style call in this class follows that same order. Keep it first when adding
             // functions.
-            cmd.AddReturnParam(OracleDbType.NVarChar, ref p);
+            cmd.AddReturnParam(OracleDbType.NVarChar, out p);
 
             cmd.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid);
             cmd.AddInParam("p_Einstsection", OracleDbType.Char, 80, p_Einstsection);
@@ -165,7 +165,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Geteinstellungennumber", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Number, ref p);
+            cmd.AddReturnParam(OracleDbType.Number, out p);
 
             cmd.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid);
             cmd.AddInParam("p_Einstsection", OracleDbType.Char, 80, p_Einstsection);
@@ -187,7 +187,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Geteinstellungenstring", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.NVarChar, ref p);
+            cmd.AddReturnParam(OracleDbType.NVarChar, out p);
 
             cmd.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid);
             cmd.AddInParam("p_Einstsection", OracleDbType.Char, 80, p_Einstsection);
@@ -206,7 +206,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getioskundenkode", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
         }
@@ -217,18 +217,18 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// which of the two it uses. p_Startwith is nullable and is passed through to the routine
         /// as it is.
         /// </summary>
-        public async Task<(decimal? ReturnValue, decimal? Value)> GetnextvalAsync(DbContext context, string? p_Sequence, decimal? p_Startwith)
+        public async Task<(decimal? Result, decimal? P_Number)> GetnextvalAsync(DbContext context, string? p_Sequence, decimal? p_Startwith)
         {
             var cmd = PackageCall("Getnextval", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Number, ref p);
+            cmd.AddReturnParam(OracleDbType.Number, out p);
             OracleParameter? p_Value = null;
 
             // Parameters are added in the routine's declared order: sequence, then the OUT value,
             // then the start value. p_Value sits between the two inputs, so moving it to sit with
             // the other outputs would change that order.
             cmd.AddInParam("p_Sequence", OracleDbType.NVarChar, p_Sequence);
-            cmd.AddOutParam("p_Value", OracleDbType.Number, ref p_Value);
+            cmd.AddOutParam("p_Value", OracleDbType.Number, out p_Value);
             cmd.AddInParam("p_Startwith", OracleDbType.Number, p_Startwith);
 
             await cmd.ExecuteAsync();
@@ -240,7 +240,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getsequenceid", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
 
@@ -251,7 +251,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             var cmd = PackageCall("Getsprid", context);
             OracleParameter? p = null;
-            cmd.AddReturnParam(OracleDbType.Char, ref p);
+            cmd.AddReturnParam(OracleDbType.Char, out p);
             await cmd.ExecuteAsync();
             return p.AsNullableString();
 

@@ -11,7 +11,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// in a company and document type. Any output the procedure leaves unset comes back as
         /// null.
         /// </summary>
-        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart)
+        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto3Async(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart)
         {
             OracleParameter parameterCkontoid;
             OracleParameter parameterCkoaid;
@@ -47,7 +47,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// VarChar. Char values can come back blank-padded to the column width, so callers
         /// comparing these IDs should expect the same padding as the database returns.
         /// </summary>
-        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto(DbContext context, string? Cfirmaid, string? Cartid, decimal Ndokart)
+        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto5Async(DbContext context, string? Cfirmaid, string? Cartid, decimal Ndokart)
         {
             OracleParameter parameterCkontoid;
             OracleParameter parameterCkoaid;
@@ -81,7 +81,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// different overload. The names and number of parameters must match that overload's
         /// declaration exactly, or the call fails.
         /// </summary>
-        public async Task<(string? Ckontoid, string? Csktkontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto01(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart)
+        public async Task<(string? Ckontoid, string? Csktkontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> Getvaluekonto4Async(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart)
         {
             OracleParameter parameterCkontoid;
             OracleParameter parameterCsktkontoid;
@@ -118,7 +118,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// than a named output. Ntyp is passed through unchanged to pick which account the function
         /// returns.
         /// </summary>
-        public async Task<string?> Getvaluekontoid(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart, decimal Ntyp)
+        public async Task<string?> Getvaluekontoid2Async(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, decimal Ndokart, decimal Ntyp)
         {
             OracleParameter parameterCkontoid;
 
@@ -138,7 +138,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Same function as above with an extra Cmwstid input, so a different database overload is
         /// chosen.
         /// </summary>
-        public async Task<string?> Getvaluekontoid(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, string? Cmwstid, decimal Ndokart, decimal Ntyp)
+        public async Task<string?> Getvaluekontoid1Async(DbContext context, string? Cfirmaid, string? Cartid, string? Cstgrpid, string? Cmwstid, decimal Ndokart, decimal Ntyp)
         {
             OracleParameter parameterCkontoid;
 
@@ -159,7 +159,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Looks up the tax code for an article and stock group and returns null when the function
         /// returns null.
         /// </summary>
-        public async Task<string?> Getvaluemwst(DbContext context, string? p_Artid, string? p_Stgrpid)
+        public async Task<string?> Getvaluemwst1Async(DbContext context, string? p_Artid, string? p_Stgrpid)
         {
             OracleParameter parameterMwstid;
 
@@ -196,7 +196,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// binds to a four-output overload. Renaming a C# argument does not matter, but the string
         /// parameter names passed to AddInParam and AddOutParam must stay as they are.
         /// </summary>
-        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid)> Getvaluekonto01(DbContext context, string? Cfirmaid, string? Cartid, decimal Ndokart)
+        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid)> Getvaluekonto6Async(DbContext context, string? Cfirmaid, string? Cartid, decimal Ndokart)
         {
             OracleParameter parameterCkontoid;
             OracleParameter parameterCkoaid;

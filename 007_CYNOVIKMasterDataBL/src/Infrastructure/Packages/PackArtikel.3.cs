@@ -1,7 +1,4 @@
 using System.Linq.Expressions;
-using CYNOVIK.MasterData.BL.Infrastructure.Responses;
-using JalraRo.BL.Base.Base;
-using JalraRo.BL.Base.Responses;
 using JalraRo.Core.BL.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
@@ -33,7 +30,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // shift every binding.
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artid);
             _usage = _usage.AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artmatrixid);
@@ -83,7 +80,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artid);
             _usage = _usage.AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artmatrixid);
@@ -121,7 +118,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artid);
             _usage = _usage.AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artmatrixid);
@@ -169,7 +166,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             _usage = _usage.AddInParam("p_Summenart", Devart.Data.Oracle.OracleDbType.Number, p_Summenart);
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
-            _usage = _usage.AddOutParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+            _usage = _usage.AddOutParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
             await _usage.ExecuteAsync();
 
             return __p_Menge.AsNullableDecimal();
@@ -194,7 +191,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artid);
             _usage = _usage.AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artmatrixid);
@@ -242,7 +239,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             _usage = _usage.AddInParam("p_Summenart", Devart.Data.Oracle.OracleDbType.Number, p_Summenart);
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
-            _usage = _usage.AddOutParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+            _usage = _usage.AddOutParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
             await _usage.ExecuteAsync();
 
             return __p_Menge.AsNullableDecimal();
@@ -262,7 +259,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             Devart.Data.Oracle.OracleParameter? __p_Massidalternativ = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.NVarChar, ref __p_Massidalternativ);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.NVarChar, out __p_Massidalternativ);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, 14, p_Artid);
             _usage = _usage.AddInParam("p_Dokart", Devart.Data.Oracle.OracleDbType.Number, p_Dokart);
@@ -289,7 +286,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             Devart.Data.Oracle.OracleParameter? __p_Menge = null;
             _usage = _usage
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref __p_Menge);
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out __p_Menge);
 
             _usage = _usage.AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.VarChar, p_Artid);
             _usage = _usage.AddInParam("p_Massid", Devart.Data.Oracle.OracleDbType.VarChar, p_Massid);

@@ -12,8 +12,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
         /// exactly in step with the return statement below and with Getvalueartikel4mov2, which
         /// shares this shape.
         /// </summary>
-        public async Task<(string?, string?, string?, string?, string?, string?, string?, (string?, int?, decimal?, string?, string?, string?, int?, (double?, double?, double?, int?, decimal?, decimal?, decimal?, (double?, string?, string?, string?, string?, string?, string?, (string?, string?)))))>
-            Getvalueartikel4mov(
+        public async Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, string output8, int? output9, decimal? output10, string output11, string output12, string output13, int? output14, double? output15, double? output16, double? output17, int? output18, decimal? output19, decimal? output20, decimal? output21, double? output22, string output23, string output24, string output25, string output26, string output27, string output28, string output29, string output30)>
+            Getvalueartikel4mov2Async(
                 DbContext context,
                 string Cfirmaid,
                 string Cartid,
@@ -133,7 +133,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                        Pcmwstid, 
                                        Pckontoid, 
                                        
-                                       (
                                        Pcsktkontoid, 
                                        Pnartsummenfeld, 
                                        Pnlizenz, 
@@ -142,7 +141,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                        Pcmassidvpk2, 
                                        Pngewichteinheit,
                                           
-                                          (
                                           Pngewichtnetto, 
                                           Pngewichttara, 
                                           Pngewichtbrutto, 
@@ -151,7 +149,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                           Pnumrechnung, 
                                           Pnumrechnung2, 
 
-                                            (
                                             Pneinheitenverpackung, 
                                             Pcoak, 
                                             Pcooe, 
@@ -160,13 +157,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                             Pckundegargrpid, 
                                             Pcherstellergargrpid,
 
-                                            (
                                             Pclieferantgargrpid,
                                             Pnummer
-                                            )
-                                          )
-                                       )
-                                    )
                                  );
             }
         
@@ -176,8 +168,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
        /// tuples, a caller can switch between them without changing how it unpacks the result. Any
        /// change to one method's outputs should be mirrored in the other.
        /// </summary>
-       public async Task<(string?, string?, string?, string?, string?, string?, string?, (string?, int?, decimal?, string?, string?, string?, int?, (double?, double?, double?, int?, decimal?, decimal?, decimal?, (double?, string?, string?, string?, string?, string?, string?, (string?, string?)))))>
-            Getvalueartikel4mov2(
+       public async Task<(string output1, string output2, string output3, string output4, string output5, string output6, string output7, string output8, int? output9, decimal? output10, string output11, string output12, string output13, int? output14, double? output15, double? output16, double? output17, int? output18, decimal? output19, decimal? output20, decimal? output21, double? output22, string output23, string output24, string output25, string output26, string output27, string output28, string output29, string output30)>
+            Getvalueartikel4mov2Async(
                 DbContext context,
                 string Cfirmaid,
                 string Cartid,
@@ -287,7 +279,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                        Pcmwstid, 
                                        Pckontoid, 
                                        
-                                       (
                                        Pcsktkontoid, 
                                        Pnartsummenfeld, 
                                        Pnlizenz, 
@@ -296,7 +287,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                        Pcmassidvpk2, 
                                        Pngewichteinheit,
                                           
-                                          (
                                           Pngewichtnetto, 
                                           Pngewichttara, 
                                           Pngewichtbrutto, 
@@ -305,7 +295,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                           Pnumrechnung, 
                                           Pnumrechnung2, 
 
-                                            (
                                             Pneinheitenverpackung, 
                                             Pcoak, 
                                             Pcooe, 
@@ -314,13 +303,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages {
                                             Pckundegargrpid, 
                                             Pcherstellergargrpid,
 
-                                            (
                                             Pclieferantgargrpid,
                                             Pnummer
-                                            )
-                                          )
-                                       )
-                                    )
                                  );
             }
         }

@@ -1,6 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Infrastructure.Utilities.Package;
-using CYNOVIK.MasterData.BL.Infrastructure.Utilities.Package.Model;
 using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
@@ -35,7 +33,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             string? Ckundegargrpid,
             string? Cherstellergargrpid,
             string? Clieferantgargrpid,
-            string? Cartnumnummer)> Getvalueartikel4mov(DbContext context,
+            string? Cartnumnummer)> Getvalueartikel4mov3Async(DbContext context,
              string Cfirmaid,
              string Cartid,
              string Ckunid,
@@ -193,7 +191,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             string? Ckundegargrpid,
             string? Cherstellergargrpid,
             string? Clieferantgargrpid,
-            string? Cartnumnummer)> Getvalueartikel4mov2(DbContext context,
+            string? Cartnumnummer)> Getvalueartikel4mov4Async(DbContext context,
              string Cfirmaid,
              string Cartid,
              string Ckunid,

@@ -22,7 +22,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             string? Ckontoid, int? Nartsummenfeld, decimal? Nlizenz, string? Cmassidexakt, string? Cmassidvpk1,
             string? Cmassidvpk2, int? Ngewichteinheit, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen,
             decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung, string? Ckoaid, string? Ckoeid, string? Cvtsid, string?
-            Czktrid, string? Ckundegargrpid, string? Cherstellergargrpid, string? Clieferantgargrpid, string? Cartnumnummer)> Getvalueartikel4mov (DbContext context, string Cfirmaid, string Cartid,
+            Czktrid, string? Ckundegargrpid, string? Cherstellergargrpid, string? Clieferantgargrpid, string? Cartnumnummer)> Getvalueartikel4mov5Async(DbContext context, string Cfirmaid, string Cartid,
             string Ckunid, string Cliefid, string Cwaehrid, decimal Ndokart, string Cdokdatum, string Csprid, string Ckorrsprid,
             string Carttxtnumfeld)
         {
@@ -177,7 +177,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// same order.
         /// </summary>
         public async Task<(string? Cmassidvpk1, string? Cmassidvpk2, int? Ngewichteinheit, double? Ngewichttara, double? Ngewichtbrutto,
-            int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> GetvalueartikelmasseinheitAsync (
+            int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> Getvalueartikelmasseinheit1Async(
             DbContext context, string Cfirmaid, string Cartid, string Cmassid, decimal Ndokart, string Csprid)
         {
             // Cmassid is bound as a 14-character CHAR, the same width as the article id.

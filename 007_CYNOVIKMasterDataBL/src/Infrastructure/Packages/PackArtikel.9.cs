@@ -12,7 +12,7 @@ public partial class PackArtikel : IPackArtikel
     /// 14, matching the package's parameter types. Every tuple element is nullable because any OUT
     /// value can come back NULL.
     /// </summary>
-    public async Task<(string? Cmassidvpk1, string? Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> GetValueArtikelMasseinheit(DbContext context,
+    public async Task<(string? Cmassidvpk1, string? Cmassidvpk2, int? Ngewichteinheit, double? Ngewichtnetto, double? Ngewichttara, double? Ngewichtbrutto, int? Nvolumeneinheit, decimal? Nvolumen, decimal? Numrechnung, decimal? Numrechnung2, double? Neinheitenverpackung)> Getvalueartikelmasseinheit2Async(DbContext context,
         string Cfirmaid, string Cartid, string Cmassid, decimal Ndokart, string Csprid)
     {
         OracleParameter Cmassidvpk1Param;
@@ -72,7 +72,7 @@ public partial class PackArtikel : IPackArtikel
     /// of the IN parameters, so the value comes back through ReturnValue. Unlike most methods here,
     /// p_Ebene and p_Modus are nullable decimals and are passed through as they are.
     /// </summary>
-    public async Task<string?> GetValueArtikelmatrix(DbContext context, string? p_Artmatrixid, decimal? p_Ebene,
+    public async Task<string?> GetvalueartikelmatrixAsync(DbContext context, string? p_Artmatrixid, decimal? p_Ebene,
         decimal? p_Modus, string? p_Default, string? p_Sprid)
     {
         OracleParameter ReturnValue;
@@ -96,7 +96,7 @@ public partial class PackArtikel : IPackArtikel
     /// decided there. This method takes no language id, unlike the property, hazard class and trade
     /// statistics lookups.
     /// </summary>
-    public async Task<string?> GetValueArtikelnummern(DbContext context, string? p_Artid, string? p_Feld,
+    public async Task<string?> GetvalueartikelnummernAsync(DbContext context, string? p_Artid, string? p_Feld,
         decimal p_Modus, string? p_Default)
     {
         OracleParameter ReturnValue;
@@ -117,7 +117,7 @@ public partial class PackArtikel : IPackArtikel
     /// Follows the same function pattern as GetValueArtikelnummern but adds a 3-character language
     /// id, p_Sprid.
     /// </summary>
-    public async Task<string?> GetValueEigenschaften(DbContext context, string? p_Eigid, string? p_Feld,
+    public async Task<string?> GetvalueeigenschaftenAsync(DbContext context, string? p_Eigid, string? p_Feld,
         decimal p_Modus, string? p_Default, string? p_Sprid)
     {
         OracleParameter ReturnValue;
@@ -139,7 +139,7 @@ public partial class PackArtikel : IPackArtikel
     /// Same function pattern for hazard classes, with a 14-character id and a 3-character language
     /// id.
     /// </summary>
-    public async Task<string?> GetValueGefahrenklassen(DbContext context, string? p_Gefahrid, string? p_Feld,
+    public async Task<string?> GetvaluegefahrenklassenAsync(DbContext context, string? p_Gefahrid, string? p_Feld,
         decimal p_Modus, string? p_Default, string? p_Sprid)
     {
         OracleParameter ReturnValue;
@@ -160,7 +160,7 @@ public partial class PackArtikel : IPackArtikel
     /// <summary>
     /// Same function pattern for manufacturers; no language id is sent.
     /// </summary>
-    public async Task<string?> GetValueHersteller(DbContext context, string? p_Herstellid, string? p_Feld,
+    public async Task<string?> GetvalueherstellerAsync(DbContext context, string? p_Herstellid, string? p_Feld,
         decimal p_Modus, string? p_Default)
     {
         OracleParameter ReturnValue;
@@ -181,7 +181,7 @@ public partial class PackArtikel : IPackArtikel
     /// Unlike the sibling lookups, these string parameters are declared non-nullable, though the
     /// result can still be null.
     /// </summary>
-    public async Task<string?> GetValueIntrastatGruppen(DbContext context, string p_Intragrpid, string p_Feld,
+    public async Task<string?> GetvalueintrastatgruppenAsync(DbContext context, string p_Intragrpid, string p_Feld,
         decimal p_Modus, string p_Default, string p_Sprid)
     {
         OracleParameter ReturnValue;
@@ -206,7 +206,7 @@ public partial class PackArtikel : IPackArtikel
     /// unlike the Char bindings used elsewhere in this class.
     /// </summary>
     public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)>
-        GetValueKonto3(DbContext context,
+        Getvaluekonto1Async(DbContext context,
             string Cfirmaid, string Cartid, string Cstgrpid, string Cmwstid, decimal Ndokart)
     {
         OracleParameter CkontoidParam;
@@ -245,7 +245,7 @@ public partial class PackArtikel : IPackArtikel
     /// </summary>
     public async Task<(string? Ckontoid, string? Csktkontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid,
             string? Czktrid)>
-        GetValueKonto4(DbContext context,
+        Getvaluekonto2Async(DbContext context,
             string Cfirmaid, string Cartid, string Cstgrpid, string Cmwstid, decimal Ndokart)
     {
         OracleParameter CkontoidParam;

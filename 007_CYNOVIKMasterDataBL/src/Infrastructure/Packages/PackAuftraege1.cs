@@ -76,15 +76,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // variants bind it as Number from a decimal?, so a caller cannot reuse one commit
             // value type across both.
             await PackageCall("Addaufbewegung", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid",   Devart.Data.Oracle.OracleDbType.Char,   p_Firmaid)
               .AddInParam("p_Aufid",   Devart.Data.Oracle.OracleDbType.Char,   p_Aufid)
               .AddInParam("p_Artid",   Devart.Data.Oracle.OracleDbType.Char,   p_Artid)
               .AddInParam("p_Artmatrixid",   Devart.Data.Oracle.OracleDbType.Char,   p_Artmatrixid)
               .AddInParam("p_Menge",   Devart.Data.Oracle.OracleDbType.Number,   p_Menge)
               .AddInParam("p_Text",   Devart.Data.Oracle.OracleDbType.VarChar,   p_Text)
-              .AddInOutParam("p_Errorstring",   Devart.Data.Oracle.OracleDbType.VarChar,   p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring",  Devart.Data.Oracle.OracleDbType.VarChar,   p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring",   Devart.Data.Oracle.OracleDbType.VarChar,   p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring",  Devart.Data.Oracle.OracleDbType.VarChar,   p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit",  Devart.Data.Oracle.OracleDbType.Boolean,   p_Commit)
               .ExecuteAsync();
           // return proc result parameters as typed tuple
@@ -122,15 +122,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The routine name lacks the "1" suffix of the method name. All three price variants
             // target one routine, and the suffix only tells the C# overloads apart.
             await PackageCall("Addaufbewegungpreis", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
               .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
               .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
               .AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.Char, p_Artmatrixid)
               .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
               .AddInParam("p_Text", Devart.Data.Oracle.OracleDbType.VarChar, p_Text)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Preiseinheit", Devart.Data.Oracle.OracleDbType.Number, p_Preiseinheit)
@@ -169,15 +169,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outWarningstring = null;
 
             await PackageCall("Addaufbewegungpreis", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
               .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
               .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
               .AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.Char, p_Artmatrixid)
               .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
               .AddInParam("p_Text", Devart.Data.Oracle.OracleDbType.VarChar, p_Text)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Preiseinheit", Devart.Data.Oracle.OracleDbType.Number, p_Preiseinheit)
@@ -215,15 +215,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outWarningstring = null;
 
             await PackageCall("Addaufbewegungpreis", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
               .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
               .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
               .AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.Char, p_Artmatrixid)
               .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
               .AddInParam("p_Text", Devart.Data.Oracle.OracleDbType.VarChar, p_Text)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Preiseinheit", Devart.Data.Oracle.OracleDbType.Number, p_Preiseinheit)
@@ -242,7 +242,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// that last argument. Every discount value is a non-nullable decimal, so a missing
         /// discount must be passed as a number such as zero; it cannot be omitted.
         /// </summary>
-        public async Task<(string? aufbewid, string? errorstring, string? warningstring)> Addaufbewegungpreismitrabatte1Async(
+        public async Task<(string? movementId, string? text, string? text2)> Addaufbewegungpreismitrabatte1Async(
             DbContext context,
             string p_Firmaid,
             string p_Aufid,
@@ -277,15 +277,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // p_Sprid is bound as Char like the other id arguments. p_Komplettlieferung is the
             // only argument that separates this call from the variant below it.
             await PackageCall("Addaufbewegungpreismitrabatte", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
               .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
               .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
               .AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.Char, p_Artmatrixid)
               .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
               .AddInParam("p_Text", Devart.Data.Oracle.OracleDbType.VarChar, p_Text)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Preiseinheit", Devart.Data.Oracle.OracleDbType.Number, p_Preiseinheit)
@@ -344,15 +344,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // Keeping the two lists in step makes it easier to compare them when the routine
             // signature changes.
             await PackageCall("Addaufbewegungpreismitrabatte", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid)            // returns aufbewid
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid)            // returns aufbewid
               .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
               .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
               .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
               .AddInParam("p_Artmatrixid", Devart.Data.Oracle.OracleDbType.Char, p_Artmatrixid)
               .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
               .AddInParam("p_Text", Devart.Data.Oracle.OracleDbType.VarChar, p_Text)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+              .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
               .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Preiseinheit", Devart.Data.Oracle.OracleDbType.Number, p_Preiseinheit)
@@ -389,7 +389,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // class use VarChar. The type chosen here is the one sent to the provider for the
             // result.
             await PackageCall("Addaufbewegunguebernahmetext", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Angid", Devart.Data.Oracle.OracleDbType.Char, p_Angid)
                 .ExecuteAsync();
@@ -428,7 +428,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Auftragsmengekomplett", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Aufid)
                 .ExecuteAsync();
 
@@ -462,10 +462,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
               .AddInParam("V_Menge", Devart.Data.Oracle.OracleDbType.Number, V_Menge)
               .AddInParam("V_Massidvpk1", Devart.Data.Oracle.OracleDbType.Char, V_Massidvpk1)
               .AddInParam("V_Numrechnung1", Devart.Data.Oracle.OracleDbType.Number, V_Numrechnung1)
-              .AddInOutParam("V_Mengevpk1", Devart.Data.Oracle.OracleDbType.Number, V_Mengevpk1, ref outMengevpk1)
+              .AddInOutParam("V_Mengevpk1", Devart.Data.Oracle.OracleDbType.Number, V_Mengevpk1, out outMengevpk1)
               .AddInParam("V_Massidvpk2", Devart.Data.Oracle.OracleDbType.Char, V_Massidvpk2)
               .AddInParam("V_Numrechnung2", Devart.Data.Oracle.OracleDbType.Number, V_Numrechnung2)
-              .AddInOutParam("V_Mengevpk2", Devart.Data.Oracle.OracleDbType.Number, V_Mengevpk2, ref outMengevpk2)
+              .AddInOutParam("V_Mengevpk2", Devart.Data.Oracle.OracleDbType.Number, V_Mengevpk2, out outMengevpk2)
               // return proc result parameters as typed tuple
               .ExecuteAsync();
             return (outMengevpk1.AsNullableDecimal(),
@@ -498,15 +498,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // p_Commit is nullable and is always bound. Passing null sends an explicit null to the
             // routine.
             await PackageCall("Createaufbewfromangbew", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Angbewid", Devart.Data.Oracle.OracleDbType.Char, p_Angbewid)
                 .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
                 .AddInParam("p_Mengevpk1", Devart.Data.Oracle.OracleDbType.Number, p_Mengevpk1)
                 .AddInParam("p_Angbewdokzustandid", Devart.Data.Oracle.OracleDbType.Char, p_Angbewdokzustandid)
-                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
                 .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
                 .ExecuteAsync();
 
@@ -532,7 +532,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
 
             await PackageCall("Createaufstufromangstu", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufbewid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufbewid) // returns string
                 .AddInParam("p_Angbewid", Devart.Data.Oracle.OracleDbType.Char, p_Angbewid)
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
@@ -573,16 +573,16 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // Same routine as Createauftrag2Async and Createauftrag3Async below. The three differ
             // only in whether p_Kunrechntraegerid and p_Aufnummer are bound.
             await PackageCall("Createauftrag", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufid) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Aufregid", Devart.Data.Oracle.OracleDbType.Char, p_Aufregid)
                 .AddInParam("p_Aufkjahr", Devart.Data.Oracle.OracleDbType.Char, p_Aufkjahr)
                 .AddInParam("p_Datum", Devart.Data.Oracle.OracleDbType.Date, p_Datum)
-                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, ref outKunid)
-                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, ref outKuzusadrid)
+                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, out outKunid)
+                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, out outKuzusadrid)
                 .AddInParam("p_Vktransportid", Devart.Data.Oracle.OracleDbType.Char, p_Vktransportid)
-                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
                 .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
                 .ExecuteAsync();
 
@@ -632,17 +632,17 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // All in-out ids are bound before p_Vktransportid. Binding is by name, so this order
             // has no effect on which argument receives which value.
             await PackageCall("Createauftrag", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufid) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Aufregid", Devart.Data.Oracle.OracleDbType.Char, p_Aufregid)
                 .AddInParam("p_Aufkjahr", Devart.Data.Oracle.OracleDbType.Char, p_Aufkjahr)
                 .AddInParam("p_Datum", Devart.Data.Oracle.OracleDbType.Date, p_Datum)
-                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, ref outKunid)
-                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, ref outKunrechntraegerid)
-                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, ref outKuzusadrid)
+                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, out outKunid)
+                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, out outKunrechntraegerid)
+                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, out outKuzusadrid)
                 .AddInParam("p_Vktransportid", Devart.Data.Oracle.OracleDbType.Char, p_Vktransportid)
-                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
                 .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
                 .ExecuteAsync();
 
@@ -691,18 +691,18 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outWarningstring = null;
 
             await PackageCall("Createauftrag", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufid) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Aufregid", Devart.Data.Oracle.OracleDbType.Char, p_Aufregid)
                 .AddInParam("p_Aufkjahr", Devart.Data.Oracle.OracleDbType.Char, p_Aufkjahr)
                 .AddInParam("p_Aufnummer", Devart.Data.Oracle.OracleDbType.Number, p_Aufnummer)
                 .AddInParam("p_Datum", Devart.Data.Oracle.OracleDbType.Date, p_Datum)
-                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, ref outKunid)
-                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, ref outKunrechntraegerid)
-                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, ref outKuzusadrid)
+                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, out outKunid)
+                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, out outKunrechntraegerid)
+                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, out outKuzusadrid)
                 .AddInParam("p_Vktransportid", Devart.Data.Oracle.OracleDbType.Char, p_Vktransportid)
-                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
                 .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
                 .ExecuteAsync();
 
@@ -722,7 +722,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// "Createauftrag2" and adds p_Waehrid. Picking an overload by argument list therefore also
         /// picks the database routine.
         /// </summary>
-        public async Task<(string? aufid, string? kunid, string? kunrechntraegerid, string? kzusadrid, string? errorstring, string? warningstring)> Createauftrag2Async(
+        public async Task<(string? auftragsId, string? kunid, string? kunrechntraegerid, string? kzusadrid, string? text, string? text2)> Createauftrag2Async(
             DbContext context,
             string p_Firmaid,
             string p_Aufregid,
@@ -749,19 +749,19 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The routine name here ends in "2", unlike the overload of the same C# name, which
             // calls "Createauftrag".
             await PackageCall("Createauftrag2", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outAufid) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outAufid) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Aufregid", Devart.Data.Oracle.OracleDbType.Char, p_Aufregid)
                 .AddInParam("p_Aufkjahr", Devart.Data.Oracle.OracleDbType.Char, p_Aufkjahr)
                 .AddInParam("p_Aufnummer", Devart.Data.Oracle.OracleDbType.Number, p_Aufnummer)
                 .AddInParam("p_Datum", Devart.Data.Oracle.OracleDbType.Date, p_Datum)
-                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, ref outKunid)
-                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, ref outKunrechntraegerid)
-                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, ref outKuzusadrid)
+                .AddInOutParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid, out outKunid)
+                .AddInOutParam("p_Kunrechntraegerid", Devart.Data.Oracle.OracleDbType.Char, p_Kunrechntraegerid, out outKunrechntraegerid)
+                .AddInOutParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid, out outKuzusadrid)
                 .AddInParam("p_Vktransportid", Devart.Data.Oracle.OracleDbType.Char, p_Vktransportid)
                 .AddInParam("p_Waehrid", Devart.Data.Oracle.OracleDbType.Char, p_Waehrid)
-                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outErrorstring)
-                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, ref outWarningstring)
+                .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outErrorstring)
+                .AddInOutParam("p_Warningstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Warningstring, out outWarningstring)
                 .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
                 .ExecuteAsync();
 
@@ -786,7 +786,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Existmengereserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Aufid)
                 .ExecuteAsync();
 
@@ -806,7 +806,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Existpackstueckmenge", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Aufid)
                 .AddInParam("p_Depotid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Depotid)
                 .AddInParam("p_Stplid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Stplid)
@@ -903,7 +903,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // comment lists them as "v_...". Binding is by name, so these strings must match the
             // routine's actual argument names.
             await PackageCall("Getaddaufbewegungpreisrabatte", context)
-              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Boolean, ref returnValue)            // returns bool
+              .AddReturnParam(Devart.Data.Oracle.OracleDbType.Boolean, out returnValue)            // returns bool
               .AddInParam("p_Preis", Devart.Data.Oracle.OracleDbType.Number, p_Preis)
               .AddInParam("p_Warenrabatt", Devart.Data.Oracle.OracleDbType.Number, p_Warenrabatt)
               .AddInParam("p_Rabatt1", Devart.Data.Oracle.OracleDbType.Number, p_Rabatt1)
@@ -913,19 +913,19 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
               .AddInParam("p_Rabatt5", Devart.Data.Oracle.OracleDbType.Number, p_Rabatt5)
               .AddInParam("p_Absrabatt", Devart.Data.Oracle.OracleDbType.Number, p_Absrabatt)
               .AddInParam("p_Sprid", Devart.Data.Oracle.OracleDbType.Char, p_Sprid)
-              .AddInOutParam("p_V_Warenrabatt", Devart.Data.Oracle.OracleDbType.Number, p_V_Warenrabatt, ref outV_Warenrabatt)
-              .AddInOutParam("p_V_Preisrabatt1", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt1, ref outV_Preisrabatt1)
-              .AddInOutParam("p_V_Preisrabatt2", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt2, ref outV_Preisrabatt2)
-              .AddInOutParam("p_V_Preisrabatt3", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt3, ref outV_Preisrabatt3)
-              .AddInOutParam("p_V_Preisrabatt4", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt4, ref outV_Preisrabatt4)
-              .AddInOutParam("p_V_Preisrabatt5", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt5, ref outV_Preisrabatt5)
-              .AddInOutParam("p_V_Herkunftrabatttyp", Devart.Data.Oracle.OracleDbType.Number, p_V_Herkunftrabatttyp, ref outV_Herkunftrabatttyp)
-              .AddInOutParam("p_V_Herkunftpreistyp", Devart.Data.Oracle.OracleDbType.Number, p_V_Herkunftpreistyp, ref outV_Herkunftpreistyp)
-              .AddInOutParam("p_V_Kunzuschlag1", Devart.Data.Oracle.OracleDbType.Number, p_V_Kunzuschlag1, ref outV_Kunzuschlag1)
-              .AddInOutParam("p_V_Kunzuschlag2", Devart.Data.Oracle.OracleDbType.Number, p_V_Kunzuschlag2, ref outV_Kunzuschlag2)
-              .AddInOutParam("p_V_Aufbewzeilenrabattabsow", Devart.Data.Oracle.OracleDbType.Number, p_V_Aufbewzeilenrabattabsow, ref outV_Aufbewzeilenrabattabsow)
-              .AddInOutParam("p_V_Aufbewzeilenrabattabshw", Devart.Data.Oracle.OracleDbType.Number, p_V_Aufbewzeilenrabattabshw, ref outV_Aufbewzeilenrabattabshw)
-              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref outP_Errorstring)
+              .AddInOutParam("p_V_Warenrabatt", Devart.Data.Oracle.OracleDbType.Number, p_V_Warenrabatt, out outV_Warenrabatt)
+              .AddInOutParam("p_V_Preisrabatt1", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt1, out outV_Preisrabatt1)
+              .AddInOutParam("p_V_Preisrabatt2", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt2, out outV_Preisrabatt2)
+              .AddInOutParam("p_V_Preisrabatt3", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt3, out outV_Preisrabatt3)
+              .AddInOutParam("p_V_Preisrabatt4", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt4, out outV_Preisrabatt4)
+              .AddInOutParam("p_V_Preisrabatt5", Devart.Data.Oracle.OracleDbType.Number, p_V_Preisrabatt5, out outV_Preisrabatt5)
+              .AddInOutParam("p_V_Herkunftrabatttyp", Devart.Data.Oracle.OracleDbType.Number, p_V_Herkunftrabatttyp, out outV_Herkunftrabatttyp)
+              .AddInOutParam("p_V_Herkunftpreistyp", Devart.Data.Oracle.OracleDbType.Number, p_V_Herkunftpreistyp, out outV_Herkunftpreistyp)
+              .AddInOutParam("p_V_Kunzuschlag1", Devart.Data.Oracle.OracleDbType.Number, p_V_Kunzuschlag1, out outV_Kunzuschlag1)
+              .AddInOutParam("p_V_Kunzuschlag2", Devart.Data.Oracle.OracleDbType.Number, p_V_Kunzuschlag2, out outV_Kunzuschlag2)
+              .AddInOutParam("p_V_Aufbewzeilenrabattabsow", Devart.Data.Oracle.OracleDbType.Number, p_V_Aufbewzeilenrabattabsow, out outV_Aufbewzeilenrabattabsow)
+              .AddInOutParam("p_V_Aufbewzeilenrabattabshw", Devart.Data.Oracle.OracleDbType.Number, p_V_Aufbewzeilenrabattabshw, out outV_Aufbewzeilenrabattabshw)
+              .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out outP_Errorstring)
               .ExecuteAsync();
 
             // The tuple order follows the binding order: result, goods discount, five price
@@ -960,7 +960,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getanzahllieferungen", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .ExecuteAsync();
 
@@ -982,7 +982,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
 
             await PackageCall("Getaufbewkwtermin", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outReturn) // returns string
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Dokument", Devart.Data.Oracle.OracleDbType.Number, p_Dokument)
                 .AddInParam("p_Id", Devart.Data.Oracle.OracleDbType.Char, p_Id)
@@ -1003,7 +1003,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getaufbewmengereserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .ExecuteAsync();
 
@@ -1022,7 +1022,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
 
             await PackageCall("Getaufbewmengeverfuegbar", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .ExecuteAsync();
             return outReturn.AsNullableDecimal();
@@ -1044,7 +1044,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
 
             await PackageCall("Getaufbewstatusreserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .AddInParam("p_Filtermodus", Devart.Data.Oracle.OracleDbType.Number, p_Filtermodus)
                 .ExecuteAsync();
@@ -1064,7 +1064,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getaufbewstatusverfuegbar", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .AddInParam("p_Filtermodus", Devart.Data.Oracle.OracleDbType.Number, p_Filtermodus)
                 .ExecuteAsync();
@@ -1085,7 +1085,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             Devart.Data.Oracle.OracleParameter? outReturn = null;
             await PackageCall("Getaufstatusreserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Filtermodus", Devart.Data.Oracle.OracleDbType.Number, p_Filtermodus)
                 .ExecuteAsync();
@@ -1104,7 +1104,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             Devart.Data.Oracle.OracleParameter? outReturn = null;
             await PackageCall("Getaufstatusverfuegbar", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Filtermodus", Devart.Data.Oracle.OracleDbType.Number, p_Filtermodus)
                 .ExecuteAsync();
@@ -1125,7 +1125,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             Devart.Data.Oracle.OracleParameter? outReturn = null;
             await PackageCall("Getaufstustatusreserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufstuid", Devart.Data.Oracle.OracleDbType.Char, p_Aufstuid)
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .AddInParam("p_Mengeoffen", Devart.Data.Oracle.OracleDbType.Number, p_Mengeoffen)
@@ -1147,7 +1147,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             Devart.Data.Oracle.OracleParameter? outReturn = null;
             await PackageCall("Getaufstustatusverfuegbar", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufstuid", Devart.Data.Oracle.OracleDbType.Char, p_Aufstuid)
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .AddInParam("p_Mengeoffen", Devart.Data.Oracle.OracleDbType.Number, p_Mengeoffen)
@@ -1167,7 +1167,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getlieferadressen", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .ExecuteAsync();
 
@@ -1187,7 +1187,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
  
             await PackageCall("Getlieferung", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Pos", Devart.Data.Oracle.OracleDbType.Number, p_Pos)
                 .AddInParam("p_Field", Devart.Data.Oracle.OracleDbType.Number, p_Field)
@@ -1212,7 +1212,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getmassid4berechnung", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out outReturn) // returns string
                 .AddInParam("p_Massid", Devart.Data.Oracle.OracleDbType.Char, p_Massid)
                 .AddInParam("p_Massidvpk1", Devart.Data.Oracle.OracleDbType.Char, p_Massidvpk1)
                 .AddInParam("p_Massidvpk2", Devart.Data.Oracle.OracleDbType.Char, p_Massidvpk2)
@@ -1244,7 +1244,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Getmenge4berechnung", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
                 .AddInParam("p_Mengevpk1", Devart.Data.Oracle.OracleDbType.Number, p_Mengevpk1)
                 .AddInParam("p_Mengevpk2", Devart.Data.Oracle.OracleDbType.Number, p_Mengevpk2)
@@ -1271,7 +1271,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
  
             await PackageCall("Getmengereserviert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufbewid", Devart.Data.Oracle.OracleDbType.Char, p_Aufbewid)
                 .AddInParam("p_Resdetmodus", Devart.Data.Oracle.OracleDbType.Number, p_Resdetmodus)
                 .ExecuteAsync();
@@ -1292,7 +1292,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
  
             await PackageCall("Getoffenerwarenwert", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, 14, p_Aufid)
                 .AddInParam("p_Hauptwaehrung", Devart.Data.Oracle.OracleDbType.Number, p_Hauptwaehrung)
                 .ExecuteAsync();
@@ -1311,7 +1311,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Gettermine", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .ExecuteAsync();
 
@@ -1333,7 +1333,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Gettouren", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Aufid", Devart.Data.Oracle.OracleDbType.Char, p_Aufid)
                 .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Tourrestmengegenerieren", Devart.Data.Oracle.OracleDbType.Number, p_Tourrestmengegenerieren)
@@ -1358,7 +1358,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Replacekundendaten", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid)
                 .AddInParam("p_Txttext", Devart.Data.Oracle.OracleDbType.VarChar, p_Txttext)
                 .AddInParam("p_Kombi", Devart.Data.Oracle.OracleDbType.Boolean, p_Kombi)
@@ -1381,7 +1381,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Replacekunliefadrdaten", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Kunid", Devart.Data.Oracle.OracleDbType.Char, p_Kunid)
                 .AddInParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid)
                 .AddInParam("p_Txttext", Devart.Data.Oracle.OracleDbType.VarChar, p_Txttext)
@@ -1405,7 +1405,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Replacekunliefdaten", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref outReturn) // returns string
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out outReturn) // returns string
                 .AddInParam("p_Kzusadrid", Devart.Data.Oracle.OracleDbType.Char, p_Kzusadrid)
                 .AddInParam("p_Txttext", Devart.Data.Oracle.OracleDbType.VarChar, p_Txttext)
                 .AddInParam("p_Kombi", Devart.Data.Oracle.OracleDbType.Boolean, p_Kombi)
@@ -1427,7 +1427,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             Devart.Data.Oracle.OracleParameter? outReturn = null;
 
             await PackageCall("Resizerx566auftraege", context)
-                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref outReturn) // returns decimal
+                .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out outReturn) // returns decimal
                 .AddInParam("p_Aufregid", Devart.Data.Oracle.OracleDbType.Char, p_Aufregid)
                 .AddInParam("p_Aufkjahr", Devart.Data.Oracle.OracleDbType.Char, p_Aufkjahr)
                 .AddInParam("p_Aufnummer", Devart.Data.Oracle.OracleDbType.Number, p_Aufnummer)

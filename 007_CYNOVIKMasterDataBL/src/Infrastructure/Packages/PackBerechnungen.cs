@@ -2,8 +2,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 {
-  using JalraRo.Core.BL.EntityFrameworkCore.Attributes;
-  using JalraRo.Core.BL.EntityFrameworkCore.Base;
   using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
   
   using Devart.Data.Oracle;

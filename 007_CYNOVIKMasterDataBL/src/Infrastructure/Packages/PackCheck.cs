@@ -38,7 +38,7 @@ public class PackCheck : IPackCheck
          // The return parameter must be added before the in-parameters: the caller reads it back
          // through the ref variable, which is null until this call assigns it.
          await PackageCall("Bengruppenprg_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Bengrpprgid", Devart.Data.Oracle.OracleDbType.VarChar, p_Bengrpprgid).ExecuteAsync();
 
          // Reading the value is only valid after ExecuteAsync has completed; a database NULL comes
@@ -53,7 +53,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Bengruppen_Prg_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Bengrpid", Devart.Data.Oracle.OracleDbType.VarChar, p_Bengrpid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -66,7 +66,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Benutzergruppen_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Bengrpid", Devart.Data.Oracle.OracleDbType.VarChar, p_Bengrpid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -79,7 +79,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Benutzer_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Benid", Devart.Data.Oracle.OracleDbType.VarChar, p_Benid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -97,7 +97,7 @@ public class PackCheck : IPackCheck
          // Parameters are bound in the order the routine declares them; p_Len is sent as a Number
          // while the two strings are sent as VarChar.
          await PackageCall("Codier", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref result)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out result)
              .AddInParam("p_String1", Devart.Data.Oracle.OracleDbType.VarChar, p_String1)
              .AddInParam("p_String2", Devart.Data.Oracle.OracleDbType.VarChar, p_String2)
              .AddInParam("p_Len", Devart.Data.Oracle.OracleDbType.Number, p_Len)
@@ -113,7 +113,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Prgmenue_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Prgmnuid", Devart.Data.Oracle.OracleDbType.VarChar, p_Prgmnuid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -126,7 +126,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Prgmodule_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Prgmodid", Devart.Data.Oracle.OracleDbType.VarChar, p_Prgmodid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -139,7 +139,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Prgpunkte_Getchecksum", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Checksum)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Checksum)
              .AddInParam("p_Prgpktid", Devart.Data.Oracle.OracleDbType.VarChar, p_Prgpktid).ExecuteAsync();
 
          return p_Checksum.AsNullableString();
@@ -156,7 +156,7 @@ public class PackCheck : IPackCheck
              null;
 
          await PackageCall("Reversestring", context)
-             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_Result)
+             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_Result)
              .AddInParam("p_String", Devart.Data.Oracle.OracleDbType.VarChar, p_String).ExecuteAsync();
 
          return p_Result.AsNullableString();

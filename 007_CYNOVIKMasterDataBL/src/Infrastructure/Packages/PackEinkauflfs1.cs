@@ -1,3 +1,5 @@
+using JalraRo.Core.BL.EntityFrameworkCore;
+
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 {
     public class PackEinkauflfs1 : IPackEinkauflfs1
@@ -18,10 +20,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 Microsoft.EntityFrameworkCore.DbContext context)
         {
             return new JalraRo.Core.BL.EntityFrameworkCore.EfCoreOraclePackageCall(
-                packageName: "PackEinkauflfs1",
-                functionName: name,
-                context: context,
-                userId: _CurrentUserResolverService.GetUserID(context)
+                "PackEinkauflfs1",
+                name,
+                context,
+                _CurrentUserResolverService.GetUserID(context)
             );
         }
 

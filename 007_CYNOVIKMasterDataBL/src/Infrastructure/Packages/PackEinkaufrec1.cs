@@ -24,7 +24,7 @@ public class PackEinkaufrec1 : IPackEinkaufrec1
     /// Creates an incoming purchase record and returns its new id, the supplier, invoice-carrier,
     /// address and depot ids as resolved by the procedure, and any error text.
     /// </summary>
-    public async Task<(string? p_Ekrecid, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Depotid, string? p_Gegendepotid, string? p_Errorstring)> CreateekrecAsync(DbContext context, string p_Firmaid, string p_Ekschabid, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Ektransportid, DateTime p_Dokdatum, string p_Doknummer, string? p_Depotid, string? p_Gegendepotid, string p_Benid, string? p_Errorstring)
+    public async Task<(string? Id, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Depotid, string? p_Gegendepotid, string? OperationResult)> CreateekrecAsync(DbContext context, string p_Firmaid, string p_Ekschabid, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Ektransportid, DateTime p_Dokdatum, string p_Doknummer, string? p_Depotid, string? p_Gegendepotid, string p_Benid, string? p_Errorstring)
     {
         OracleParameter p_Ekrecidparam;
         OracleParameter p_Liefidparam;

@@ -243,7 +243,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// The return value is exposed as p_Outvklfsid. The parcel number is sent as Char, while
         /// the other ids are Varchar2.
         /// </summary>
-        public async Task<(string p_Outvklfsid, string p_Errorstring)> UmbuchenkollonummerAsync(DbContext context, string p_Firmaid, string p_Lagerschabid, string p_Kollonummer, string p_Stplid, string p_Benid, string p_Errorstring)
+        public async Task<(string transferId, string error)> UmbuchenkollonummerAsync(DbContext context, string p_Firmaid, string p_Lagerschabid, string p_Kollonummer, string p_Stplid, string p_Benid, string p_Errorstring)
         {
             Devart.Data.Oracle.OracleParameter Return;
             Devart.Data.Oracle.OracleParameter p_ErrorstringOut;

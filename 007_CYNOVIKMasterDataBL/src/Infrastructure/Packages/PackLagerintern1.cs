@@ -37,7 +37,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             // This runs again on every call, even for routines that take no parameters, so the
             // user id always reflects the context passed in.
-            int userId = _CurrentUserResolverService.GetUserID(context);
+            string userId = _CurrentUserResolverService.GetUserID(context);
             return new EfCoreOraclePackageCall("PackLagerintern1", name, context, userId);
         }
 

@@ -32,7 +32,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Createlager1
         /// </summary>
-        public async Task<(string ReturnValue, string? p_Errorstring)> Createlager1Async(
+        public async Task<(string P_Dokid, string? P_Errorstring)> Createlager1Async(
             DbContext context,
             string p_Firmaid,
             string p_Lagerschabid,
@@ -69,7 +69,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Createlager2
         /// </summary>
-        public async Task<(string ReturnValue, decimal? p_Modus, string? p_Errorstring)> Createlager2Async(
+        public async Task<(string P_Dokid, decimal? P_Retstatus, string? P_Errorstring)> Createlager2Async(
             DbContext context,
             string p_Firmaid,
             string p_Lagerschabid,

@@ -39,7 +39,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // This is filled in through the ref argument of AddReturnParam before ExecuteAsync
             // runs. It is read only after the await completes.
             OracleParameter p_result = null;
-            await PackageCall("Getnextmeldcounter", context).AddReturnParam(OracleDbType.Number, ref p_result).ExecuteAsync();
+            await PackageCall("Getnextmeldcounter", context).AddReturnParam(OracleDbType.Number, out p_result).ExecuteAsync();
             
 
             // Setting & returning data

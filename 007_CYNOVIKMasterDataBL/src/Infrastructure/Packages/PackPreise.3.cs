@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Devart.Data.Oracle;
-using JalraRo.BL.Radix.Infrastructure;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 
@@ -41,34 +40,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // A database null comes back as null rather than zero, so callers must handle a
             // missing result separately from a zero amount.
             return Return_Value?.AsNullableDecimal();
-        }
-
-        /// <summary>
-        /// Returns the key string produced by the routine, bound with a size of 14 characters to
-        /// match the key input. Ntyp may be null and is passed through as a database null.
-        /// </summary>
-        public async Task<string> SetpreisschluesselAsync(
-            DbContext context
-            , string Cfirmaid
-            , string Cpreisschlid
-            , decimal? Ntyp
-        )
-        {
-            OracleParameter Return_Value = null;
-
-            // Bound sizes follow the column widths: 3 characters for the company id and 14 for the
-            // other ids. Changing a width here without changing the database side can truncate
-            // values or make the call fail.
-            await PackageCall("Setpreisschluessel", context)
-            .AddReturnParam(OracleDbType.Varchar2, 14, out Return_Value)
-            .AddInParam("Cfirmaid", OracleDbType.Varchar2, 3, Cfirmaid)
-            .AddInParam("Cpreisschlid", OracleDbType.Varchar2, 14, Cpreisschlid)
-            .AddInParam("Ntyp", OracleDbType.Decimal, Ntyp)
-            .ExecuteAsync();
-
-            // Unlike the other string results in this class, this one is read with AsString
-            // instead of AsNullableString.
-            return Return_Value?.AsString();
         }
 
         /// <summary>
@@ -216,7 +187,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Reads a price together with its unit id, price unit, sum field and net flag through
         /// out-parameters. No return value is involved, so the in-parameters start the binding.
         /// </summary>
-        public async Task<(decimal? Nartikelpreis, string Cmassid, int? Npreispreiseinheit, int? Npreissummenfeld, bool? Npreisnetto)> GetabhpreisAsync(
+        public async Task<(decimal? Value, string Cabhpreisid, int? Nabhpreisschlid, int? Nabhpreisebene, bool? Ninkmwst)> Getabhpreis1Async(
             DbContext context
             , string Cartid
             , string Cabhpreisschlid
@@ -261,7 +232,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Returns the same fields as GetabhpreisAsync plus an inclusive-VAT flag, read as one more
         /// out-parameter after the net flag.
         /// </summary>
-        public async Task<(decimal? Nartikelpreis, string Cmassid, int? Npreispreiseinheit, int? Npreissummenfeld, bool? Npreisnetto, bool? Npreisinklusivemwst)> Getabhpreis_2Async(
+        public async Task<(decimal? Value, string Cabhpreisid, int? Nabhpreisschlid, int? Nabhpreisebene, bool? Ninkmwst, bool? Nrangist)> Getabhpreis2Async(
             DbContext context
             , string Cartid
             , string Cabhpreisschlid
@@ -298,39 +269,6 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The extra VAT flag is converted to bool the same way as the net flag, with null kept
             // as null.
             return (Nartikelpreis?.AsNullableDecimal(), Cmassid?.AsNullableString(), Npreispreiseinheit?.AsNullableInt(), Npreissummenfeld?.AsNullableInt(), Npreisnetto?.AsNullableBool(), Npreisinklusivemwst?.AsNullableBool());
-        }
-
-        /// <summary>
-        /// Takes one price's key, currency, level, quantity and date range and returns a numeric
-        /// result from the routine. The date bounds are strings, as in CheckrekursionAsync.
-        /// </summary>
-        public async Task<decimal?> SindabhaengigkeitenAsync(
-            DbContext context
-            , string Cfirmaid
-            , string Cartid
-            , string Cpreisschlid
-            , string Cwaehrid
-            , int Npreisebene
-            , double Npreisabmenge
-            , string Cpreisdatumvon
-            , string Cpreisdatumbis
-        )
-        {
-            OracleParameter Return_Value = null;
-
-            await PackageCall("Sindabhaengigkeiten", context)
-            .AddReturnParam(OracleDbType.Decimal, out Return_Value)
-            .AddInParam("Cfirmaid", OracleDbType.Varchar2, 3, Cfirmaid)
-            .AddInParam("Cartid", OracleDbType.Varchar2, 14, Cartid)
-            .AddInParam("Cpreisschlid", OracleDbType.Varchar2, 14, Cpreisschlid)
-            .AddInParam("Cwaehrid", OracleDbType.Varchar2, 14, Cwaehrid)
-            .AddInParam("Npreisebene", OracleDbType.Decimal, Npreisebene)
-            .AddInParam("Npreisabmenge", OracleDbType.Decimal, Npreisabmenge)
-            .AddInParam("Cpreisdatumvon", OracleDbType.Varchar2, Cpreisdatumvon)
-            .AddInParam("Cpreisdatumbis", OracleDbType.Varchar2, Cpreisdatumbis)
-            .ExecuteAsync();
-
-            return Return_Value?.AsNullableDecimal();
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ public partial class PackPreise : IPackPreise {
     /// read only after ExecuteAsync completes. Any of them may be null, for example when no price
     /// matches the key, level, currency, company and date.
     /// </summary>
-    public async Task<(decimal? Nartikelpreis, string Cmassid, int? Npreispreiseinheit, int? Npreissummenfeld, bool? Npreisnetto, bool? Npreisinklusivemwst, string Cpreisaktid)> GetabhpreisAsync(DbContext context, string Cartid, string Cabhpreisschlid, int? Nebene, string Cabhwaehrid, string Cfirmaid, DateTime Dpreisdatum, double? Nabmenge) {
+    public async Task<(decimal? Value, string Cabhpreisid, int? Nabhpreisschlid, int? Nabhpreisebene, bool? Ninkmwst, bool? Nrangist, string Cabhpreisidkram)> Getabhpreis3Async(DbContext context, string Cartid, string Cabhpreisschlid, int? Nebene, string Cabhwaehrid, string Cfirmaid, DateTime Dpreisdatum, double? Nabmenge) {
         // The out-parameters are created up front only so the variables are definitely assigned.
         // AddOutParam replaces each of them through its out argument before the call runs.
         var p_Nartikelpreis = new OracleParameter();
@@ -57,7 +57,7 @@ public partial class PackPreise : IPackPreise {
     /// replaced by what it writes back. The result can be null even though the inputs are non-null
     /// decimals, so callers must not assume a value comes back.
     /// </summary>
-    public async Task<(decimal? Npreisabh1, decimal? Npreisabh2)> GetabhpreiseAsync(DbContext context, string Cpreisid, decimal Npreisorg, decimal? Naufruf, string Cpreisschlid1, string Cpreisschlid2, decimal Npreisabh1, decimal Npreisabh2) {
+    public async Task<(decimal? Value, decimal? Left)> GetabhpreiseAsync(DbContext context, string Cpreisid, decimal Npreisorg, decimal? Naufruf, string Cpreisschlid1, string Cpreisschlid2, decimal Npreisabh1, decimal Npreisabh2) {
         var p_Npreisabh1 = new OracleParameter();
         var p_Npreisabh2 = new OracleParameter();
         await PackageCall("Getabhpreise", context)
@@ -162,7 +162,7 @@ public partial class PackPreise : IPackPreise {
     /// is bound by position rather than by name, moving it would shift every later argument, so the
     /// order here must match the routine's declared signature.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreisAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, double? p_Preisabmenge, bool p_Mwstinkl, int p_Ebene, int p_Preisherkunfttyp, int p_Preiseinheit, string p_Massid, decimal p_Rundung) {
+    public async Task<decimal?> Getdefaultpreis1Async(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, double? p_Preisabmenge, bool p_Mwstinkl, int p_Ebene, int p_Preisherkunfttyp, int p_Preiseinheit, string p_Massid, decimal p_Rundung) {
         var p_Preisbetrag = new OracleParameter();
         await PackageCall("Getdefaultpreis", context)
         .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Devart.Data.Oracle;
-using JalraRo.Common.Runtime;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 
@@ -14,7 +13,7 @@ public partial class PackPreise : IPackPreise
     /// parameters are added in the order the Add calls run, so keep p_Preisbetrag between
     /// p_Mwstinkl and p_Preisherkunfttyp when editing.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreiseAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
+    public async Task<decimal?> Getdefaultpreis2Async(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
                                                 string? p_Preisschlid, string? p_Preisdatum, double? p_Preisabmenge, bool p_Mwstinkl, int p_Preisherkunfttyp, int p_Preiseinheit)
     {
         // Assigned by AddOutParam below and only read after ExecuteAsync has completed.
@@ -43,7 +42,7 @@ public partial class PackPreise : IPackPreise
     /// Shortest Getdefaultpreis overload, with no level, origin type or unit. The amount comes back
     /// through the out parameter p_Preisbetrag, which is the last parameter added.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreisAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
+    public async Task<decimal?> Getdefaultpreis3Async(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
                                                 string? p_Preisschlid, string? p_Preisdatum, double? p_Preisabmenge, bool p_Mwstinkl)
     {
         OracleParameter p_Preisbetrag;
@@ -67,7 +66,7 @@ public partial class PackPreise : IPackPreise
     /// are passed as nullable numbers. p_Mwstinkl is nullable here, unlike in the out-parameter
     /// overloads.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreisAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
+    public async Task<decimal?> Getdefaultpreis4Async(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
                                                 string? p_Preisschlid, string? p_Preisdatum, double? p_Preisabmenge, bool? p_Mwstinkl, int? p_Ebene, int? p_Preiseinheit)
     {
         OracleParameter _returnValue;
@@ -94,7 +93,7 @@ public partial class PackPreise : IPackPreise
     /// Same as the function overload above, with one extra parameter, p_Massid, placed between
     /// p_Preisdatum and p_Preisabmenge.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreisAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
+    public async Task<decimal?> Getdefaultpreis5Async(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
                                                 string? p_Preisschlid, string? p_Preisdatum, string? p_Massid, double? p_Preisabmenge, bool? p_Mwstinkl, int? p_Ebene, int? p_Preiseinheit)
     {
         OracleParameter _returnValue;
@@ -121,7 +120,7 @@ public partial class PackPreise : IPackPreise
     /// p_Ebene comes before p_Preisbetrag, while p_Preisherkunfttyp and p_Preiseinheit come after
     /// it.
     /// </summary>
-    public async Task<decimal?> GetdefaultpreisAsync(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
+    public async Task<decimal?> Getdefaultpreis6Async(DbContext context, string? p_Firmaid, string? p_Artid, string? p_Waehrid,
                                                 string? p_Preisschlid, string? p_Preisdatum, double? p_Preisabmenge, bool p_Mwstinkl, int p_Ebene, int p_Preisherkunfttyp, int p_Preiseinheit)
     {
         // Assigned by AddOutParam and read only once the call has finished.

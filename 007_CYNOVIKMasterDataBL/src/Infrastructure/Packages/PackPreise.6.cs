@@ -16,7 +16,7 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetDefaultVkPreisMenge
     /// </summary>        
-    public async Task<decimal?> GetDefaultVkPreisMenge(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, double? p_Preisabmenge, string p_Massid)
+    public async Task<decimal?> GetdefaultvkpreismengeAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, double? p_Preisabmenge, string p_Massid)
     {
 
         OracleParameter returnParam = null!;
@@ -24,7 +24,7 @@ public partial class PackPreise : IPackPreise
         // as a string but is bound as DateTime, so its parsing is left to the parameter extension
         // and the provider. Varchar2 sizes of 3 and 14 cap the company id and the other ids.
         await PackageCall("Getdefaultvkpreismenge", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, 3, p_Firmaid)
             .AddInParam("p_Artid", OracleDbType.Varchar2, 14, p_Artid)
             .AddInParam("p_Waehrid", OracleDbType.Varchar2, 14, p_Waehrid)
@@ -43,7 +43,7 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetDefaultVkPreisMwst
     /// </summary>        
-    public async Task<decimal?> GetDefaultVkPreisMwst(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, bool p_Mwstinkl, double? p_Preisabmenge, int p_Preisherkunfttyp)
+    public async Task<decimal?> GetdefaultvkpreismwstAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Waehrid, string p_Preisschlid, string p_Preisdatum, bool p_Mwstinkl, double? p_Preisabmenge, int p_Preisherkunfttyp)
     {
 
         OracleParameter returnParam = null!;
@@ -51,7 +51,7 @@ public partial class PackPreise : IPackPreise
         // extension. The origin type is an int code whose meaning is defined by the database
         // package.
         await PackageCall("Getdefaultvkpreismwst", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, 3, p_Firmaid)
             .AddInParam("p_Artid", OracleDbType.Varchar2, 14, p_Artid)
             .AddInParam("p_Waehrid", OracleDbType.Varchar2, 14, p_Waehrid)
@@ -69,13 +69,13 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetEffektivWert
     /// </summary>        
-    public async Task<decimal?> GetEffektivWert(DbContext context, string? Cpreisid)
+    public async Task<decimal?> GeteffektivwertAsync(DbContext context, string? Cpreisid)
     {
 
         OracleParameter returnParam = null!;
         // Cpreisid may be null, and it is bound as a 14-character Varchar2.
         await PackageCall("Geteffektivwert", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("Cpreisid", OracleDbType.Varchar2, 14, Cpreisid)
             .ExecuteAsync();
 
@@ -86,12 +86,12 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetHandelsspanne
     /// </summary>        
-    public async Task<decimal?> GetHandelsspanne(DbContext context, string? Cpreisid)
+    public async Task<decimal?> GethandelsspanneAsync(DbContext context, string? Cpreisid)
     {
 
         OracleParameter returnParam = null!;
         await PackageCall("Gethandelsspanne", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("Cpreisid", OracleDbType.Varchar2, 14, Cpreisid)
             .ExecuteAsync();
 
@@ -102,14 +102,14 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetKunPreisAbhaengigkeit
     /// </summary>        
-    public async Task<decimal?> GetKunPreisAbhaengigkeit(DbContext context, string p_Firmaid, string p_Kunid)
+    public async Task<decimal?> GetkunpreisabhaengigkeitAsync(DbContext context, string p_Firmaid, string p_Kunid)
     {
 
         OracleParameter returnParam = null!;
         // Unlike GetDefaultVkPreisMenge, the string inputs here carry no explicit size. The length
         // is left to the provider.
         await PackageCall("Getkunpreisabhaengigkeit", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
             .AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
             .ExecuteAsync();
@@ -121,12 +121,12 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetKunzusatzzeilenRabatt
     /// </summary>        
-    public async Task<decimal?> GetKunzusatzzeilenRabatt(DbContext context, string p_Firmaid, string p_Kunid)
+    public async Task<decimal?> Getkunzusatzzeilenrabatt1Async(DbContext context, string p_Firmaid, string p_Kunid)
     {
 
         OracleParameter returnParam = null!;
         await PackageCall("Getkunzusatzzeilenrabatt", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
             .AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
             .ExecuteAsync();
@@ -138,8 +138,8 @@ public partial class PackPreise : IPackPreise
     /// <summary>
     /// Clr procedure wrapping up CLR Procedure GetKunzusatzzeilenRabatt
     /// </summary>        
-    public async Task<(decimal? ReturnValue, double? Npreisrabatt1, double? Npreisrabatt2, double? Npreisrabatt3, double? Npreisrabatt4, double? Npreisrabatt5)>
-        GetKunzusatzzeilenRabatt(DbContext context, string p_Firmaid, string p_Kunid, double Npreisrabatt1, double Npreisrabatt2, double Npreisrabatt3, double Npreisrabatt4, double Npreisrabatt5)
+    public async Task<(decimal? RabattResult, double? Rabatt1, double? Rabatt2, double? Rabatt3, double? Rabatt4, double? Rabatt5)>
+        Getkunzusatzzeilenrabatt2Async(DbContext context, string p_Firmaid, string p_Kunid, double Npreisrabatt1, double Npreisrabatt2, double Npreisrabatt3, double Npreisrabatt4, double Npreisrabatt5)
     {
 
         // This overload and the two-argument one call the same package function,
@@ -157,14 +157,14 @@ public partial class PackPreise : IPackPreise
         // package may overwrite them. The binding order has to follow the function's parameter
         // list: the return value first, then the company and customer, then the five discounts.
         await PackageCall("Getkunzusatzzeilenrabatt", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
             .AddInParam("p_Kunid", OracleDbType.Varchar2, p_Kunid)
-            .AddInOutParam("Npreisrabatt1", OracleDbType.Number, Npreisrabatt1, ref Npreisrabatt1Param!)
-            .AddInOutParam("Npreisrabatt2", OracleDbType.Number, Npreisrabatt2, ref Npreisrabatt2Param!)
-            .AddInOutParam("Npreisrabatt3", OracleDbType.Number, Npreisrabatt3, ref Npreisrabatt3Param!)
-            .AddInOutParam("Npreisrabatt4", OracleDbType.Number, Npreisrabatt4, ref Npreisrabatt4Param!)
-            .AddInOutParam("Npreisrabatt5", OracleDbType.Number, Npreisrabatt5, ref Npreisrabatt5Param!)
+            .AddInOutParam("Npreisrabatt1", OracleDbType.Number, Npreisrabatt1, out Npreisrabatt1Param)
+            .AddInOutParam("Npreisrabatt2", OracleDbType.Number, Npreisrabatt2, out Npreisrabatt2Param)
+            .AddInOutParam("Npreisrabatt3", OracleDbType.Number, Npreisrabatt3, out Npreisrabatt3Param)
+            .AddInOutParam("Npreisrabatt4", OracleDbType.Number, Npreisrabatt4, out Npreisrabatt4Param)
+            .AddInOutParam("Npreisrabatt5", OracleDbType.Number, Npreisrabatt5, out Npreisrabatt5Param)
             .ExecuteAsync();
 
         // The five discount slots come back as nullable doubles. If the database sets a slot to
@@ -212,7 +212,7 @@ public partial class PackPreise : IPackPreise
         // three stay mixed case. The binding goes by these names, so they must match the package
         // signature exactly.
         await PackageCall("Preisinfotxt", context)
-            .AddReturnParam(OracleDbType.Number, ref returnParam!)
+            .AddReturnParam(OracleDbType.Number, out returnParam)
             .AddInParam("Cfirmaid", OracleDbType.Varchar2, Cfirmaid)
             .AddInParam("Cartid", OracleDbType.Varchar2, Cartid)
             .AddInParam("Ckunid", OracleDbType.Varchar2, Ckunid)
@@ -230,29 +230,29 @@ public partial class PackPreise : IPackPreise
             .AddInParam("cmwstid", OracleDbType.Varchar2, Cmwstid)
             .AddInParam("nrundfakt", OracleDbType.Double, Nrundfakt)
             .AddInParam("npreisaktionausschluss", OracleDbType.Number, Npreisaktionausschluss)
-            .AddInOutParam("nherkunfttyp", OracleDbType.Int32, ref NherkunfttypParam!)
-            .AddInOutParam("nrabatt1", OracleDbType.Double, ref Nrabatt1Param!)
-            .AddInOutParam("nrabatt2", OracleDbType.Double, ref Nrabatt2Param!)
-            .AddInOutParam("nrabatt3", OracleDbType.Double, ref Nrabatt3Param!)
-            .AddInOutParam("nrabatt4", OracleDbType.Double, ref Nrabatt4Param!)
-            .AddInOutParam("nrabatt5", OracleDbType.Double, ref Nrabatt5Param!)
-            .AddInOutParam("cbelegwaehrid", OracleDbType.Varchar2, ref CbelegwaehridParam!)
-            .AddInOutParam("cpreischarge", OracleDbType.Varchar2, ref CpreischargeParam!)
-            .AddInOutParam("cinfotext", OracleDbType.Varchar2, ref CinfotextParam!)
-            .AddInOutParam("cpreisid", OracleDbType.Varchar2, ref CpreisidParam!)
-            .AddInOutParam("cpreislisteid", OracleDbType.Varchar2, ref CpreislisteidParam!)
-            .AddInOutParam("ncolorwerte", OracleDbType.Int32, ref NcolorwerteParam!)
-            .AddInOutParam("nzeit", OracleDbType.Int32, ref NzeitParam!)
-            .AddInOutParam("cbedingung", OracleDbType.Varchar2, ref CbedingungParam!)
-            .AddInOutParam("cgewaehrtvon", OracleDbType.Varchar2, ref CgewaehrtvonParam!)
-            .AddInOutParam("nfremdrabatt_proz", OracleDbType.Double, ref NfremdrabattProzParam!)
+            .AddInOutParam("nherkunfttyp", OracleDbType.Int32, null, out NherkunfttypParam)
+            .AddInOutParam("nrabatt1", OracleDbType.Double, null, out Nrabatt1Param)
+            .AddInOutParam("nrabatt2", OracleDbType.Double, null, out Nrabatt2Param)
+            .AddInOutParam("nrabatt3", OracleDbType.Double, null, out Nrabatt3Param)
+            .AddInOutParam("nrabatt4", OracleDbType.Double, null, out Nrabatt4Param)
+            .AddInOutParam("nrabatt5", OracleDbType.Double, null, out Nrabatt5Param)
+            .AddInOutParam("cbelegwaehrid", OracleDbType.Varchar2, null, out CbelegwaehridParam)
+            .AddInOutParam("cpreischarge", OracleDbType.Varchar2, null, out CpreischargeParam)
+            .AddInOutParam("cinfotext", OracleDbType.Varchar2, null, out CinfotextParam)
+            .AddInOutParam("cpreisid", OracleDbType.Varchar2, null, out CpreisidParam)
+            .AddInOutParam("cpreislisteid", OracleDbType.Varchar2, null, out CpreislisteidParam)
+            .AddInOutParam("ncolorwerte", OracleDbType.Int32, null, out NcolorwerteParam)
+            .AddInOutParam("nzeit", OracleDbType.Int32, null, out NzeitParam)
+            .AddInOutParam("cbedingung", OracleDbType.Varchar2, null, out CbedingungParam)
+            .AddInOutParam("cgewaehrtvon", OracleDbType.Varchar2, null, out CgewaehrtvonParam)
+            .AddInOutParam("nfremdrabatt_proz", OracleDbType.Double, null, out NfremdrabattProzParam)
             .ExecuteAsync();
 
         // Unlike the other methods, the results are read by casting Value directly rather than
         // through AsNullableDecimal or AsNullableDouble. Each cast only succeeds if the provider
         // hands back exactly that CLR type. A DBNull in a nullable slot throws instead of yielding
         // null, so a type change in the Oracle declaration fails here at runtime.
-        return new(
+        return (
             (decimal?)returnParam.Value,
             (int?)NherkunfttypParam.Value,
             (double?)Nrabatt1Param.Value,

@@ -32,22 +32,7 @@ public partial class PackPreise : IPackPreise
     /// <param name="Nrundfakt"></param>
     /// <param name="Npreisaktionausschluss"></param>
     /// <returns></returns>
-    public async Task<(
-        decimal? NpreisBetrag,
-        int? NpreisPreisEinheit,
-        double? NpreisRabatt1,
-        double? NpreisRabatt2,
-        double? NpreisRabatt3,
-        double? NpreisRabatt4,
-        double? NpreisRabatt5,
-        (string? cpreisid,
-        string? crabattid,
-        string? cpreisaktid,
-        string? cpreisidnext,
-        string? crabattidnext,
-        int? nherkunftpreistyp,
-        int? nherkunftrabatttyp,
-        (double? nabmengennext, string? dpreisdatumvon, string? derkunftrabatttypbis)))> Getpreis(
+    public async Task<(decimal? RabattResult, int? NoDepLong, double? Rabatt1, double? Rabatt2, double? Rabatt3, double? Rabatt4, double? Rabatt5, string Cpreispreisid, string Cpreisaktionid, string Cpreisgeotypid, string Cpreisklaid, string Cpreislisteklaid, int? Npreisgueltigkeittyp, int? Npreisherkunfttyp, double? Nzabmenge, string Cpreisid, string Cmengrabprecart)> Getmatrixpreis1Async(
         DbContext context,
         string? Cfirmaid,
         string? Cartid,
@@ -142,7 +127,6 @@ public partial class PackPreise : IPackPreise
         NpreisRabatt3: Npreisrabatt3.AsNullableDouble(),
         NpreisRabatt4: Npreisrabatt4.AsNullableDouble(),
         NpreisRabatt5: Npreisrabatt5.AsNullableDouble(),
-        restVals: (
             cpreisid: Cpreisid.AsNullableString(),
             crabattid: Crabattid.AsNullableString(),
             cpreisaktid: Cpreisaktid.AsNullableString(),
@@ -150,10 +134,9 @@ public partial class PackPreise : IPackPreise
             crabattidnext: Crabattidnext.AsNullableString(),
             nherkunftpreistyp: Nherkunftpreistyp.AsNullableInt(),
             nherkunftrabatttyp: Nherkunftrabatttyp.AsNullableInt(),
-            nnext: (
                 nabmengenext: Nabmengenext.AsNullableDouble(),
                 dpreisdatumvon: Dpreisdatumvon.AsNullableString(),
-                derkunftrabatttypbis: Dpreisdatumbis.AsNullableString()))
+                derkunftrabatttypbis: Dpreisdatumbis.AsNullableString()
         );
     }
 
@@ -179,7 +162,7 @@ public partial class PackPreise : IPackPreise
     /// <param name="Nrundfakt"></param>
     /// <param name="Npreisaktionausschluss"></param>
     /// <returns></returns>
-    public async Task<decimal?> Getnettopreisek(DbContext context,
+    public async Task<decimal?> Getmatrixpreis2Async(DbContext context,
         string? Cfirmaid,
         string? Cartid,
         string? Ckunid,
@@ -237,7 +220,7 @@ public partial class PackPreise : IPackPreise
     /// <param name="context"></param>
     /// <param name="p_Artid"></param>
     /// <returns></returns>
-    public async Task<string?> Getmwstartikel(DbContext context,
+    public async Task<string?> GetmwstartikelAsync(DbContext context,
         string p_Artid)
     {
         // The article's VAT value is returned through this return-value parameter.
@@ -265,7 +248,7 @@ public partial class PackPreise : IPackPreise
     /// <param name="p_Preisabmenge"></param>
     /// <param name="p_Rechnungsrabatt"></param>
     /// <returns></returns>
-    public async Task<decimal?> Getnettopreisvk(DbContext context,
+    public async Task<decimal?> GetnettopreisvkAsync(DbContext context,
         string p_Firmaid,
         string p_Artid,
         string p_Kunid,
@@ -313,22 +296,7 @@ public partial class PackPreise : IPackPreise
     /// <param name="Cmwstid"></param>
     /// <param name="Nrundfakt"></param>
     /// <returns></returns>
-    public async Task<(
-        decimal? NpreisBetrag,
-        int? NpreisPreisEinheit,
-        double? NpreisRabatt1,
-        double? NpreisRabatt2,
-        double? NpreisRabatt3,
-        double? NpreisRabatt4,
-        double? NpreisRabatt5,
-        (string? cpreisid,
-        string? crabattid,
-        string? cpreisaktid,
-        string? cpreisidnext,
-        string? crabattidnext,
-        int? nherkunftpreistyp,
-        int? nherkunftrabatttyp,
-        (double? nabmengennext, string? dpreisdatumvon, string? derkunftrabatttypbis)))> Getpreis(
+    public async Task<(decimal? RabattResult, int? NoDepLong, double? Rabatt1, double? Rabatt2, double? Rabatt3, double? Rabatt4, double? Rabatt5, string Cpreispreisid, string Cpreisaktionid, string Cpreisgeotypid, string Cpreisklaid, string Cpreislisteklaid, int? Npreisgueltigkeittyp, int? Npreisherkunfttyp, double? Nzabmenge, string Cpreisid, string Cmengrabprecart)> Getpreis1Async(
         DbContext context,
         string? Cfirmaid,
         string? Cartid,
@@ -420,7 +388,6 @@ public partial class PackPreise : IPackPreise
         NpreisRabatt3: Npreisrabatt3.AsNullableDouble(),
         NpreisRabatt4: Npreisrabatt4.AsNullableDouble(),
         NpreisRabatt5: Npreisrabatt5.AsNullableDouble(),
-        restVals: (
             cpreisid: Cpreisid.AsNullableString(),
             crabattid: Crabattid.AsNullableString(),
             cpreisaktid: Cpreisaktid.AsNullableString(),
@@ -428,10 +395,9 @@ public partial class PackPreise : IPackPreise
             crabattidnext: Crabattidnext.AsNullableString(),
             nherkunftpreistyp: Nherkunftpreistyp.AsNullableInt(),
             nherkunftrabatttyp: Nherkunftrabatttyp.AsNullableInt(),
-            nnext: (
                 nabmengenext: Nabmengenext.AsNullableDouble(),
                 dpreisdatumvon: Dpreisdatumvon.AsNullableString(),
-                derkunftrabatttypbis: Dpreisdatumbis.AsNullableString()))
+                derkunftrabatttypbis: Dpreisdatumbis.AsNullableString()
         );
     }
 }

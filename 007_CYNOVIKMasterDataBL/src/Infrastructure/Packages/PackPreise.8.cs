@@ -1,14 +1,10 @@
 using Microsoft.EntityFrameworkCore;
 using global::Devart.Data.Oracle;
-using JalraRo.Core.BL.Common.Resources;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using System;
 using System.Threading.Tasks;
 using JetBrains.Annotations;
 using Serilog;
-using JalraRo.Radix.BL.Common;
-using JalraRo.Logging.Providers;
-using JalraRo.Core.BL.Exceptions;
 using System.Runtime.CompilerServices;
 #region Zusatzusing
 
@@ -142,7 +138,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		/// Rundungsfaktor zum gerundeten netto - dieser Preis ist immer Basis für die Preisfrei/Ausschluss  Prüfung</param>
 		/// <param name="Npreisaktionausschluss">
 		/// Schalter zum Ausschluss der Aktionspreise</param>
-		public async Task<(decimal?, int?, double?, double?, double?, double?, double?, string, string, string, string, string, int?, int?, double?, string, string)> GetpreisAsync(DbContext context
+		public async Task<(decimal?, int?, double?, double?, double?, double?, double?, string, string, string, string, string, int?, int?, double?, string, string)> Getpreis2Async(DbContext context
 			,string Cfirmaid
 			,string Cartid
 			,string Ckunid
@@ -275,7 +271,7 @@ return output;
 		/// Steuerschlüssel Id um ggf. die Mehrwertsteuer mit Brutto zu berechnen</param>
 		/// <param name="Nrundfakt">
 		/// Rundungsfaktor zum gerundeten netto - dieser Preis ist immer Basis für die Preisfrei/Ausschluss  Prüfung</param>
-		public async Task<decimal?> GetpreisAsync(DbContext context
+		public async Task<decimal?> Getpreis3Async(DbContext context
 			,string Cfirmaid
 			,string Cartid
 			,string Ckunid
@@ -329,7 +325,7 @@ return output;
 		/// </summary>
 		/// <param name="p_Val">
 		/// Mandanten ID</param>
-		public async Task<string> GetpreisAsync(DbContext context
+		public async Task<string> Getpreis_StringAsync(DbContext context
 			,string p_Val)
 		{
 			OracleParameter pr_Return;

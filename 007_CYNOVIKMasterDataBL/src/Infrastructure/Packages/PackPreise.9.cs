@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore;
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages;
 public partial class PackPreise : IPackPreise
 {
-    public async Task<decimal?> GetPreismitmwstumrechnungAsync(DbContext context, string p_Preisid, bool p_Mwstinkl)
+    public async Task<decimal?> GetpreismitmwstumrechnungAsync(DbContext context, string p_Preisid, bool p_Mwstinkl)
     {
         // The return parameter must be added before the in-parameters. It is only read after
         // ExecuteAsync has completed.
@@ -33,7 +33,7 @@ public partial class PackPreise : IPackPreise
         return retVal.AsNullableDecimal();
     }
 
-    public async Task<(decimal? Retval, string? Ckunid, string? Ckzusadrid, string? Cliefid, string? Clzusadrid, string? Cartid, string? Cpreislisteklaid, (string? Cpreisgruppeklaid, string? Cpreisaktion) Data)> PreistypAsync(DbContext context, string? Ckunid, string? Ckzusadrid, string? Cliefid, string? Clzusadrid, string? Cartid, string? Cpreislisteklaid, string? Cpreisgruppeklaid, string? Cpreisaktion)
+    public async Task<(decimal? Left, string Cpreisklaid, string Cpreisgeotypid, string Cpreisgruppeklaid, string Cpreisaktionid, string Cpreislisteklaid, string Cpreisgueltigkeittyp, string Clieflistart, string Cvarkzlokprogsteuer)> PreistypAsync(DbContext context, string? Ckunid, string? Ckzusadrid, string? Cliefid, string? Clzusadrid, string? Cartid, string? Cpreislisteklaid, string? Cpreisgruppeklaid, string? Cpreisaktion)
     {
         OracleParameter retVal;
         OracleParameter cckunid;
@@ -62,7 +62,7 @@ public partial class PackPreise : IPackPreise
 
         // The last two outputs are nested in an inner tuple, so callers read them as
         // Data.Cpreisgruppeklaid and Data.Cpreisaktion, not as top-level elements.
-        return (retVal.AsNullableDecimal(), cckunid.AsNullableString(), cckzusadrid.AsNullableString(), cclieffid.AsNullableString(), cclzusadrid.AsNullableString(), ccartid.AsNullableString(), ccpreislisteklaid.AsNullableString(), (ccpreisgruppeklaid.AsNullableString(), ccpreisaktion.AsNullableString()));
+        return (retVal.AsNullableDecimal(), cckunid.AsNullableString(), cckzusadrid.AsNullableString(), cclieffid.AsNullableString(), cclzusadrid.AsNullableString(), ccartid.AsNullableString(), ccpreislisteklaid.AsNullableString(), ccpreisgruppeklaid.AsNullableString(), ccpreisaktion.AsNullableString());
     }
 
     public async Task<string?> SetpreisschluesselAsync(DbContext context, string Cfirmaid, string Cpreisschlid, decimal? Ntyp)

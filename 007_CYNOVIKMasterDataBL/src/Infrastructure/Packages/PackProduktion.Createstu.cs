@@ -5,9 +5,7 @@ using Devart.Data.Oracle;
 using System;
 using System.Data.Common;
 using System.Threading.Tasks;
-using JalraRo.Core.Lib.Configuration;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
 
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
@@ -18,7 +16,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Creates a bill of material in the database. Errors and warnings come back in the tuple,
         /// not as exceptions from this method, so callers must check them.
         /// </summary>
-        public async Task<(string p_Tmpnr, string p_Errorstring, string p_Warningstring)> CreatestuAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Massid, string p_Beschr_De,
+        public async Task<(string returnValue, string Errorstring, string Warningstring)> CreatestuAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Massid, string p_Beschr_De,
                                                                                                       string p_Beschr_It, string p_Errorstring, string p_Warningstring, int? p_Commit)
         {
             var temp = PackageCall("Createstu", context);

@@ -5,9 +5,7 @@ using Devart.Data.Oracle;
 using System;
 using System.Data.Common;
 using System.Threading.Tasks;
-using JalraRo.Core.Lib.Configuration;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
 
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
@@ -18,7 +16,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Creates a work step for a bill of material. Errors and warnings come back in the tuple,
         /// not as exceptions from this method.
         /// </summary>
-        public async Task<(string p_Tmpnr, string p_Errorstring, string p_Warningstring)> CreatestuarbAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Arbschrittid,
+        public async Task<(string returnValue, string Errorstring, string Warningstring)> CreatestuarbAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Arbschrittid,
                                                                                                       int p_Stuarbreihenfolge, string p_Errorstring, string p_Warningstring, int? p_Commit)
         {
             var temp = PackageCall("Createstuarb", context);

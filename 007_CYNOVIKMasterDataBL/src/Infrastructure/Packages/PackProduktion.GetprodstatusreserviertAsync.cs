@@ -5,9 +5,7 @@ using Devart.Data.Oracle;
 using System;
 using System.Data.Common;
 using System.Threading.Tasks;
-using JalraRo.Core.Lib.Configuration;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Definitions.Infrastructure.Packages;
 
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages

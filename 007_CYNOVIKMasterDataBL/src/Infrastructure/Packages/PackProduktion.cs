@@ -3,7 +3,6 @@ using JalraRo.Core.BL.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using Devart.Data.Oracle;
 using System.Data.Common;
-using JalraRo.Core.Lib.Configuration;
 using Microsoft.EntityFrameworkCore;
 
 

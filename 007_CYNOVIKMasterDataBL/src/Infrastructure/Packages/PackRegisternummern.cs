@@ -40,7 +40,7 @@ public class PackRegisternummern : IPackRegisternummern
     return ret.AsNullableString();
   }
 
-  public async Task<(decimal? Nummer, string? p_Lockhandle, string? p_Errorstring)> GetnaechstenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string? p_Errorstring)
+  public async Task<(decimal? nummer, string? p_Lockhandle, string? errormessage)> GetnaechstenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string? p_Errorstring)
   {
     // The lock handle comes back as an out parameter; keep it and hand it to Setregnumnummer,
     // Updatenummer or Unlocknummer, because those calls take the handle rather than the company,
@@ -54,7 +54,7 @@ public class PackRegisternummern : IPackRegisternummern
     ;
   }
 
-  public async Task<(decimal? Nummer, string? p_Lockhandle, string? p_Errorstring)> GetnextnumberAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, decimal p_Release_On_Commit, string? p_Errorstring)
+  public async Task<(decimal? returnValue, string? p_Nextregnumber, string? p_Errorstring)> GetnextnumberAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, decimal p_Release_On_Commit, string? p_Errorstring)
   {
     // Unlike Getnaechstenummer, this variant also passes p_Release_On_Commit as a number, and its
     // company, register and year go unsized.
@@ -83,7 +83,7 @@ public class PackRegisternummern : IPackRegisternummern
     return ret.AsNullableDecimal();
   }
 
-  public async Task<(string? p_Lockhandle, decimal? Nummer)> Locknummer1Async(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr)
+  public async Task<(string? Lockhandle, decimal? returnValue)> Locknummer1Async(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr)
   {
     // This procedure variant has no function result; the number comes back through the p_Nummer
     // out parameter, so the tuple order is handle first, then number.
@@ -94,7 +94,7 @@ public class PackRegisternummern : IPackRegisternummern
     ;
   }
 
-  public async Task<(decimal? Nummer, string? p_Lockhandle)> LocknummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr)
+  public async Task<(decimal? returnValue, string? Lockhandle)> LocknummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr)
   {
     // The function variant returns the number as its result and the handle as an out parameter, so
     // its tuple order is number first, unlike Locknummer1Async.
@@ -142,7 +142,7 @@ public class PackRegisternummern : IPackRegisternummern
     return p_Nummer.AsNullableDecimal();
   }
 
-  public async Task<(decimal? Nummer, string? p_Lockhandle, string? p_Errorstring)> UpdatenumberAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, decimal p_Release_On_Commit, string p_Dokid, decimal p_Naechstenummer, string? p_Lockhandle, string? p_Errorstring)
+  public async Task<(decimal? returnValue, string? Nextregnumber, string? Errorstring)> UpdatenumberAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, decimal p_Release_On_Commit, string p_Dokid, decimal p_Naechstenummer, string? p_Lockhandle, string? p_Errorstring)
   {
     // The lock handle is in-out: a null handle may be passed in, and the handle that comes back is
     // returned in the tuple.
@@ -155,7 +155,7 @@ public class PackRegisternummern : IPackRegisternummern
     ;
   }
 
-  public async Task<(decimal? Nummer, string? p_Lockhandle)> UpdatenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Dokid, long p_Naechstenummer, string? p_Lockhandle)
+  public async Task<(decimal? returnValue, string? p_Errorstring)> UpdatenummerAsync(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Dokid, long p_Naechstenummer, string? p_Lockhandle)
   {
     // The handle passed in is sent as in-out and the returned handle is what the caller should
     // keep afterwards.
@@ -167,7 +167,7 @@ public class PackRegisternummern : IPackRegisternummern
     ;
   }
 
-  public async Task<(string? p_Lockhandle, decimal? Nummer)> Updatenummer1Async(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Dokid, long p_Naechstenummer, string p_Lockhandle)
+  public async Task<(string? p_Errorstring, decimal? returnValue)> Updatenummer1Async(DbContext context, string p_Firmaid, string p_Regid, string p_Jahr, string p_Dokid, long p_Naechstenummer, string p_Lockhandle)
   {
     // Procedure variant of Updatenummer: the number comes back through p_Nummer, and the tuple
     // lists handle before number.

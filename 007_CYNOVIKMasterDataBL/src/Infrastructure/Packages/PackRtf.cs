@@ -1,7 +1,6 @@
 using Devart.Data.Oracle;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Infrastructure.Packages.Interface;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Threading.Tasks;

@@ -11,7 +11,7 @@ public partial class PackSeriennummern : IPackSeriennummern
     /// the return value first and then the inputs, runs it and reads the result only after
     /// ExecuteAsync has completed.
     /// </summary>
-    public async Task<decimal?> GetBestandAsync(DbContext context, string? Cfirmaid, string? Csnid, string? Cdepotid,
+    public async Task<decimal?> GetbestandAsync(DbContext context, string? Cfirmaid, string? Csnid, string? Cdepotid,
         string? Cstellplatz)
     {
         // Parameter names come from nameof, so renaming a C# parameter also renames the bound
@@ -32,7 +32,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetBestandStplsummenAsync(DbContext context, string? p_Firmaid, string? p_Snid,
+    public async Task<decimal?> GetbestandstplsummenAsync(DbContext context, string? p_Firmaid, string? p_Snid,
         string? p_Depotid, string? p_Stplid)
     {
         // Unlike GetBestandAsync, the storage place here is bound as Varchar2 of length 14 rather
@@ -49,7 +49,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetDiffzaehlerstandAsync(DbContext context, string? p_Snid, string? p_Zaehltypid,
+    public async Task<decimal?> GetdiffzaehlerstandAsync(DbContext context, string? p_Snid, string? p_Zaehltypid,
         DateTime p_Startdatum, DateTime p_Enddatum, decimal? p_Berechneersteletzte)
     {
         // The date range is bound as Oracle Date, which carries no fractional seconds, so
@@ -66,7 +66,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetDiffzaehlerstandVoAsync(DbContext context, string? p_Snid, string? p_Zaehltypid,
+    public async Task<decimal?> Getdiffzaehlerstand_VoAsync(DbContext context, string? p_Snid, string? p_Zaehltypid,
         string? p_Startdatum, string? p_Enddatum, decimal? p_Berechneersteletzte)
     {
         // This variant passes start and end dates as NVarchar2 strings; their format is not
@@ -84,7 +84,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetFarbseitengedrucktAsync(DbContext context, string? Csnid, decimal Ntonertyp,
+    public async Task<decimal?> GetfarbseitengedrucktAsync(DbContext context, string? Csnid, decimal Ntonertyp,
         DateTime Daktuellesdatum)
     {
         // Bound as TimeStamp, so the full time of day, including fractional seconds, is passed on.
@@ -99,7 +99,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetGesamtseitenAsync(DbContext context, string? Csnid, decimal Nsntonertyp)
+    public async Task<decimal?> GetgesamtseitenAsync(DbContext context, string? Csnid, decimal Nsntonertyp)
     {
         // The serial id has no declared length here, unlike most other calls that limit it to 14
         // characters.
@@ -113,7 +113,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetIntervallseitengedrucktAsync(DbContext context, string? p_Snid, int p_Sntonertyp,
+    public async Task<decimal?> GetintervallseitengedrucktAsync(DbContext context, string? p_Snid, int p_Sntonertyp,
         DateTime p_Startdatum, DateTime p_Enddatum)
     {
         // The toner type arrives as int here, whereas the other methods take decimal; both are
@@ -130,7 +130,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetIntervallseitengedrucktvoAsync(DbContext context, string? p_Snid, int p_Sntonertyp,
+    public async Task<decimal?> GetintervallseitengedrucktvoAsync(DbContext context, string? p_Snid, int p_Sntonertyp,
         string? p_Startdatum, string? p_Enddatum)
     {
         var oraReturn = PackageCall("Getintervallseitengedrucktvo", context)
@@ -145,7 +145,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<decimal?> GetLetztenzaehlerstandAsync(DbContext context, string? Csntonerid, decimal Ntonertyp)
+    public async Task<decimal?> GetletztenzaehlerstandAsync(DbContext context, string? Csntonerid, decimal Ntonertyp)
     {
         var oraReturn = PackageCall("Getletztenzaehlerstand", context)
             .AddReturnParam(OracleDbType.Number, out var returnParam)
@@ -157,7 +157,7 @@ public partial class PackSeriennummern : IPackSeriennummern
         return returnParam.AsNullableDecimal();
     }
 
-    public async Task<(string? newsn, string? error)> GetNewseriennummerAsync(DbContext context, string? p_Firmaid,
+    public async Task<(string? newSerienNummer, string? error)> GetnewseriennummerAsync(DbContext context, string? p_Firmaid,
         string? p_Artid, string? p_Benid, string? p_Errorstring)
     {
         // The function returns the new serial number and can also write error text into the in/out
@@ -177,7 +177,7 @@ public partial class PackSeriennummern : IPackSeriennummern
     }
 
 
-    public async Task<decimal?> GetSeitenanzahlAsync(DbContext context, string? p_Snid, decimal p_Sntonertyp,
+    public async Task<decimal?> GetseitenanzahlAsync(DbContext context, string? p_Snid, decimal p_Sntonertyp,
         DateTime p_Datum)
     {
         // The date is bound as TimeStamp, so the time of day affects which counter readings the

@@ -12,7 +12,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getseitengedruckt Ruft die Package stp_seitengedruckt._getseitengedruckt auf.
         /// </summary>
         /// <remarks>_getseitengedruckt                                      Kostenst?tze pro seite</remarks>
-        public async Task<decimal?> Getseitengedruckt(DbContext context, string Csntonerid, decimal Ntonertyp)
+        public async Task<decimal?> Getseitengedruckt1Async(DbContext context, string Csntonerid, decimal Ntonertyp)
         {
             // This is filled by AddReturnParam during building and holds the function result only
             // after ExecuteAsync has completed.
@@ -33,7 +33,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getseitengedruckt Ruft die Package stp_seitengedruckt._getseitengedruckt auf.
         /// </summary>
         /// <remarks>_getseitengedruckt                                      Kostenst?tze pro seite</remarks>
-        public async Task<decimal?> Getseitengedruckt(DbContext context, string Csntonerid)
+        public async Task<decimal?> Getseitengedruckt2Async(DbContext context, string Csntonerid)
         {
             OracleParameter nkosten;
             // Same call without the toner type. With an in-parameter missing, the package either
@@ -48,7 +48,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getstandardtonerartid Ruft die Package stp_sn._Getstandardtonerartid auf.
         /// </summary>
         /// <remarks>_getstandardtonerartid</remarks>
-        public async Task<string> Getstandardtonerartid(DbContext context, string p_Snid, decimal p_Sntonertyp)
+        public async Task<string> GetstandardtonerartidAsync(DbContext context, string p_Snid, decimal p_Sntonertyp)
         {
             OracleParameter result;
             // Here the serial id is bound as Char without a size, unlike the 14-character binding
@@ -67,7 +67,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Gettoneracv Ruft die Package stp_sn._gettoneracv auf.
         /// </summary>
         /// <remarks>Drucker: _gettoneracv</remarks>
-        public async Task<decimal?> Gettoneracv(DbContext context, string Csnid, decimal Nsntonertyp)
+        public async Task<decimal?> GettoneracvAsync(DbContext context, string Csnid, decimal Nsntonertyp)
         {
             OracleParameter result;
             await PackageCall("Gettoneracv", context)
@@ -82,7 +82,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Gettoneracvwith0 Ruft die Package stp_sn._gettoneracvwith0 auf.
         /// </summary>
         /// <remarks>Tonermenge zu 0 setzbar</remarks>
-        public async Task<decimal?> Gettoneracvwith0(DbContext context, string Csnid, decimal Nsntonertyp)
+        public async Task<decimal?> Gettoneracvwith0Async(DbContext context, string Csnid, decimal Nsntonertyp)
         {
             OracleParameter nresult;
             // Same parameters as Gettoneracv but a different package function. Per its remark,
@@ -99,7 +99,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Gettonerdeckung Ruft die Package stp_sn._gettonerdeckung auf.
         /// </summary>
         /// <remarks>_gettoneberuecksichtigung</remarks>
-        public async Task<decimal?> Gettonerdeckung(DbContext context, string Ctonerid, decimal Ngedruckteseiten)
+        public async Task<decimal?> Gettonerdeckung1Async(DbContext context, string Ctonerid, decimal Ngedruckteseiten)
         {
             OracleParameter nDeckung;
 
@@ -116,7 +116,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Gettonerberuecksichtigung Ruft die Package stp_sn._gettonerberuecksichtigung auf.
         /// </summary>
-        public async Task<decimal?> Gettonerberuecksichtigung(DbContext context, string Ctonerid)
+        public async Task<decimal?> GettonerberuecksichtigungAsync(DbContext context, string Ctonerid)
         {
             OracleParameter nYesNo;
             // The result is a number used as a yes/no flag. It stays a decimal? so that a missing
@@ -132,7 +132,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getsnzaehltypid_Zaehltypart Ruft die Package stp_sn._getsnzaehltypid_zaehltypart auf.
         /// </summary>
         /// <remarks>gibt den Zaehltyp einer Seriennummer zurück</remarks>
-        public async Task<string> Getsnzaehltypid_Zaehltypart(DbContext context, string p_Snid, int p_Zaehltypart, decimal? p_Mode)
+        public async Task<string> Getsnzaehltypid_ZaehltypartAsync(DbContext context, string p_Snid, int p_Zaehltypart, decimal? p_Mode)
         {
             OracleParameter sZaehltyp;
             // The mode may be null while the count type kind is an int. Both are bound as Number,
@@ -150,7 +150,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getsntonerartid Ruft die Package stp_sn._getsntonerartid auf.
         /// </summary>
         /// <remarks>_getsntonerartid gibt zur Kopier-/Druckmaschine die Tonerart (1 schw, 2 Farbe) zurück</remarks>
-        public async Task<string> Getsntonerartid(DbContext context, string p_Snid, decimal p_Sntonertyp, DateTime? p_Datum)
+        public async Task<string> GetsntonerartidAsync(DbContext context, string p_Snid, decimal p_Sntonertyp, DateTime? p_Datum)
         {
             OracleParameter result;
 
@@ -169,7 +169,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getsnbewartikeltyp Ruft die Package stp_sn._getsnbewartikeltyp auf.
         /// </summary>
         /// <remarks>_getsnbewart_artikeltyp</remarks>
-        public async Task<decimal?> Getsnbewartikeltyp(DbContext context, string p_Snid)
+        public async Task<decimal?> GetsnbewartikeltypAsync(DbContext context, string p_Snid)
         {
             OracleParameter nArttyp;
             // The article type comes back as a number, not as a string id.
@@ -184,7 +184,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Getsnaufreserviertemenge Ruft die Package stp_sn._getsnaufreserviertemenge auf.
         /// </summary>
         /// <remarks>_getsnaufreserviertemengeVariante der expliziteren Reservierungsverwaltung f?r SNK</remarks>
-        public async Task<decimal?> Getsnaufreserviertemenge(DbContext context, string Cfirmaid, string Csnid, string Caufbewid, string Caufstuid, string Cdepotid)
+        public async Task<decimal?> GetsnaufreserviertemengeAsync(DbContext context, string Cfirmaid, string Csnid, string Caufbewid, string Caufstuid, string Cdepotid)
         {
             OracleParameter Mengen;
             // The firm id is bound as a fixed-width Char of 3 and the serial and depot ids as Char
@@ -207,7 +207,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Gettempsnbestand Ruft die Package stp_sn_load._gettempsnbestand auf.
         /// </summary>
         /// <remarks>_gettempsnbestand</remarks>
-        public async Task<decimal?> Gettempsnbestand(DbContext context, string p_Snid, string? p_Tmpsnsumkode, string? p_Depotid)
+        public async Task<decimal?> GettempsnbestandAsync(DbContext context, string p_Snid, string? p_Tmpsnsumkode, string? p_Depotid)
         {
             OracleParameter nBestand;
             // The serial id is fixed-width Char while the sum code and depot id go as VarChar2.

@@ -9,7 +9,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 {
     public partial class PackSeriennummern : IPackSeriennummern
     {
-        public async Task<decimal?> FunctionGettonerdeckung(DbContext context, string Ctonerid)
+        public async Task<decimal?> Gettonerdeckung2Async(DbContext context, string Ctonerid)
         {
             // The parameter is filled by the out argument of AddReturnParam while the call is
             // being built. Its value is valid only after ExecuteAsync has completed.
@@ -23,7 +23,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDecimal();
         }
 
-        public async Task<decimal?> FunctionGettonergesamtseiten(DbContext context, string Cartid)
+        public async Task<decimal?> GettonergesamtseitenAsync(DbContext context, string Cartid)
         {
             OracleParameter ret;
             await PackageCall("Gettonergesamtseiten", context)
@@ -33,7 +33,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDecimal();
         }
 
-        public async Task<decimal?> FunctionGettonergesamtseitenmitfaktor(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp)
+        public async Task<decimal?> GettonergesamtseitenmitfaktorAsync(DbContext context, string p_Firmaid, string p_Snid, decimal p_Sntonertyp)
         {
             OracleParameter ret;
             await PackageCall("Gettonergesamtseitenmitfaktor", context)
@@ -49,7 +49,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// p_Sntonertyp is an int here but a decimal in the overload at 156. Both are bound as
         /// Number, so callers may pick either.
         /// </summary>
-        public async Task<decimal?> FunctionGettonerseitengedruckt(DbContext context, string p_Snid, int p_Sntonertyp, DateTime p_Datum)
+        public async Task<decimal?> Gettonerseitengedruckt1Async(DbContext context, string p_Snid, int p_Sntonertyp, DateTime p_Datum)
         {
             OracleParameter ret;
             await PackageCall("Gettonerseitengedruckt", context)
@@ -66,7 +66,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// number, type and date. Keep the parameter name "Ctonerid" so the right variant is
         /// resolved.
         /// </summary>
-        public async Task<decimal?> FunctionGettonerseitengedruckt(DbContext context, string Ctonerid)
+        public async Task<decimal?> Gettonerseitengedruckt2Async(DbContext context, string Ctonerid)
         {
             OracleParameter ret;
             await PackageCall("Gettonerseitengedruckt", context)
@@ -76,7 +76,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDecimal();
         }
 
-        public async Task<DateTime?> FunctionGettonerzukfaelligkeit(DbContext context, string Csnid, string Cartid, decimal Nsntonertyp, DateTime Dfaelligkeit, decimal Nrestseiten)
+        public async Task<DateTime?> GettonerzukfaelligkeitAsync(DbContext context, string Csnid, string Cartid, decimal Nsntonertyp, DateTime Dfaelligkeit, decimal Nrestseiten)
         {
             OracleParameter ret;
             // The due date and remaining pages are both needed. The result is a date, not a
@@ -93,7 +93,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDateTime();
         }
 
-        public async Task<string> FunctionGetvalueseriennummern(DbContext context, string p_Snid,
+        public async Task<string> GetvalueseriennummernAsync(DbContext context, string p_Snid,
             string p_Feld, decimal p_Modus, string p_Default, string p_Sprid)
         {
             OracleParameter ret;
@@ -110,7 +110,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableString();
         }
 
-        public async Task<decimal?> FunctionGetverfuegbar(DbContext context, string Cfirmaid,
+        public async Task<decimal?> GetverfuegbarAsync(DbContext context, string Cfirmaid,
             string Csnid, string Cdepotid)
         {
             OracleParameter ret;
@@ -125,7 +125,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDecimal();
         }
 
-        public async Task<decimal?> FunctionGetvorherigentonerstand(DbContext context, string Csnid,
+        public async Task<decimal?> GetvorherigentonerstandAsync(DbContext context, string Csnid,
             string Csntonerid, decimal Ntonertyp, DateTime Aktuellesdatum)
         {
             OracleParameter ret;
@@ -139,7 +139,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return ret.AsNullableDecimal();
         }
 
-        public async Task<decimal?> FunctionGetwareimlager(DbContext context, string Cfirmaid,
+        public async Task<decimal?> GetwareimlagerAsync(DbContext context, string Cfirmaid,
     string Csnid, string Cdepotid, string Cstellplatz)
         {
             OracleParameter ret;
@@ -157,7 +157,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// p_Referenzdatum and p_Berechneersteletzte are nullable and passed through unchanged, so
         /// a missing value reaches the stored function as an empty argument.
         /// </summary>
-        public async Task<decimal?> FunctionGetzaehlerstand(DbContext context,
+        public async Task<decimal?> GetzaehlerstandAsync(DbContext context,
             string p_Snid, string p_Zaehltypid, DateTime p_Datum,
             DateTime? p_Referenzdatum, decimal? p_Berechneersteletzte)
         {

@@ -1,5 +1,4 @@
 using Devart.Data.Oracle;
-using JalraRo.Core.BL.Core;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
@@ -56,7 +55,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             var result = returnParam.AsNullableBool();
             return result;
         }
-        public async Task<bool?> Isverwaltungsninbestellungasync(DbContext context,
+        public async Task<bool?> IsverwaltungsninbestellungAsync(DbContext context,
             string p_Firmaid)
         {
             // Parameter Return
@@ -74,7 +73,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// p_Commit is passed straight to the routine. Whether the change is committed inside the
         /// database call depends on this value, not on the DbContext.
         /// </summary>
-        public async Task<(string p_result, string p_emailerrmld)> TonerwechselautomatischAsync(DbContext context,
+        public async Task<(string RetCsntonerwechselid, string RetCsntonercounterid)> Tonerwechselautomatisch1Async(DbContext context,
             string p_Firmaid,
             string p_Snid,
             decimal p_Sntonertyp,
@@ -117,7 +116,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This overload has no p_Berechnetonerstand. It sends only the observed p_Tonerstand, so
         /// the routine receives one toner level instead of two.
         /// </summary>
-        public async Task<(string p_result, string p_emailerrmld)> TonerwechselautomatischAsync(DbContext context,
+        public async Task<(string RetCsntonerwechselid, string RetCsntonercounterid)> Tonerwechselautomatisch2Async(DbContext context,
             string p_Firmaid,
             string p_Snid,
             decimal p_Sntonertyp,
@@ -148,7 +147,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             var p_InfoResult = p_InfoParam.AsNullableString();
             return (result, p_InfoResult);
         }
-        public async Task<(string p_result, string p_emailerrmld)> TonerwechselmanuellAsync(DbContext context,
+        public async Task<(string RetCsntonerwechselid, string RetCsntonercounterid)> Tonerwechselmanuell1Async(DbContext context,
             string p_Firmaid,
             string p_Snid,
             decimal p_Sntonertyp,
@@ -181,7 +180,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Unlike the other manual overload, this one sends no p_Firmaid and adds p_Changesn. The
         /// two cannot be merged without changing which routine signature is matched.
         /// </summary>
-        public async Task<(string p_result, string p_emailerrmld)> TonerwechselmanuellAsync(DbContext context,
+        public async Task<(string RetCsntonerwechselid, string RetCsntonercounterid)> Tonerwechselmanuell2Async(DbContext context,
             string p_Snid,
             decimal p_Sntonertyp,
             DateTime? p_Datum,

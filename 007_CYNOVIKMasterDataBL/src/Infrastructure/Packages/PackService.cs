@@ -72,7 +72,7 @@ public class PackService : IPackService
         // The return parameter is added before the input parameters, and every function call in
         // this class follows that order.
         await PackageCall("Berechneepzeitabzug", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Epbetrag", OracleDbType.Double, p_Epbetrag)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
@@ -96,7 +96,7 @@ public class PackService : IPackService
         // The routine name carries no "1" suffix. The suffix exists only on the C# method to tell
         // the overloads apart.
         await PackageCall("Berechnvertrbewperioden", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, 14, p_Smvertrid)
             .AddInParam("p_Periodeart", OracleDbType.Double, p_Periodeart)
             .AddInParam("p_Tagespreis", OracleDbType.Double, p_Tagespreis)
@@ -125,7 +125,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Berechnvertrbewperioden", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, 14, p_Smvertrid)
             .AddInParam("p_Periodeart", OracleDbType.Double, p_Periodeart)
             .AddInParam("p_Tagespreis", OracleDbType.Double, p_Tagespreis)
@@ -151,7 +151,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Checkfakturierstatus", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Firmaid", OracleDbType.NChar, 3, p_Firmaid)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .ExecuteAsync();
@@ -170,7 +170,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Checkvertragsregeln", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("Cfirmaid", OracleDbType.NChar, 3, Cfirmaid)
             .AddInParam("Csmvertrid", OracleDbType.NChar, 14, Csmvertrid)
             .AddInParam("Nregelntyp", OracleDbType.Double, Nregelntyp)
@@ -188,7 +188,7 @@ public class PackService : IPackService
     /// overwritten by it. The returned tuple holds the values after the call, not the arguments
     /// passed in. An element can be null even when a non-null value was sent.
     /// </summary>
-    public async Task<(string? p_Mwstid, decimal? p_Preis, decimal? p_Rabatt1, decimal? p_Rabatt2, decimal? p_Rabatt3, decimal? p_Rabatt4, decimal? p_Rabatt5)> GetaktepdataAsync(DbContext context, string? p_Aktid, string? p_Artid, decimal p_Dezimal, string? p_Mwstid, decimal p_Preis, decimal p_Rabatt1, decimal p_Rabatt2, decimal p_Rabatt3, decimal p_Rabatt4, decimal p_Rabatt5, string? p_Smvertrid, DateTime p_Bezugsdatum)
+    public async Task<(string? RetCaktartid, decimal? RetNepzeithdp, decimal? RetNeprabatt, decimal? RetNepbetrag, decimal? RetNepzeitvon, decimal? RetNepzeitbis, decimal? RetNepzeitrabatt)> GetaktepdataAsync(DbContext context, string? p_Aktid, string? p_Artid, decimal p_Dezimal, string? p_Mwstid, decimal p_Preis, decimal p_Rabatt1, decimal p_Rabatt2, decimal p_Rabatt3, decimal p_Rabatt4, decimal p_Rabatt5, string? p_Smvertrid, DateTime p_Bezugsdatum)
     {
         // Each in/out value has its own OracleParameter so the post-call value can be read back
         // after ExecuteAsync completes.
@@ -203,13 +203,13 @@ public class PackService : IPackService
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .AddInParam("p_Artid", OracleDbType.NChar, p_Artid)
             .AddInParam("p_Dezimal", OracleDbType.Double, p_Dezimal)
-            .AddInOutParam("p_Mwstid", OracleDbType.NChar, p_Mwstid, ref r_p_Mwstid)
-            .AddInOutParam("p_Preis", OracleDbType.Double, p_Preis, ref r_p_Preis)
-            .AddInOutParam("p_Rabatt1", OracleDbType.Double, p_Rabatt1, ref r_p_Rabatt1)
-            .AddInOutParam("p_Rabatt2", OracleDbType.Double, p_Rabatt2, ref r_p_Rabatt2)
-            .AddInOutParam("p_Rabatt3", OracleDbType.Double, p_Rabatt3, ref r_p_Rabatt3)
-            .AddInOutParam("p_Rabatt4", OracleDbType.Double, p_Rabatt4, ref r_p_Rabatt4)
-            .AddInOutParam("p_Rabatt5", OracleDbType.Double, p_Rabatt5, ref r_p_Rabatt5)
+            .AddInOutParam("p_Mwstid", OracleDbType.NChar, p_Mwstid, out r_p_Mwstid)
+            .AddInOutParam("p_Preis", OracleDbType.Double, p_Preis, out r_p_Preis)
+            .AddInOutParam("p_Rabatt1", OracleDbType.Double, p_Rabatt1, out r_p_Rabatt1)
+            .AddInOutParam("p_Rabatt2", OracleDbType.Double, p_Rabatt2, out r_p_Rabatt2)
+            .AddInOutParam("p_Rabatt3", OracleDbType.Double, p_Rabatt3, out r_p_Rabatt3)
+            .AddInOutParam("p_Rabatt4", OracleDbType.Double, p_Rabatt4, out r_p_Rabatt4)
+            .AddInOutParam("p_Rabatt5", OracleDbType.Double, p_Rabatt5, out r_p_Rabatt5)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .AddInParam("p_Bezugsdatum", OracleDbType.Date, p_Bezugsdatum)
             .ExecuteAsync();
@@ -225,7 +225,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getaktfakturierdauer", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .ExecuteAsync();
         return p_Result.AsNullableInt();
@@ -242,7 +242,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getaktsortstring", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("Caktid", OracleDbType.NChar, 14, Caktid)
             .AddInParam("Nsortmodus", OracleDbType.Double, Nsortmodus)
             .ExecuteAsync();
@@ -256,7 +256,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getaktstundenpaketdauer", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .ExecuteAsync();
         return p_Result.AsNullableInt();
@@ -274,7 +274,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getakttckdata", context)
-            .AddReturnParam(OracleDbType.NChar, ref p_Result)
+            .AddReturnParam(OracleDbType.NChar, out p_Result)
             .ExecuteAsync();
         return p_Result.AsNullableString();
     }
@@ -286,7 +286,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getauftickets", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Aufid", OracleDbType.NChar, 14, p_Aufid)
             .ExecuteAsync();
         return p_Result.AsNullableString();
@@ -303,7 +303,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getbilfilterfolge", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("Cfirmaid", OracleDbType.NChar, 3, Cfirmaid)
             .ExecuteAsync();
@@ -317,7 +317,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getepklaid", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Kunid", OracleDbType.NChar, p_Kunid)
             .AddInParam("p_Kzusadrid", OracleDbType.NChar, p_Kzusadrid)
             .AddInParam("p_Projektkzusadrid", OracleDbType.NChar, p_Projektkzusadrid)
@@ -337,7 +337,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getepklaid2", context)
-            .AddReturnParam(OracleDbType.NChar, ref p_Result)
+            .AddReturnParam(OracleDbType.NChar, out p_Result)
             .AddInParam("Cfirmaid_In", OracleDbType.NChar, 3, Cfirmaid_In)
             .AddInParam("Csmvertrid_In", OracleDbType.NChar, 14, Csmvertrid_In)
             .AddInParam("Ddatum_In", OracleDbType.Date, Ddatum_In)
@@ -357,7 +357,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getepzeitvonpaketrundung", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Firmaid", OracleDbType.NChar, p_Firmaid)
             .ExecuteAsync();
         return p_Result.AsNullableDecimal();
@@ -370,7 +370,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getkoaid4aktersatzteil", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Firmaid", OracleDbType.NChar, p_Firmaid)
             .AddInParam("p_Artid", OracleDbType.NChar, p_Artid)
             .ExecuteAsync();
@@ -388,7 +388,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getmvertrstundenverbraucht", context)
-            .AddReturnParam(OracleDbType.Decimal, ref p_Result)
+            .AddReturnParam(OracleDbType.Decimal, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .AddInParam("p_Mitwertpaket", OracleDbType.Double, p_Mitwertpaket)
             .ExecuteAsync();
@@ -402,7 +402,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getmwstid", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .AddInParam("p_Artid", OracleDbType.NChar, p_Artid)
@@ -418,7 +418,7 @@ public class PackService : IPackService
     /// discounts, so it binds only p_Rabatt1 and p_Rabatt2. Binding fewer output parameters selects
     /// a different database overload.
     /// </summary>
-    public async Task<(decimal? p_Preis, decimal? p_Rabatt1, decimal? p_Rabatt2, decimal? p_Preispreiseinheit)> Getpreis1Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, string? p_Preisschlid)
+    public async Task<(decimal? RetEkpreis, decimal? RetVkpreis, decimal? RetRabatt1, decimal? RetListenpreis)> Getpreis1Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, string? p_Preisschlid)
     {
         var p_Preis = new OracleParameter();
         var p_Rabatt1 = new OracleParameter();
@@ -433,10 +433,10 @@ public class PackService : IPackService
             .AddInParam("p_Npreisart", OracleDbType.Double, p_Npreisart)
             .AddInParam("p_Massid", OracleDbType.NChar, p_Massid)
             .AddInParam("p_Mwstid", OracleDbType.NChar, p_Mwstid)
-            .AddOutParam("p_Preis", OracleDbType.Double, ref p_Preis)
-            .AddOutParam("p_Rabatt1", OracleDbType.Double, ref p_Rabatt1)
-            .AddOutParam("p_Rabatt2", OracleDbType.Double, ref p_Rabatt2)
-            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, ref p_Preispreiseinheit)
+            .AddOutParam("p_Preis", OracleDbType.Double, out p_Preis)
+            .AddOutParam("p_Rabatt1", OracleDbType.Double, out p_Rabatt1)
+            .AddOutParam("p_Rabatt2", OracleDbType.Double, out p_Rabatt2)
+            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, out p_Preispreiseinheit)
             .AddInParam("p_Preisschlid", OracleDbType.NChar, p_Preisschlid)
             .ExecuteAsync();
         return (p_Preis.AsNullableDecimal(), p_Rabatt1.AsNullableDecimal(), p_Rabatt2.AsNullableDecimal(), p_Preispreiseinheit.AsNullableDecimal());
@@ -449,7 +449,7 @@ public class PackService : IPackService
     /// This variant is the same as Getpreis1 but binds all five discounts. It has no reference
     /// date.
     /// </summary>
-    public async Task<(decimal? p_Preis, decimal? p_Rabatt1, decimal? p_Rabatt2, decimal? p_Rabatt3, decimal? p_Rabatt4, decimal? p_Rabatt5, decimal? p_Preispreiseinheit)> Getpreis2Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, string? p_Preisschlid)
+    public async Task<(decimal? RetEkpreis, decimal? RetVkpreis, decimal? RetRabatt1, decimal? RetRabatt2, decimal? RetRabatt3, decimal? RetRabatt4, decimal? RetRabatt5)> Getpreis2Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, string? p_Preisschlid)
     {
         var p_Preis = new OracleParameter();
         var p_Rabatt1 = new OracleParameter();
@@ -465,13 +465,13 @@ public class PackService : IPackService
             .AddInParam("p_Npreisart", OracleDbType.Double, p_Npreisart)
             .AddInParam("p_Massid", OracleDbType.NChar, p_Massid)
             .AddInParam("p_Mwstid", OracleDbType.NChar, p_Mwstid)
-            .AddOutParam("p_Preis", OracleDbType.Double, ref p_Preis)
-            .AddOutParam("p_Rabatt1", OracleDbType.Double, ref p_Rabatt1)
-            .AddOutParam("p_Rabatt2", OracleDbType.Double, ref p_Rabatt2)
-            .AddOutParam("p_Rabatt3", OracleDbType.Double, ref p_Rabatt3)
-            .AddOutParam("p_Rabatt4", OracleDbType.Double, ref p_Rabatt4)
-            .AddOutParam("p_Rabatt5", OracleDbType.Double, ref p_Rabatt5)
-            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, ref p_Preispreiseinheit)
+            .AddOutParam("p_Preis", OracleDbType.Double, out p_Preis)
+            .AddOutParam("p_Rabatt1", OracleDbType.Double, out p_Rabatt1)
+            .AddOutParam("p_Rabatt2", OracleDbType.Double, out p_Rabatt2)
+            .AddOutParam("p_Rabatt3", OracleDbType.Double, out p_Rabatt3)
+            .AddOutParam("p_Rabatt4", OracleDbType.Double, out p_Rabatt4)
+            .AddOutParam("p_Rabatt5", OracleDbType.Double, out p_Rabatt5)
+            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, out p_Preispreiseinheit)
             .AddInParam("p_Preisschlid", OracleDbType.NChar, p_Preisschlid)
             .ExecuteAsync();
         return (p_Preis.AsNullableDecimal(), p_Rabatt1.AsNullableDecimal(), p_Rabatt2.AsNullableDecimal(), p_Rabatt3.AsNullableDecimal(), p_Rabatt4.AsNullableDecimal(), p_Rabatt5.AsNullableDecimal(), p_Preispreiseinheit.AsNullableDecimal());
@@ -484,7 +484,7 @@ public class PackService : IPackService
     /// This variant adds p_Datum, inserted just before p_Preisschlid. The routine prices for that
     /// date instead of whatever date the other overloads use.
     /// </summary>
-    public async Task<(decimal? p_Preis, decimal? p_Rabatt1, decimal? p_Rabatt2, decimal? p_Rabatt3, decimal? p_Rabatt4, decimal? p_Rabatt5, decimal? p_Preispreiseinheit)> Getpreis3Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, DateTime p_Datum, string? p_Preisschlid)
+    public async Task<(decimal? RetEkpreis, decimal? RetVkpreis, decimal? RetRabatt1, decimal? RetRabatt2, decimal? RetRabatt3, decimal? RetRabatt4, decimal? RetRabatt5)> Getpreis3Async(DbContext context, string? p_Tckid, string? p_Aktid, string? p_Artid, decimal p_Npreisart, string? p_Massid, string? p_Mwstid, DateTime p_Datum, string? p_Preisschlid)
     {
         var p_Preis = new OracleParameter();
         var p_Rabatt1 = new OracleParameter();
@@ -500,13 +500,13 @@ public class PackService : IPackService
             .AddInParam("p_Npreisart", OracleDbType.Double, p_Npreisart)
             .AddInParam("p_Massid", OracleDbType.NChar, p_Massid)
             .AddInParam("p_Mwstid", OracleDbType.NChar, p_Mwstid)
-            .AddOutParam("p_Preis", OracleDbType.Double, ref p_Preis)
-            .AddOutParam("p_Rabatt1", OracleDbType.Double, ref p_Rabatt1)
-            .AddOutParam("p_Rabatt2", OracleDbType.Double, ref p_Rabatt2)
-            .AddOutParam("p_Rabatt3", OracleDbType.Double, ref p_Rabatt3)
-            .AddOutParam("p_Rabatt4", OracleDbType.Double, ref p_Rabatt4)
-            .AddOutParam("p_Rabatt5", OracleDbType.Double, ref p_Rabatt5)
-            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, ref p_Preispreiseinheit)
+            .AddOutParam("p_Preis", OracleDbType.Double, out p_Preis)
+            .AddOutParam("p_Rabatt1", OracleDbType.Double, out p_Rabatt1)
+            .AddOutParam("p_Rabatt2", OracleDbType.Double, out p_Rabatt2)
+            .AddOutParam("p_Rabatt3", OracleDbType.Double, out p_Rabatt3)
+            .AddOutParam("p_Rabatt4", OracleDbType.Double, out p_Rabatt4)
+            .AddOutParam("p_Rabatt5", OracleDbType.Double, out p_Rabatt5)
+            .AddOutParam("p_Preispreiseinheit", OracleDbType.Double, out p_Preispreiseinheit)
             .AddInParam("p_Datum", OracleDbType.Date, p_Datum)
             .AddInParam("p_Preisschlid", OracleDbType.NChar, p_Preisschlid)
             .ExecuteAsync();
@@ -523,7 +523,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getrtfromvertrag", context)
-            .AddReturnParam(OracleDbType.NChar, ref p_Result)
+            .AddReturnParam(OracleDbType.NChar, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .ExecuteAsync();
         return p_Result.AsNullableString();
@@ -536,7 +536,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmfakartid", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .ExecuteAsync();
         return p_Result.AsNullableString();
@@ -553,7 +553,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmvatfaelligkeit", context)
-            .AddReturnParam(OracleDbType.Date, ref p_Result)
+            .AddReturnParam(OracleDbType.Date, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, 14, p_Smvertrid)
             .AddInParam("p_Poolsmvertrid", OracleDbType.NChar, 14, p_Poolsmvertrid)
             .AddInParam("p_Smvatid", OracleDbType.NChar, 14, p_Smvatid)
@@ -578,7 +578,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmvertrids", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Kunid", OracleDbType.NChar, p_Kunid)
             .AddInParam("p_Kunrechntraegerid", OracleDbType.NChar, p_Kunrechntraegerid)
             .AddInParam("p_Datum", OracleDbType.Date, p_Datum)
@@ -604,7 +604,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmvertrids", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Kunid", OracleDbType.NChar, p_Kunid)
             .AddInParam("p_Kunrechntraegerid", OracleDbType.NChar, p_Kunrechntraegerid)
             .AddInParam("p_Datum", OracleDbType.Date, p_Datum)
@@ -629,7 +629,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmvertrpauschalbetrag", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, 14, p_Smvertrid)
             .AddInParam("p_Datumvon", OracleDbType.Date, p_Datumvon)
             .AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
@@ -649,7 +649,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getsmvertrverbraucht", context)
-            .AddReturnParam(OracleDbType.Decimal, ref p_Result)
+            .AddReturnParam(OracleDbType.Decimal, out p_Result)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .ExecuteAsync();
@@ -667,7 +667,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Gettckprotokollinfo", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .AddInParam("p_Viewall", OracleDbType.Double, p_Viewall)
             .AddInParam("p_Sprid", OracleDbType.NChar, 3, p_Sprid)
@@ -683,7 +683,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Gettcksortstring", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("Ctckid", OracleDbType.NChar, 14, Ctckid)
             .AddInParam("Nsortmodus", OracleDbType.Double, Nsortmodus)
             .ExecuteAsync();
@@ -700,7 +700,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getticketfakturierbetrag", context)
-            .AddReturnParam(OracleDbType.Decimal, ref p_Result)
+            .AddReturnParam(OracleDbType.Decimal, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .ExecuteAsync();
         return p_Result.AsNullableDecimal();
@@ -718,7 +718,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getticketfakturierdauer", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
             .ExecuteAsync();
@@ -732,7 +732,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getticketfakturierdauer2", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
             .ExecuteAsync();
@@ -746,7 +746,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getticketfakturierdauer3", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
             .ExecuteAsync();
@@ -763,7 +763,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getticketstundenpaketdauer", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Smvertrid", OracleDbType.NChar, p_Smvertrid)
             .ExecuteAsync();
@@ -781,7 +781,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getvalueprioritaeten", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("p_Feld", OracleDbType.NChar, p_Feld)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
@@ -798,7 +798,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getvaluesmfakturierarten", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("p_Feld", OracleDbType.NChar, p_Feld)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
@@ -815,7 +815,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getvaluesmsondertarife", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("p_Feld", OracleDbType.NChar, p_Feld)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
@@ -832,7 +832,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getvaluesmvertraege", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("p_Feld", OracleDbType.NChar, p_Feld)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
@@ -849,7 +849,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Getvaluesmzustaende", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Id", OracleDbType.NChar, 14, p_Id)
             .AddInParam("p_Feld", OracleDbType.NChar, p_Feld)
             .AddInParam("p_Modus", OracleDbType.Double, p_Modus)
@@ -937,7 +937,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Sucheueberalletexte", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Firmaid", OracleDbType.NChar, 3, p_Firmaid)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, 14, p_Aktid)
@@ -957,7 +957,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updabhsmzustandid", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .AddInParam("p_Oldsmzustandid", OracleDbType.NChar, p_Oldsmzustandid)
@@ -976,7 +976,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updabhsmzustandid", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .AddInParam("p_Oldsmzustandid", OracleDbType.NChar, p_Oldsmzustandid)
@@ -997,7 +997,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updatelager", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("Cfirmaid", OracleDbType.NChar, Cfirmaid)
             .AddInParam("Caktid", OracleDbType.NChar, Caktid)
             .ExecuteAsync();
@@ -1015,7 +1015,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updatelager", context)
-            .AddReturnParam(OracleDbType.Double, ref p_Result)
+            .AddReturnParam(OracleDbType.Double, out p_Result)
             .AddInParam("p_Firmaid", OracleDbType.NChar, p_Firmaid)
             .AddInParam("p_Aktid", OracleDbType.NChar, p_Aktid)
             .AddInParam("p_Commit", OracleDbType.Double, p_Commit)
@@ -1034,7 +1034,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updatesmplanzeiten", context)
-            .AddReturnParam(OracleDbType.NChar, ref p_Result)
+            .AddReturnParam(OracleDbType.NChar, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, 14, p_Aktid)
             .AddInParam("p_Smplanid", OracleDbType.NChar, 14, p_Smplanid)
@@ -1059,7 +1059,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updatesmplanzeiten", context)
-            .AddReturnParam(OracleDbType.NChar, ref p_Result)
+            .AddReturnParam(OracleDbType.NChar, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, 14, p_Aktid)
             .AddInParam("p_Smplanid", OracleDbType.NChar, 14, p_Smplanid)
@@ -1085,7 +1085,7 @@ public class PackService : IPackService
     {
         var p_Result = new OracleParameter();
         await PackageCall("Updatesmplanzustand", context)
-            .AddReturnParam(OracleDbType.NVarchar2, ref p_Result)
+            .AddReturnParam(OracleDbType.NVarchar2, out p_Result)
             .AddInParam("p_Tckid", OracleDbType.NChar, 14, p_Tckid)
             .AddInParam("p_Aktid", OracleDbType.NChar, 14, p_Aktid)
             .AddInParam("p_Categories", OracleDbType.NVarchar2, p_Categories)

@@ -95,7 +95,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// p_Tckid is nullable in this signature, so an activity can be requested without a ticket.
         /// Whether the database accepts that depends on its own checks.
         /// </summary>
-        public async Task<(string p_Aktid,string p_Fehlermeldung,string p_Warnmeldung)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string? p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string? p_Smzustandid = null, string? p_Smfakartid = null, string? p_Aktartid = null, string? p_Mitarbid = null, string? p_Errorstring = null, string? p_Warningstring = null, int? p_Commit = 0)
+        public async Task<(string Result, string Description, string p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string? p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string? p_Smzustandid = null, string? p_Smfakartid = null, string? p_Aktartid = null, string? p_Mitarbid = null, string? p_Errorstring = null, string? p_Warningstring = null, int? p_Commit = 0)
         {
             OracleParameter p_Aktid = null;
             OracleParameter p_Fehlermeldung = null;
@@ -178,7 +178,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// p_Calldatetime is bound as TimeStamp, while the other create methods bind their dates as
         /// Date.
         /// </summary>
-        public async Task<(string p_Callid,string p_Fehlermeldung,string p_Warnmeldung)> CreatecallAsync(DbContext context, string p_Firmaid, string p_Callregid, string p_Callkjahr, DateTime p_Calldatetime, string p_Kunid = null, string p_Kzusadrid = null, string p_Kontaktid = null, string p_Kontakttypid = null, string p_Teamid = null, string p_Callbeschreibung = null, string p_Priorid = null, string p_Errorstring = null, string p_Warningstring = null, int? p_Commit = 0)
+        public async Task<(string result, string p_Errorstring, string p_Warningstring)> CreatecallAsync(DbContext context, string p_Firmaid, string p_Callregid, string p_Callkjahr, DateTime p_Calldatetime, string p_Kunid = null, string p_Kzusadrid = null, string p_Kontaktid = null, string p_Kontakttypid = null, string p_Teamid = null, string p_Callbeschreibung = null, string p_Priorid = null, string p_Errorstring = null, string p_Warningstring = null, int? p_Commit = 0)
         {
             OracleParameter p_Callid = null;
             OracleParameter p_Fehlermeldung = null;
@@ -232,7 +232,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Binds "Createticket" with error and warning in/out strings. Createticket2Async calls the
         /// same routine without them and so cannot return the messages.
         /// </summary>
-        public async Task<(string p_Tckid,string p_Fehlermeldung,string p_Warnmeldung)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid = null, string p_Kzusadrid = null, string p_Kontaktid = null, string p_Tckbeschreibung = null, string p_Smzustandid = null, string p_Errorstring = null, string p_Warningstring = null, int? p_Commit = 0)
+        public async Task<(string result, string p_Errorstring, string p_Warningstring)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid = null, string p_Kzusadrid = null, string p_Kontaktid = null, string p_Tckbeschreibung = null, string p_Smzustandid = null, string p_Errorstring = null, string p_Warningstring = null, int? p_Commit = 0)
         {
             OracleParameter p_Tckid = null;
             OracleParameter p_Fehlermeldung = null;
@@ -402,7 +402,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// bound, so adding or dropping an AddInParam here changes which variant runs. p_Zeitraum
         /// defaults to 900 in every overload.
         /// </summary>
-        public async Task<(decimal? p_Ergebnis,string p_Setzeitid,string p_Info)> Settime1Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0)
+        public async Task<(decimal? setmitdauerr, string setmitaktainfo, string ph_Info)> Settime1Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0)
         {
             OracleParameter p_Ergebnis = null;
             OracleParameter p_Zeitid2 = null;
@@ -435,7 +435,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Settime variant that also sends p_Smfakartid, placed after p_Aktid.
         /// </summary>
-        public async Task<(decimal? p_Ergebnis,string p_Setzeitid,string p_Info)> Settime2Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0)
+        public async Task<(decimal? setmitdauerr, string setmitaktainfo, string ph_Info)> Settime2Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0)
         {
             OracleParameter p_Ergebnis = null;
             OracleParameter p_Zeitid2 = null;
@@ -468,7 +468,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Settime variant that also sends p_Pspdetid and p_Arbschid. p_Aufbewid is the last
         /// parameter in the signature and the last one bound, after p_Commit.
         /// </summary>
-        public async Task<(decimal? p_Ergebnis,string p_Setzeitid,string p_Info)> Settime3Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0, string p_Aufbewid = null)
+        public async Task<(decimal? setmitdauerr, string setmitaktainfo, string ph_Info)> Settime3Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 0, string p_Aufbewid = null)
         {
             OracleParameter p_Ergebnis = null;
             OracleParameter p_Zeitid2 = null;
@@ -506,7 +506,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// 0, so switching between the two families changes the commit flag sent unless it is
         /// passed explicitly.
         /// </summary>
-        public async Task<(decimal? p_Ergebnis,string p_Setzeitid,string p_Info)> Settimeberechnung1Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 1, decimal p_Fakturieren = 0, string p_Aufbewid = null)
+        public async Task<(decimal? setmitdauerr, string setmitaktainfo, string ph_Info)> Settimeberechnung1Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 1, decimal p_Fakturieren = 0, string p_Aufbewid = null)
         {
             OracleParameter p_Ergebnis = null;
             OracleParameter p_Zeitid2 = null;
@@ -542,7 +542,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// <summary>
         /// Same as Settimeberechnung1Async but without p_Aufbewid. p_Commit still defaults to 1.
         /// </summary>
-        public async Task<(decimal? p_Ergebnis,string p_Setzeitid,string p_Info)> Settimeberechnung2Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 1, decimal p_Fakturieren = 0)
+        public async Task<(decimal? setmitdauerr, string setmitaktainfo, string ph_Info)> Settimeberechnung2Async(DbContext context, string p_Firmaid, string p_Mitarbid, string p_Aktid, string p_Smfakartid, string p_Pspdetid, string p_Arbschid, DateTime p_Datum, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Setmitdauer0, string p_Mitarbzeitvgid = null, string p_Prjid = null, string p_Aufid = null, string p_Bemerkung = null, decimal p_Zeitraum = 900, string p_Zeitid = null, string p_Info = null, int? p_Commit = 1, decimal p_Fakturieren = 0)
         {
             OracleParameter p_Ergebnis = null;
             OracleParameter p_Zeitid2 = null;

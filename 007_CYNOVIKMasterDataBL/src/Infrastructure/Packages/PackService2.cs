@@ -3,12 +3,6 @@ using System.Threading.Tasks;
 using Devart.Data.Oracle;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.DTOs;
-using JalraRo.BL.Radix.Model;
-using CYNOVIK.MasterData.BL.Model;
-using CYNOVIK.MasterData.BL.Model.TMP;
-using CYNOVIK.MasterData.BL.Model.V;
-using CYNOVIK.MasterData.BL.Model.QueryResults;
 using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
@@ -363,7 +357,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return oracleParameter.AsNullableBool();
         }
 
-        public async Task<(decimal? Aktzeitid, string? P_Info)> StartaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> StartaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -388,7 +382,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// two argument lists distinct, because the argument list is the only thing telling the two
         /// calls apart.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Startaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> Startaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -409,7 +403,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This calls the same routine name as Startaktzeit11Async, with p_Smfakartid added last.
         /// Because the name is shared, renaming the routine means changing both methods.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Startaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit, string p_Smfakartid)
+        public async Task<(decimal? druck, string? info)> Startaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktid, string p_Mitarbid, DateTime p_Datum, decimal p_Startzeit, string p_Info, int? p_Commit, string p_Smfakartid)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -427,7 +421,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return (oracleParameter.AsNullableDecimal(), oracleParameter1.AsNullableString());
         }
 
-        public async Task<(decimal? Aktzeitid, string? P_Info)> StopaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> StopaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -447,7 +441,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// only difference between the two calls is the trailing p_Smfakartid argument that the
         /// other method sends.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Stopaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> Stopaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -466,7 +460,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This calls the same routine name as Stopaktzeit11Async, with p_Smfakartid appended after
         /// p_Commit.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Stopaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit, string p_Smfakartid)
+        public async Task<(decimal? druck, string? info)> Stopaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Stopzeit, string p_Info, int? p_Commit, string p_Smfakartid)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -482,7 +476,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return (oracleParameter.AsNullableDecimal(), oracleParameter1.AsNullableString());
         }
 
-        public async Task<(decimal? Aktzeitid, string? P_Info)> UpdateaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> UpdateaktzeitAsync(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -503,7 +497,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This variant adds p_Zeitraum between the stop time and p_Info, compared with
         /// UpdateaktzeitAsync.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Updateaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Zeitraum, string p_Info, int? p_Commit)
+        public async Task<(decimal? druck, string? info)> Updateaktzeit11Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Zeitraum, string p_Info, int? p_Commit)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;
@@ -524,7 +518,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This calls the same routine name as Updateaktzeit11Async, with p_Smfakartid as the last
         /// argument.
         /// </summary>
-        public async Task<(decimal? Aktzeitid, string? P_Info)> Updateaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Zeitraum, string p_Info, int? p_Commit, string p_Smfakartid)
+        public async Task<(decimal? druck, string? info)> Updateaktzeit12Async(DbContext context, string p_Firmaid, string p_Aktzeitid, decimal p_Startzeit, decimal p_Stopzeit, decimal p_Zeitraum, string p_Info, int? p_Commit, string p_Smfakartid)
         {
             OracleParameter oracleParameter;
             OracleParameter oracleParameter1;

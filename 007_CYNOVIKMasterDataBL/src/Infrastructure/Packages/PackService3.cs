@@ -48,7 +48,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Create_Int_Best_Message", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Bestid", OracleDbType.Char, p_Bestid)
             .AddInParam("p_Benid", OracleDbType.Char, p_Benid)
@@ -67,7 +67,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Create_Zaehlerstaende", context)
-            .AddReturnParam(OracleDbType.Char, ref parReturn)
+            .AddReturnParam(OracleDbType.Char, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Snzaehlid", OracleDbType.Char, p_Snzaehlid)
             .AddInParam("p_Datum", OracleDbType.Char, p_Datum)
@@ -92,7 +92,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Create_Zaehlerstaende", context)
-            .AddReturnParam(OracleDbType.Char, ref parReturn)
+            .AddReturnParam(OracleDbType.Char, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Snzaehlid", OracleDbType.Char, p_Snzaehlid)
             .AddInParam("p_Datum", OracleDbType.Char, p_Datum)
@@ -123,7 +123,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Gettimetoignore_Cdt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Datefrom", OracleDbType.Date, p_Datefrom)
             .AddInParam("p_Dateuntil", OracleDbType.Date, p_Dateuntil)
@@ -138,7 +138,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Gettimetoignore_Crt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Datefrom", OracleDbType.Date, p_Datefrom)
             .AddInParam("p_Dateuntil", OracleDbType.Date, p_Dateuntil)
@@ -153,7 +153,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Gettimetoignore_Cst", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Datefrom", OracleDbType.Date, p_Datefrom)
             .AddInParam("p_Dateuntil", OracleDbType.Date, p_Dateuntil)
@@ -171,7 +171,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Gettotunitconsumption", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Snid", OracleDbType.Char, p_Snid)
             .AddInParam("p_From_Date", OracleDbType.Date, p_From_Date)
             .AddInParam("p_Until_Date", OracleDbType.Date, p_Until_Date)
@@ -182,7 +182,7 @@ public class PackService3 : IPackService3 {
         /// Five out parameters are read back; the dates come back as strings, not DateTime, because
         /// they are bound as Char.
         /// </summary>
-        public async Task<(double? p_Consumption, double? p_First_Lecture, double? p_Last_Lecture, string p_First_Lecture_Date, string p_Last_Lecture_Date)> Get_Counter_ConsumptionAsync(DbContext context, string p_Snzaehlid, string p_From_Date, string p_Until_Date)
+        public async Task<(double? result, double? negresult, double? difresult, string minres, string maxres)> Get_Counter_ConsumptionAsync(DbContext context, string p_Snzaehlid, string p_From_Date, string p_Until_Date)
         {
             var parp_Consumption = new OracleParameter();
             var parp_First_Lecture = new OracleParameter();
@@ -194,11 +194,11 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Snzaehlid", OracleDbType.Char, p_Snzaehlid)
             .AddInParam("p_From_Date", OracleDbType.Char, p_From_Date)
             .AddInParam("p_Until_Date", OracleDbType.Char, p_Until_Date)
-            .AddOutParam("p_Consumption", OracleDbType.Number, ref parp_Consumption)
-            .AddOutParam("p_First_Lecture", OracleDbType.Number, ref parp_First_Lecture)
-            .AddOutParam("p_Last_Lecture", OracleDbType.Number, ref parp_Last_Lecture)
-            .AddOutParam("p_First_Lecture_Date", OracleDbType.Char, ref parp_First_Lecture_Date)
-            .AddOutParam("p_Last_Lecture_Date", OracleDbType.Char, ref parp_Last_Lecture_Date)
+            .AddOutParam("p_Consumption", OracleDbType.Number, out parp_Consumption)
+            .AddOutParam("p_First_Lecture", OracleDbType.Number, out parp_First_Lecture)
+            .AddOutParam("p_Last_Lecture", OracleDbType.Number, out parp_Last_Lecture)
+            .AddOutParam("p_First_Lecture_Date", OracleDbType.Char, out parp_First_Lecture_Date)
+            .AddOutParam("p_Last_Lecture_Date", OracleDbType.Char, out parp_Last_Lecture_Date)
             .ExecuteAsync();
             // Each output may be null independently; callers must not assume the consumption
             // figure and its reading dates are all present together.
@@ -207,7 +207,7 @@ public class PackService3 : IPackService3 {
         /// <summary>
         /// Returns the distance and travel time as out parameters; there is no function result.
         /// </summary>
-        public async Task<(decimal? p_Kmanzahl, decimal? p_Fahrtzeit)> Get_Einsatzpauschale1Async(DbContext context, string p_Firmaid, string p_Kunid, string p_Kzusadrid, string p_Mitarbid, string p_Aktartid)
+        public async Task<(decimal? result1, decimal? result2)> Get_Einsatzpauschale1Async(DbContext context, string p_Firmaid, string p_Kunid, string p_Kzusadrid, string p_Mitarbid, string p_Aktartid)
         {
             var parp_Kmanzahl = new OracleParameter();
             var parp_Fahrtzeit = new OracleParameter();
@@ -218,8 +218,8 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Kzusadrid", OracleDbType.Char, p_Kzusadrid)
             .AddInParam("p_Mitarbid", OracleDbType.Char, p_Mitarbid)
             .AddInParam("p_Aktartid", OracleDbType.Char, p_Aktartid)
-            .AddOutParam("p_Kmanzahl", OracleDbType.Number, ref parp_Kmanzahl)
-            .AddOutParam("p_Fahrtzeit", OracleDbType.Number, ref parp_Fahrtzeit)
+            .AddOutParam("p_Kmanzahl", OracleDbType.Number, out parp_Kmanzahl)
+            .AddOutParam("p_Fahrtzeit", OracleDbType.Number, out parp_Fahrtzeit)
             .ExecuteAsync();
             return (parp_Kmanzahl.AsNullableDecimal(), parp_Fahrtzeit.AsNullableDecimal());
         }
@@ -228,7 +228,7 @@ public class PackService3 : IPackService3 {
         /// set: no p_Firmaid, and differently named out values. The out parameters are registered
         /// before p_Kzusadrid; keep this order as it stands when editing.
         /// </summary>
-        public async Task<(decimal? p_Anzahl_Km, decimal? p_Zeit_Min)> Get_Einsatzpauschale2Async(DbContext context, string p_Kunid, string p_Mitarbid, string p_Aktartid, string p_Kzusadrid)
+        public async Task<(decimal? result1, decimal? result2)> Get_Einsatzpauschale2Async(DbContext context, string p_Kunid, string p_Mitarbid, string p_Aktartid, string p_Kzusadrid)
         {
             var parp_Anzahl_Km = new OracleParameter();
             var parp_Zeit_Min = new OracleParameter();
@@ -237,8 +237,8 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Kunid", OracleDbType.Char, p_Kunid)
             .AddInParam("p_Mitarbid", OracleDbType.Char, p_Mitarbid)
             .AddInParam("p_Aktartid", OracleDbType.Char, p_Aktartid)
-            .AddOutParam("p_Anzahl_Km", OracleDbType.Number, ref parp_Anzahl_Km)
-            .AddOutParam("p_Zeit_Min", OracleDbType.Number, ref parp_Zeit_Min)
+            .AddOutParam("p_Anzahl_Km", OracleDbType.Number, out parp_Anzahl_Km)
+            .AddOutParam("p_Zeit_Min", OracleDbType.Number, out parp_Zeit_Min)
             .AddInParam("p_Kzusadrid", OracleDbType.Char, p_Kzusadrid)
             .ExecuteAsync();
             return (parp_Anzahl_Km.AsNullableDecimal(), parp_Zeit_Min.AsNullableDecimal());
@@ -251,7 +251,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Get_Kladefartikeltyp", context)
-            .AddReturnParam(OracleDbType.Char, ref parReturn)
+            .AddReturnParam(OracleDbType.Char, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .ExecuteAsync();
             return parReturn.AsNullableString();
@@ -261,7 +261,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Get_Sndetartikeltyp", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Artid", OracleDbType.Char, p_Artid)
             .ExecuteAsync();
@@ -275,7 +275,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Get_Ticket_Last_Activity_Date", context)
-            .AddReturnParam(OracleDbType.Date, ref parReturn)
+            .AddReturnParam(OracleDbType.Date, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .ExecuteAsync();
             return parReturn.AsNullableDateTime();
@@ -321,17 +321,17 @@ public class PackService3 : IPackService3 {
         /// Returns both the routine's function result, as the ratio, and the p_Clear_Flag out
         /// parameter; either may be null.
         /// </summary>
-        public async Task<(decimal? p_Tck_Dokotl_Ratio, bool? p_Clear_Flag)> Kennzahlenberechnen_Cdt1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Cdt1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Cdt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
         }
@@ -340,17 +340,17 @@ public class PackService3 : IPackService3 {
         /// parameter. The two differ only by that argument, so keep the parameter sets in step when
         /// the routine changes.
         /// </summary>
-        public async Task<(decimal? p_Tck_Dokotl_Ratio, bool? p_Clear_Flag)> Kennzahlenberechnen_Cdt2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Cdt2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Cdt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .AddInParam("p_Laststateflag", OracleDbType.Number, p_Laststateflag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
@@ -358,34 +358,34 @@ public class PackService3 : IPackService3 {
         /// <summary>
         /// Returns the ratio from the function result and the clear flag from the out parameter.
         /// </summary>
-        public async Task<(decimal? p_Tck_Dokrtl_Ratio_Cal, bool? p_Clear_Flag)> Kennzahlenberechnen_Crt1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Crt1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Crt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
         }
         /// <summary>
         /// Overload with p_Laststateflag appended after the out parameter.
         /// </summary>
-        public async Task<(decimal? p_Tck_Dokrtl_Ratio_Cal, bool? p_Clear_Flag)> Kennzahlenberechnen_Crt2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Crt2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Crt", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .AddInParam("p_Laststateflag", OracleDbType.Number, p_Laststateflag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
@@ -393,34 +393,34 @@ public class PackService3 : IPackService3 {
         /// <summary>
         /// Returns the status from the function result and the clear flag from the out parameter.
         /// </summary>
-        public async Task<(decimal? p_T_Ctr_Cockpit_Status, bool? p_Clear_Flag)> Kennzahlenberechnen_Cst1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Cst1Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Cst", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
         }
         /// <summary>
         /// Overload with p_Laststateflag appended after the out parameter.
         /// </summary>
-        public async Task<(decimal? p_T_Ctr_Cockpit_Status, bool? p_Clear_Flag)> Kennzahlenberechnen_Cst2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
+        public async Task<(decimal? Cst, bool? Mustrun)> Kennzahlenberechnen_Cst2Async(DbContext context, string p_Tckid, string p_Dokid, decimal p_Tckdokzeit, int p_Laststateflag)
         {
             var parReturn = new OracleParameter();
             var parp_Clear_Flag = new OracleParameter();
             
             await this.PackageCall("Kennzahlenberechnen_Cst", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Tckid", OracleDbType.Char, p_Tckid)
             .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
             .AddInParam("p_Tckdokzeit", OracleDbType.Number, p_Tckdokzeit)
-            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, ref parp_Clear_Flag)
+            .AddOutParam("p_Clear_Flag", OracleDbType.Boolean, out parp_Clear_Flag)
             .AddInParam("p_Laststateflag", OracleDbType.Number, p_Laststateflag)
             .ExecuteAsync();
             return (parReturn.AsNullableDecimal(), parp_Clear_Flag.AsNullableBool());
@@ -471,7 +471,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Sndet_Getbyherkunft", context)
-            .AddReturnParam(OracleDbType.VarChar, ref parReturn)
+            .AddReturnParam(OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Herkunft", OracleDbType.Number, p_Herkunft)
             .AddInParam("p_Herkunftid", OracleDbType.Char, p_Herkunftid)
             .AddInParam("p_Artikeltyp_Dl", OracleDbType.Number, p_Artikeltyp_Dl)
@@ -486,7 +486,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Sndet_Mergevatersnids", context)
-            .AddReturnParam(OracleDbType.VarChar, ref parReturn)
+            .AddReturnParam(OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Snbewvatersnid", OracleDbType.Char, p_Snbewvatersnid)
             .AddInParam("p_Snbewvatersnids", OracleDbType.VarChar, p_Snbewvatersnids)
             .ExecuteAsync();
@@ -514,7 +514,7 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Herkunftid", OracleDbType.Char, p_Herkunftid)
             .AddInParam("p_Sndetartikeltyp", OracleDbType.Number, p_Sndetartikeltyp)
             .AddInParam("p_Smvertragidsnstatistik", OracleDbType.VarChar, p_Smvertragidsnstatistik)
-            .AddOutParam("p_Sndetids", OracleDbType.VarChar, ref parReturn)
+            .AddOutParam("p_Sndetids", OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
             .ExecuteAsync();
             return parReturn.AsNullableString();
@@ -540,7 +540,7 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Herkunfttyp", OracleDbType.Number, p_Herkunfttyp)
             .AddInParam("p_Herkunftid", OracleDbType.Char, p_Herkunftid)
             .AddInParam("p_Sndetartikeltyp", OracleDbType.Number, p_Sndetartikeltyp)
-            .AddOutParam("p_Sndetids", OracleDbType.VarChar, ref parReturn)
+            .AddOutParam("p_Sndetids", OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Aktersatzid", OracleDbType.Char, p_Aktersatzid)
             .AddInParam("p_Smvertragidsnstatistik", OracleDbType.VarChar, p_Smvertragidsnstatistik)
             .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
@@ -679,7 +679,7 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Herkunftid", OracleDbType.Char, p_Herkunftid)
             .AddInParam("p_Sndetartikeltyp", OracleDbType.Number, p_Sndetartikeltyp)
             .AddInParam("p_Lagervorh", OracleDbType.Number, p_Lagervorh)
-            .AddOutParam("p_Sndetids", OracleDbType.VarChar, ref parReturn)
+            .AddOutParam("p_Sndetids", OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Smvertragidsnstatistik", OracleDbType.VarChar, p_Smvertragidsnstatistik)
             .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
             .ExecuteAsync();
@@ -707,7 +707,7 @@ public class PackService3 : IPackService3 {
             .AddInParam("p_Herkunftid", OracleDbType.Char, p_Herkunftid)
             .AddInParam("p_Sndetartikeltyp", OracleDbType.Number, p_Sndetartikeltyp)
             .AddInParam("p_Lagervorh", OracleDbType.Number, p_Lagervorh)
-            .AddOutParam("p_Sndetids", OracleDbType.VarChar, ref parReturn)
+            .AddOutParam("p_Sndetids", OracleDbType.VarChar, out parReturn)
             .AddInParam("p_Aktersatzid", OracleDbType.Char, p_Aktersatzid)
             .AddInParam("p_Smvertragidsnstatistik", OracleDbType.VarChar, p_Smvertragidsnstatistik)
             .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
@@ -722,7 +722,7 @@ public class PackService3 : IPackService3 {
             var parReturn = new OracleParameter();
             
             await this.PackageCall("Usesndetcalc", context)
-            .AddReturnParam(OracleDbType.Number, ref parReturn)
+            .AddReturnParam(OracleDbType.Number, out parReturn)
             .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
             .ExecuteAsync();
             return parReturn.AsNullableDecimal();

@@ -121,7 +121,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// routine, and whatever the routine leaves in them comes back in the tuple together with
         /// the new key. Callers should read the returned strings, not their own arguments.
         /// </summary>
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pAktid)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             var _pResult = PackageCall("Createaktivitaet", context)
                             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out var _return)
@@ -148,7 +148,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This call matches Createaktivitaet but adds p_Aktnummer after p_Aktkjahr, so the caller
         /// supplies the number instead of leaving it to the routine.
         /// </summary>
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> CreateaktivitaetwithnumberAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, decimal p_Aktnummer, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pAktid)> CreateaktivitaetwithnumberAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, decimal p_Aktnummer, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             var _pResult = PackageCall("Createaktivitaetwithnumber", context)
                             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out var _return)
@@ -245,7 +245,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return _return.AsNullableString();
         }
 
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pTickid)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             // This is one of three methods bound to the "Createticket" routine. This form is the
             // only one without p_Kunrechntraegerid, and it sends p_Datum as a Date.
@@ -269,7 +269,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return (_return.AsNullableString(), _p_Errorstring.AsNullableString(), _p_Warningstring.AsNullableString());
         }
 
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> Createticket2Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, string p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pTickid)> Createticket2Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, string p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             // This variant takes p_Datum as a string and binds it as VarChar, so the text is sent
             // as given, without any date conversion here. Its format must be one the routine
@@ -295,7 +295,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return (_return.AsNullableString(), _p_Errorstring.AsNullableString(), _p_Warningstring.AsNullableString());
         }
 
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> Createticket3Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pTickid)> Createticket3Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             // This variant has the same parameter names as Createticket2Async, but p_Datum is a
             // DateTime bound as Date. The two calls differ only in the type of that one parameter.
@@ -375,7 +375,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This call matches Createticket3Async plus p_Tcknummer after p_Tckkjahr, so the caller
         /// supplies the ticket number.
         /// </summary>
-        public async Task<(string? Result, string? p_Errorstring, string? p_Warningstring)> CreateticketwithnumberAsync(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, decimal p_Tcknummer, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+        public async Task<(string? errorout, string? warningout, string? pTickid)> CreateticketwithnumberAsync(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, decimal p_Tcknummer, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Kontaktid, string? p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
         {
             var _pResult = PackageCall("Createticketwithnumber", context)
                             .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out var _return)

@@ -38,7 +38,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Convertstichwort", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .ExecuteAsync();
 
@@ -51,7 +51,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Convertstichwort_Ws", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .ExecuteAsync();
 
@@ -76,7 +76,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Eliminateemails", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_String", OracleDbType.Varchar2, p_String)
                 .ExecuteAsync();
 
@@ -88,7 +88,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Eliminatetelefon", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_String", OracleDbType.Varchar2, p_String)
                 .ExecuteAsync();
 
@@ -102,7 +102,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The address ID is bound with a size of 14, unlike the ID parameters in the other
             // calls, which are given no size.
             await PackageCall("Getadrstichwortcomplete", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Adrid", OracleDbType.Int32, 14, p_Adrid)
                 .AddInParam("p_Defaultadrstichwort", OracleDbType.Varchar2, p_Defaultadrstichwort)
                 .ExecuteAsync();
@@ -115,7 +115,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Getadrstichwortemails", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Adrid", OracleDbType.Int32, 14, p_Adrid)
                 .AddInParam("p_Defaultadrstichwort", OracleDbType.Varchar2, p_Defaultadrstichwort)
                 .ExecuteAsync();
@@ -128,7 +128,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Getadrstichworttelefon", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Adrid", OracleDbType.Int32, 14, p_Adrid)
                 .AddInParam("p_Defaultadrstichwort", OracleDbType.Varchar2, p_Defaultadrstichwort)
                 .ExecuteAsync();
@@ -141,7 +141,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Getemailsfromstring", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_String", OracleDbType.Varchar2, p_String)
                 .ExecuteAsync();
 
@@ -157,7 +157,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Getstichwortwherestring", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Firmaid", OracleDbType.Int32, p_Firmaid)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .AddInParam("p_Hints", OracleDbType.Varchar2, p_Hints)
@@ -174,7 +174,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Getstichwortwherestringartikel", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Firmaid", OracleDbType.Int32, p_Firmaid)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .ExecuteAsync();
@@ -187,7 +187,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Gettelefonfromstring", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_String", OracleDbType.Varchar2, p_String)
                 .ExecuteAsync();
 
@@ -203,7 +203,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Searchstichwortadrids", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Firmaid", OracleDbType.Int32, p_Firmaid)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .AddInParam("p_Table_Alias", OracleDbType.Varchar2, p_Table_Alias)
@@ -221,7 +221,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Splitclearstichwort", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .AddInParam("p_Mode", OracleDbType.Number, p_Mode)
                 .AddInParam("p_Skipsplit", OracleDbType.Number, p_Skipsplit)
@@ -239,7 +239,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             OracleParameter __Returns = null;
 
             await PackageCall("Splittext", context)
-                .AddReturnParam(OracleDbType.Varchar2, ref __Returns)
+                .AddReturnParam(OracleDbType.Varchar2, out __Returns)
                 .AddInParam("p_Wort", OracleDbType.Varchar2, p_Wort)
                 .ExecuteAsync();
 

@@ -182,7 +182,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// the call, not the arguments. The p_Menge argument itself is passed in only and is never
         /// returned.
         /// </summary>
-        public async Task<(decimal? p_Mengevpk1, decimal? p_Mengevpk2)> ConvertmengeAsync(DbContext context, decimal p_Menge, string p_Massidvpk1, decimal p_Mengevpk1, decimal p_Umrechnungvpk1, string p_Massidvpk2, decimal p_Mengevpk2, decimal p_Umrechnungvpk2, int? p_Rundungsart)
+        public async Task<(decimal? P_Mengergebnis, decimal? P_Rundungsart)> ConvertmengeAsync(DbContext context, decimal p_Menge, string p_Massidvpk1, decimal p_Mengevpk1, decimal p_Umrechnungvpk1, string p_Massidvpk2, decimal p_Mengevpk2, decimal p_Umrechnungvpk2, int? p_Rundungsart)
         {
             var p_Mengevpk1Param = new OracleParameter();
             var p_Mengevpk2Param = new OracleParameter();
@@ -411,7 +411,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Returns two values: the function result, which is the where-text, and the out-parameter
         /// p_Isid. Either may be null independently of the other.
         /// </summary>
-        public async Task<(string? Result, decimal? p_Isid)> GetfilterwhereAsync(DbContext context, string p_Filterstring)
+        public async Task<(string? P_Where, decimal? P_Status)> GetfilterwhereAsync(DbContext context, string p_Filterstring)
         {
             var p_ResultParam = new OracleParameter();
             var p_IsidParam = new OracleParameter();
@@ -428,7 +428,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This routine returns nothing as a function; all five account ids come back as CHAR
         /// out-parameters. Each tuple member is null when the routine leaves that output unset.
         /// </summary>
-        public async Task<(string? Ckontoid, string? Ckoaid, string? Ckoeid, string? Cvtsid, string? Czktrid)> GetgegenkontenAsync(DbContext context, string Cfirmaid, string Cartid, decimal Nmodus)
+        public async Task<(string? P_Hook, string? P_Cred, string? P_Debi, string? P_Uste, string? P_Hookbez)> GetgegenkontenAsync(DbContext context, string Cfirmaid, string Cartid, decimal Nmodus)
         {
             var Ckontoid = new OracleParameter();
             var Ckoaid = new OracleParameter();
@@ -593,7 +593,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// the returned tuple holds the values after the call. p_Erledigt and p_Updatedate are
         /// inputs only.
         /// </summary>
-        public async Task<(decimal? p_Menge, decimal? p_Mengegeliefert, decimal? p_Mengeerledigt)> Getsummen4headerAsync(DbContext context, decimal p_Menge, decimal p_Mengegeliefert, decimal p_Mengeerledigt, decimal p_Erledigt, DateTime p_Updatedate)
+        public async Task<(decimal? Nmenge, decimal? Nmengegeliefert, decimal? Nmengeerledigt)> Getsummen4headerAsync(DbContext context, decimal p_Menge, decimal p_Mengegeliefert, decimal p_Mengeerledigt, decimal p_Erledigt, DateTime p_Updatedate)
         {
             var p_MengeParam = new OracleParameter();
             var p_MengegelieferterenamParam = new OracleParameter();
@@ -954,7 +954,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             return MycallParam.AsNullableString();
         }
 
-        public async Task<(string? Mycall, string? Myinst)> User_Export2Async(DbContext context, decimal Job, string Mycall, string Myinst)
+        public async Task<(string? User_Export, string? Err)> User_Export2Async(DbContext context, decimal Job, string Mycall, string Myinst)
         {
             var MycallParam = new OracleParameter();
             var MyinstParam = new OracleParameter();

@@ -57,7 +57,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			// only meaningful after ExecuteAsync has been awaited.
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkalternatefakschabkunde", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Whereauswahl", OracleDbType.VarChar, 4000, p_Whereauswahl)
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
 			.ExecuteAsync();
@@ -75,7 +75,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkalternatefakschabkunde", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Whereauswahl", OracleDbType.VarChar, 4000, p_Whereauswahl)
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
 			.AddInParam("p_Whereversandart", OracleDbType.VarChar, 4000, p_Whereversandart)
@@ -92,7 +92,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkartikelvksperre", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
 			.AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
@@ -109,7 +109,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkartikelvksperre4artikel", context)
-			.AddReturnParam(OracleDbType.Char, ref returnParameter)
+			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.AddInParam("p_Artid", OracleDbType.Char, p_Artid)
 			.AddInParam("p_Kunid", OracleDbType.Char, p_Kunid)
@@ -123,7 +123,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkartikelvksperre4kunde", context)
-			.AddReturnParam(OracleDbType.Char, ref returnParameter)
+			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Char, p_Kunid)
 			.AddInParam("p_Kzusadrid", OracleDbType.Char, p_Kzusadrid)
@@ -136,7 +136,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkartikelvksperrekunde", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
 			.AddInParam("p_Datum", OracleDbType.Date, p_Datum)
@@ -148,7 +148,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkbewgruppierung", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Tabelle", OracleDbType.Number, p_Tabelle)
 			.AddInParam("p_Gruppierungsid", OracleDbType.Char, p_Gruppierungsid)
 			.ExecuteAsync();
@@ -159,7 +159,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Checkverarbwhereauswahl", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Whereauswahl", OracleDbType.VarChar, 4000, p_Whereauswahl)
 			.AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
 			.ExecuteAsync();
@@ -170,7 +170,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Createlagerauto", context)
-			.AddReturnParam(OracleDbType.Char, ref returnParameter)
+			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableString();
@@ -180,7 +180,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Createlagerbuchung", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
@@ -194,7 +194,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Createorupdateartikelsperren", context)
-			.AddReturnParam(OracleDbType.Char, ref returnParameter)
+			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
 			.AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
@@ -239,7 +239,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getartsperresuchemodus", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
@@ -254,7 +254,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getbewgesamtgewicht", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Massid", OracleDbType.Char, 14, p_Massid)
 			.AddInParam("p_Menge", OracleDbType.Number, p_Menge)
 			.AddInParam("p_Massidvpk1", OracleDbType.Char, 14, p_Massidvpk1)
@@ -271,7 +271,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getbuchungsjahr", context)
-			.AddReturnParam(OracleDbType.Char, ref returnParameter)
+			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("Datum", OracleDbType.Date, Datum)
 			.AddInParam("Cfirmaid", OracleDbType.Char, Cfirmaid)
 			.ExecuteAsync();
@@ -285,7 +285,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getminaufsortdatum", context)
-			.AddReturnParam(OracleDbType.Date, ref returnParameter)
+			.AddReturnParam(OracleDbType.Date, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDateTime();
@@ -299,7 +299,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getnotupdatekolli", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
 			return result;
@@ -311,7 +311,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getpackstuecknummern", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Vklfsbewid", OracleDbType.VarChar, p_Vklfsbewid)
 			.AddInParam("p_Vkrecbewid", OracleDbType.VarChar, p_Vkrecbewid)
 			.AddInParam("p_Kassbewid", OracleDbType.VarChar, p_Kassbewid)
@@ -327,7 +327,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getsercivegradinfo", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Aufbewid", OracleDbType.Char, p_Aufbewid)
 			.AddInParam("p_Datumvon", OracleDbType.Date, p_Datumvon)
 			.AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
@@ -340,7 +340,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Gettransferladeliste", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
 			return result;
@@ -353,7 +353,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvaluefakturierschablonen", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Fakschabid", OracleDbType.Char, 14, p_Fakschabid)
 			.AddInParam("p_Feld", OracleDbType.Char, p_Feld)
 			.AddInParam("p_Modus", OracleDbType.Number, p_Modus)
@@ -371,7 +371,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvaluevkrechnungsgruppen", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Vkrecgruppeid", OracleDbType.Char, 14, p_Vkrecgruppeid)
 			.AddInParam("p_Feld", OracleDbType.Char, p_Feld)
 			.AddInParam("p_Modus", OracleDbType.Number, p_Modus)
@@ -389,7 +389,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvaluevktransportgruende", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Vktransportid", OracleDbType.Char, 14, p_Vktransportid)
 			.AddInParam("p_Feld", OracleDbType.Char, p_Feld)
 			.AddInParam("p_Modus", OracleDbType.Number, p_Modus)
@@ -407,7 +407,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getverkaufdatastring", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.AddInParam("p_Vklieferschein", OracleDbType.Number, p_Vklieferschein)
 			.AddInParam("p_Vkrechnung", OracleDbType.Number, p_Vkrechnung)
@@ -425,7 +425,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvkbewmengegewicht", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Massid", OracleDbType.Char, 14, p_Massid)
 			.AddInParam("p_Massidvpk1", OracleDbType.Char, 14, p_Massidvpk1)
 			.AddInParam("p_Bewumrechvpk1", OracleDbType.Number, p_Bewumrechvpk1)
@@ -441,7 +441,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvkdokidsauftrage", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Aufid", OracleDbType.Char, p_Aufid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableString();
@@ -455,7 +455,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvkrecbewmenge", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Menge", OracleDbType.Number, p_Menge)
 			.AddInParam("p_Preis", OracleDbType.Number, p_Preis)
 			.AddInParam("p_Dokumentart", OracleDbType.Number, p_Dokumentart)
@@ -467,7 +467,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Getvkrecdelete", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
 			return result;
@@ -480,7 +480,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Iskladefidcluster", context)
-			.AddReturnParam(OracleDbType.Boolean, ref returnParameter)
+			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableBool();
@@ -490,7 +490,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Istodo129095", context)
-			.AddReturnParam(OracleDbType.Boolean, ref returnParameter)
+			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableBool();
@@ -500,7 +500,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Isvkartsperrelfilter", context)
-			.AddReturnParam(OracleDbType.Boolean, ref returnParameter)
+			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableBool();
@@ -510,7 +510,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Isvkartsperrelueberhierachie", context)
-			.AddReturnParam(OracleDbType.Boolean, ref returnParameter)
+			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableBool();
@@ -535,10 +535,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("Cfirmaid", OracleDbType.Char, 3, Cfirmaid)
 			.AddInParam("Clagerschabid", OracleDbType.Char, 14, Clagerschabid)
 			.AddInParam("Cdokdatum", OracleDbType.VarChar, Cdokdatum)
-			.AddOutParam("Clockhandle", OracleDbType.VarChar, ref _Clockhandle)
-			.AddOutParam("Clagerregid", OracleDbType.Char, ref _Clagerregid)
-			.AddOutParam("Cregnumid", OracleDbType.Char, ref _Cregnumid)
-			.AddOutParam("Cregnumnummer", OracleDbType.VarChar, ref _Cregnumnummer)
+			.AddOutParam("Clockhandle", OracleDbType.VarChar, out _Clockhandle)
+			.AddOutParam("Clagerregid", OracleDbType.Char, out _Clagerregid)
+			.AddOutParam("Cregnumid", OracleDbType.Char, out _Cregnumid)
+			.AddOutParam("Cregnumnummer", OracleDbType.VarChar, out _Cregnumnummer)
 			.ExecuteAsync();
 			// Each out value becomes null when the database leaves it unset. A null lock handle
 			// should not be treated as a held lock.
@@ -548,7 +548,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Rechnungauslieferschein", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableDecimal();
@@ -595,7 +595,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Testencoding", context)
-			.AddReturnParam(OracleDbType.VarChar, ref returnParameter)
+			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("C", OracleDbType.VarChar, C)
 			.ExecuteAsync();
 			var result = returnParameter.AsNullableString();
@@ -624,7 +624,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Verkauf_Update_Lager", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("Ndokumentart", OracleDbType.Number, Ndokumentart)
 			.AddInParam("Cdokid", OracleDbType.Char, 14, Cdokid)
 			.AddInParam("Cfirmaid", OracleDbType.Char, 3, Cfirmaid)
@@ -641,7 +641,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 		{
 			OracleParameter returnParameter = null;
 			await this.PackageCall("Vklfszufakturieren", context)
-			.AddReturnParam(OracleDbType.Number, ref returnParameter)
+			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.AddInParam("p_Modus", OracleDbType.Number, p_Modus)
 			.ExecuteAsync();

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Devart.Data.Oracle;
-using JalraRo.Core.BL.Interfaces;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
@@ -34,7 +33,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         {
             // The package name is fixed here, so every routine name passed in must exist inside
             // that one package.
-            return new EfCoreOraclePackageCall(packageName: "PackVerkauflfs", functionProcedureName: name, currentDbContext: context, currentUserId: _CurrentUserResolverService.GetUserID(context));
+            return new EfCoreOraclePackageCall("PackVerkauflfs", name, context, _CurrentUserResolverService.GetUserID(context));
         }
 
         public async Task<string> AbschlussladelisteAsync(DbContext context, string p_Dokid, string p_Dokzustandid, decimal p_Nurlagergefuehrteartikel, decimal p_Kontrolleverfuegbarkeit)
@@ -164,7 +163,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// note's ID comes back as the function result, and it is returned as p_Vklfsid in the
         /// tuple.
         /// </summary>
-        public async Task<(string p_Vklfsid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> Createvklfs1Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer)
+        public async Task<(string P_Errorstring, string P_Createlager, string P_Updatekollonummern, string P_Schabid, string P_Schablleingabe, string P_Sernrneu, string P_Warningstring, string P_Vklfsid)> Createvklfs1Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer)
         {
             var packageCall = PackageCall(name: "Createvklfs", context: context);
             OracleParameter __v_returnValue = null;
@@ -205,7 +204,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// This version sends neither p_Commit nor p_Vklfsnummer, so those are left to whatever the
         /// routine does when they are absent.
         /// </summary>
-        public async Task<(string p_Vklfsid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> Createvklfs2Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)
+        public async Task<(string P_Errorstring, string P_Createlager, string P_Updatekollonummern, string P_Schabid, string P_Schablleingabe, string P_Sernrneu, string P_Warningstring, string P_Vklfsid)> Createvklfs2Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)
         {
             var packageCall = PackageCall(name: "Createvklfs", context: context);
             OracleParameter __v_returnValue = null;
@@ -235,7 +234,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			return (p_Vklfsid: __v_returnValue.AsNullableString(), p_Kunid: __p_Kunid.AsNullableString(), p_Kunrechntraegerid: __p_Kunrechntraegerid.AsNullableString(), p_Kzusadrid: __p_Kzusadrid.AsNullableString(), p_Depotid: __p_Depotid.AsNullableString(), p_Gegendepotid: __p_Gegendepotid.AsNullableString(), p_Errorstring: __p_Errorstring.AsNullableString(), p_Warningstring: __p_Warningstring.AsNullableString());
         }
 
-        public async Task<(string p_Vklfsid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> Createvklfs3Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit)
+        public async Task<(string P_Errorstring, string P_Createlager, string P_Updatekollonummern, string P_Schabid, string P_Schablleingabe, string P_Sernrneu, string P_Warningstring, string P_Vklfsid)> Createvklfs3Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Vktransportid, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit)
         {
             var packageCall = PackageCall(name: "Createvklfs", context: context);
             OracleParameter __v_returnValue = null;
@@ -270,7 +269,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Versions 4 and 5 add p_Liefid as an in/out value and p_Doknummer as an input. Their
         /// result tuple has one more element than versions 1 to 3.
         /// </summary>
-        public async Task<(string p_Vklfsid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> Createvklfs4Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Vktransportid, string p_Doknummer, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer)
+        public async Task<(string P_Errorstring, string P_Createlager, string P_Updatekollonummern, string P_Schabid, string P_Schablleingabe, string P_Sernrneu, string P_Warningstring, string P_Przschltauschdepotid, string P_Przschltauschartid)> Createvklfs4Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Vktransportid, string p_Doknummer, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer)
         {
             var packageCall = PackageCall(name: "Createvklfs", context: context);
             OracleParameter __v_returnValue = null;
@@ -310,7 +309,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// character parameters an explicit size of 14. That size limits how many characters can be
         /// read back from each of them.
         /// </summary>
-        public async Task<(string p_Vklfsid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> Createvklfs5Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Vktransportid, string p_Doknummer, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer, decimal p_Defaultkzusadrempty)
+        public async Task<(string P_Errorstring, string P_Createlager, string P_Updatekollonummern, string P_Schabid, string P_Schablleingabe, string P_Sernrneu, string P_Warningstring, string P_Przschltauschdepotid, string P_Przschltauschartid)> Createvklfs5Async(DbContext context, string p_Firmaid, string p_Fakschabid, string p_Vklfskjahr, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Liefid, string p_Vktransportid, string p_Doknummer, DateTime p_Datum, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring, decimal p_Commit, decimal p_Vklfsnummer, decimal p_Defaultkzusadrempty)
         {
             var packageCall = PackageCall(name: "Createvklfs", context: context);
             OracleParameter __v_returnValue = null;

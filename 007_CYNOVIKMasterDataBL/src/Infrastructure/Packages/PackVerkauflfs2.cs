@@ -40,7 +40,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
             .ExecuteAsync();
     }
 
-    public async Task<(string? p_Vklfsid, string? p_Errorstring)> CreateladelisteAsync(DbContext context,
+    public async Task<(string? p_Ladelisteid, string? p_Errorstring)> CreateladelisteAsync(DbContext context,
         string p_Firmaid
         , string p_Vklfsid
         , string p_Dokzustandid
@@ -56,13 +56,13 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         // The return parameter is bound first, before the in parameters, so the call keeps the
         // same order as the routine's signature.
         await PackageCall("Createladeliste", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref p_return_p_Vklfsid)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out p_return_p_Vklfsid)
             .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Dokzustandid", Devart.Data.Oracle.OracleDbType.Char, p_Dokzustandid)
             .AddInParam("p_Mitarbid", Devart.Data.Oracle.OracleDbType.Char, p_Mitarbid)
             .AddInParam("p_Benid", Devart.Data.Oracle.OracleDbType.Char, p_Benid)
-            .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref p_return_p_Errorstring)
+            .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out p_return_p_Errorstring)
             .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
             .ExecuteAsync();
 
@@ -86,7 +86,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         // The routine's VARCHAR return value is the only result; a null return means the routine
         // produced no error text.
         await PackageCall("Createlager4ll", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_return_p_Errorstring)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_return_p_Errorstring)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Usekollonummern", Devart.Data.Oracle.OracleDbType.Number, p_Usekollonummern)
             .AddInParam("p_Checkverfuegbarkeit", Devart.Data.Oracle.OracleDbType.Number, p_Checkverfuegbarkeit)
@@ -113,7 +113,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         Devart.Data.Oracle.OracleParameter? p_return_p_Errorstring = null;
 
         await PackageCall("Createlager4ll4defineddepot", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_return_p_Errorstring)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_return_p_Errorstring)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Usekollonummern", Devart.Data.Oracle.OracleDbType.Number, p_Usekollonummern)
             .AddInParam("p_Checkverfuegbarkeit", Devart.Data.Oracle.OracleDbType.Number, p_Checkverfuegbarkeit)
@@ -131,7 +131,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
     /// Extends the Createladeliste call with p_Newvklfsid and p_Modus; both are optional and sent
     /// as null when not given.
     /// </summary>
-    public async Task<(string? p_Vklfsid, string? p_Errorstring)> CreateupdateladelisteAsync(DbContext context,
+    public async Task<(string? p_Ladelisteid, string? p_Errorstring)> CreateupdateladelisteAsync(DbContext context,
         string p_Firmaid
         , string p_Vklfsid
         , string p_Dokzustandid
@@ -147,13 +147,13 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         Devart.Data.Oracle.OracleParameter? p_return_p_Errorstring = null;
 
         await PackageCall("Createupdateladeliste", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, ref p_return_p_Vklfsid)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Char, out p_return_p_Vklfsid)
             .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Dokzustandid", Devart.Data.Oracle.OracleDbType.Char, p_Dokzustandid)
             .AddInParam("p_Mitarbid", Devart.Data.Oracle.OracleDbType.Char, p_Mitarbid)
             .AddInParam("p_Benid", Devart.Data.Oracle.OracleDbType.Char, p_Benid)
-            .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, ref p_return_p_Errorstring)
+            .AddInOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, p_Errorstring, out p_return_p_Errorstring)
             .AddInParam("p_Commit", Devart.Data.Oracle.OracleDbType.Number, p_Commit)
             .AddInParam("p_Newvklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Newvklfsid)
             .AddInParam("p_Modus", Devart.Data.Oracle.OracleDbType.Number, p_Modus)
@@ -171,7 +171,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
     /// in the three in/out parameters. The caller's p_Vklfsbewid, p_Vklfsstuid and p_Aktmenge are
     /// only starting values; the tuple holds the values after the call.
     /// </summary>
-    public async Task<(decimal? Restmenge, string? p_Vklfsbewid, string? p_Vklfsstuid, decimal? p_Aktmenge)> Existrestmenge4artikelAsync(DbContext context,
+    public async Task<(decimal? p_Restmenge, string? p_Newvklfsbewid, string? p_Newvklfsstuid, decimal? p_Newaktmenge)> Existrestmenge4artikelAsync(DbContext context,
         string p_Firmaid
         , string p_Vklfsid
         , string p_Artid
@@ -190,15 +190,15 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         // The return parameter is NUMBER, so Restmenge arrives as decimal; AsNullableDecimal maps
         // a database null to null, not to zero.
         await PackageCall("Existrestmenge4artikel", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, ref tmp_return_Restmenge)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.Number, out tmp_return_Restmenge)
             .AddInParam("p_Firmaid", Devart.Data.Oracle.OracleDbType.Char, p_Firmaid)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Artid", Devart.Data.Oracle.OracleDbType.Char, p_Artid)
             .AddInParam("p_Menge", Devart.Data.Oracle.OracleDbType.Number, p_Menge)
             .AddInParam("p_Mitarbid", Devart.Data.Oracle.OracleDbType.Char, p_Mitarbid)
-            .AddInOutParam("p_Vklfsbewid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsbewid, ref tmp_p_Vklfsbewid)
-            .AddInOutParam("p_Vklfsstuid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsstuid, ref tmp_p_Vklfsstuid)
-            .AddInOutParam("p_Aktmenge", Devart.Data.Oracle.OracleDbType.Number, p_Aktmenge, ref tmp_p_Aktmenge)
+            .AddInOutParam("p_Vklfsbewid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsbewid, out tmp_p_Vklfsbewid)
+            .AddInOutParam("p_Vklfsstuid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsstuid, out tmp_p_Vklfsstuid)
+            .AddInOutParam("p_Aktmenge", Devart.Data.Oracle.OracleDbType.Number, p_Aktmenge, out tmp_p_Aktmenge)
             .ExecuteAsync();
 
         return (
@@ -213,7 +213,7 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
     /// This routine reports two separate texts: its return value (Error) and the out parameter
     /// p_Errorstring. The tuple keeps them apart, so callers should check both.
     /// </summary>
-    public async Task<(string? Error, string? p_Errorstring)> SplitladelistebyartklaAsync(DbContext context,
+    public async Task<(string? p_Parentid, string? p_Errorstring)> SplitladelistebyartklaAsync(DbContext context,
         string p_Vklfsid
         , string p_Artkladefid
         )
@@ -222,10 +222,10 @@ public class PackVerkauflfs2 : IPackVerkauflfs2
         Devart.Data.Oracle.OracleParameter? tmp_p_Errorstring = null;
 
         await PackageCall("Splitladelistebyartkla", context)
-            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, ref p_return_Error)
+            .AddReturnParam(Devart.Data.Oracle.OracleDbType.VarChar, out p_return_Error)
             .AddInParam("p_Vklfsid", Devart.Data.Oracle.OracleDbType.Char, p_Vklfsid)
             .AddInParam("p_Artkladefid", Devart.Data.Oracle.OracleDbType.Char, p_Artkladefid)
-            .AddOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, ref tmp_p_Errorstring)
+            .AddOutParam("p_Errorstring", Devart.Data.Oracle.OracleDbType.VarChar, out tmp_p_Errorstring)
             .ExecuteAsync();
 
         return (

@@ -39,7 +39,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // completed.
             var p_Password = new OracleParameter();
             await PackageCall("Generatepassword", context)
-                .AddReturnParam(OracleDbType.VarChar, ref p_Password)
+                .AddReturnParam(OracleDbType.VarChar, out p_Password)
                 .AddInParam("p_Len", OracleDbType.Number, p_Len)
                 .ExecuteAsync();
 
@@ -62,7 +62,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // The return parameter is added before the in-parameters, matching the order used by
             // every call in this class.
             await PackageCall("Getzugriffslevel", context)
-                .AddReturnParam(OracleDbType.Number, ref retval)
+                .AddReturnParam(OracleDbType.Number, out retval)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Benid", OracleDbType.Char, p_Benid)
                 .AddInParam("p_Bengrpid", OracleDbType.Char, p_Bengrpid)
@@ -91,7 +91,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // arguments must be passed by the names shown.
             var retval = new OracleParameter();
             await PackageCall("Getzugriffslevelerweitert", context)
-                .AddReturnParam(OracleDbType.Number, ref retval)
+                .AddReturnParam(OracleDbType.Number, out retval)
                 .AddInParam("p_Benid", OracleDbType.Char, p_Benid)
                 .AddInParam("p_Kunid", OracleDbType.Char, p_Kunid)
                 .AddInParam("p_Kzdgrpid", OracleDbType.Char, p_Kzdgrpid)
@@ -120,7 +120,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // them without matching the package function will break existing callers.
             var retval = new OracleParameter();
             await PackageCall("Getzugriffslevel_Select", context)
-                .AddReturnParam(OracleDbType.Number, ref retval)
+                .AddReturnParam(OracleDbType.Number, out retval)
                 .AddInParam("p_Zuglvlart", OracleDbType.Number, p_Zuglvlart)
                 .AddInParam("p_Benid", OracleDbType.Char, p_Benid)
                 .AddInParam("p_Kunid", OracleDbType.Char, p_Kunid)
@@ -155,7 +155,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
             // padding is kept unless the caller trims it.
             var p_Zugriff = new OracleParameter();
             await PackageCall("Insertupdatezugriffslevel", context)
-                .AddReturnParam(OracleDbType.Char, ref p_Zugriff)
+                .AddReturnParam(OracleDbType.Char, out p_Zugriff)
                 .AddInParam("p_Kzdid", OracleDbType.Char, 14, p_Kzdid)
                 .AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
                 .AddInParam("p_Zugriffsdatengruppe", OracleDbType.Char, 14, p_Zugriffsdatengruppe)

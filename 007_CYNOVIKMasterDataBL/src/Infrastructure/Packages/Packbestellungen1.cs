@@ -27,7 +27,7 @@ public class PackBestellungen1 : IPackBestellungen1
     }
 
     /// <returns>String p_Lagerbewid();String p_Errorstring();String p_Warningstring()</returns>
-    public async Task<(string p_Lagerbewid, string p_Errorstring, string p_Warningstring)> Createbestbew1Async(DbContext context, string? p_Firmaid, string? p_Bestid, string? p_Artid, string? p_Artmatrixid, decimal p_Mengevpk1, decimal p_Menge, int p_Lagerbewsuche, string? p_Lagerbewid, string? p_Benid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
+    public async Task<(string strbewid, string strError, string strWarning)> Createbestbew1Async(DbContext context, string? p_Firmaid, string? p_Bestid, string? p_Artid, string? p_Artmatrixid, decimal p_Mengevpk1, decimal p_Menge, int p_Lagerbewsuche, string? p_Lagerbewid, string? p_Benid, string? p_Errorstring, string? p_Warningstring, int? p_Commit)
     {
         OracleParameter r_Lagerbewid = null;
         OracleParameter r_Errorstring = null;
@@ -36,7 +36,7 @@ public class PackBestellungen1 : IPackBestellungen1
         // The return parameter must be bound first, ahead of the named parameters, because the
         // function result is taken from it.
         await this.PackageCall("Createbestbew", context)
-            .AddReturnParam(OracleDbType.Varchar2, ref r_Lagerbewid)
+            .AddReturnParam(OracleDbType.Varchar2, out r_Lagerbewid)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
             .AddInParam("p_Bestid", OracleDbType.Varchar2, p_Bestid)
             .AddInParam("p_Artid", OracleDbType.Varchar2, p_Artid)
@@ -46,8 +46,8 @@ public class PackBestellungen1 : IPackBestellungen1
             .AddInParam("p_Lagerbewsuche", OracleDbType.Number, p_Lagerbewsuche)
             .AddInParam("p_Lagerbewid", OracleDbType.Varchar2, p_Lagerbewid)
             .AddInParam("p_Benid", OracleDbType.Varchar2, p_Benid)
-            .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, ref r_Errorstring)
-            .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, ref r_Warningstring)
+            .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, out r_Errorstring)
+            .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, out r_Warningstring)
             .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
 
             .ExecuteAsync()
@@ -63,7 +63,7 @@ public class PackBestellungen1 : IPackBestellungen1
     }
 
     /// <returns>String p_Lagerbewid();String p_Errorstring();String p_Warningstring()</returns>
-    public async Task<(string p_Lagerbewid, string p_Errorstring, string p_Warningstring)> Createbestbew2Async(DbContext context, string p_Firmaid, string? p_Bestid, string? p_Artid, string? p_Artmatrixid, string? p_Massidvpk1, decimal p_Mengevpk1, decimal p_Menge, int p_Lagerbewsuche, string? p_Lagerbewid, string? p_Benid, string? p_Errorstring, string? p_Warningstring, int p_Commit)
+    public async Task<(string ResultID, string ErrorMessage, string Warning)> Createbestbew2Async(DbContext context, string p_Firmaid, string? p_Bestid, string? p_Artid, string? p_Artmatrixid, string? p_Massidvpk1, decimal p_Mengevpk1, decimal p_Menge, int p_Lagerbewsuche, string? p_Lagerbewid, string? p_Benid, string? p_Errorstring, string? p_Warningstring, int p_Commit)
     {
         OracleParameter r_Lagerbewid = null;
         OracleParameter r_Errorstring = null;
@@ -72,7 +72,7 @@ public class PackBestellungen1 : IPackBestellungen1
         // Same stored procedure as Createbestbew1Async, called with p_Massidvpk1 added; p_Firmaid
         // and p_Commit are non-nullable here, so this overload always sends both.
         await this.PackageCall("Createbestbew", context)
-           .AddReturnParam(OracleDbType.Varchar2, ref r_Lagerbewid)
+           .AddReturnParam(OracleDbType.Varchar2, out r_Lagerbewid)
            .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
            .AddInParam("p_Bestid", OracleDbType.Varchar2, p_Bestid)
            .AddInParam("p_Artid", OracleDbType.Varchar2, p_Artid)
@@ -83,8 +83,8 @@ public class PackBestellungen1 : IPackBestellungen1
            .AddInParam("p_Lagerbewsuche", OracleDbType.Number, p_Lagerbewsuche)
            .AddInParam("p_Lagerbewid", OracleDbType.Varchar2, p_Lagerbewid)
            .AddInParam("p_Benid", OracleDbType.Varchar2, p_Benid)
-           .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, ref r_Errorstring)
-           .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, ref r_Warningstring)
+           .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, out r_Errorstring)
+           .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, out r_Warningstring)
            .AddInParam("p_Commit", OracleDbType.Number, p_Commit)
 
            .ExecuteAsync();
@@ -97,7 +97,7 @@ public class PackBestellungen1 : IPackBestellungen1
     }
 
     /// <returns>String p_Frankaturid();String p_Liefid();String p_Liefrechntraegerid();String p_Lzusadrid();String p_Kunid();String p_Kunrechntraegerid();String p_Kzusadrid();String p_Depotid();String p_Gegendepotid();String p_Errorstring();String p_Warningstring()</returns>
-    public async Task<(string p_Frankaturid, string p_Liefid, string p_Liefrechntraegerid, string p_Lzusadrid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, (string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring) results)> CreatebestellungAsync(DbContext context, string? p_Firmaid, string? p_Bestregid, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Kunid, string? p_Kunrechntraegerid, string? p_Kzusadrid, string? p_Ektransportid, DateTime p_Dokdatum, string? p_Bestlfsnrkunde, string? p_Depotid, string? p_Gegendepotid, string? p_Benid, string? p_Errorstring, string? p_Warningstring)
+    public async Task<(string strbesid, string p_Liefid, string p_Liefrechntraegerid, string p_Lzusadrid, string p_Kunid, string p_Kunrechntraegerid, string p_Kzusadrid, string p_Depotid, string p_Gegendepotid, string p_Errorstring, string p_Warningstring)> CreatebestellungAsync(DbContext context, string? p_Firmaid, string? p_Bestregid, string? p_Liefid, string? p_Liefrechntraegerid, string? p_Lzusadrid, string? p_Kunid, string? p_Kunrechntraegerid, string? p_Kzusadrid, string? p_Ektransportid, DateTime p_Dokdatum, string? p_Bestlfsnrkunde, string? p_Depotid, string? p_Gegendepotid, string? p_Benid, string? p_Errorstring, string? p_Warningstring)
     {
         OracleParameter r_Frankaturid = null;
         OracleParameter r_Liefid = null;
@@ -115,23 +115,23 @@ public class PackBestellungen1 : IPackBestellungen1
         // pass null and receive the id the procedure resolved, or pass a value and get it back,
         // possibly changed.
         await this.PackageCall("Createbestellung", context)
-            .AddReturnParam(OracleDbType.Varchar2, ref r_Frankaturid)
+            .AddReturnParam(OracleDbType.Varchar2, out r_Frankaturid)
             .AddInParam("p_Firmaid", OracleDbType.Varchar2, p_Firmaid)
             .AddInParam("p_Bestregid", OracleDbType.Varchar2, p_Bestregid)
-            .AddInOutParam("p_Liefid", OracleDbType.Varchar2, 14, p_Liefid, ref r_Liefid)
-            .AddInOutParam("p_Liefrechntraegerid", OracleDbType.Varchar2, 14, p_Liefrechntraegerid, ref r_Liefrechntraegerid)
-            .AddInOutParam("p_Lzusadrid", OracleDbType.Varchar2, 14, p_Lzusadrid, ref r_Lzusadrid)
-            .AddInOutParam("p_Kunid", OracleDbType.Varchar2, 14, p_Kunid, ref r_Kunid)
-            .AddInOutParam("p_Kunrechntraegerid", OracleDbType.Varchar2, 14, p_Kunrechntraegerid, ref r_Kunrechntraegerid)
-            .AddInOutParam("p_Kzusadrid", OracleDbType.Varchar2, 14, p_Kzusadrid, ref r_Kzusadrid)
+            .AddInOutParam("p_Liefid", OracleDbType.Varchar2, 14, p_Liefid, out r_Liefid)
+            .AddInOutParam("p_Liefrechntraegerid", OracleDbType.Varchar2, 14, p_Liefrechntraegerid, out r_Liefrechntraegerid)
+            .AddInOutParam("p_Lzusadrid", OracleDbType.Varchar2, 14, p_Lzusadrid, out r_Lzusadrid)
+            .AddInOutParam("p_Kunid", OracleDbType.Varchar2, 14, p_Kunid, out r_Kunid)
+            .AddInOutParam("p_Kunrechntraegerid", OracleDbType.Varchar2, 14, p_Kunrechntraegerid, out r_Kunrechntraegerid)
+            .AddInOutParam("p_Kzusadrid", OracleDbType.Varchar2, 14, p_Kzusadrid, out r_Kzusadrid)
             .AddInParam("p_Ektransportid", OracleDbType.Varchar2, p_Ektransportid)
             .AddInParam("p_Dokdatum", OracleDbType.Date, p_Dokdatum)
             .AddInParam("p_Bestlfsnrkunde", OracleDbType.Varchar2, p_Bestlfsnrkunde)
-            .AddInOutParam("p_Depotid", OracleDbType.Varchar2, 14, p_Depotid, ref r_Depotid)
-            .AddInOutParam("p_Gegendepotid", OracleDbType.Varchar2, 14, p_Gegendepotid, ref r_Gegendepotid)
+            .AddInOutParam("p_Depotid", OracleDbType.Varchar2, 14, p_Depotid, out r_Depotid)
+            .AddInOutParam("p_Gegendepotid", OracleDbType.Varchar2, 14, p_Gegendepotid, out r_Gegendepotid)
             .AddInParam("p_Benid", OracleDbType.Varchar2, p_Benid)
-            .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, ref r_Errorstring)
-            .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, ref r_Warningstring)
+            .AddInOutParam("p_Errorstring", OracleDbType.NVarchar2, p_Errorstring, out r_Errorstring)
+            .AddInOutParam("p_Warningstring", OracleDbType.NVarchar2, p_Warningstring, out r_Warningstring)
 
             .ExecuteAsync();
 
@@ -145,12 +145,12 @@ public class PackBestellungen1 : IPackBestellungen1
             r_Kunid.AsNullableString(),
             r_Kunrechntraegerid.AsNullableString(),
             r_Kzusadrid.AsNullableString(),
-            (
+            
                 r_Depotid.AsNullableString(),
                 r_Gegendepotid.AsNullableString(),
                 r_Errorstring.AsNullableString(),
                 r_Warningstring.AsNullableString()
-            )
+            
         );
     }
 

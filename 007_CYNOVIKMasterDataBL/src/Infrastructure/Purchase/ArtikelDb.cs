@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Infrastructure.Basedata;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;

@@ -13,9 +13,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Purchase
     /// </summary>
     public class BestellVorschlagDb :
 		IEntityWithCreateUpdateModify,
-		IEntityWithFirmaID<System.String>,
-		IEntityWithID<System.String>,
-		IEntityWithUpdateCnt<System.Nullable<System.Int64>>
+		IEntityWithFirmaID,
+		IEntityWithID,
+		IEntityWithUpdateCnt
 	{
 		/// <summary>
 		/// The key is a string, not a generated number, so the caller must assign it before the row

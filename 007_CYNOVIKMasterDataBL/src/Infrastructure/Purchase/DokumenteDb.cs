@@ -13,9 +13,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Purchase
     /// </summary>
     public class DokumenteDb :
 		IEntityWithCreateUpdateModify,
-		IEntityWithFirmaID<System.String>,
-		IEntityWithID<System.String>,
-		IEntityWithUpdateCnt<System.Nullable<System.Int64>>
+		IEntityWithFirmaID,
+		IEntityWithID,
+		IEntityWithUpdateCnt
 	{
 		/// <summary>
 		/// String key assigned by the caller, as in BestellVorschlagDb.

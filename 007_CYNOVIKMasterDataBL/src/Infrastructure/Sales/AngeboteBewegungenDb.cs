@@ -7,7 +7,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
     /// navigation. It implements the same four shared interfaces as the header, so the same generic
     /// infrastructure handles its ID, FirmaID, audit stamps and UpdateCnt.
     /// </summary>
-    public class AngeboteBewegungenDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+    public class AngeboteBewegungenDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
     {
         public string ID { get; set; }
         public string FirmaID { get; set; }

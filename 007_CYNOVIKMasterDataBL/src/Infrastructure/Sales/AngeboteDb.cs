@@ -7,7 +7,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
     /// fill ID, FirmaID, the create, update and modify stamps and UpdateCnt, so code that sets
     /// those fields by hand should agree with that infrastructure.
     /// </summary>
-    public class AngeboteDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+    public class AngeboteDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
     {
         public string ID { get; set; }
         public string FirmaID { get; set; }

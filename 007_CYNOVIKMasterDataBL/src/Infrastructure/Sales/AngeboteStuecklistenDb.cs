@@ -1,11 +1,8 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Attributes;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Exchange.Interfaces;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
-using CYNOVIK.MasterData.BL.Infrastructure.Logistics;
 using CYNOVIK.MasterData.BL.Infrastructure.Production;
-using CYNOVIK.MasterData.BL.MasterDataManagement.Infrastructure.db_Files.Production;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Newtonsoft.Json;
@@ -15,6 +12,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
 {
 	public partial class AngeboteStuecklistenDb : IEntityWithCreateUpdateModify,IEntityWithFirmaID,IEntityWithID,IEntityWithUpdateCnt
 	{
+		public const string TABLENAME = "ANGEBOTESTUECKLISTEN";
 		/// <summary>
 		/// Each row is one bill-of-materials line of a sales quote, keyed by ID and scoped to a
 		/// company through FirmaID. The row carries the audit fields and UpdateCnt that the

@@ -1,10 +1,7 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Attributes;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Exchange.Interfaces;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
-using CYNOVIK.MasterData.BL.Infrastructure.Logistics;
 using CYNOVIK.MasterData.BL.Infrastructure.Production;
-using CYNOVIK.MasterData.BL.MasterDataManagement.Infrastructure.db_Files.Logistics;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Newtonsoft.Json;
@@ -14,6 +11,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
 {
 	public partial class ArtikelDb : IEntityWithCreateUpdateModify,IEntityWithFirmaID,IEntityWithID,IEntityWithUpdateCnt,IEntityWithRadixInaktivGesperrt
 	{
+		public const string TABLENAME = "ARTIKEL";
 		/// <summary>
 		/// This is the article master record, keyed by ID and scoped per company by FirmaID.
 		/// Besides the create, update and counter interfaces it also implements

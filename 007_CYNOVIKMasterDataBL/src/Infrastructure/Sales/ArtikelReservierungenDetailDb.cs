@@ -1,8 +1,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Attributes;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Exchange.Interfaces;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
-using CYNOVIK.MasterData.BL.Infrastructure.Logistics;
 using CYNOVIK.MasterData.BL.Infrastructure.Production;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
@@ -13,6 +11,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
 {
 	public partial class ArtikelReservierungenDetailDb : IEntityWithCreateUpdateModify,IEntityWithFirmaID,IEntityWithID,IEntityWithUpdateCnt
 	{
+		public const string TABLENAME = "ARTIKELRESERVIERUNGENDETAIL";
 		/// <summary>
 		/// Each row ties an article reservation to its sources. The order movement comes from
 		/// AufBewID, the purchase from BestBewID, the production from ProdID and the stock from

@@ -6,11 +6,11 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
    /// <summary>
    /// PackStueckTypen
    /// </summary>
-   public class PackStueckTypenDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify,
-                                    Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID,
-                                    Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID,
-                                    Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt,
-                                    Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
+   public class PackStueckTypenDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify,
+                                    JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID,
+                                    JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID,
+                                    JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt,
+                                    JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
    {
       /// <summary>
       /// Primary key as a string, as required by IEntityWithID; no type or format is set here.

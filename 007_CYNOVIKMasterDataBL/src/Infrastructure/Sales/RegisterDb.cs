@@ -6,12 +6,12 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
    /// <summary>
    /// Register
    /// </summary>
-   public class RegisterDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123,
-                             Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify,
-                             Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID,
-                             Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID,
-                             Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt,
-                             Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
+   public class RegisterDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123,
+                             JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify,
+                             JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID,
+                             JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID,
+                             JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt,
+                             JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
    {
       /// <summary>
       /// String primary key; the self-links such as RegVerbundeneRegID, RegVorigesRegID and

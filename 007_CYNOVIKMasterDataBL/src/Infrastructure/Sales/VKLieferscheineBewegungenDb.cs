@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.ComponentModel.DataAnnotations;

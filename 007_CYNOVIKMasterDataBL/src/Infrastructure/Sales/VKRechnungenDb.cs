@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using JalraRo.BL.Utils;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using System.ComponentModel.DataAnnotations.Schema;
 

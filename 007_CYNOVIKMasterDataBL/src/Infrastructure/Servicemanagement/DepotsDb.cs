@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Core.BL.EntityFrameworkCore.Attributes;

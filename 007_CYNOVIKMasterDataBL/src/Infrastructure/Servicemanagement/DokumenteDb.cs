@@ -9,9 +9,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// (WaehrID) and HW fields in the main currency (HauptWaehrID). Any code that writes one side of a
 /// pair has to keep the other side in step with it.
 /// </summary>
-public class DokumenteDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+public class DokumenteDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
 {
 	public string ID { get; set; } 
 

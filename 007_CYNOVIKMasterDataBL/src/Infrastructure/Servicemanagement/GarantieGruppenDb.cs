@@ -8,10 +8,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// Warranty group. Garantie and GarantieTage are separate ints, so the way they combine is decided
 /// outside this class.
 /// </summary>
-public class GarantieGruppenDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
+public class GarantieGruppenDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
 {
 	public string ID { get; set; } 
 

@@ -9,9 +9,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// Note attached to a customer, supplier, article, document or other record. The boolean flags
 /// choose the places where the note is shown.
 /// </summary>
-public class HinweiseDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+public class HinweiseDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
 {
 	public string ID { get; set; } 
 

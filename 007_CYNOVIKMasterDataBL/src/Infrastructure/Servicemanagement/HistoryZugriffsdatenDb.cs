@@ -8,9 +8,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// Log entry for access to stored credentials. DatumZeit is nullable and is kept apart from
 /// CreateDate.
 /// </summary>
-public class HistoryZugriffsdatenDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
-	Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+public class HistoryZugriffsdatenDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, 
+	JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
 {
 	public string ID { get; set; } 
 

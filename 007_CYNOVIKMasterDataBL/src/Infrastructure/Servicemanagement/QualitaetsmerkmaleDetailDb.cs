@@ -8,7 +8,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// implements let shared code handle its ID, company, descriptions, audit fields and update counter
 /// without knowing this type.
 /// </summary>
-public class QualitaetsmerkmaleDetailDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
+public class QualitaetsmerkmaleDetailDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt
 {
     public string ID { get; set; }
     public string Kode { get; set; }

@@ -6,7 +6,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement{
     /// Assigns a quality characteristic to a classification, so each row links one KlaID to one
     /// QualMerkID. Unlike the detail entity, it carries a Gesperrt date alongside Inaktiv.
     /// </summary>
-    public class QualitaetsmerkmaleGruppenDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
+    public class QualitaetsmerkmaleGruppenDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
     {
         public string ID { get; set; }
         public string FirmaID { get; set; }

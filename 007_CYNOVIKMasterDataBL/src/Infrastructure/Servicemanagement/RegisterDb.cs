@@ -7,7 +7,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 /// Configuration of one document register. Most string members ending in ID are foreign keys, and
 /// only some of them have a matching navigation property at the end of the class.
 /// </summary>
-public class RegisterDb : Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, Lib.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
+public class RegisterDb : JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithBezeichnung123, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithCreateUpdateModify, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithFirmaID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithID, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithUpdateCnt, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.IEntityWithRadixInaktivGesperrt
 {
     public string ID { get; set; }
     public string FirmaID { get; set; }

@@ -1,4 +1,4 @@
-using JalraRo.Core.BL.Db.EntityFrameworkCore;
+using System.ComponentModel.DataAnnotations.Schema;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.User;

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using JalraRo.Core.BL.Db.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.User;

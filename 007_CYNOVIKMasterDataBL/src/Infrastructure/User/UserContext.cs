@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL.Infrastructure.User.Configuration;
 using Microsoft.EntityFrameworkCore.Metadata.Conventions;
 

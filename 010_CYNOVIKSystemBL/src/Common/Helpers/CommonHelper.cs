@@ -32,11 +32,11 @@ public static class CommonHelper
   public static string GetLanguageDescription(UserLanguage? userLanguage, string bezeichnung1, string bezeichnung2, string bezeichnung3)
   {
     string result = null;
-    if (userLanguage is UserLanguage.EN && !string.IsNullOrWhiteSpace(bezeichnung3))
+    if (userLanguage is UserLanguage.English && !string.IsNullOrWhiteSpace(bezeichnung3))
       result = bezeichnung3;
-    if (userLanguage is UserLanguage.FR && !string.IsNullOrWhiteSpace(bezeichnung2))
+    if (userLanguage is UserLanguage.Italian && !string.IsNullOrWhiteSpace(bezeichnung2))
       result = bezeichnung2;
-    if (userLanguage is UserLanguage.DE && !string.IsNullOrWhiteSpace(bezeichnung1))
+    if (userLanguage is UserLanguage.German && !string.IsNullOrWhiteSpace(bezeichnung1))
       result = bezeichnung1;
 
 

@@ -1,10 +1,10 @@
-using JalraRo.BouncyCastle.X509;
+using Org.BouncyCastle.X509;
 using System.IO;
 
 using Serilog;
 using System;
-using JalraRo.BouncyCastle.Cms;
-using JalraRo.BouncyCastle.X509.Store;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.X509.Store;
 using System.Collections;
 
 namespace CYNOVIK.System.BL.Common.Helpers
@@ -17,8 +17,8 @@ namespace CYNOVIK.System.BL.Common.Helpers
     /// </summary>
     private static string DecryptCmsSignedData(CmsSignedData signedData)
     {
-      IX509Store certStore = signedData.GetCertificates("Collection");
-      ICollection signers = signedData.GetSignerInfos().GetSigners();
+      var certStore = signedData.GetCertificates();
+      var signers = signedData.GetSignerInfos().GetSigners();
 
       // Data without any signer is rejected instead of being returned unverified.
       if (signers.Count == 0)
@@ -27,7 +27,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
       foreach (SignerInformation signer in signers)
       {
         bool verified = false;
-        foreach (object obj in certStore.GetMatches(signer.SignerID))
+        foreach (object obj in certStore.EnumerateMatches(signer.SignerID))
         {
           if (obj is X509Certificate certificate && signer.Verify(certificate.GetPublicKey()))
           {

@@ -1,4 +1,3 @@
-using JalraRo.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Common;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
@@ -79,7 +78,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
                 Data = q.Datei,
                 Description = CommonHelper.GetLanguageDescription(language, q.Textdokumente.Bezeichnung1, q.Textdokumente.Bezeichnung2, q.Textdokumente.Bezeichnung3),
                 External = q.Extern,
-                SizeKB = q.Laenge / 1024M,
+                SizeKB = (q.Laenge ?? 0) / 1024M,
                 CanDelete = false,
                 Note = q.Textdokumente.TextHTML
             })
@@ -226,7 +225,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
                     Extension = q.Extension,
                     External = q.Extern,
                     FolderNumber = q.Textdokumente.TXDefOrdNummer,
-                    SizeKB = q.Laenge / 1024M,
+                    SizeKB = (q.Laenge ?? 0) / 1024M,
                     ThumbImageAsPNG = null,
                     ThumbImageAsPNGError = false,
                     CanDelete = false,
@@ -452,7 +451,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
         {
             // Default is allowed only when folders are looked up by id, because only the
             // type-based lookup needs a record-type code.
-            if (infoboxTyp == Infoboxtype.Default && ids == null)
+            if (infoboxTyp == Infoboxtype.None && ids == null)
             {
                 throw new NotSupportedException("Not supported empty infoboxtype");
             }

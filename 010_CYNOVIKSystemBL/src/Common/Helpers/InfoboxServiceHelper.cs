@@ -5,7 +5,6 @@ using System.Net;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using JalraRo.Base.BL.Extensions;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.System.BL.Features.RadixSetting;
 using CYNOVIK.System.BL.Radix.Infrastructure;

@@ -1,7 +1,7 @@
 using System.IO.Compression;
+using Ardalis.GuardClauses;
 using CYNOVIK.System.BL.Common.Dtos;
 using CYNOVIK.System.BL.Common.Helpers;
-using CYNOVIK.System.BL.Common.Interfaces;
 using CYNOVIK.System.BL.Radix.Infrastructure;
 using CYNOVIK.System.BL.Radix.Infrastructure.Packages;
 using MediatR;
@@ -16,9 +16,9 @@ public class InfoboxCommandHandler : IRequestHandler<InfoboxPostCommand, Infobox
     private readonly SystemContext dr;
     private readonly Radix.Infrastructure.SystemContextReadOnly ds;
     private readonly IPackAcslib dt;
-    private readonly Lib.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService du;
+    private readonly JalraRo.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService du;
     
-    public InfoboxCommandHandler(SystemContext context, Radix.Infrastructure.SystemContextReadOnly contextReadOnly, IPackAcslib packAcslib, Lib.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService)
+    public InfoboxCommandHandler(SystemContext context, Radix.Infrastructure.SystemContextReadOnly contextReadOnly, IPackAcslib packAcslib, JalraRo.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService)
     {
         this.dr = context;
         this.ds = contextReadOnly;

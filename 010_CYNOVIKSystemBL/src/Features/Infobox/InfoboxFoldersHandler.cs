@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using JalraRo.Core.Base.Interfaces;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.System.BL.Common.Dtos;
 using CYNOVIK.System.BL.Common.Enums;
@@ -9,7 +8,6 @@ using MediatR;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using static CYNOVIK.System.BL.Common.Enums.Common;
 
 namespace CYNOVIK.System.BL.Features.Infobox
 {

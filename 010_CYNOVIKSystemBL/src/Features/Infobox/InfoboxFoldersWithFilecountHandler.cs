@@ -11,8 +11,6 @@ using CYNOVIK.System.BL.Radix.Infrastructure.Packages;
 using CYNOVIK.System.BL.Radix;
 using System.Linq.Expressions;
 using System;
-using static CYNOVIK.System.BL.Common.Enums.Common;
-using CYNOVIK.System.BL.Features.Ressources.Handler;
 using JalraRo.Core.Base.Common;
 using CYNOVIK.System.BL.Common.Dtos;
 using Ardalis.GuardClauses;

@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using JalraRo.Core.Base.Interfaces;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.System.BL.Common.Helpers;
 using CYNOVIK.System.BL.Radix.Infrastructure;
@@ -8,7 +7,6 @@ using MediatR;
 using System.Linq.Expressions;
 using CYNOVIK.System.BL.Radix;
 using System.Linq;
-using static CYNOVIK.System.BL.Common.Enums.Common;
 using CYNOVIK.System.BL.Common.Enums;
 using System.Collections.Generic;
 using System.Threading.Tasks;

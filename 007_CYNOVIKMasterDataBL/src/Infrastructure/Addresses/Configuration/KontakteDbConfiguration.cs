@@ -1,5 +1,4 @@
 using System;
-using JalraRo.Core.BL;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -20,7 +19,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses.Configuration
             // The key is generated on the client by RadixNewIdValueGenerator when a new entity is
             // added, so the insert already carries a value that must fit the 14-character Char
             // column.
-            builder.Property(q => q.ID).HasColumnName("KontaktID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(q => q.ID).HasColumnName("KontaktID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             // AdrID and KontaktAdrID share the 14-character Char shape of the address key they
             // reference; a different length would break the join against the padded key column.
             builder.Property(q => q.AdrID).HasColumnType("Char").HasMaxLength(14);

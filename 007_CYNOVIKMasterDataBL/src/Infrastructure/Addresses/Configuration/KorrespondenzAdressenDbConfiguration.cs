@@ -1,5 +1,4 @@
 using System;
-using JalraRo.Core.BL;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -19,7 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Addresses.Configuration
 
             // Same client-side key generation as for contacts; the generated value must fit the
             // 14-character Char column.
-            builder.Property(q => q.ID).HasColumnName("KorrAdrID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(q => q.ID).HasColumnName("KorrAdrID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(q => q.FirmaID).HasColumnType("Char").HasMaxLength(3);
             builder.Property(q => q.AdrID).HasColumnType("Char").HasMaxLength(14);
             builder.Property(q => q.Nummer).HasColumnName("KorrAdrNummer");

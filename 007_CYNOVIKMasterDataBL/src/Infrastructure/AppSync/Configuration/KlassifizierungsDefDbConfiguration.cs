@@ -1,5 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.Radix.BL.EntityFrameworkCore;
+using Devart.Data.Oracle;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

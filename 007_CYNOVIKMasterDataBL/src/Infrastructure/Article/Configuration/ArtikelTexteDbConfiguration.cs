@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.General.BL.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

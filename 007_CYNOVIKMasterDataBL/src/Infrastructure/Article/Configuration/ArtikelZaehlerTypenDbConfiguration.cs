@@ -1,7 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.General.BL.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
-using CYNOVIK.MasterData.BL.Infrastructure.ZaehlerTypen;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -3,7 +3,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-using DBO = MMS.Data.Article;
+using DBO = CYNOVIK.MasterData.BL.Infrastructure.Article;
 
 #endregion
 

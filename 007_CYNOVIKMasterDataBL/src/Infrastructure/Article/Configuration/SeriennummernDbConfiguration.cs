@@ -27,7 +27,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Article.Configuration
                 .HasColumnType("Char")
                 .HasColumnName("Snid")
                 .HasMaxLength(14)
-                .HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+                .HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             // Char columns are fixed width, so Oracle pads shorter values with blanks. Comparisons
             // in code against the stored value have to allow for that padding, and this holds for
             // every Char mapping here.

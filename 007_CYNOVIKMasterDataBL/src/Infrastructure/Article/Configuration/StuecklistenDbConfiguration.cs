@@ -1,4 +1,3 @@
-using JalraRo.Core.BL;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -1,6 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Infrastructure.Customer.Features.CRUD;
-using CYNOVIK.MasterData.BL.Infrastructure.DB.Db;
 
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -1,6 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.DbContext.Adressen.Models;
-using CYNOVIK.MasterData.BL.DbContext.Customer.Models;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

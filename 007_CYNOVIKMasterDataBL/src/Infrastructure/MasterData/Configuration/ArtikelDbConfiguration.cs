@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.MasterData.Domain.Artikel;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
@@ -10,13 +9,13 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration
     /// name as the column name, so renaming such a property also renames the column EF Core
     /// expects.
     /// </summary>
-    public class ArtikelDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.MasterData.Domain.Artikel.ArtikelDb>
+    public class ArtikelDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.Infrastructure.MasterData.ArtikelDb>
     {
         /// <summary>
         /// Every Property call and every HasOne call here configures a different member, so the
         /// order of the calls does not change the resulting model.
         /// </summary>
-        public void Configure(EntityTypeBuilder<CYNOVIK.MasterData.BL.MasterData.Domain.Artikel.ArtikelDb> builder)
+        public void Configure(EntityTypeBuilder<CYNOVIK.MasterData.BL.Infrastructure.MasterData.ArtikelDb> builder)
         {
             builder.ToTable("ARTIKEL");
 

@@ -18,7 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration
             // The key is filled client-side by RadixNewIdValueGenerator when EF Core starts
             // tracking a new entity, so inserts need no database sequence; generated values must
             // fit the 14-character Char column.
-            builder.Property(q => q.ID).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtKlaID");
+            builder.Property(q => q.ID).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtKlaID");
 
             builder.Property(q => q.ArtID).HasColumnType("Char").HasMaxLength(14);
             builder.Property(q => q.KlaID).HasColumnType("Char").HasMaxLength(14);

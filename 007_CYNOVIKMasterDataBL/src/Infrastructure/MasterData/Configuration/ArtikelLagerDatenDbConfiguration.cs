@@ -17,7 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration
 
             // Same client-side 14-character key generation as the other article tables; the ID
             // exists before SaveChanges, so dependents can reference it right away.
-            builder.Property(q => q.ID).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtLagDatID");
+            builder.Property(q => q.ID).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtLagDatID");
             builder.Property(q => q.FirmaID).HasColumnType("Char").HasMaxLength(3);
             // The property is spelled Artid here but ArtID on the sibling entities; the foreign
             // key below refers to this exact spelling.

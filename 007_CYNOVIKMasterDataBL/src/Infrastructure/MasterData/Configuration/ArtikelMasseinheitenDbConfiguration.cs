@@ -16,7 +16,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration
             builder.HasKey(q => q.ID);
 
             // Client-generated 14-character key, as on the other article tables.
-            builder.Property(q => q.ID).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtMassID");
+            builder.Property(q => q.ID).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>().HasColumnType("Char").HasMaxLength(14).HasColumnName("ArtMassID");
             builder.Property(q => q.FirmaID).HasColumnType("Char").HasMaxLength(3);
             builder.Property(q => q.MassID).HasColumnType("Char").HasMaxLength(14);
             builder.Property(q => q.ArtID).HasColumnType("Char").HasMaxLength(14);

@@ -1,7 +1,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using CYNOVIK.MasterData.BL.Infrastructure.MasterData.Migrations.Entities;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
 

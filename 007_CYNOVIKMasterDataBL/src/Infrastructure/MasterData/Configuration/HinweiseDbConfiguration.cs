@@ -1,7 +1,6 @@
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
 
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Infrastructure.MasterData.Database;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -3,7 +3,6 @@
 using System;
 using System.Dynamic;
 
-using JalraRo.Core.BL;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL;
 using Microsoft.EntityFrameworkCore;

@@ -1,4 +1,3 @@
-using JalraRo.BL.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
 using JalraRo.Core.BL.EntityFrameworkCore;
 

@@ -1,6 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL._Db;
-using CYNOVIK.MasterData.BL._Db.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -2,8 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using JalraRo.Core.BL.EntityFrameworkCore;
 
-using CYNOVIK.MasterData.Entities;
-using CYNOVIK.MasterData.Entities.Generated;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration
 {

@@ -1,10 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Infrastructure.BusinessAdmin.Configuration;
-using CYNOVIK.MasterData.BL.Infrastructure.BusinessComponents.Configuration;
-using CYNOVIK.MasterData.BL.Infrastructure.BusinessManagment.Configuration;
-using CYNOVIK.MasterData.BL.Infrastructure.BusinessSystem.Configuration;
-using CYNOVIK.MasterData.BL.Infrastructure.HumanResources.Configuration;
-using CYNOVIK.MasterData.BL.Infrastructure.ProductionLA.Configuration;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,9 +1,6 @@
 #pragma warning disable CS0472
 
-using JalraRo.Core.BL.Attributes;
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.Core.BL.Extensions;
-using JalraRo.Radix.BL.Infrastructure;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -1,7 +1,6 @@
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
 using System.Diagnostics.CodeAnalysis;
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.Entities.Db.MasterData;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -9,8 +9,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
-using JalraRo.Core.BL.EntityFrameworkCore.Exceptions;
-using JalraRo.BL.Base.Exceptions;
 using JalraRo.Core.BL.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration

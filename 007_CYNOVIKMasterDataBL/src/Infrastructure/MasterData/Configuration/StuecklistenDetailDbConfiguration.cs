@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Core.MasterData.EntityModel;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.MasterData.Configuration;
 

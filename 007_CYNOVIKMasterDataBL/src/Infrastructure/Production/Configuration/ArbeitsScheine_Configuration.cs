@@ -22,7 +22,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Production.Configuration
 
 			// New keys come from RadixNewIdValueGenerator when an entity is added, so callers do
 			// not assign an ID; the column is fixed-length Char limited to MaxLenId.
-			builder.Property(p => p.ID)	.HasColumnName("ArbSchID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+			builder.Property(p => p.ID)	.HasColumnName("ArbSchID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
 			builder.Property(p => p.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
 
 			builder.Property(p => p.Nummer)   .HasColumnName("ArbSchNummer");
@@ -74,7 +74,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Production.Configuration
 
 			builder.HasKey(k => k.ID);
 
-			builder.Property(p => p.ID)	.HasColumnName("ArbSchArbSchrittID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+			builder.Property(p => p.ID)	.HasColumnName("ArbSchArbSchrittID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
 			builder.Property(p => p.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
 
 			builder.Property(p => p.ArbSchID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);

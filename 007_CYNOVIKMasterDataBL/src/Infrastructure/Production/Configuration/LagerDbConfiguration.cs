@@ -17,7 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Production.Configuration
             // RadixNewIdValueGenerator when an entity is added, so inserts do not wait on a
             // database sequence. Every foreign key column below uses the same 14-character Char
             // shape.
-            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("LagerID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("LagerID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(q => q.FirmaID).HasMaxLength(3).HasColumnType("Char");
             builder.Property(q => q.LagerRegID).HasMaxLength(14).HasColumnType("Char");
             builder.Property(q => q.BJahr).HasMaxLength(8).HasColumnType("Char").HasColumnName("LagerBJahr");

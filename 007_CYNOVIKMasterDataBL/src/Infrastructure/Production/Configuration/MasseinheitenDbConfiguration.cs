@@ -15,7 +15,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Production.Configuration
             builder.HasKey(q => q.ID);
             // The ID is generated client-side by RadixNewIdValueGenerator as 14 Char characters,
             // the same width the self-reference MassID2 uses.
-            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("MassID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("MassID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(q => q.FirmaID).HasMaxLength(3).HasColumnType("Char");
             // Char columns pad to their fixed length, so a 3-character code read from this
             // 10-character column may come back with trailing blanks.

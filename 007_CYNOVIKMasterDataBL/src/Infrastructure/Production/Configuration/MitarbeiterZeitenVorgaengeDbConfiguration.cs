@@ -16,7 +16,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Production.Configuration
             builder.HasKey(q => q.ID);
             // The key is generated client-side by RadixNewIdValueGenerator into a 14-character
             // Char column.
-            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("MitArbZeitVgID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(q => q.ID).HasMaxLength(14).HasColumnType("Char").HasColumnName("MitArbZeitVgID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(q => q.FirmaID).HasMaxLength(3).HasColumnType("Char");
             builder.Property(q => q.Kode).HasMaxLength(10).HasColumnType("Char").HasColumnName("MitArbZeitVgKode");
             builder.Property(q => q.Bezeichnung1).HasMaxLength(100).HasColumnType("Varchar2").HasColumnName("MitArbZeitVgBezeichnung1");

@@ -29,7 +29,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Purchase.Configuration
 			// sequence or trigger fills it. Oracle CHAR is blank-padded, so a generated ID shorter
 			// than 14 characters is stored with trailing spaces. In that case code that compares
 			// the ID as a string must allow for the padding.
-			builder.Property(q => q.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("BestBewID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+			builder.Property(q => q.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("BestBewID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
 
 			// FirmaID is the only ID column narrower than 14 characters. It keeps its conventional
 			// column name FirmaID because no HasColumnName is given.

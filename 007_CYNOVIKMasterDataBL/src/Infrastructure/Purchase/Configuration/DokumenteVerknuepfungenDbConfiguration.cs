@@ -1,5 +1,4 @@
 using System;
-using JalraRo.BL.Base.Data.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -16,7 +16,7 @@ public class EKLieferscheineDbConfiguration : IEntityTypeConfiguration<EKLiefers
         // Keys are 14-character fixed-width Char values made client-side by the generator, not by
         // the database; every foreign key column pointing here or to a sibling table uses the same
         // Char(14) shape, so lengths must stay aligned.
-        builder.Property(q => q.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("EKLfsID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+        builder.Property(q => q.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("EKLfsID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
         builder.Property(q => q.FirmaID).HasColumnType("Char").HasMaxLength(3);
         builder.Property(q => q.EKLfsRegID).HasColumnType("Char").HasMaxLength(14);
         builder.Property(q => q.KJahr).HasColumnType("Char").HasMaxLength(8).HasColumnName("EKLfsKJahr");

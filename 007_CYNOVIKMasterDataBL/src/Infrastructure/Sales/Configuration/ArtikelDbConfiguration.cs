@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Model.Sales;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using JalraRo.Core.BL.EntityFrameworkCore;

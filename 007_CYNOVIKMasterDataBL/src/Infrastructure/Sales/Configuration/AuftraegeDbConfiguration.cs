@@ -1,6 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
 
-using CYNOVIK.MasterData.DAL.Classes.Appl.Sales;
 
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -22,7 +22,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales.Configuration
             // Char(14).
             builder
                 .Property(e => e.ID)
-                .HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>()
+                .HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>()
                 .HasColumnType("Char")
                 .HasMaxLength(14)
                 .HasColumnName("LagerSchabID");

@@ -3,10 +3,6 @@
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Metadata.Builders;
     using Microsoft.EntityFrameworkCore.Migrations;
-    using Sales.Core;
-    using Sales.Core.SalesPos;
-    using SalesPos.Core;
-    using UserPredicates.Core;
 
     namespace CYNOVIK.MasterData.BL.Infrastructure.Sales.Configuration;
 

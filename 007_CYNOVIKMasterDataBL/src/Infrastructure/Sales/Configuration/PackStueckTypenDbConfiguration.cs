@@ -1,7 +1,6 @@
     using JalraRo.Core.BL.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore;
     using Microsoft.EntityFrameworkCore.Metadata.Builders;
-    using SalesPos.Core;
 
     namespace CYNOVIK.MasterData.BL.Infrastructure.Sales.Configuration;
 

@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Models.Sales;
 using Ardalis.GuardClauses;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

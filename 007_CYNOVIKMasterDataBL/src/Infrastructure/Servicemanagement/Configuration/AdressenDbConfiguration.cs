@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Entities;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

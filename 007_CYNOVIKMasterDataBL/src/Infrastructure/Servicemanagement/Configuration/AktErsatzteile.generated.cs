@@ -7,9 +7,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration
     /// is a one-way link: the related types get no collection back, so navigation runs only from
     /// the booking.
     /// </summary>
-    public class AktErsatzteileDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.Data.Servicemanagement.AktErsatzteileDb>
+    public class AktErsatzteileDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.AktErsatzteileDb>
     {
-        public void Configure(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<CYNOVIK.MasterData.BL.Data.Servicemanagement.AktErsatzteileDb> builder)
+        public void Configure(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.AktErsatzteileDb> builder)
         {
             builder.ToTable("AKTERSATZTEILE");
             // Single-column key; rows are identified by ID alone, not by FirmaID plus ID.
@@ -67,22 +67,22 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration
             builder.Property(i => i.TextNoHTML).HasColumnType("Varchar2").HasMaxLength(4000).HasColumnName("AktErsatzTextNoHTML");
             // AktID, Snid, ArtID and the other links below are plain foreign keys; the key columns
             // must match the 14-character length of the referenced IDs.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.AktivitaetenDb>(q => q.Aktivitaeten).WithMany().HasForeignKey(q => q.AktID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SeriennummernDb>(q => q.Seriennummern).WithMany().HasForeignKey(q => q.Snid);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.ArtikelDb>(q => q.Artikel).WithMany().HasForeignKey(q => q.ArtID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten).WithMany().HasForeignKey(q => q.SMFakArtID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.AktivitaetenDb>(q => q.Aktivitaeten).WithMany().HasForeignKey(q => q.AktID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SeriennummernDb>(q => q.Seriennummern).WithMany().HasForeignKey(q => q.Snid);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.ArtikelDb>(q => q.Artikel).WithMany().HasForeignKey(q => q.ArtID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten).WithMany().HasForeignKey(q => q.SMFakArtID);
             // Two links to DepotsDb, one through DepotID and one through GegenDepotID, so each
             // needs its own navigation property to stay distinct.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.DepotsDb>(q => q.Depots).WithMany().HasForeignKey(q => q.DepotID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.DepotsDb>(q => q.Depots_GegenDepotID).WithMany().HasForeignKey(q => q.GegenDepotID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMVertraegeDb>(q => q.SMVertraege).WithMany().HasForeignKey(q => q.SMVertrID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.MasseinheitenDb>(q => q.Masseinheiten).WithMany().HasForeignKey(q => q.MassID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.DepotsDb>(q => q.Depots).WithMany().HasForeignKey(q => q.DepotID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.DepotsDb>(q => q.Depots_GegenDepotID).WithMany().HasForeignKey(q => q.GegenDepotID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMVertraegeDb>(q => q.SMVertraege).WithMany().HasForeignKey(q => q.SMVertrID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.MasseinheitenDb>(q => q.Masseinheiten).WithMany().HasForeignKey(q => q.MassID);
             // A second link to SeriennummernDb through VaterSNID, kept apart from Snid by its own
             // navigation.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SeriennummernDb>(q => q.Seriennummern_VaterSNID).WithMany().HasForeignKey(q => q.VaterSNID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SeriennummernDb>(q => q.Seriennummern_VaterSNID).WithMany().HasForeignKey(q => q.VaterSNID);
             // VerrechnungsArtID points at ArtikelDb, not at a billing type table, so this is a
             // second article link beside ArtID.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.ArtikelDb>(q => q.Artikel_VerrechnungsArtID).WithMany().HasForeignKey(q => q.VerrechnungsArtID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.ArtikelDb>(q => q.Artikel_VerrechnungsArtID).WithMany().HasForeignKey(q => q.VerrechnungsArtID);
         } 
     }
 }

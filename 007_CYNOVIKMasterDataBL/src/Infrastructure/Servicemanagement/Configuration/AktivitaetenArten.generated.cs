@@ -6,9 +6,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration
     /// Maps the kinds of service activity to table AKTIVITAETENARTEN. As in the booking table, all
     /// references are one-way, with no inverse collections.
     /// </summary>
-    public class AktivitaetenArtenDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.Data.Servicemanagement.AktivitaetenArtenDb>
+    public class AktivitaetenArtenDbConfiguration : IEntityTypeConfiguration<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.AktivitaetenArtenDb>
     {
-        public void Configure(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<CYNOVIK.MasterData.BL.Data.Servicemanagement.AktivitaetenArtenDb> builder)
+        public void Configure(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.AktivitaetenArtenDb> builder)
         {
             builder.ToTable("AKTIVITAETENARTEN");
             builder.HasKey( i => new { i.ID });
@@ -54,21 +54,21 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration
             builder.Property(i => i.KurzBezeich2).HasColumnType("Varchar2").HasMaxLength(20).HasColumnName("AktArtKurzBezeich2");
             builder.Property(i => i.KurzBezeich3).HasColumnType("Varchar2").HasMaxLength(20).HasColumnName("AktArtKurzBezeich3");
             builder.Property(i => i.ZustandNurbeiNeuanlage).HasColumnName("AktArtZustandNurbeiNeuanlage");
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.PrioritaetenDb>(q => q.Prioritaeten).WithMany().HasForeignKey(q => q.PriorID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.PrioritaetenDb>(q => q.Prioritaeten).WithMany().HasForeignKey(q => q.PriorID);
             // Four separate links to SMZustaendeDb, through SMZustandID, ErledigtAktSMZustandID,
             // ErledigtTckSMZustandID and AktSMZustandID; each has its own navigation property so
             // EF Core keeps them as distinct relationships.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende).WithMany().HasForeignKey(q => q.SMZustandID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten).WithMany().HasForeignKey(q => q.SMFakArtID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_ErledigtAktSMZustandID).WithMany().HasForeignKey(q => q.ErledigtAktSMZustandID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_ErledigtTckSMZustandID).WithMany().HasForeignKey(q => q.ErledigtTckSMZustandID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende).WithMany().HasForeignKey(q => q.SMZustandID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten).WithMany().HasForeignKey(q => q.SMFakArtID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_ErledigtAktSMZustandID).WithMany().HasForeignKey(q => q.ErledigtAktSMZustandID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_ErledigtTckSMZustandID).WithMany().HasForeignKey(q => q.ErledigtTckSMZustandID);
             // The second link to SMFakturierArtenDb goes through TckSMFakArtID, beside the one
             // through SMFakArtID.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten_TckSMFakArtID).WithMany().HasForeignKey(q => q.TckSMFakArtID);
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_AktSMZustandID).WithMany().HasForeignKey(q => q.AktSMZustandID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMFakturierArtenDb>(q => q.SMFakturierArten_TckSMFakArtID).WithMany().HasForeignKey(q => q.TckSMFakArtID);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.SMZustaendeDb>(q => q.SMZustaende_AktSMZustandID).WithMany().HasForeignKey(q => q.AktSMZustandID);
             // ArtIDBeiFaktZusammenfassen references an article and is the only link from this
             // table to ArtikelDb.
-            builder.HasOne<CYNOVIK.MasterData.BL.Data.Servicemanagement.ArtikelDb>(q => q.Artikel_ArtIDBeiFaktZusammenfassen).WithMany().HasForeignKey(q => q.ArtIDBeiFaktZusammenfassen);
+            builder.HasOne<CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.ArtikelDb>(q => q.Artikel_ArtIDBeiFaktZusammenfassen).WithMany().HasForeignKey(q => q.ArtIDBeiFaktZusammenfassen);
         } 
     }
 }

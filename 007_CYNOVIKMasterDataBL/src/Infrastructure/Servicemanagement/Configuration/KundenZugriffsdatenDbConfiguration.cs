@@ -1,11 +1,9 @@
 namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration;
 
-using CYNOVIK.MasterData.BL.Repositories.Servicemanagement.Db;
 using JalraRo.Core.BL.EntityFrameworkCore;
 
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using CYNOVIK.MasterData.BL.Repositories.Administration.Db;
 
 //---------------------- KundenZugriffsdatenDbConfiguration ----------------------------------//
 public class KundenZugriffsdatenDbConfiguration : IEntityTypeConfiguration<KundenZugriffsdatenDb> {

@@ -1,6 +1,5 @@
 namespace CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.Configuration;
 
-using CYNOVIK.MasterData.BL.Repositories.Servicemanagement.Db;
 using JalraRo.Core.BL.EntityFrameworkCore;
 
 using Microsoft.EntityFrameworkCore;

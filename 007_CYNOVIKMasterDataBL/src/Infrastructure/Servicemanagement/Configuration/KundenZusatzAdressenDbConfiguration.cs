@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement.KundenZusatzAdressenDb;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.Core.Service.Common;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Core.Features.Views.Queries.GetViewDokumenteEinkauf;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

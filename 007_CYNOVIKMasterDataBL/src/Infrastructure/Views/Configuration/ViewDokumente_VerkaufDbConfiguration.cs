@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Infrastructure.BL;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Infrastructure.Views.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Domain.Views;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

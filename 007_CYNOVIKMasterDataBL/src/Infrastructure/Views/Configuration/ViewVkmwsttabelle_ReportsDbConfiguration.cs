@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using CYNOVIK.MasterData.BL.Infrastructure.Views.RO;
 
 namespace CYNOVIK.MasterData.BL.Infrastructure.Views.Configuration
 {

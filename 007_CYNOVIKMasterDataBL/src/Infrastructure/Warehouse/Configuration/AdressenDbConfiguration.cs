@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Infrastructure.Warehouse.Entities;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

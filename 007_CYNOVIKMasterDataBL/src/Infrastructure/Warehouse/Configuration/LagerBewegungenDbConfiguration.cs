@@ -19,7 +19,7 @@ public class LagerBewegungenDbConfiguration : IEntityTypeConfiguration<LagerBewe
         // when the entity is tracked rather than reading it back from the database after the
         // insert. Any value the generator yields must fit 14 characters, and every CHAR(14)
         // reference column in this table has the same width so that joins compare like with like.
-        builder.Property("ID").HasColumnName("LagerBewID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+        builder.Property("ID").HasColumnName("LagerBewID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
         // Oracle CHAR pads stored values with blanks up to the declared length. A value read back
         // may carry trailing spaces that the value written did not have.
         builder.Property("FirmaID").HasColumnType("Char").HasMaxLength(3);

@@ -17,7 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Warehouse.Configuration
             // The key is a 14-character Char column filled by RadixNewIdValueGenerator when EF
             // Core adds the entity, so callers need not set ID; Snid, DepotID and the user columns
             // share this width because they hold such IDs.
-            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("SNSumID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("SNSumID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             // Char columns are fixed width, so values shorter than the length may come back padded
             // with blanks and compare unequal to trimmed strings.
             builder.Property(e => e.FirmaID).HasColumnType("Char").HasMaxLength(3);

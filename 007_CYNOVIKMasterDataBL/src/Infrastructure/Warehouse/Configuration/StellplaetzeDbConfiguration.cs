@@ -14,7 +14,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Warehouse.Configuration
             builder.HasKey(e => e.ID);
             // Same 14-character generated key scheme as the other warehouse tables, so StplID
             // values fit the 14-character StplID columns that point here.
-            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("StplID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("StplID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(e => e.FirmaID).HasColumnType("Char").HasMaxLength(3);
             // Kode is a fixed-width Char of 20, unlike the Varchar2 text columns, so stored codes
             // may come back padded to 20 characters.

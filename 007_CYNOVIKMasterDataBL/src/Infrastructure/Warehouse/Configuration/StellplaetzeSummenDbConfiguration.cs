@@ -14,7 +14,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Warehouse.Configuration
             builder.ToTable("STELLPLAETZESUMMEN");
             builder.HasKey(e => e.ID);
             // Generated 14-character key, like the other warehouse IDs.
-            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("StplSumID").HasValueGenerator<Lib.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
+            builder.Property(e => e.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("StplSumID").HasValueGenerator<JalraRo.Core.BL.EntityFrameworkCore.RadixNewIdValueGenerator>();
             builder.Property(e => e.FirmaID).HasColumnType("Char").HasMaxLength(3);
             builder.Property(e => e.StplID).HasColumnType("Char").HasMaxLength(14);
             // DepotID is kept alongside StplID even though the bin has its own DepotID, so nothing

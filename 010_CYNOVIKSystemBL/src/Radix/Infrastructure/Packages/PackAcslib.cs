@@ -30,7 +30,7 @@ public class PackAcslib : IPackAcslib
     /// Returns the p_Uebertragout number and the setting value; p_Uebertragin goes in and the
     /// package's value for it comes back in the first element.
     /// </summary>
-    public async Task<(int? Out, string? Wert)> EinstellungengetstringAsync(DbContext context, string p_Firmaid, string p_Einstsection, string p_Einstlabel, decimal p_Searchinfirma000whennotfound, int p_Uebertragin, string p_Defaultwert)
+    public async Task<(int? p_Uebertrag, string? p_Wert)> EinstellungengetstringAsync(DbContext context, string p_Firmaid, string p_Einstsection, string p_Einstlabel, decimal p_Searchinfirma000whennotfound, int p_Uebertragin, string p_Defaultwert)
     {
         // Firmaid, section and label are declared as VarChar of 3, 80 and 30 characters; values
         // longer than these do not fit the declared sizes. The same sizes are repeated in every
@@ -180,7 +180,7 @@ public class PackAcslib : IPackAcslib
     /// p_Startwith may be null; it is passed through unchanged as the start value for the named
     /// sequence.
     /// </summary>
-    public async Task<(decimal? @return, decimal? value)> GetnextvalAsync(DbContext context, string p_Sequence, decimal? p_Startwith)
+    public async Task<(decimal? p_Nextval, decimal? p_Startwith)> GetnextvalAsync(DbContext context, string p_Sequence, decimal? p_Startwith)
     {
         // The function result and the p_Value out parameter are returned together as a tuple, so
         // the caller gets both numbers from one call; either may be null.

@@ -1,0 +1,129 @@
+using System;
+
+namespace CYNOVIK.MasterData.BL.Infrastructure.Views
+{
+    /// <summary>
+    /// Read model for the keyless view VIEWSMVERTRAEGE; property names follow the view's
+    /// lower-cased column names. Text columns and their lengths are set in the configuration.
+    /// </summary>
+    public class ViewSmvertraegeDb
+    {
+        public string Smvertrid { get; set; }
+        public string Firmaid { get; set; }
+        public string Smvertrregid { get; set; }
+        public string Smvertrkjahr { get; set; }
+        public string Smvertrnummerzusatz { get; set; }
+        public string Smvertrbezeichnung1 { get; set; }
+        public string Smvertrbezeichnung2 { get; set; }
+        public string Smvertrbezeichnung3 { get; set; }
+        public string Smvertrtext { get; set; }
+        public string Kunrechntraegerid { get; set; }
+        public string Liefid { get; set; }
+        public string Epklaid { get; set; }
+        public string Epklaidfeiertage { get; set; }
+        public string Epklaidsamstag { get; set; }
+        public string Materialsmfakartid { get; set; }
+        public string Smvertrverantwmitarbid { get; set; }
+        public string Smvertrsachbearbmitarbid { get; set; }
+        public string Smvertrbemerkung { get; set; }
+        public string Createuser { get; set; }
+        public string Updateuser { get; set; }
+        public string Priorid { get; set; }
+        public string Artid { get; set; }
+        public string Prjid { get; set; }
+        public string Poolsmvertrid { get; set; }
+        public string Zartid { get; set; }
+        public string Bnkaltid { get; set; }
+        public string Zartidzaehlabrech { get; set; }
+        public string Bnkaltidzaehlabrech { get; set; }
+        public string Zartideinmalverrechn { get; set; }
+        public string Bnkaltideinmalverrechn { get; set; }
+        public string Waehrid { get; set; }
+        public string Kuengrid { get; set; }
+        public string Mwstid { get; set; }
+        public string Vktransportid { get; set; }
+        public string Sprid { get; set; }
+        public string Snid { get; set; }
+        public string Altersmvertrid { get; set; }
+        public string Smvertrstandort { get; set; }
+        public string Smvertrkey { get; set; }
+        public string Smvertrbezeichnung { get; set; }
+        public string Artidabrechnkompkun { get; set; }
+        public string Artidabrechnkompvertr { get; set; }
+        public string Artidperiodefakttext { get; set; }
+        public string Smvertrkundevetrnr { get; set; }
+        public string Smvertrrechnungsgruppe { get; set; }
+        public string Vkrecgruppeid { get; set; }
+        public string Kunid { get; set; }
+        public string Kzusadrid { get; set; }
+        public string Liefrechntragerid { get; set; }
+        public string Korradrid { get; set; }
+        public string Smvertrkaartid { get; set; }
+        public string Smzustandid { get; set; }
+        public string Dokzustandid { get; set; }
+        public string Stuid { get; set; }
+        public string Smvertrkamietartid { get; set; }
+        public string Smvertrkapauschartid { get; set; }
+        public string Smvertrkaspesprorateartid { get; set; }
+        public string Smvertrkatextartikelid { get; set; }
+        public string Epklaidsonderzeit { get; set; }
+        public string Vertrid { get; set; }
+        public string Smvertrcig { get; set; }
+        public string Smvertrcup { get; set; }
+        public string Smvertrcodicedestinario { get; set; }
+        public string Smvertrrifamministrazione { get; set; }
+        public string Smvertrprotokollierungnummer { get; set; }
+        public string Smvertrkunauftragnummer { get; set; }
+        public string Bnkgrpid { get; set; }
+        public string Smvertrbarcodearchivierung { get; set; }
+        public string Smvertrtokenarchivierung { get; set; }
+        public string Aufid { get; set; }
+        public string Koeid { get; set; }
+        public string Smvertrartidblack { get; set; }
+        public string Smvertrartidyellow { get; set; }
+        public string Smvertrartidcyan { get; set; }
+        public string Smvertrartidmagenta { get; set; }
+        public string Smvertrrup { get; set; }
+        public string Smvertrdec { get; set; }
+        public string Smvertrkodeausschr { get; set; }
+        public string Smvertrwartartid { get; set; }
+        public string Smvertrwarttechbeschr { get; set; }
+        public string Smvertrmitarbid4tck { get; set; }
+        public string Artidliefspes4liefmat { get; set; }
+        public string Kunexporteurid { get; set; }
+        public string Liefexporteurid { get; set; }
+        public string Smvertrid_Verknuepft { get; set; }
+        public string Kunrechntraegerid_Pauschale { get; set; }
+        public string Kzusadrid_Pauschale { get; set; }
+        public string Kunrechntraegerid_Zaehler { get; set; }
+        public string Kzusadrid_Zaehler { get; set; }
+        public string Smvertrkontaktidwartung { get; set; }
+        public string Artidsmvertrfakttext { get; set; }
+        public string Smvertridkonfiguration { get; set; }
+        public string Kunrechntraegerid_Fremdfinanz { get; set; }
+        public string Artidsmvertrfakttext2 { get; set; }
+        public string Kunidximportvertrag { get; set; }
+        public string Liefidximportvertrag { get; set; }
+        public string Kunrechntraegerid_Leasing { get; set; }
+        public string Jahrkalid { get; set; }
+        public string Vklfsid { get; set; }
+        public string Vkrecid { get; set; }
+        public string Smvertrstroption1 { get; set; }
+        public string Smvertrstroption2 { get; set; }
+        public string Smvertrstroption3 { get; set; }
+        public string Smvertrstroption4 { get; set; }
+        public string Smvertrstroption5 { get; set; }
+        public string Smvertrstroption6 { get; set; }
+        public string Smvertrstroption7 { get; set; }
+        public string Smvertrstroption8 { get; set; }
+        public string Smvertrstroption9 { get; set; }
+        public string Smvertrstroption10 { get; set; }
+        public string Smvertrfaktsortierung { get; set; }
+        public string Ekpreisschlid { get; set; }
+        public DateTime? Smvertrgueltigvon { get; set; }
+        public DateTime? Smvertrgueltigbis { get; set; }
+        public DateTime? Smvertrgesperrt { get; set; }
+        public bool Smvertrerledigt { get; set; }
+        public bool Smvertrautoverlaengerung { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for Devart dotConnect for Oracle (see README, Stand-ins): EF Core on the SQLite provider.
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
+
+namespace Devart.Data.Oracle.Entity;
+
+public static class OracleDbContextOptionsExtensions
+{
+    /// <summary>
+    /// Interceptors that every context on the stand-in server gets (the place where the server's
+    /// schema, Oracle SQL and package routines hook in).
+    /// </summary>
+    public static readonly List<IInterceptor> ServerInterceptors = [];
+
+    /// <summary>
+    /// Uses the SQLite file that the Oracle connection string names (see
+    /// OracleConnectionStringBuilder) and adds the stand-in server's interceptors.
+    /// </summary>
+    public static DbContextOptionsBuilder<TContext> UseOracle<TContext>(this DbContextOptionsBuilder<TContext> optionsBuilder,
+        string connectionString, Action<OracleDbContextOptionsBuilder>? oracleOptionsAction = null) where TContext : DbContext
+    {
+        optionsBuilder.UseSqlite(new OracleConnectionStringBuilder(connectionString).ToSqliteConnectionString());
+        oracleOptionsAction?.Invoke(new OracleDbContextOptionsBuilder());
+        optionsBuilder.AddInterceptors(ServerInterceptors);
+        return optionsBuilder;
+    }
+}
+
+/// <summary>
+/// Provider options of UseOracle.
+/// </summary>
+public class OracleDbContextOptionsBuilder
+{
+    /// <summary>
+    /// Spatial types: no entity of the project maps one, so the stand-in has nothing to set up.
+    /// </summary>
+    public OracleDbContextOptionsBuilder UseNetTopologySuite() => this;
+}

@@ -1,0 +1,25 @@
+// Stand-in for Devart dotConnect for Oracle (see README, Stand-ins): wraps a SQLite connection.
+using Microsoft.Data.Sqlite;
+
+namespace Devart.Data.Oracle;
+
+/// <summary>
+/// Connection to the stand-in server: the SQLite file that the Oracle connection string names.
+/// </summary>
+public class OracleConnection : IDisposable
+{
+    private readonly SqliteConnection _connection;
+
+    public OracleConnection(string connectionString)
+    {
+        _connection = new SqliteConnection(new OracleConnectionStringBuilder(connectionString).ToSqliteConnectionString());
+    }
+
+    public void Open() => _connection.Open();
+
+    public void Close() => _connection.Close();
+
+    public OracleCommand CreateCommand() => new(_connection.CreateCommand());
+
+    public void Dispose() => _connection.Dispose();
+}
