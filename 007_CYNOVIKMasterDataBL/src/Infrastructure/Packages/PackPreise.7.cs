@@ -32,7 +32,22 @@ public partial class PackPreise : IPackPreise
     /// <param name="Nrundfakt"></param>
     /// <param name="Npreisaktionausschluss"></param>
     /// <returns></returns>
-    public async Task<(decimal? RabattResult, int? NoDepLong, double? Rabatt1, double? Rabatt2, double? Rabatt3, double? Rabatt4, double? Rabatt5, string Cpreispreisid, string Cpreisaktionid, string Cpreisgeotypid, string Cpreisklaid, string Cpreislisteklaid, int? Npreisgueltigkeittyp, int? Npreisherkunfttyp, double? Nzabmenge, string Cpreisid, string Cmengrabprecart)> Getmatrixpreis1Async(
+    public async Task<(
+        decimal? RabattResult,
+        int? NoDepLong,
+        double? Rabatt1,
+        double? Rabatt2,
+        double? Rabatt3,
+        double? Rabatt4,
+        double? Rabatt5,
+        string? Cpreispreisid,
+        string? Cpreisaktionid,
+        string? Cpreisgeotypid,
+        string? Cpreisklaid,
+        string? Cpreislisteklaid,
+        int? Npreisgueltigkeittyp,
+        int? Npreisherkunfttyp,
+        double? Nzabmenge, string? Cpreisid, string? Cmengrabprecart)> Getmatrixpreis1Async(
         DbContext context,
         string? Cfirmaid,
         string? Cartid,
@@ -296,7 +311,22 @@ public partial class PackPreise : IPackPreise
     /// <param name="Cmwstid"></param>
     /// <param name="Nrundfakt"></param>
     /// <returns></returns>
-    public async Task<(decimal? RabattResult, int? NoDepLong, double? Rabatt1, double? Rabatt2, double? Rabatt3, double? Rabatt4, double? Rabatt5, string Cpreispreisid, string Cpreisaktionid, string Cpreisgeotypid, string Cpreisklaid, string Cpreislisteklaid, int? Npreisgueltigkeittyp, int? Npreisherkunfttyp, double? Nzabmenge, string Cpreisid, string Cmengrabprecart)> Getpreis1Async(
+    public async Task<(
+        decimal? RabattResult,
+        int? NoDepLong,
+        double? Rabatt1,
+        double? Rabatt2,
+        double? Rabatt3,
+        double? Rabatt4,
+        double? Rabatt5,
+        string? Cpreispreisid,
+        string? Cpreisaktionid,
+        string? Cpreisgeotypid,
+        string? Cpreisklaid,
+        string? Cpreislisteklaid,
+        int? Npreisgueltigkeittyp,
+        int? Npreisherkunfttyp,
+        double? Nzabmenge, string? Cpreisid, string? Cmengrabprecart)> Getpreis1Async(
         DbContext context,
         string? Cfirmaid,
         string? Cartid,

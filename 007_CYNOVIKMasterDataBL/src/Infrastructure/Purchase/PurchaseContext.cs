@@ -31,6 +31,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Purchase
             // must be set in the configuration classes, or EF Core adds shadow key properties that
             // match no column.
             configurationBuilder.Conventions.Remove(typeof(Microsoft.EntityFrameworkCore.Metadata.Conventions.ForeignKeyPropertyDiscoveryConvention));
+            // The configurations map every relationship with WithMany() and no inverse collection, so the
+            // [InverseProperty] attributes on the entities, which name no existing collection, are not applied.
+            configurationBuilder.Conventions.Remove(typeof(Microsoft.EntityFrameworkCore.Metadata.Conventions.InversePropertyAttributeConvention));
         }
 
         /// <summary>

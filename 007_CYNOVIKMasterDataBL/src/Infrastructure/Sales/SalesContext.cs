@@ -32,6 +32,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
             // name it through HasForeignKey in its configuration, otherwise EF Core maps it to a
             // shadow property and column of its own.
             configurationBuilder.Conventions.Remove(typeof(Microsoft.EntityFrameworkCore.Metadata.Conventions.ForeignKeyPropertyDiscoveryConvention));
+            // The configurations map every relationship with WithMany() and no inverse collection, so the
+            // [InverseProperty] attributes on the entities, which name no existing collection, are not applied.
+            configurationBuilder.Conventions.Remove(typeof(Microsoft.EntityFrameworkCore.Metadata.Conventions.InversePropertyAttributeConvention));
         }
 
         /// <summary>
