@@ -190,15 +190,15 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Login
                 UserLanguage userLanguage = default;
                 if (request.language.Trim().ToLower() == "de")
                 {
-                    userLanguage = UserLanguage.De;
+                    userLanguage = UserLanguage.German;
                 }
                 else if (request.language.Trim().ToLower() == "it")
                 {
-                    userLanguage = UserLanguage.It;
+                    userLanguage = UserLanguage.Italian;
                 }
                 else if (request.language.Trim().ToLower() == "en")
                 {
-                    userLanguage = UserLanguage.En;
+                    userLanguage = UserLanguage.English;
                 }
                 sprid = CommonHelper.GetRadixSprId(userLanguage)?.Trim();
             }

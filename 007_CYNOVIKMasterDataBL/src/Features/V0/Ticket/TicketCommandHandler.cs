@@ -1,8 +1,6 @@
 using Ardalis.GuardClauses;
 using JalraRo.BL.Base;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.BE.Base_Ticket;
-using CYNOVIK.MasterData.BL.BE.Ticket;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;

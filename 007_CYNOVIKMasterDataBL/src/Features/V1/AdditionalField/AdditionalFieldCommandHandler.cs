@@ -94,7 +94,7 @@ public class AdditionalFieldCommandHandler : IRequestHandler<AdditionalFieldPost
             }
             else if(!string.IsNullOrWhiteSpace(request.Id))
             {
-                await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, request.Id, cancellationToken: cancellationToken);
+                await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, request.Id, string.Empty, null, cancellationToken: cancellationToken);
             }
 
             await _Context.SaveChangesAsync(cancellationToken);
@@ -123,7 +123,7 @@ public class AdditionalFieldCommandHandler : IRequestHandler<AdditionalFieldPost
                     }
                     else if(!string.IsNullOrWhiteSpace(additionalField.Id))
                     {
-                        await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, additionalField.Id, cancellationToken: cancellationToken);
+                        await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, additionalField.Id, string.Empty, null, cancellationToken: cancellationToken);
                     }    
                 }    
             }
@@ -144,7 +144,7 @@ public class AdditionalFieldCommandHandler : IRequestHandler<AdditionalFieldPost
         {
             Guard.Against.NullOrWhiteSpace(request.Id);
 
-            await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, request.Id, cancellationToken: cancellationToken);
+            await AdditionalfieldHelper.Delete(_Context, _ContextReadOnly, request.Id, string.Empty, null, cancellationToken: cancellationToken);
             
             await _Context.SaveChangesAsync(cancellationToken);
 

@@ -1,3 +1,4 @@
+// Replacement of the HtmlRendererCore.PdfSharp package (not served): only the PdfGenerator members that 010 calls.
 using System.Net;
 using System.Text.RegularExpressions;
 using PdfSharpCore;

@@ -1,0 +1,8 @@
+namespace CYNOVIK.MasterData.BL.Common.Enums;
+
+/// <summary>
+/// Mod. 770 commission calculation kind of a supplier; the stored codes are passed through as numbers.
+/// </summary>
+public enum CalculationCommissiontype
+{
+}

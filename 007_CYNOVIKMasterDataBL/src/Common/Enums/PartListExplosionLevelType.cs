@@ -1,0 +1,8 @@
+namespace CYNOVIK.MasterData.BL.Common.Enums;
+
+/// <summary>
+/// Explosion level of a part list; the stored codes are passed through as numbers.
+/// </summary>
+public enum PartListExplosionLevelType
+{
+}
