@@ -5,6 +5,4 @@ global using System.Linq;
 global using Ardalis.GuardClauses;
 global using CYNOVIK.MasterData.BL.Common.Enums;
 global using CYNOVIK.MasterData.BL.Common.Consts;
-global using CYNOVIK.MasterData.BL.Common.Interfaces;
-global using CYNOVIK.MasterData.BL.Infrastructure.VO;
 global using MediatR;

@@ -1,12 +1,18 @@
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
+using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Common.Helpers;
 public static partial class AdditionalfieldHelper
 {
-    private record TransformZusatzFeld(string FkId, ZusatzFelderDb Data);
+    private class TransformZusatzFeld
+    {
+        public string? FkId { get; set; }
+
+        public ZusatzFelderDb? Data { get; set; }
+    }
 
     /// <summary>
     /// Builds one DTO per stored extra-field value of the given company, limited to the records in
@@ -14,7 +20,7 @@ public static partial class AdditionalfieldHelper
     /// definition matches or the kind has no foreign-key mapping in fkProperties.
     /// </summary>
     public static async Task<List<AdditionalfieldDto>> TransformToDtos(MasterDataContext masterDataContext, MasterDataContextReadOnly masterDataContextReadOnly,
-        string firmaId, AdditionalfieldType typ, List<string>? defIds, List<string> fkIds)
+        string firmaId, AdditionalfieldType typ, List<string>? defIds, List<string> fkIds, IPackRtf packRtf)
     {
         var zusatzDto = new List<AdditionalfieldDto>();
         var queryZusatzDef = masterDataContextReadOnly.ZusatzFelderDef.Where(q => q.FirmaID == firmaId);

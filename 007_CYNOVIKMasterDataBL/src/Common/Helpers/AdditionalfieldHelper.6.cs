@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Ardalis.GuardClauses;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
-using CYNOVIK.MasterData.BL.Features.V0.Common;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using Microsoft.EntityFrameworkCore;
 
@@ -14,6 +13,15 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers;
 
 public static partial class AdditionalfieldHelper
 {
+    /// <summary>
+    /// Owner kind that picks the foreign-key column: the caller's customType when one is given,
+    /// otherwise the kind stored on the definition.
+    /// </summary>
+    private static int GetFkType(int customType, ZusatzFelderDefDb zusatzFelderDef)
+    {
+        return customType > 0 ? customType : zusatzFelderDef.Typ;
+    }
+
     /// <summary>
     /// fügt ein dataset in zeuschka ein
     /// </summary>

@@ -16,7 +16,6 @@ using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using Microsoft.EntityFrameworkCore;
-using PxV3GeoExpress.AppLogic.Enum;
 
 namespace CYNOVIK.MasterData.BL.Common.Helpers;
 
@@ -313,7 +312,7 @@ public static partial class AdditionalfieldHelper
         // With no defIds given, all definitions that were found are passed on.
         defIds ??= defQueryList.Select(q => q.Id).ToList();
 
-        return await ReadCustomList(masterDataContext, masterDataContextReadOnly, firmaId, typ, defQueryList, defIds,
+        return await TransformToDtos(masterDataContext, masterDataContextReadOnly, firmaId, typ, defIds,
             fkIds, packRtf);
     }
 
@@ -787,8 +786,22 @@ public static partial class AdditionalfieldHelper
         return result;
     }
 
-    public class FKProperty
+    private class FKProperty
     {
+        public FKProperty()
+        {
+        }
+
+        public FKProperty(Expression<Func<ZusatzFelderDb, TransformZusatzFeld>> selectExpression, Action<ZusatzFelderDb, string?> write)
+        {
+            SelectExpression = selectExpression;
+            Write = write;
+        }
+
+        public Expression<Func<ZusatzFelderDb, TransformZusatzFeld>> SelectExpression { get; set; }
+
+        public Action<ZusatzFelderDb, string?> Write { get; set; }
+
         public string MasterTable { get; set; }
 
         public string FkFieldFieldspec { get; set; }

@@ -27,15 +27,15 @@ public static partial class CommonHelper
 
         // At most one of these three checks can match, so their order does not matter. A blank
         // text for the chosen language falls through to the fallback below.
-        if (userLanguage == UserLanguage.UserLanguage3 && !string.IsNullOrWhiteSpace(bezeichnung3))
+        if (userLanguage == UserLanguage.English && !string.IsNullOrWhiteSpace(bezeichnung3))
         {
             result = bezeichnung3;
         }
-        if (userLanguage == UserLanguage.UserLanguage2 && !string.IsNullOrWhiteSpace(bezeichnung2))
+        if (userLanguage == UserLanguage.Italian && !string.IsNullOrWhiteSpace(bezeichnung2))
         {
             result = bezeichnung2;
         }
-        if (userLanguage == UserLanguage.UserLanguage1 && !string.IsNullOrWhiteSpace(bezeichnung1))
+        if (userLanguage == UserLanguage.German && !string.IsNullOrWhiteSpace(bezeichnung1))
         {
             result = bezeichnung1;
         }
@@ -125,7 +125,7 @@ public static partial class CommonHelper
     /// </summary>
     /// <param name="input">Input string</param>
     /// <returns>Input string without German special characters</returns>
-    public static string ReplaceGermanSpecialCharacters(string input)
+    public static string ReplaceGermanSpecialCharacters(this string input)
     {
         // The replacements are case-sensitive, so upper and lower forms each need their own
         // mapping. Every other character passes through unchanged.

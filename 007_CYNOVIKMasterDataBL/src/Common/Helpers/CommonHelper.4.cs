@@ -10,7 +10,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers;
 /// Each lookup is scoped to one company: a blank or whitespace code returns an empty string without
 /// querying, and a code with no match throws instead of returning empty.
 /// </summary>
-public static class CommonHelper
+public static partial class CommonHelper
 {
 	public static async Task<string> GetProducerIdByCode(string companyId, string kode, MasterDataContext context, CancellationToken cancellationToken = default)
 	{

@@ -17,7 +17,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
     /// ends in FirstOrDefaultAsync. If several rows match, it returns whichever one the database
     /// yields first.
     /// </summary>
-    public static class CommonHelper
+    public static partial class CommonHelper
     {
         #region Private Fields
 
@@ -123,8 +123,8 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         {
             return language switch
             {
-                UserLanguage.DE => "DE ",
-                UserLanguage.IT => "IT ",
+                UserLanguage.German => "DE ",
+                UserLanguage.Italian => "IT ",
                 _ => "EN ",
             };
         }

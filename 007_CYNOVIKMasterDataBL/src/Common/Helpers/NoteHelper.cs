@@ -1,10 +1,10 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.Base.Common;
-using CYNOVIK.MasterData.BL.Common.Constants;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Features.V0.Note;
 using CYNOVIK.MasterData.BL.Features.V1.Note;
+using NoteBaseCommand = CYNOVIK.MasterData.BL.Features.V1.Note.NoteBaseCommand;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using Microsoft.EntityFrameworkCore;
 

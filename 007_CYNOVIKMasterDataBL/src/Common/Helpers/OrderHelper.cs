@@ -1,17 +1,14 @@
 using System.Globalization;
 using System.Linq.Expressions;
-using JalraRo.BL.Radix.Common;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Features.V0.Common;
 using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
 using CYNOVIK.MasterData.BL.Features.V1.Order;
-using CYNOVIK.MasterData.BL.Infrastructure.Internal;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
-using CYNOVIK.MasterData.BL.Infrastructure.Objects;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
+using DokumenteVerknuepfungenDb = CYNOVIK.MasterData.BL.Infrastructure.Sales.DokumenteVerknuepfungenDb;
 using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Common.Helpers;

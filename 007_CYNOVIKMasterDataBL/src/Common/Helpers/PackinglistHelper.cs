@@ -1,4 +1,3 @@
-using CYNOVIK.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0.Jobexecparameter;
 using CYNOVIK.MasterData.BL.Features.V0.Packinglist;
 using CYNOVIK.MasterData.BL.Features.V0.Radix;

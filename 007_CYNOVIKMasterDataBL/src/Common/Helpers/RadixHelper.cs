@@ -1,12 +1,10 @@
 using System.Text;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Common.Dtos;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
-using CYNOVIK.MasterData.BL.Infrastructure.Views.ViewModels;
 using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Common.Helpers;
@@ -121,7 +119,7 @@ public class RadixHelper
     }
     public static async Task<UserLanguage> GetUserLanguage(UserContextReadOnly context, UserLanguage language, string userId, CancellationToken cancellationToken)
     {
-        if (language != UserLanguage.NotSet)
+        if (language != UserLanguage.Undefined)
         {
             return language;
         }

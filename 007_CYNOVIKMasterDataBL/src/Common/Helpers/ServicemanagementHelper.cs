@@ -1,13 +1,11 @@
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0;
 using CYNOVIK.MasterData.BL.Features.V0.Employee.Time;
-using CYNOVIK.MasterData.BL.Infrastructure.Context;
 using CYNOVIK.MasterData.BL.Infrastructure.Customer;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
-using CYNOVIK.Model.Helpers.Radix;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;

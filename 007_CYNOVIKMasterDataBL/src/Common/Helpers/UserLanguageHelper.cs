@@ -16,13 +16,13 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         {
             return radixLanguageString?.Trim() switch
             {
-                "de" => UserLanguage.deDE,
-                "DE" => UserLanguage.deDE,
-                "it" => UserLanguage.itIT,
-                "IT" => UserLanguage.itIT,
-                "en" => UserLanguage.enUS,
-                "EN" => UserLanguage.enUS,
-                _ => UserLanguage.enUS,
+                "de" => UserLanguage.German,
+                "DE" => UserLanguage.German,
+                "it" => UserLanguage.Italian,
+                "IT" => UserLanguage.Italian,
+                "en" => UserLanguage.English,
+                "EN" => UserLanguage.English,
+                _ => UserLanguage.English,
             };
         }
     }

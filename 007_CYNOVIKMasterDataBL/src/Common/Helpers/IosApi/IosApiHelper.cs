@@ -1,7 +1,5 @@
 using CYNOVIK.MasterData.BL.Infrastructure.Protocoll;
-using CYNOVIK.MasterData.BL.Infrastructure.WebAPI;
 using CYNOVIK.MasterData.BL.Resources;
-using CYNOVIK.MasterData.BL.Infrastructure.Applicense;
 using Refit;
 using System;
 using System.Runtime;

@@ -101,11 +101,11 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Activity
             activityDb.Nachbesuch = (int)request.FollowUpVisitType;
           }
           
-          activityDb.TechnischenText = HtmlHelper.GetHTMLTextWithMaxLength(request.TechnicalDescription, artMaxLength: 3400);
+          activityDb.TechnischenText = HtmlHelper.GetHTMLTextWithMaxLength(request.TechnicalDescription, maxLength: 3400);
 
           if (!string.IsNullOrWhiteSpace(request.CustomerDescription))
           {
-            activityDb.KundenText = HtmlHelper.GetHTMLTextWithMaxLength(request.CustomerDescription, artMaxLength: 3400);
+            activityDb.KundenText = HtmlHelper.GetHTMLTextWithMaxLength(request.CustomerDescription, maxLength: 3400);
           }            
 
           await _Context.SaveChangesAsync(cancellationToken);
@@ -171,12 +171,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Activity
 
             if (request.TechnicalDescription != null)
             {
-              activityDb.TechnischenText = HtmlHelper.GetHTMLTextWithMaxLength(request.TechnicalDescription, artMaxLength: 3400);
+              activityDb.TechnischenText = HtmlHelper.GetHTMLTextWithMaxLength(request.TechnicalDescription, maxLength: 3400);
             }
 
             if (request.CustomerDescription != null)
             {
-              activityDb.KundenText = HtmlHelper.GetHTMLTextWithMaxLength(request.CustomerDescription, artMaxLength: 3400);
+              activityDb.KundenText = HtmlHelper.GetHTMLTextWithMaxLength(request.CustomerDescription, maxLength: 3400);
             }
 
             if (request.UnitUp.HasValue)

@@ -26,7 +26,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Activity
         /// <summary>
         /// За период (день)
         /// </summary>
-        public DateTime Date { get; set; }
+        public DateTime? Date { get; set; }
 
         /// <summary>
         /// Время "От"

@@ -16,7 +16,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Serialnumber
         private Infrastructure.Article.ArticleContext context;
         private Infrastructure.Article.ArticleContextReadOnly contextReadOnly;
         private Infrastructure.Packages.IPackSeriennummern packSeriennummern;
-        private Lib.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService;
+        private JalraRo.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService;
 
         #endregion
 
@@ -25,7 +25,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Serialnumber
         public SerialnumberCommandHandler(Infrastructure.Article.ArticleContext context,
             Infrastructure.Article.ArticleContextReadOnly contextReadOnly,
             Infrastructure.Packages.IPackSeriennummern packSeriennummern,
-            Lib.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService)
+            JalraRo.Core.BL.EntityFrameworkCore.Interfaces.ICurrentUserResolverService currentUserResolverService)
         {
             this.context = context;
             this.contextReadOnly = contextReadOnly;

@@ -1,9 +1,7 @@
-using JalraRo.Core.BL.EntityFrameworkCore.Extensions;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.EntityTypeConfigurations.History.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

@@ -4,7 +4,6 @@ using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
-using CYNOVIK.MasterData.BL.Infrastructure.Voucherservice;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -83,7 +82,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Serialnumber
             // rejected.
             var sprId = CommonHelper.GetRadixSprId(userLanguage);
             Guard.Against.NullOrWhiteSpace(request.SerialnumberId, message: null);
-            var articleTypes = new List<int>() { (int)ArticleType.Article, (int)ArticleType.Deposit };
+            var articleTypes = new List<int>() { (int)Articletype.Article, (int)Articletype.Deposit };
             var response = await this._ContextReadOnly.SeriennummernDetail
                             .Where(q => q.Snid == request.SerialnumberId &&
                                         articleTypes.Contains(q.ArtikelTyp))

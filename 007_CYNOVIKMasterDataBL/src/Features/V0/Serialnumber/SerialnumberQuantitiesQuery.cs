@@ -2,7 +2,6 @@ using Ardalis.GuardClauses;
 using CYNOVIK.MasterData.BL.Features.V0.Article;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
 using CYNOVIK.MasterData.BL.Features.V0.Stockposition;
-using CYNOVIK.MasterData.BL.Infrastructure.Packages.Dto;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;

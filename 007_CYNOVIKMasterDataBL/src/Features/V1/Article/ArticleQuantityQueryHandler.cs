@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using MediatR;
-using JalraRo.BL.Base;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Enums;

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Features.V1.Anagrafiche;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using MediatR;

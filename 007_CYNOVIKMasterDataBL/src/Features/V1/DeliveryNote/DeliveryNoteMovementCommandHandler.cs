@@ -2,14 +2,10 @@ using JalraRo.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
-using CYNOVIK.MasterData.BL.Infrastructure.Projekt;
-using CYNOVIK.MasterData.BL.Infrastructure.Organisationen;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
 using MediatR;
 using Ardalis.GuardClauses;
 using Microsoft.EntityFrameworkCore;
-using JalraRo.Core.BL.Extensions;
-using CYNOVIK.MasterData.BL.Infrastructure.MasterData.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
 {

@@ -1,5 +1,3 @@
-using CYNOVIK.MasterData.BL.Base;
-using CYNOVIK.MasterData.BL.Base.Overrides;
 using MediatR;
 
 namespace CYNOVIK.MasterData.BL.Features.V1.Offer

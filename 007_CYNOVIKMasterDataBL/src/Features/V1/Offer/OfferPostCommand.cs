@@ -1,5 +1,3 @@
-using CYNOVIK.MasterData.BL.Base;
-using CYNOVIK.MasterData.BL.Base.Overrides;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using MediatR;
 

@@ -1,10 +1,7 @@
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Common.Enums;
-using CYNOVIK.MasterData.BL.Common.RequestValidators;
-using CYNOVIK.MasterData.BL.Common.Dtos.GenericQuery;
 using CYNOVIK.MasterData.BL.Features.V1.DocumentState;
 using MediatR;
-using static CYNOVIK.MasterData.BL.Common.Dtos.GenericQuery.GenericWhereFilterOperationEnum;
 
 namespace CYNOVIK.MasterData.BL.Features.V1.Order
 {

@@ -4,7 +4,6 @@ using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.DTO.Manufacturer;
 using CYNOVIK.MasterData.BL.Resources;
 
 namespace CYNOVIK.MasterData.BL.Features.V1.Producer

@@ -5,7 +5,6 @@ using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
-using IM.Radix.BL;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 

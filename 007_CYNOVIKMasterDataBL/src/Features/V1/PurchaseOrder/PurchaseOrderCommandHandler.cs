@@ -1,11 +1,8 @@
 using System.Net.Mime;
 using Ardalis.GuardClauses;
-using JalraRo.BL.BaseLogic;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Features.V1.GoodsFlow;
-using CYNOVIK.MasterData.BL.Features.V1.PurchaseOrderMovement;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;

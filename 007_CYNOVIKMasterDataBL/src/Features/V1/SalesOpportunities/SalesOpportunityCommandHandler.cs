@@ -1,6 +1,5 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.Base.Common;
-using JalraRo.Core.BL.EntityFrameworkCore.Context;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
@@ -47,7 +46,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
         {
             string companyId = _currentUserResolverService.GetCompanyID();
 
-            IQueryable<RegisterDb> query = _context.Register.Where(q => q.FirmaID == companyId && q.Art == 1002);
+            IQueryable<Infrastructure.Sales.RegisterDb> query = _context.Register.Where(q => q.FirmaID == companyId && q.Art == 1002);
 
             if (request.Register is not null)
             {
@@ -93,9 +92,9 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
                     Nummer = number,
                     VKChnRegID = register.ID,
                     DatumErstellung = creationDate.Date,
-                    Bezeichnung1 = CommonHelper.GetLanguageDescription(UserLanguage.de, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
-                    Bezeichnung2 = CommonHelper.GetLanguageDescription(UserLanguage.it, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
-                    Bezeichnung3 = CommonHelper.GetLanguageDescription(UserLanguage.en, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
+                    Bezeichnung1 = CommonHelper.GetLanguageDescription(UserLanguage.German, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
+                    Bezeichnung2 = CommonHelper.GetLanguageDescription(UserLanguage.Italian, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
+                    Bezeichnung3 = CommonHelper.GetLanguageDescription(UserLanguage.English, request.DescriptionDe, request.DescriptionIt, request.DescriptionEn),
                     Erledigt = request.Done ?? false
                 };
 

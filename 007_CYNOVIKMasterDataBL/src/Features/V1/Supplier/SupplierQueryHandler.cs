@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using JalraRo.BL.EntityFrameworkCore.Infrastructure.Helpers;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;

@@ -1,33 +1,18 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Notification;
-using CYNOVIK.MasterData.BL.Infrastructure;
-using CYNOVIK.MasterData.BL.Infrastructure.Exchange;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
-using CYNOVIK.MasterData.BL.Infrastructure.Radix.Enums;
-using CYNOVIK.MasterData.BL.Infrastructure.ReplaceQuery;
 
 using MediatR;
 
 using Microsoft.EntityFrameworkCore;
 
-using Radix.Core;
 
 using Ardalis.GuardClauses;
 
 using CYNOVIK.MasterData.BL.Resources;
 
 using System.Threading;
-using JalraRo.Core.BL.Validation;
-using UpdateNotification = JalraRo.Core.BL.Notification.UpdateNotification;
-using CYNOVIK.MasterData.BL.Features.V0.PersonalData;
 using JalraRo.Exchange;
-using JalraRo.Radix.Security;
-using CYNOVIK.MasterData.BL.Models.Search;
-using CYNOVIK.MasterData.BL.Infrastructure.Utility.ODataHelpers;
-using static CYNOVIK.MasterData.BL.Infrastructure.ODataUtils.ODataUtilsRadix;
-using CYNOVIK.MasterData.BL.Infrastructure.ODataUtils;
-using CYNOVIK.MasterData.BL.Infrastructure.Logic;
 using System.Linq.Expressions;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Employee.Time;

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Base;
 using MediatR;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Employee.Time

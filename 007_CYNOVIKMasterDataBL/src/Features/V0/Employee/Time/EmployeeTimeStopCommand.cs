@@ -1,12 +1,9 @@
-using CYNOVIK.MasterData.BL.Infrastructure;
-using CYNOVIK.MasterData.BL.Infrastructure.Exchange;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Resources;
 
 using MediatR;
 
-using Radix.Core;
 
 using Ardalis.GuardClauses;
 

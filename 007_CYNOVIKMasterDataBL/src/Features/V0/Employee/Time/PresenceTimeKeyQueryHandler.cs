@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using JalraRo.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Common.Extensions;
@@ -10,7 +9,6 @@ using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Employee;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using static CYNOVIK.MasterData.BL.Common.Helpers.Enums;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Employee.Time
 {
