@@ -56,11 +56,11 @@ namespace CYNOVIK.Core.BL.Radix.Features.Login
                 }
 
                 var appversion = "";
-                var assemblyVersion = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version;
+                var assemblyVersion = global::System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version;
 
                 appversion = assemblyVersion.Major.ToString() + "." + assemblyVersion.Minor.ToString() + "." + assemblyVersion.Build.ToString();
 
-                var hostname = System.Net.Dns.GetHostName();
+                var hostname = global::System.Net.Dns.GetHostName();
 
                 var registeredappResult = await CYNOVIK.MasterData.BL.Common.Helpers.IosApi.IosApiHelper.PostAppRegisteredDevice(_iosApi,
                                                                                                                 "APP_LICENCE_ID_PLACEHOLDER",

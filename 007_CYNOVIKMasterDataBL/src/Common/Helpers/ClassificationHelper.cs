@@ -2,6 +2,7 @@ using Ardalis.GuardClauses;
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Features.V0.Classification;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
@@ -210,7 +211,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         /// (fkIds before type), so keep the order when calling it directly.
         /// </summary>
         public static async Task<List<ClassificationDto>> ReadList(MasterDataContextReadOnly masterDataContext, ViewContext viewContext,
-            string firmaId, ClassificationFkType type, List<string> defIds, List<string> fkIds, UserLanguage language)
+            string firmaId, ClassificationFkType type, List<string> defIds, List<string> fkIds, UserLanguage? language)
         {
             return await ReadClassifications(masterDataContext, viewContext, firmaId, fkIds, type, defIds, language);
         }
@@ -222,7 +223,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         /// </summary>
         private static async Task<List<ClassificationDto>> ReadClassifications(MasterDataContextReadOnly masterDataContext, ViewContext viewContext,
             string firmaId, List<string> fkIds, ClassificationFkType type, List<string> defIds,
-            UserLanguage language)
+            UserLanguage? language)
         {
             List<ClassificationDto> result = null;
             // Without a type, the type has to come from the definitions found, so an empty defIds

@@ -151,168 +151,168 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         /// signature and does not filter the result.
         /// </summary>
         public static Task<string> GetBankId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Bank.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Banken.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetFakturierSchabloneId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.InvobjectTemplate.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.FakturierSchablonen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetFirmenGruppeId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.CompanyGroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.FirmenGruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Country is matched by Code only, across all companies.
         /// </summary>
         public static Task<string> GetLandesbezeichnungId(MasterDataContext context, string companyId, string country, CancellationToken cancellationToken)
-            => country is null ? Task.FromResult<string>(null) : context.Country.Where(e => e.Code == country).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => country is null ? Task.FromResult<string>(null) : context.Landesbezeichnungen.Where(e => e.Kode == country).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetDepotId(MasterDataContext context, string companyId, string depot, CancellationToken cancellationToken)
-            => depot is null ? Task.FromResult<string>(null) : context.Branch.Where(e => e.Code == depot && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => depot is null ? Task.FromResult<string>(null) : context.Depots.Where(e => e.Kode == depot && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetVertreterId(MasterDataContext context, string companyId, string agent, CancellationToken cancellationToken)
-            => agent is null ? Task.FromResult<string>(null) : context.Agent.Where(e => e.Code == agent && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => agent is null ? Task.FromResult<string>(null) : context.Vertreter.Where(e => e.Kode == agent && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetKostenebeneId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.CostenLevel.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Kostenebenen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetKostenartId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.CostType.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Kostenarten.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetZusatzkostentraegerId(SalesContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.AdditionalCostBearer.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Zusatzkostentraeger.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// When readDefault is true, kode is ignored. The result is the company's currency whose
         /// IsDefault is 1, even if kode is null.
         /// </summary>
         public static Task<string> GetWaehrungId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken, bool readDefault = false)
-            => readDefault ? context.Currency.Where(e => e.CompCode == companyId && e.IsDefault == 1).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken) :
-                    kode is null ? Task.FromResult<string>(null) : context.Currency.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => readDefault ? context.Waehrungen.Where(e => e.FirmaID == companyId && e.HauptWaehrung).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken) :
+                    kode is null ? Task.FromResult<string>(null) : context.Waehrungen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetZahlungsartId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.PyMethod.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Zahlungsarten.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Shipping types are matched by Code only. companyId is not applied.
         /// </summary>
         public static Task<string> GetVersandartId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.ShippingType.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Versandarten.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetVersandmittelId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.ShippingMethod.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Versandmittel.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Tax codes are matched by Code only. companyId is not applied.
         /// </summary>
         public static Task<string> GetMwStKodeId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Taxcode.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.MwStKodes.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetVKTransportgrundKodeId(SalesContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.SalestransReason.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.VKTransportgruende.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetDokumenteZustaendeId(SalesContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.DocumentState.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.DokumenteZustaende.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetVKChancenStatiId(SalesContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.SalesopportunityState.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.VKChancenStati.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetKundenMahngruppeId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.CustomerDunninggroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.KundenMahngruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetKontoId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Account.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.KontenNummern.Where(e => e.Nummer == kode && e.FirmaID == companyId).Select(e => e.KontoID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetPreischluesselId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.PriceCodes.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.PreisSchluessel.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetSteuergruppeId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.TaxcodeGroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Steuergruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Forwarders are matched by Code only. companyId is not applied.
         /// </summary>
         public static Task<string> GetFraechterId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Forwarder.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Fraechter.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetLieferbedingungId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Incoterms.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Lieferbedingungen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetMasseinheitId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Dimension.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Masseinheiten.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Manufacturers are matched by Code only. companyId is not applied.
         /// </summary>
         public static Task<string> GetHerstellerId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Manufacturer.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Hersteller.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetGarantiegruppenId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.GuaranteeGroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.GarantieGruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         public static Task<string> GetIntrastatgruppenId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Intrastatgroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Intrastatgruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// A customer is found by number within the company, restricted to rows whose Bwa is "1".
         /// There is no null short-cut because the number is a long.
         /// </summary>
         public static Task<string> GetKundeId(MasterDataContext context, string companyId, long nummer, CancellationToken cancellationToken)
-            => context.Customer.Where(e => e.Number == nummer && e.Bwa == "1" && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => context.Kunden.Where(e => e.Nummer == nummer && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get team id.
         public static Task<string> GetTeamId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Team.Where(e => e.Code == kode).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Teams.Where(e => e.Kode == kode).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// The match is on employee Code within the company, not on a login user.
         /// GetMitarbeiterIdFromUser resolves from the user instead.
         /// </summary>
         public static Task<string> GetMitarbeiterId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Employee.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Mitarbeiter.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get employee by user.
         public static Task<string> GetMitarbeiterIdFromUser(MasterDataContext context, string companyId, string user, CancellationToken cancellationToken)
-            => user is null ? Task.FromResult<string>(null) : context.Users.Where(e => e.User1 == user && e.CompCode == companyId).Select(e => e.EmployeeNavigation.Id).FirstOrDefaultAsync(cancellationToken);
+            => user is null ? Task.FromResult<string>(null) : context.Mitarbeiter.Where(e => e.BenID == user && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get contact type.
         public static Task<string> GetKontaktTypId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Contacttypes.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.KontaktTypen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get call priority.
         public static Task<string> GetPrioritaetId(ServicemanagementContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Priority.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Prioritaeten.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get document state.
         public static Task<string> GetSMZustaendeId(ServicemanagementContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.DocumentState.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.SMZustaende.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get call state.
         public static Task<string> GetCallStatiId(ServicemanagementContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.CallState.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.CallStati.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get register id.
         public static Task<string> GetRegisterId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Register.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Register.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get article Id.
         public static Task<string> GetArticleId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.Article.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.Artikel.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         // To get invoice group id.
         public static Task<string> GetRechnungsGruppeId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.InvoiceGroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.VKRechnungsGruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// This is the same invoice group lookup as GetRechnungsGruppeId, but against the sales
         /// context.
         /// </summary>
         public static Task<string> GetInvoicegroupId(SalesContext context, string companyId, string kode, CancellationToken cancellationToken)
-            => kode is null ? Task.FromResult<string>(null) : context.InvoiceGroup.Where(e => e.Code == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+            => kode is null ? Task.FromResult<string>(null) : context.VKRechnungsGruppen.Where(e => e.Kode == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         /// <summary>
         /// Matches InternalSerialNumber rather than a Code column, within the company.
         /// </summary>
         public static Task<string> GetSerialNumberId(MasterDataContext context, string companyId, string kode, CancellationToken cancellationToken)
-         => kode is null ? Task.FromResult<string>(null) : context.SerialNumber.Where(e => e.InternalSerialNumber == kode && e.CompCode == companyId).Select(e => e.Id).FirstOrDefaultAsync(cancellationToken);
+         => kode is null ? Task.FromResult<string>(null) : context.Seriennummern.Where(e => e.Seriennummer == kode && e.FirmaID == companyId).Select(e => e.ID).FirstOrDefaultAsync(cancellationToken);
 
         #endregion Public Methods
     }

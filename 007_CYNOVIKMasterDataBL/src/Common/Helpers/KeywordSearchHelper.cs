@@ -78,7 +78,7 @@ public class KeywordSearchHelper
 		if (origin == KeywordOrigin.Article)
 			stichwwhere = await packStichwoerter.GetstichwortwherestringartikelAsync(context, firmaId, searchtext);
 		else
-			stichwwhere = await packStichwoerter.GetstichwortwherestringAsync(context, firmaId, searchtext);
+			stichwwhere = await packStichwoerter.GetstichwortwherestringAsync(context, firmaId, searchtext, "");
 		if (string.IsNullOrWhiteSpace(stichwwhere)) return "";
 
 		if (origin == KeywordOrigin.Article)

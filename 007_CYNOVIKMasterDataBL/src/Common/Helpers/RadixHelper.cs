@@ -1,6 +1,7 @@
 using System.Text;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Common.Dtos;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.User;

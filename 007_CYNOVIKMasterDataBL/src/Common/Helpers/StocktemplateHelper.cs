@@ -1,6 +1,7 @@
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
 using CYNOVIK.MasterData.BL.Features.V0.Stockposition;
+using CYNOVIK.MasterData.BL.Features.Stocktemplate;
 using CYNOVIK.MasterData.BL.Features.V0.Stocktemplate;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using Microsoft.EntityFrameworkCore;

@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using JalraRo.Radix.Security.Vault;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
@@ -218,7 +219,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         {
             var companyId = currentUserResolverService.GetCompanyID();
 
-            var vaultActive = await packAcslib.GeteinstellungendataAsync(userContext, companyId, "SM", "VAULTACTIVE");
+            var vaultActive = await packAcslib.GeteinstellungendataAsync(userContext, companyId, "SM", "VAULTACTIVE", "");
 
             if (!string.IsNullOrWhiteSpace(vaultActive) && vaultActive.Trim() == "1")
             {
@@ -239,7 +240,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
 
             var companyId = currentUserResolverService.GetCompanyID();
 
-            var vaultOpenDuration = await packAcslib.GeteinstellungendataAsync(userContext, companyId, "SM", "VAULTOPENDURATION");
+            var vaultOpenDuration = await packAcslib.GeteinstellungendataAsync(userContext, companyId, "SM", "VAULTOPENDURATION", "");
 
             if (!string.IsNullOrWhiteSpace(vaultOpenDuration))
             {

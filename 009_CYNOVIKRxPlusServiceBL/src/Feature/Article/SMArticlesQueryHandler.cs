@@ -222,7 +222,7 @@ public class SMArticlesQueryHandler : IRequestHandler<SMArticleQuery, List<SMArt
                     // "20240315".
                     artikelCurrent.Price = await this.packPreise
                         .GetdefaultvkpreisAsync(this.context, companyId, artikelCurrent.Id,
-                            hauptwaehrung, pskAktVkId, DateTime.Today.ToString("yyyyMMdd"));
+                            hauptwaehrung, pskAktVkId, DateTime.Today.ToString("yyyyMMdd"), null);
                 }
 
                 // If an article has several pictures for the definition, the first one loaded is

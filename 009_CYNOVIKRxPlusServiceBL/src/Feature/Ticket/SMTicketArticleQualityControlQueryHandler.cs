@@ -138,17 +138,17 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                 CustomerId = q.Tickets.Dokumente.KunID,
                 ShippingAddressId = q.Tickets.Dokumente.KzusAdrID,
                 Customer = q.Tickets.Dokumente.Kunden.Adressen.Bezeichnung,
-                CustomerLocation = string.Format("{0} {1}, {2} {3}",
+                CustomerLocation = string.Format("{0} {1}, {2} {3}", new object[] {
                     q.Tickets.Dokumente.Kunden.Adressen.Strasse,
                     q.Tickets.Dokumente.Kunden.Adressen.Hausnummer,
                     q.Tickets.Dokumente.Kunden.Adressen.PLZ,
-                    q.Tickets.Dokumente.Kunden.Adressen.Ort),
+                    q.Tickets.Dokumente.Kunden.Adressen.Ort }),
                 ShippingAddress = q.Tickets.Dokumente.KundenZusatzAdressen != null ? q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Bezeichnung : null,
-                ShippingAddressLocation = q.Tickets.Dokumente.KundenZusatzAdressen != null ? string.Format("{0} {1}, {2} {3}",
+                ShippingAddressLocation = q.Tickets.Dokumente.KundenZusatzAdressen != null ? string.Format("{0} {1}, {2} {3}", new object[] {
                     q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Strasse,
                     q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Hausnummer,
                     q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.PLZ,
-                    q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Ort) : null,
+                    q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Ort }) : null,
                 Serialnumber = q.Seriennummern.Seriennummer.Trim(),
                 SerialnumberManufactor = !string.IsNullOrEmpty(q.Seriennummern.HerstellerSeriennummer) ? q.Seriennummern.HerstellerSeriennummer.Trim() : null
             }).ToListAsync(cancellationToken);

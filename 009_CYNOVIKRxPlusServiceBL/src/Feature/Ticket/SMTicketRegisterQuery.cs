@@ -52,7 +52,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
 
             // A non-blank per-user filter fragment switches the lookup to the register view; a
             // blank one goes straight to the register table below.
-            string tagwhr = await _PackUty.Getbenpropwhere1Async(_Context, companyId, userId, "APPSM_MULTITCKREGID_APPEND");
+            string tagwhr = await _PackUty.Getbenpropwhere1Async(_Context, companyId, userId, "APPSM_MULTITCKREGID_APPEND", "");
             if (!string.IsNullOrWhiteSpace(tagwhr))
             {
                 List<object> sqlParams = new() { companyId, sprId };

@@ -309,7 +309,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                     , companyId: companyId
                     , userId: user
                     , employeeId: null
-                    , userLanguage: language
+                    , language: language
                     , cancellationToken: cancellationToken);
             }
             else if (ticketFilterList != null)
@@ -328,7 +328,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                     , companyId: companyId
                     , userId: user
                     , employeeId: ticketFilterList.EmployeeId
-                    , userLanguage: language
+                    , language: language
                     , cancellationToken: cancellationToken);
             }
 

@@ -32,7 +32,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.VersionCheck
 
             // This is a plain string comparison, not a numeric version comparison. For example,
             // "10.0" sorts before "9.0", so a minimum of "9.0" would reject ERP version "10.0".
-            if (System.StringComparer.OrdinalIgnoreCase.Compare(erpVersionMin, currentErpVersion) > 0)
+            if (global::System.StringComparer.OrdinalIgnoreCase.Compare(erpVersionMin, currentErpVersion) > 0)
             {
                 isOK = false;
                 error = $"ERP Version {currentErpVersion} (min. {erpVersionMin})!";

@@ -1,15 +1,11 @@
 using Ardalis.GuardClauses;
 using FluentValidation;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.Core.Shared.Exceptions;
 using CYNOVIK.MasterData.BL.Common.Dtos;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Common.Helpers.Common;
 using CYNOVIK.MasterData.BL.Features.V0.Activity;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
-using CYNOVIK.MasterData.BL.Features.V0.Storage;
-using CYNOVIK.MasterData.BL.Features.V0.Warehouse;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
@@ -73,7 +69,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
          string cmd = "SELECT depotid from ViewDepots WHERE firmaid = {0}";
          // The APPSM_DEPOTS_ERSATZTEILE user property gives a SQL condition on depotid. The view
          // is queried only when that condition is non-blank.
-         string whereClause = await RadixHelper.GetUserProperty(_UserContext, _ViewContext, _PackUty, companyId, userId, "APPSM_DEPOTS_ERSATZTEILE", "depotid", cancellationToken: cancellationToken);
+         string whereClause = await RadixHelper.GetUserProperty(_UserContext, _ViewContext, _PackUty, companyId, userId, "APPSM_DEPOTS_ERSATZTEILE", "depotid", null, cancellationToken: cancellationToken);
          if (!string.IsNullOrWhiteSpace(whereClause))
          {
             cmd = cmd + " and " + whereClause;

@@ -1,11 +1,8 @@
 using Ardalis.GuardClauses;
 using FluentValidation;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.Core.Shared.Exceptions;
-using CYNOVIK.MasterData.BL.AutoMapper;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Common.Helpers.Common;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using CYNOVIK.MasterData.BL.Infrastructure.Warehouse;

@@ -15,7 +15,6 @@ using CYNOVIK.MasterData.BL.Features.V0.Jobexecparameter;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Protocoll;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
-using CYNOVIK.MasterData.BL.Infrastructure.Settings;
 using CYNOVIK.RxPlusService.BL.Config;
 using CYNOVIK.System.BL.Features.Graphic;
 using CYNOVIK.MasterData.BL.Common.Helpers.IosApi;
@@ -311,7 +310,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                         request2.CustomerNoteIt = language?.Trim() == "IT" ? Regex.Replace(request.CustomerDescription, @"(\r\n|\r|\n)", "<br>") : null;
                         request2.CustomerNoteEn = language?.Trim() == "EN" ? Regex.Replace(request.CustomerDescription, @"(\r\n|\r|\n)", "<br>") : null;
                     }
-                    await _iosApi.TodoPatchAsync(_Config.IosApiUrl, _Config.IosApiKey, request2, _currentUserResolverService.GetCompanyID(), _currentUserResolverService.GetUserID(), _protokollContext, cancellationToken);
+                    await IosApiHelper.TodoPatchAsync(_iosApi, _Config.IosApiUrl, _Config.IosApiKey, request2, _currentUserResolverService.GetCompanyID(), _currentUserResolverService.GetUserID(), _protokollContext, cancellationToken);
                 }
                 //<IOS-API>
                 return activityDb.ID;

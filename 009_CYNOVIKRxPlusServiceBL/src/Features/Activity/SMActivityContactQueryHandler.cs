@@ -1,8 +1,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.Base.Dtos;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Common.Paging;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
@@ -245,7 +243,7 @@ public class SMActivityContactQueryHandler(ServicemanagementContext context, Ser
                 {
                     // The user's stored article filter applies only when the request names no
                     // articles.
-                    string? articleFilter = await _packUty.Getbenpropwhere1Async(_context, companyId, userId, "APPSM_ERSATZTEIL_ARTIKELFILTER");
+                    string? articleFilter = await _packUty.Getbenpropwhere1Async(_context, companyId, userId, "APPSM_ERSATZTEIL_ARTIKELFILTER", "");
                     if(!string.IsNullOrWhiteSpace(articleFilter))
                     {
                         whereTop += " and " + articleFilter;

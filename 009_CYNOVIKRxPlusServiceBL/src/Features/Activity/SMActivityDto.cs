@@ -12,6 +12,6 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
         public string Location { get; set; }
         public string Town { get; set; }
         public string Tip { get; set; }
-        public Common.Enums.SMActitityType SmActivityType { get; set; }
+        public RxPlusService.BL.Common.Enums.SMActitityType SmActivityType { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 namespace CYNOVIK.RxPlusService.BL.Features.Activity
 {
-    using System.Collections.Generic;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// Reply to SMActivityEmailsQuery; one entry per address, with the employee's id and role kept

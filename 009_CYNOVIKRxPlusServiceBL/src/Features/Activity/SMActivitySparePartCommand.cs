@@ -77,7 +77,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                 // block still releases, which can raise the count above one.
                 await SemaphoreSlim.WaitAsync(cancellationToken);
 
-                return await _mediator.Send(new MasterData.BL.Features.V0.Activity.ActivitySparePartPostCommand
+                return await _mediator.Send(new MasterData.BL.Features.Activity.ActivitySparePartPostCommand
                 {
                     ActivityId = request.ActivityId,
                     Articlecode = request.Articlecode,
@@ -113,7 +113,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
             {
                 await SemaphoreSlim.WaitAsync(cancellationToken);
 
-                return await _mediator.Send(new MasterData.BL.Features.V0.Activity.ActivitySparePartPatchCommand
+                return await _mediator.Send(new MasterData.BL.Features.Activity.ActivitySparePartPatchCommand
                 {
                     Id = request.Id,
                     Description = request.Description,

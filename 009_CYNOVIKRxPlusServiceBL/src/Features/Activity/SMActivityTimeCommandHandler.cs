@@ -39,7 +39,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                 Until = Convert.ToInt64(Math.Floor(Convert.ToDecimal(request.Until ?? 0) / 60M))
             };
 
-            var success = await _IosApi.TodoTimeAsync(_Config.IosApiUrl, _Config.IosApiKey, todoTimePost, _CurrentUserResolverService.GetCompanyID(), _CurrentUserResolverService.GetUserID(), _ProtokollContext, cancellationToken);
+            var success = await IosApiHelper.TodoTimeAsync(_IosApi, _Config.IosApiUrl, _Config.IosApiKey, todoTimePost, _CurrentUserResolverService.GetCompanyID(), _CurrentUserResolverService.GetUserID(), _ProtokollContext, cancellationToken);
 
             // The entry is stored locally only when the interface call fails; on success nothing
             // is written here.
@@ -140,7 +140,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                 // interface is used and a failure there is not retried locally.
                 if (!string.IsNullOrWhiteSpace(_Config.IosApiUrl))
                 {
-                    var success = await _IosApi.TodoTimeAsync(_Config.IosApiUrl, _Config.IosApiKey, new TodoTimePost
+                    var success = await IosApiHelper.TodoTimeAsync(_IosApi, _Config.IosApiUrl, _Config.IosApiKey, new TodoTimePost
                     {
                         ActivityTimeId = activityTimeDb.Id,
                         ActivityId = activityTimeDb.ActivityId,
@@ -199,7 +199,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
             if (activityTimes.Count > 0)
             {
                 // The local removal runs only when the interface reports failure.
-                if (!await _IosApi.TodoTimeDeleteAsync(_Config.IosApiUrl, _Config.IosApiKey, activityTimes[0].Id, _CurrentUserResolverService.GetCompanyID(), _CurrentUserResolverService.GetUserID(), _ProtokollContext, cancellationToken))
+                if (!await IosApiHelper.TodoTimeDeleteAsync(_IosApi, _Config.IosApiUrl, _Config.IosApiKey, activityTimes[0].Id, _CurrentUserResolverService.GetCompanyID(), _CurrentUserResolverService.GetUserID(), _ProtokollContext, cancellationToken))
                 {
                     var activityTimeDeleteCommand = new ActivityTimeDeleteCommand
                     {

@@ -1,5 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.RxPlusService.BL.Config;
 using Microsoft.EntityFrameworkCore;

@@ -62,7 +62,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Common
                 // extra queries.
                 var infobFiles = await _Mediator.Send(new InfoboxfilesQuery
                 {
-                    InfoboxTyp = Infoboxtype.Ticketservicemanagementcomment,
+                    InfoboxTyp = Infoboxtype.SmNote,
                     Id = smComments.Id
                 }, cancellationToken);
 

@@ -1,4 +1,4 @@
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 
 namespace CYNOVIK.RxPlusService.BL.Features.Common
 {

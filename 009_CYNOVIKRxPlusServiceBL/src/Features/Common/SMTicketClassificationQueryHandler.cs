@@ -1,6 +1,6 @@
 using MediatR;
 using CYNOVIK.MasterData.BL.Common.Enums;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 
@@ -53,7 +53,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Common
         public async Task<SMTicketClassificationsDto> Handle(SMTicketClassificationQuery request, CancellationToken cancellationToken)
         {
             string? companyId = _CurrentUserResolverService.GetCompanyID();
-            UserLanguage? language = _CurrentUserResolverService.GetUserLanguage();
+            UserLanguage language = _CurrentUserResolverService.GetUserLanguage();
 
             // Both guards run before any query, so a missing company or ticket id throws instead
             // of reading unfiltered data.
@@ -121,7 +121,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Common
         public async Task<List<SMTicketClassificationsDto>> Handle(SMTicketClassificationsQuery request, CancellationToken cancellationToken)
         {
             string? companyId = _CurrentUserResolverService.GetCompanyID();
-            UserLanguage? language = _CurrentUserResolverService.GetUserLanguage();
+            UserLanguage language = _CurrentUserResolverService.GetUserLanguage();
 
             Guard.Against.NullOrWhiteSpace(companyId, nameof(companyId));
             // An empty id list passes this guard and yields an empty result.

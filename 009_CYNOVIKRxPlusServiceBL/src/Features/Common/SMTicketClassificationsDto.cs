@@ -1,5 +1,5 @@
 using CYNOVIK.MasterData.BL.Common.Enums;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 
 namespace CYNOVIK.RxPlusService.BL.Features.Common
 {

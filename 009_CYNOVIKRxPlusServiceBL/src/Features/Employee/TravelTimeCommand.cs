@@ -2,8 +2,6 @@ using Ardalis.GuardClauses;
 using CYNOVIK.Employee.BL.Features.V0.Employee.Time;
 using CYNOVIK.RxPlusService.BL.Config;
 using CYNOVIK.MasterData.BL.Infrastructure.Employee;
-using CYNOVIK.MasterData.BL.Infrastructure.Shared;
-using CYNOVIK.MasterData.BL.Features.V0.ServiceAppointment;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;
@@ -14,13 +12,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.Base.Exceptions;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
-using CYNOVIK.MasterData.BL.Infrastructure.DTO;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.System.BL;
-using JalraRo.Core.Enums;
 
 namespace CYNOVIK.RxPlusService.BL.Features.Employee
 {

@@ -1,5 +1,5 @@
 using CYNOVIK.MasterData.BL.Feature.Ticket;
-using CYNOVIK.MasterData.BL.Features.V0.ArticleGraphic;
+using CYNOVIK.MasterData.BL.Features.ArticleGraphic;
 using CYNOVIK.MasterData.BL.Features.V0.ServicemanagementContract;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;

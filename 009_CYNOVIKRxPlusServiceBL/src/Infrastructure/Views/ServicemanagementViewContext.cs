@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Metadata.Conventions;
 using System.Collections.Generic;
+using CYNOVIK.MasterData.BL.Infrastructure.Views;
 
 namespace CYNOVIK.RxPlusService.BL.Infrastructure.Views
 {
@@ -57,11 +58,11 @@ namespace CYNOVIK.RxPlusService.BL.Infrastructure.Views
             modelBuilder.ApplyConfiguration(new Configuration.ViewDepotsDbConfiguration());
             modelBuilder.ApplyConfiguration(new Configuration.ViewKlassifizierungenDbConfiguration());
             modelBuilder.ApplyConfiguration(new Configuration.ViewKlassifizierungsdefDbConfiguration());
-            modelBuilder.ApplyConfiguration(new Configuration.ViewKundenklassifizierungDbConfiguration());
-            modelBuilder.ApplyConfiguration(new Configuration.ViewMasseinheitenDbConfiguration());
-            modelBuilder.ApplyConfiguration(new Configuration.ViewRegisterDbConfiguration());
+            modelBuilder.ApplyConfiguration(new MasterData.BL.Infrastructure.Views.Configuration.ViewKundenklassifizierungDbConfiguration());
+            modelBuilder.ApplyConfiguration(new MasterData.BL.Infrastructure.Views.Configuration.ViewMasseinheitenDbConfiguration());
+            modelBuilder.ApplyConfiguration(new MasterData.BL.Infrastructure.Views.Configuration.ViewRegisterDbConfiguration());
             modelBuilder.ApplyConfiguration(new Configuration.ViewTicketart_Ersatzteile_WsDbConfiguration());
-            modelBuilder.ApplyConfiguration(new Configuration.ViewTicketsklassifizierungenDbConfiguration());
+            modelBuilder.ApplyConfiguration(new MasterData.BL.Infrastructure.Views.Configuration.ViewTicketsklassifizierungenDbConfiguration());
 
         }
     }

@@ -34,7 +34,7 @@ public static class IosApiHelper
     /// An empty apiUrl means the integration is not configured: false is returned without any call
     /// or log entry. apiUrl is only checked, never used to build the request.
     /// </summary>
-    public static async Task<bool> TodoPatchAsync(IIosApi api, string apiUrl, string apiKey, TodoPatch command,
+    public static async Task<bool> TodoPatchAsync(this IIosApi api, string apiUrl, string apiKey, TodoPatch command,
                                             string companyId, string userId, ProtokollContext protokollContext, CancellationToken cancellationToken)
     {
         if (!string.IsNullOrWhiteSpace(apiUrl))
@@ -54,7 +54,7 @@ public static class IosApiHelper
         return false;
     }
 
-    public static async Task<bool> TodoTimeAsync(IIosApi api, string apiUrl, string apiKey, TodoTimePost command,
+    public static async Task<bool> TodoTimeAsync(this IIosApi api, string apiUrl, string apiKey, TodoTimePost command,
                                                 string companyId, string userId, ProtokollContext protokollContext, CancellationToken cancellationToken)
     {
         if (!string.IsNullOrWhiteSpace(apiUrl))
@@ -87,7 +87,7 @@ public static class IosApiHelper
         return false;
     }
 
-    public static async Task<bool> TodoTimeDeleteAsync(IIosApi api, string apiUrl, string apiKey, string activityTimeId,
+    public static async Task<bool> TodoTimeDeleteAsync(this IIosApi api, string apiUrl, string apiKey, string activityTimeId,
                                                     string companyId, string userId, ProtokollContext protokollContext, CancellationToken cancellationToken)
     {
         if (!string.IsNullOrWhiteSpace(apiUrl))
@@ -172,7 +172,7 @@ public static class IosApiHelper
         try
         {
             var token = await GetToken(api, apiToken, cancellationToken);
-            return await api.GetApplicenseAsync(projectCode: projectCode, modulCode: modulCode, language: language, compid: companyId ,lockingState: true, token: token, cancellationToken: cancellationToken);
+            return await api.GetApplicenseAsync(licenseId: null, projectcode: projectCode, modulcode: modulCode, customercode: null, customerId: null, appname: null, licthesis: null, language: language, firmaId: companyId ,onlyActive: true, token: token, cancellationToken: cancellationToken);
         }
         catch (Exception ex)
         {

@@ -3,7 +3,6 @@ using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
-using CYNOVIK.MasterData.BL.Infrastructure.Packages.Common;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 
@@ -65,13 +64,13 @@ public class CurrencyTypesQueryHandler : IRequestHandler<CurrencyQuery, List<Cur
     /// <summary>
     /// Any language without its own column falls back to the German description.
     /// </summary>
-    private static string? GetLanguageDescription(WaehrungenDb q, Lib.Core.Base.Common.UserLanguage userLanguage)
+    private static string? GetLanguageDescription(WaehrungenDb q, JalraRo.Core.Base.Common.UserLanguage userLanguage)
     {
         return userLanguage switch
         {
-            Lib.Core.Base.Common.UserLanguage.DeDe => q.Bezeichnung1,
-            Lib.Core.Base.Common.UserLanguage.EnUs => q.Bezeichnung2,
-            Lib.Core.Base.Common.UserLanguage.ItIt => q.Bezeichnung3,
+            JalraRo.Core.Base.Common.UserLanguage.German => q.Bezeichnung1,
+            JalraRo.Core.Base.Common.UserLanguage.English => q.Bezeichnung2,
+            JalraRo.Core.Base.Common.UserLanguage.Italian => q.Bezeichnung3,
 
             _ => q.Bezeichnung1
         };

@@ -15,7 +15,7 @@ public class CustomerBaseCommand : AddressCommand
     /// <summary>Fatturazione.</summary>
     public SummaryInvoiceType? SummaryInvoice { get; set; }
     /// <summary>Intervallo di fatturazione.</summary>
-    public InvoicePeriodType? InvoicePeriod { get; set; }
+    public InvoicePeriodtype? InvoicePeriod { get; set; }
     /// <summary>Controllo prezzo minimo.</summary>
     public bool? ControlMinimumPrice { get; set; }
     /// <summary>Visualizza sconti per riga.</summary>
@@ -111,7 +111,7 @@ public class CustomerBaseCommand : AddressCommand
     /// <summary>In uso dal.</summary>
     public DateTime? Since { get; set; }
     /// <summary>Stampa prezzo sulla bolla.</summary>
-    public PrintPriceOnDeliveryNoteType? PriceprintOnBillOfDelivery { get; set; }
+    public PriceprintOnBillOfDeliverytype? PriceprintOnBillOfDelivery { get; set; }
     /// <summary>Stampa residuo su fatture e bolle.</summary>
     public int? PrintRemainingOnInvoiceOrBill { get; set; }
     /// <summary>Spedizioni parziali accettate.</summary>

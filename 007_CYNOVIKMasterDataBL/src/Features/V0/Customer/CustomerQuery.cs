@@ -88,7 +88,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Customer
         public string? CodeOld { get; set; }
         public string? Abc { get; set; }
         public DateTime? Since { get; set; }
-        public PrintPriceOnDeliveryNoteType? PriceprintOnBillOfDelivery { get; set; }
+        public PriceprintOnBillOfDeliverytype? PriceprintOnBillOfDelivery { get; set; }
         public int? PrintRemainingOnInvoiceOrBill { get; set; }
         public int? PartialDeliveryAllowed { get; set; }
         public string? Dunninggroup { get; set; }

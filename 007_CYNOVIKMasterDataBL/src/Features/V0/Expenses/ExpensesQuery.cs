@@ -1,6 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Features.V0.Expenses.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 
 using MediatR;

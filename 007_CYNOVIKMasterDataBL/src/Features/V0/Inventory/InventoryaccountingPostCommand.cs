@@ -10,7 +10,6 @@ using Ardalis.GuardClauses;
 using JalraRo.Common;
 using JalraRo.BL.Base;
 using JalraRo.BL.Radix;
-using JalraRo.Radix.Security;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Inventory
 {

@@ -1,7 +1,6 @@
 using Ardalis.GuardClauses;
 
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.DAL.EntityFramework;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0.Article;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;

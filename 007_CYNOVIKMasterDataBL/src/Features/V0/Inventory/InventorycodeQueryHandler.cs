@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.Exceptions.Common;
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
@@ -22,7 +21,7 @@ public class InventorycodeQueryHandler : IRequestHandler<InventorycodeQuery, Lis
     public async Task<List<InventorycodeDto>> Handle(InventorycodeQuery request, CancellationToken cancellationToken)
     {
         string? companyId = _CurrentUserResolverService.GetCompanyID();
-        Lib.Core.Base.Common.UserLanguage? language = _CurrentUserResolverService.GetUserLanguage();
+        JalraRo.Core.Base.Common.UserLanguage? language = _CurrentUserResolverService.GetUserLanguage();
 
         // Every result is scoped to the company, so a request without one must fail rather than
         // list across companies.

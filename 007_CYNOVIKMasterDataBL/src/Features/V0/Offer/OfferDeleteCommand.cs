@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Features.V0.Base;
 using MediatR;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Offer

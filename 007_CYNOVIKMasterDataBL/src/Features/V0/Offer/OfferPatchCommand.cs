@@ -1,5 +1,4 @@
 using System;
-using CYNOVIK.MasterData.BL.Features.V0.Base;
 using MediatR;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Offer

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CYNOVIK.MasterData.BL.Features.V0.Base;
 using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
 using MediatR;
 

@@ -1,5 +1,6 @@
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
+using OrderAdditionalfield = CYNOVIK.MasterData.BL.Features.Order.OrderAdditionalfield;
 using MediatR;
 using System;
 using System.Collections.Generic;

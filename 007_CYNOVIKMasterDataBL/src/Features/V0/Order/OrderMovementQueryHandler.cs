@@ -125,7 +125,7 @@ public class OrderMovementQueryHandler : IRequestHandler<OrderMovementQuery, Lis
             Id = q.ID,
             Code = q.Kode,
             State = q.Status,
-            Description = language == UserLanguage.English ? q.Bezeichnung3 : language == UserLanguage.Hungarian ? q.Bezeichnung2 : q.Bezeichnung1
+            Description = language == UserLanguage.English ? q.Bezeichnung3 : language == UserLanguage.Italian ? q.Bezeichnung2 : q.Bezeichnung1
         }).ToListAsync(cancellationToken);
 
         foreach (var q in items)

@@ -57,7 +57,7 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
         // limited to that company.
         var companyId = _CurrentUserResolverService.GetCompanyID();
         var userLanguage = _CurrentUserResolverService.GetUserLanguage();
-        var sprId = userLanguage.GetRadixSprId();
+        var sprId = CommonHelper.GetRadixSprId(userLanguage);
 
         Guard.Against.Null(request);
         Guard.Against.NullOrWhiteSpace(request.ArticleCode, nameof(request.ArticleCode), "Article 'ArticleCode' must be set!");
@@ -153,10 +153,8 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
                 // reloaded, so later changes apply to the copy, whose ID the handler returns.
                 var (stu1result, stu1err, _) = await _PackProduktionen2.DuplicatestuAsync(
                     context: _Context,
-                    stuid: mstDb.ID,
-                    sprid: sprId,
-                    sprachid: string.Empty,
-                    kommentar1: string.Empty);
+                    p_Stuid: mstDb.ID,
+                    p_Sprid: sprId);
 
                 result = stu1result;
 
@@ -176,13 +174,11 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
             {
                 var (stuResult, stuErr, _) = await _PackProduktion.CreatestuAsync(
                     context: _Context,
-                    firmaid: companyId,
-                    artiklid: article.ID,
-                    massid: massId,
-                    beschreibung1: request.DescriptionDe,
-                    beschreibung1it: request.DescriptionIt,
-                    sprachid: "",
-                    kommentar1: "");
+                    p_Firmaid: companyId,
+                    p_Artid: article.ID,
+                    p_Massid: massId,
+                    p_Beschr_De: request.DescriptionDe,
+                    p_Beschr_It: request.DescriptionIt);
 
                 result = stuResult;
 
@@ -258,15 +254,13 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
             {
                 var (aa1result, _, _) = await _PackProduktion.CreatestudetAsync(
                     context: _Context,
-                    firmaid: companyId,
-                    stuid: mstDb.ID,
-                    artiklid: detail.ArticleId,
-                    masseinheitid: detail.UnitId,
-                    menge: detail.Quantity,
-                    nachkommastellen: 1,
-                    position: detail.Position,
-                    sprachid: string.Empty,
-                    kommentar1: string.Empty);
+                    p_Firmaid: companyId,
+                    p_Stuid: mstDb.ID,
+                    p_Artid: detail.ArticleId,
+                    p_Massid: detail.UnitId,
+                    p_Studetmenge: detail.Quantity,
+                    p_Studetmengeart: 1,
+                    p_Studetreihenfolge: detail.Position);
 
                 var aa1result2 = aa1result;
 

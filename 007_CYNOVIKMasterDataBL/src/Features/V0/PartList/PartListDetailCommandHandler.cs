@@ -1,7 +1,5 @@
 using Ardalis.GuardClauses;
-using JalraRo.BL.Base.Common.Models;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Features.V0.Common.V0.Queries;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using MediatR;
@@ -77,11 +75,8 @@ namespace CYNOVIK.MasterData.BL.Features.V0.PartList
                     artikel.ArticleId!,
                     artikel.UnitId!,
                     artikel.Quantity,
-                    multiple: 1,
-                    position: artikel.Position,
-                    chargenNummer: string.Empty,
-                    informationnvSeriennummer: string.Empty,
-                    indNullTarif: 0
+                    p_Studetmengeart: 1,
+                    p_Studetreihenfolge: artikel.Position
                 );
 
                 // error handling

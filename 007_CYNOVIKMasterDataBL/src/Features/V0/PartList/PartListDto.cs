@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Common.Dto;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Features.V0.Article;
 using Serilog.Context;

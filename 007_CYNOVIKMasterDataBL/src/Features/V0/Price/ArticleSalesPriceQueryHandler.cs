@@ -1,12 +1,9 @@
-using CYNOVIK.MasterData.API.Client;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Features.V0.Price;
-using CYNOVIK.MasterData.BL.Infrastructure.Enums;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
-using JalraRo.BL.MediatR;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Resources;
 using Ardalis.GuardClauses;

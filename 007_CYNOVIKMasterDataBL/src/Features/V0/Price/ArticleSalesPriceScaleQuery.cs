@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Features.V0.SalesCover;
 using MediatR;
 using Microsoft.Extensions.Configuration;
 

@@ -1,6 +1,3 @@
-using CYNOVIK.MasterData.BL.Features.V0.SalesCover;
-using CYNOVIK.MasterData.BL.Services;
-using CYNOVIK.MasterData.BL.Services.MasterDataEntities;
 using MediatR;
 using Microsoft.Extensions.Configuration;
 

@@ -1,5 +1,4 @@
 using JalraRo.Core.Base.Common;
-using JalraRo.Core.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Common.Requests;
-using CYNOVIK.MasterData.BL.Features.V0.ArticleV2;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using MediatR;

@@ -5,7 +5,6 @@ using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Features.V0.Article;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
-using CYNOVIK.MasterData.BL.Features.V0.EmployeeTime;
 using CYNOVIK.MasterData.BL.Features.V0.MeasurementUnit;
 using CYNOVIK.MasterData.BL.Features.V0.Serialnumber;
 using CYNOVIK.MasterData.BL.Features.V0.Stockposition;
@@ -108,7 +107,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Production
       var artIds = dtos.Select(q => q.Article?.Id).Distinct().ToList();
       artIds.AddRange(dtos.Select(q => q.ArticleMaster?.Id).Distinct().ToList());
 
-      var arts = await _articleContextReadOnly.Artikel.Where(q => artIds.Contains(q.ID)).Gets(_viewContext, sprID, cancellationToken);
+      var arts = await ArticleHelper.Gets(_articleContextReadOnly.Artikel.Where(q => artIds.Contains(q.ID)), _viewContext, sprID, cancellationToken);
 
       var allMu = await _articleContextReadOnly.ArtikelMasseinheiten.Where(q => artIds.Contains(q.ArtID)).Select(q => new { ArtID = q.ArtID, MeasurementUnit = new { Id = q.MassID, Code = q.Masseinheiten.Kode.Trim(), Conversation = q.Umrechnung, Sales = q.Verkauf, Purchasing = q.Einkauf, NetWeight = q.GewichtNetto } }).ToListAsync(cancellationToken);
 
@@ -117,13 +116,13 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Production
       var dictArtMu = allMu.GroupBy(q => q.ArtID).ToDictionary(dict => dict.Key, dict => dict.Select(item => item.MeasurementUnit).ToList());
 
       var snIds = dtos.Select(q => q.Serialnumber?.Id).Distinct().ToList();
-      var sns = await _articleContextReadOnly.Seriennummern.Where(q => snIds.Contains(q.ID)).Gets(cancellationToken);
+      var sns = await SerialnumberHelper.Gets(_articleContextReadOnly.Seriennummern.Where(q => snIds.Contains(q.ID)), cancellationToken);
 
       var depositIds = dtos.Select(q => q.Deposit?.Id).Distinct().ToList();
-      var deposits = await _warehouseContextReadOnly.Depots.Where(q => depositIds.Contains(q.ID)).Gets(cancellationToken);
+      var deposits = await DepositHelper.Gets(_warehouseContextReadOnly.Depots.Where(q => depositIds.Contains(q.ID)), cancellationToken);
 
       var stockpositionIds = dtos.Select(q => q.Stockposition?.Id).Distinct().ToList();
-      var stockpositions = await _warehouseContextReadOnly.Stellplaetze.Where(q => stockpositionIds.Contains(q.ID)).Gets(cancellationToken);
+      var stockpositions = await StockpositionHelper.Gets(_warehouseContextReadOnly.Stellplaetze.Where(q => stockpositionIds.Contains(q.ID)), cancellationToken);
 
 
       foreach (var part in dtos)

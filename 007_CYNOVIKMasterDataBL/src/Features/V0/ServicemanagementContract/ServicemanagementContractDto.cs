@@ -1,4 +1,3 @@
-using JalraRo.Core.BL.Features;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.ServicemanagementContract;
 

@@ -1,8 +1,6 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore;
-using JalraRo.Core.BL.EntityFrameworkCore.Enums;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.Lib;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Features.V0.Currency;

@@ -43,7 +43,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.User
             if(request.Language == null)
             {
                 // Users created without a language get deDE.
-                request.Language = UserLanguage.deDE;
+                request.Language = UserLanguage.German;
             }
 
             string gruppe = string.Empty;

@@ -1,4 +1,3 @@
-using CYNOVIK.MasterData.BL.Common.Constants;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.User;

@@ -239,7 +239,7 @@ public class CustomerBaseCommand : Address, IRequest<string>
     /// <summary>
     /// printPriceOnDeliveryNote
     /// </summary>
-    public PrintPriceOnDeliveryNoteType? PrintPriceOnDeliveryNote { get; set; }
+    public PriceprintOnBillOfDeliverytype? PrintPriceOnDeliveryNote { get; set; }
     
     /// <summary>
     /// printRemainingOnInvoiceOrBill
@@ -449,7 +449,7 @@ public class CustomerBaseCommand : Address, IRequest<string>
     /// <summary>
     /// invoicePeriod
     /// </summary>
-    public InvoicePeriodType? InvoicePeriod { get; set; }
+    public InvoicePeriodtype? InvoicePeriod { get; set; }
     
     /// <summary>
     /// pricesIncludingVat

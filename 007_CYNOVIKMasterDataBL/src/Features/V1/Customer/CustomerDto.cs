@@ -74,7 +74,7 @@ public class CustomerDto : Address
     public string CodeOld { get; set; }
     public string Abc { get; set; }
     public DateTime? Since { get; set; }
-    public PrintPriceOnDeliveryNoteType? PrintPriceOnDeliveryNote { get; set; }
+    public PriceprintOnBillOfDeliverytype? PrintPriceOnDeliveryNote { get; set; }
     public int? PrintRemainingOnInvoiceOrBill { get; set; }
     public int? PartialDeliveryAllowed { get; set; }
     public IdCode DunningGroup { get; set; }
@@ -132,7 +132,7 @@ public class CustomerDto : Address
     public ChargeStampTaxType? ChargeStampTax { get; set; }
     public bool? ReturnProductsAllowed { get; set; }
     public SummaryInvoiceType? SummaryInvoice { get; set; }
-    public InvoicePeriodType? InvoicePeriod { get; set; }
+    public InvoicePeriodtype? InvoicePeriod { get; set; }
     public PricesIncludingVatType? PricesIncludingVat { get; set; }
     public TypeOfConsignmentType? TypeOfConsignment { get; set; }
     public bool? ControlMinimumPrice { get; set; }

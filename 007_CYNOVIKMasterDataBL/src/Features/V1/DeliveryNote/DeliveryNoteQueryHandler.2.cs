@@ -89,7 +89,7 @@ public partial class DeliveryNoteQueryHandler :
             ConversionRate = q.Dokkursdivi,
             Language = string.IsNullOrWhiteSpace(q.Dokkorrsprid) ? "" : q.Dokkorrsprid.Trim(),
 
-            Movements = [],
+            Movements = new(),
 
             Freighter = string.IsNullOrEmpty(q.Fraid1)
                 ? null
@@ -137,7 +137,7 @@ public partial class DeliveryNoteQueryHandler :
                 ? q.Dokliefbedwertinklow2
                 : q.Dokliefbedwertow2),
 
-            Taxes = []
+            Taxes = new()
         }).ToListAsync(cancellationToken);
 
         // With no matching notes, the method returns before any master data lookups. Every step

@@ -334,7 +334,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
                 return;
             }
 
-            if (optionfield.Type == OptionfieldType.String)
+            if (optionfield.Type == OptionfieldType.Text)
             {
 
                 if (optionfield.Number == 1)

@@ -177,7 +177,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 				CustomerRequestNumber = q.Angkunanfragenummer,
 				DesiredDate = q.Angwunschtermindatum,
 
-				Movements = [],
+				Movements = new(),
 			})
 				.ToListAsync(cancellationToken);
 
@@ -214,7 +214,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 						{
 							Id = q.ID,
 							Code = q.Kode,
-							Description = language == UserLanguage.Lang3 ? q.Bezeichnung3 : (language == UserLanguage.Lang2 ? q.Bezeichnung2 : q.Bezeichnung1)
+							Description = language == UserLanguage.English ? q.Bezeichnung3 : (language == UserLanguage.Italian ? q.Bezeichnung2 : q.Bezeichnung1)
 						}
 					})
 					.ToDictionaryAsync(

@@ -1,16 +1,9 @@
-using JalraRo.BL.Radix.Semaphore.Interfaces.Models;
-using JalraRo.BL.Radix.Semaphore.Logic;
 using JalraRo.Common;
 using JalraRo.Core.Base.Common;
-using JalraRo.Radix.Security;
-using CYNOVIK.MasterData.BL.Common.Configurations;
-using CYNOVIK.MasterData.BL.Common.Constants;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Common.Services;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Features.V1.Order.Events;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;

@@ -1,15 +1,12 @@
-using JalraRo.BL.Base;
 using JalraRo.BL.Radix;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Common.Extensions;
-using CYNOVIK.MasterData.BL.Services.Vertr.IM;
 using JalraRo.Common;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Features.V1.Accounts.Contacts;
 using Ardalis.GuardClauses;
 
 namespace CYNOVIK.MasterData.BL.Features.V1.Order;
@@ -259,19 +256,19 @@ public partial class OrderCommandHandler : IRequestHandler<OrderPostCommand, Ord
             // The week number follows ISO 8601, but the year stored with it is the calendar year.
             // For example, 2021-01-01 falls in ISO week 53 of 2020, yet it is stored as week 53 of
             // 2021.
-            orderDb.WunschTerminKW = request.DesiredDate.Value.GetIso8601WeekOfYear();
+            orderDb.WunschTerminKW = DateHelper.GetIso8601WeekOfYear(request.DesiredDate.Value);
         }
         if (request.ConfirmationDate.ImHasValue())
         {
             orderDb.BestaetigtTerminDatum = request.ConfirmationDate!.Value;
             orderDb.BestaetigtTerminKWJahr = request.ConfirmationDate!.Value.Year;
-            orderDb.BestaetigtTerminKW = request.ConfirmationDate.Value.GetIso8601WeekOfYear();
+            orderDb.BestaetigtTerminKW = DateHelper.GetIso8601WeekOfYear(request.ConfirmationDate.Value);
         }
         if (request.DeliveryDate.ImHasValue())
         {
             orderDb.TerminDatum = request.DeliveryDate!.Value;
             orderDb.TerminKWJahr = request.DeliveryDate!.Value.Year;
-            orderDb.TerminKW = request.DeliveryDate.Value.GetIso8601WeekOfYear();
+            orderDb.TerminKW = DateHelper.GetIso8601WeekOfYear(request.DeliveryDate.Value);
         }
         // procedure for calculating the delivery terms
         if (request.DeliveryConditionAmount != null && request.DeliveryConditionAmount > 0.00M && !String.IsNullOrWhiteSpace(documentDb.LiefBedID))

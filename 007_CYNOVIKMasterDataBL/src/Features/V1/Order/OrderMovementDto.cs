@@ -2,7 +2,6 @@ using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
 using CYNOVIK.MasterData.BL.Features.V1.DocumentState;
-using CYNOVIK.MasterData.BL.Features.V1.Opunit;
 using System;
 using System.Collections.Generic;
 

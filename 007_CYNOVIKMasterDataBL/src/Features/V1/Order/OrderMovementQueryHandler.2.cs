@@ -1,10 +1,6 @@
-using JalraRo.BL.Radix.Services.Api.Infrastructure;
 using JalraRo.Core.Base.Common;
-using CYNOVIK.MasterData.BL.Common.Data;
-using CYNOVIK.MasterData.BL.Common.Services;
 using CYNOVIK.MasterData.BL.Features.V1.DocumentState;
 using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
-using CYNOVIK.MasterData.BL.Infrastructure;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL.Common.Helpers;

@@ -1,8 +1,4 @@
-using CYNOVIK.MasterData.BL.Base;
-using CYNOVIK.MasterData.BL.Base.Enums;
-using CYNOVIK.MasterData.BL.Base.Overrides;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Features.V1.Warehouse;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 

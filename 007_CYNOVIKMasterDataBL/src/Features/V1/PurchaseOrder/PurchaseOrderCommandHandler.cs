@@ -60,7 +60,7 @@ public class PurchaseOrderCommandHandler : IRequestHandler<PurchaseOrderPostComm
         if (request.Movements == null || request.Movements.Count == 0)
             throw new InvalidOperationException("No movements");
 
-        var register = await _masterdataContext.GetRegister(403,
+        var register = await RadixHelper.GetRegister(_masterdataContext, 403,
             string.IsNullOrWhiteSpace(request.Register.Id)
                 ? null
                 : new()
@@ -116,7 +116,7 @@ public class PurchaseOrderCommandHandler : IRequestHandler<PurchaseOrderPostComm
                     null,
                     depositId,
                     contraDepositId,
-                    userId);
+                    userId, "", "");
 
             if (!string.IsNullOrWhiteSpace(resultCreatebestellung.Rest.Item3))
             {

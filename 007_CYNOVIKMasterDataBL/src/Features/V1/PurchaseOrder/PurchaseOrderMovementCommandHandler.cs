@@ -12,6 +12,7 @@ using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
+using DokumenteVerknuepfungenDb = CYNOVIK.MasterData.BL.Infrastructure.Purchase.DokumenteVerknuepfungenDb;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
@@ -117,19 +118,19 @@ public class PurchaseOrderMovementCommandHandler
         {
             var resultCreatebestbew = await _packBestellungen1.Createbestbew2Async(
                 _context,
-                companyId: companyId!,
-                bestUuid: movementRequest.PurchaseOrderId!,
-                artUuid: artikelId,
-                lagID: "",
-                einID: string.IsNullOrEmpty(einheitId) ? "" : einheitId,
-                menge: menge,
-                mengeParent: mengeParent,
-                faktor: 1,
-                auftID: "",
-                mitUser: userId!,
-                von: "",
-                bis: "",
-                iTyp: 0
+                p_Firmaid: companyId!,
+                p_Bestid: movementRequest.PurchaseOrderId!,
+                p_Artid: artikelId,
+                p_Artmatrixid: "",
+                p_Massidvpk1: string.IsNullOrEmpty(einheitId) ? "" : einheitId,
+                p_Mengevpk1: menge,
+                p_Menge: mengeParent,
+                p_Lagerbewsuche: 1,
+                p_Lagerbewid: "",
+                p_Benid: userId!,
+                p_Errorstring: "",
+                p_Warningstring: "",
+                p_Commit: 0
             );
 
             if (!string.IsNullOrWhiteSpace(resultCreatebestbew.ErrorMessage)) throw new InvalidOperationException(resultCreatebestbew.ErrorMessage);
@@ -241,8 +242,8 @@ public class PurchaseOrderMovementCommandHandler
             // update the calculated values
             await _packBerechnungen.BerechnungwithoutcommitAsync(
                         _context,
-                        firmaId: purchaseOrder.FirmaID!,
-                        dokUuid: purchaseOrder.DokID!
+                        p_Firmaid: purchaseOrder.FirmaID!,
+                        p_Dokid: purchaseOrder.DokID!
                     );
             return response;
         }
@@ -395,8 +396,8 @@ public class PurchaseOrderMovementCommandHandler
             // update the calculated values
             await _packBerechnungen.BerechnungwithoutcommitAsync(
                         _context,
-                        firmaId: purchaseOrder.FirmaID,
-                        dokUuid: purchaseOrder.DokID
+                        p_Firmaid: purchaseOrder.FirmaID,
+                        p_Dokid: purchaseOrder.DokID
                     );
 
             response.PurchaseOrderMovementId = purchaseOrderMovementDb.ID;
@@ -446,8 +447,8 @@ public class PurchaseOrderMovementCommandHandler
             {
                 await _packBerechnungen.BerechnungwithoutcommitAsync(
                             _context,
-                            firmaId: purchaseOrder.FirmaID!,
-                            dokUuid: purchaseOrder.DokID!
+                            p_Firmaid: purchaseOrder.FirmaID!,
+                            p_Dokid: purchaseOrder.DokID!
                         );
             }
 
@@ -465,7 +466,7 @@ public class PurchaseOrderMovementCommandHandler
     {
         if (optionfield.Value is null) return;
 
-        if (optionfield.Type! == OptionfieldType.String)
+        if (optionfield.Type! == OptionfieldType.Text)
         {
             if (optionfield.Number == 1)
             {

@@ -32,7 +32,7 @@ public class PurchaseOrderMovementQueryHandler : IRequestHandler<PurchaseOrderMo
     {
         string companyId = currentUserResolverService.GetCompanyID();
         string userId = currentUserResolverService.GetUserID();
-        Lib.Core.Base.Common.UserLanguage userLanguage = currentUserResolverService.GetUserLanguage();
+        JalraRo.Core.Base.Common.UserLanguage userLanguage = currentUserResolverService.GetUserLanguage();
 
         // Stops the request before any query runs when the user has no company, because every
         // filter below depends on it.

@@ -120,7 +120,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.PurchaseOrder
                                                                                                                     ConfirmedNumber = q.Bestbestaetigtnummer,
                                                                                                                     ConfirmedOnDate = q.Bestbestaetigtdatum,
                                                                                                                     DeliveryDate = q.Besttermindatum,
-                                                                                                                    Movements = [],
+                                                                                                                    Movements = new(),
                                                                                                                     Register = !string.IsNullOrEmpty(q.Bestregid) ? new IdCode
                                                                                                                                                                     {
                                                                                                                                                                         Id = q.Bestregid

@@ -1,4 +1,3 @@
-using CYNOVIK.RxPlusService.BL.Infrastructure.Views.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,4 +1,4 @@
-using CYNOVIK.RxPlusService.BL.Infrastructure.Views.Entities;
+using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -1,7 +1,5 @@
 using Ardalis.GuardClauses;
-using CYNOVIK.Core.BL.EntityFrameworkCore.Interfaces;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Extensions.System;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

@@ -146,7 +146,7 @@ public class PlanningTimeQueryHandler : IRequestHandler<PlanningTimeQuery, List<
             // colour comes from the priority type.
             if (item.PriorityColorInt is > 0 and not 16777215)
             {
-                item.PriorityColorHex = item.PriorityColorInt.RadixRgbIntToHex();
+                item.PriorityColorHex = CommonHelper.RadixRgbIntToHex(item.PriorityColorInt);
             }
             else if (item.PriorityType == PriorityType.High)
             {
