@@ -1,10 +1,12 @@
 // Stand-in for Devart dotConnect for Oracle (see README, Stand-ins): wraps a SQLite connection.
+using Devart.Data.Oracle.Server;
 using Microsoft.Data.Sqlite;
 
 namespace Devart.Data.Oracle;
 
 /// <summary>
-/// Connection to the stand-in server: the SQLite file that the Oracle connection string names.
+/// Connection to the stand-in server: a session on the SQLite file that the Oracle connection
+/// string names.
 /// </summary>
 public class OracleConnection : IDisposable
 {
@@ -12,7 +14,7 @@ public class OracleConnection : IDisposable
 
     public OracleConnection(string connectionString)
     {
-        _connection = new SqliteConnection(new OracleConnectionStringBuilder(connectionString).ToSqliteConnectionString());
+        _connection = new ServerConnection(new OracleConnectionStringBuilder(connectionString).ToSqliteConnectionString(), null);
     }
 
     public void Open() => _connection.Open();

@@ -6,10 +6,9 @@ using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Features.V0.CommonTask;
 using CYNOVIK.MasterData.BL.Features.V0.Employee.Time;
 using CYNOVIK.RxPlusService.BL.Feature.Ticket;
-using CYNOVIK.RxPlusService.BL.Common.Mapping;
+using CYNOVIK.RxPlusService.BL.Common.Enums;
 using CYNOVIK.RxPlusService.BL.Infrastructure.Views;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using Microsoft.EntityFrameworkCore;
@@ -102,54 +101,39 @@ public static partial class TicketHelper
         UserLanguage language,
         CancellationToken cancellationToken)
     {
-        var sprid = language.GetId();
-        var areaClassificationIds = new List<string>();
-        var classificationArea = new AreaClassificationCountry();
-        var customerids = new List<string>();
-        var tckids = new List<string>();
-        var sprId = await userContext.Servicemanagment.GetStandardSprIdAsync(context, cancellationToken);
-        var defId = await userContext.Servicemanagment.GetDefaultWerIdAsync(context, cancellationToken);
-        if (viewContext.ViewIds.Any(q => q.Id == servicemanagementViewContext.SMTicketsAreaClassification.Id))
-        {
-            var view = await userContext.Servicemanagment.GetColumnViewAsync(context, employeeId, servicemanagementViewContext.SMTicketsAreaClassification.Id, SelectionState.Enabled, cancellationToken);
-            if (view != null)
-            {
-                // The area view only fills areaClassificationIds when that view is part of the
-                // current view context and an enabled column view exists for the employee.
-                areaClassificationIds = view.Items.Select(q => q.Id).ToList();
-            }
-        }
-        
-        if (viewContext.ViewIds.Any(q => q.Id == servicemanagementViewContext.SMTicketsCustomer.Id))
-        {
-            // Customer ids come from the user's column view at the position the customer view has
-            // in the current view context.
-            var view = await userContext.Servicemanagment.GetColumnViewFromUserAsync(viewContext.ViewIds.First(q => q.Id == servicemanagementViewContext.SMTicketsCustomer.Id).Position, employeeId);
-            if (view != null)
-            {
-                customerids = view.Select(q => q.Id).ToList();
-            }
-        }
-        
-        var aktIds = activityIds.Select(q => q.Aktid).ToList();
+        // Without activity ids (the ids path) no activity filter applies; otherwise only the
+        // tickets of the given activities are listed.
+        var aktIds = activityIds?.Select(q => q.Tckid).ToList();
         // Closed is the only state excluded here. The status filter below already restricts
         // results to Created and Working.
         var tckStates = new List<SMState>() { SMState.Closed };
 
-        List<Ticket> entities;
+        // Everything the list shows of a ticket (document, customer, contact, priority, state,
+        // employees, team, invoicing type) is loaded with it.
+        var tickets = contextReadOnly.Tickets
+            .Include(q => q.Register_TckRegID)
+            .Include(q => q.Dokumente).ThenInclude(q => q.Kunden).ThenInclude(q => q.Adressen)
+            .Include(q => q.Dokumente).ThenInclude(q => q.KundenZusatzAdressen).ThenInclude(q => q.Adressen)
+            .Include(q => q.Dokumente).ThenInclude(q => q.Kontakte)
+            .Include(q => q.Prioritaeten)
+            .Include(q => q.SMZustaende)
+            .Include(q => q.Mitarbeiter_TckAktMitArbID)
+            .Include(q => q.Mitarbeiter_TckVerantwMitArbID)
+            .Include(q => q.Teams_TckAktTeamID)
+            .Include(q => q.SMFakturierArten);
+
+        List<TicketsDb> entities;
 
         // With null, "?.Any()" yields null, and "!null == true" is false. This branch therefore
         // runs only when both lists are non-null and empty. A null list takes the else branch,
         // which is why the else branch replaces null with an empty list.
         if (!ticketIdsInElaboration?.Any()==true && !ticketIds?.Any()==true)
-            entities = await contextReadOnly.Tickets
-                .Where(q=> q.CmpID==companyId)
-                .Where(q => !tckStates.Contains(q.TckStatus))
-                .Where(q => customerids.ContainsOrIsEmpty(q.KunID))
-                .Where(q => aktIds.Contains(q.TckAktMitArbID) || aktIds.Contains(q.TckVerantwMitArbID))
-                .Where(q => q.TckArt != TicketCategory.Task)
-                .Where(q => q.TckStatus == SMState.Created || q.TckStatus == SMState.Working)
-                .Where(q => !q.TckInBearbeitung || (q.TckInBearbeitung && (q.TckBearbeitetDate < DateTime.Now.AddMinutes(-20) || q.BenID == userId)))
+            entities = await tickets
+                .Where(q=> q.FirmaID==companyId)
+                .Where(q => !tckStates.Contains((SMState)q.SMZustaende.Status))
+                .Where(q => aktIds == null || aktIds.Contains(q.ID))
+                .Where(q => !q.Template)
+                .Where(q => q.SMZustaende.Status == (int)SMState.Created || q.SMZustaende.Status == (int)SMState.Working)
                 .ToListAsync(cancellationToken);
         else
         {
@@ -158,102 +142,100 @@ public static partial class TicketHelper
 
             // Unlike the first branch, this query does not filter by company, and it does not
             // exclude SMState.Closed through tckStates.
-            entities = await contextReadOnly.Tickets
-                .Where(q => customerids.ContainsOrIsEmpty(q.KunID))
-                .Where(q => aktIds.Contains(q.TckAktMitArbID) || aktIds.Contains(q.TckVerantwMitArbID))
-                .Where(q => q.TckArt != TicketCategory.Task)
-                .Where(q => q.TckStatus == SMState.Created || q.TckStatus == SMState.Working)
-                .Where(q => ticketIdsInElaboration.Contains(q.ID) || ticketIds.Contains(q.ID) || (!q.TckInBearbeitung || (q.TckInBearbeitung && (q.TckBearbeitetDate < DateTime.Now.AddMinutes(-20) || q.BenID == userId))))
+            entities = await tickets
+                .Where(q => aktIds == null || aktIds.Contains(q.ID))
+                .Where(q => !q.Template)
+                .Where(q => q.SMZustaende.Status == (int)SMState.Created || q.SMZustaende.Status == (int)SMState.Working)
+                .Where(q => ticketIdsInElaboration.Contains(q.ID) || ticketIds.Contains(q.ID))
                 .ToListAsync(cancellationToken);
         }
 
-        var ids = entities.Select(q => q.ID);
+        var ids = entities.Select(q => q.ID).ToList();
 
-        var activities = await contextReadOnly.Activities
-            .Where(q => q.MitArbID==employeeId || q.MitArbVertretungID==employeeId)
-            .Where(q => q.TckVerantwMitArbID!=q.MitArbID && q.TckVerantwMitarbeiterVertretungID!=q.MitArbID)
+        // Planning times of the listed tickets; the plan date of a ticket comes from them when it
+        // has one in editing, otherwise from the ticket's own begin and end.
+        var plext = await contextReadOnly.SMPlanzeiten
             .Where(q => ids.Contains(q.TckID))
-            .Select(q => new { q.Id, q.TckID, q.Position, q.MitArbID, q.Mitarbeiter, q.Bezeichnung, q.Status })
-            .ToListAsync(cancellationToken);
-
-        var plext = await userContext.Employee.GetPlanningTime(context, PlanningMode.None, cancellationToken);
-
-
-        var ticketlist = entities.Select(q => new SMTicketlistDto
-        {
-            Id = q.ID,
-            CustomerId = q.KunID,
-            AreaClassificationId = q.TckAktMitArbID,
-            ResponsibleEmployeeId = q.TckVerantwMitArbID,
-            Text = q.Text,
-            Project = plext.FirstOrDefault(w=>w.Id==q.PlID)?.Text,
-            TopicArea = q.Themenbereich.Text,
-            Concern = q.Anliegen,
-            PlanDateTime = q.PlanBeginnDatum,
-            Mode = ServicemanagementHelper.GetModeOfTicket(q),
-            labor = ServicemanagementHelper.Getlabor(q),
-            pauschal = ServicemanagementHelper.Getpauschal(q),
-            Code = q.TckBezeichnung,
-            DocumentDate = q.TckErzDatum,
-            TicketNumber = q.TckNr,
-            TicketNumberFull = q.TckNrVoll,
-            Timestamp = q.Timestamp,
-            PriorityType = q.TckPrioritaet,
-            PriorityRank = q.TckPrioritaet,
-            SpecialIndicatorMandatorily = q.KunSonderkennzeichenMussfelder,
-            CustomerName = q.Company.Name,
-            From = q.Company.Ort,
-            ReportDefinition = q.DefID,
-            CountryId = q.Company.LandID,
-            Status = q.TckStatus,
-            contract = ServicemanagementHelper.Getcontract(q),
-            InBearbeitung = q.TckInBearbeitung,
-            BenutzerMitArbName = q.BenMitarbeiter,
-            TicketType = (TicketState?)(int?)q.TckStatus ?? TicketState.Created,
-            preventDataDelete = (q.RckID != null || q.ServiceEnd == false),
-            SourceTicketNumberFull = q.Details1,
-        }).ToList();
-
-        // Only the tickets that made it into the list decide which activities, articles and
-        // classifications are loaded next.
-        var erlIds = ticketlist.Select(q => q.Id).ToList();
-        // extra laden die ticket activities gruppieren und zuweisen nach document id (tckid),
-        var aktlist = await contextReadOnly.Activities
-            .Where(q => erlIds.Contains(q.TckID))
-            .Select(q => new TicketActivityDto
+            .Select(q => new PlanningTimeDto
             {
-                Id = q.Id,
-                DocumentId = q.TckID,
-                Position = q.Position,
+                Id = q.ID,
+                TicketId = q.TckID,
+                ActivityId = q.AktID,
+                TicketState = q.Tickets.SMZustaende != null ? (SMState)q.Tickets.SMZustaende.Status : SMState.None,
+                ActivityState = q.Aktivitaeten != null && q.Aktivitaeten.SMZustaende != null ? (SMState)q.Aktivitaeten.SMZustaende.Status : SMState.None,
                 EmployeeId = q.MitArbID,
-                Employee = q.Mitarbeiter,
-                ActivityType = q.Status,
-                ActivityDescription = q.Bezeichnung,
-                BeginDate = q.Beginn,
-                EndDate = q.Ende,
-                ActivityTypeId = q.AktID,
-                EmployeeSubstitutionId = q.MitArbVertretungID,
-                EmployeeSubstitution = q.MitarbeiterVertretung,
+                Date = q.Datum,
+                From = q.ZeitVon,
+                Until = q.ZeitBis,
             })
             .ToListAsync(cancellationToken);
 
-        // auf jedes TicketlistDto jeweilige klassification, activities ranhängen
 
-        var artids = ticketlist.Select(q => q.ArticleId).Distinct().ToList();
-        var ticketfields = await contextReadOnly.TicketsKlassifizierungen
+        var ticketlist = entities.Select(q =>
+        {
+            var plantime = ServicemanagementHelper.GetPlanningDateTime(plext, q.ID, q.Dokumente?.Datum, q.DokZeit, q.Beginn, q.BeginnZeit, q.EndeZeit, employeeId, cancellationToken);
+            var customerAddress = q.Dokumente?.Kunden?.Adressen;
+            var shippingAddress = q.Dokumente?.KundenZusatzAdressen?.Adressen;
+            return new SMTicketlistDto
+            {
+                Id = q.ID,
+                DocumentId = q.DokID,
+                Code = RadixHelper.GetCodeWithoutDoubleYear(string.Format("{0}-{1}-{2}", q.Register_TckRegID?.Kode?.Trim(), q.KJahr, q.Nummer)),
+                DocumentDate = plantime.DocumentDate.GetValueOrDefault(),
+                DateTimeForOrder = plantime.DateTimeForOrder,
+                PlanDate = plantime.PlanDate,
+                PlanStartTime = plantime.PlanStartTime,
+                PlanEndTime = plantime.PlanEndTime,
+                PlanDateTimeForOrder = plantime.PlanDateTimeForOrder,
+                AddressId = q.Dokumente?.Kunden?.AdrID,
+                CustomerId = q.Dokumente?.KunID,
+                Customer = customerAddress?.Bezeichnung?.Trim(),
+                CustomerLocation = customerAddress == null ? null : string.Format("{0} {1}, {2} {3}", customerAddress.Strasse, customerAddress.Hausnummer, customerAddress.PLZ, customerAddress.Ort),
+                ShippingAddressId = q.Dokumente?.KzusAdrID,
+                ShippingAddress = shippingAddress?.Bezeichnung?.Trim(),
+                ShippingAddressLocation = shippingAddress == null ? null : string.Format("{0} {1}, {2} {3}", shippingAddress.Strasse, shippingAddress.Hausnummer, shippingAddress.PLZ, shippingAddress.Ort),
+                ContactId = q.Dokumente?.KontaktID,
+                Contact = q.Dokumente?.Kontakte?.Bezeichnung,
+                Description = q.Beschreibung,
+                CustomerDescription = q.KundenText,
+                TechnicalDescription = q.TechnischenText,
+                PriorityId = q.PriorID,
+                PriorityCode = q.Prioritaeten?.Kode?.Trim(),
+                PriorityDescription = q.Prioritaeten == null ? null : CommonHelper.GetLanguageDescription(language, q.Prioritaeten.Bezeichnung1, q.Prioritaeten.Bezeichnung2, q.Prioritaeten.Bezeichnung3),
+                Priority = q.Prioritaeten?.Folge ?? 0,
+                PriorityType = (PriorityType)(q.Prioritaeten?.Outlook ?? 0),
+                PriorityColorHex = q.Prioritaeten == null ? null : CommonHelper.RadixRgbIntToHex(q.Prioritaeten.Farbe),
+                StateId = q.SMZustandID,
+                State = q.SMZustaende == null ? null : (SMState)q.SMZustaende.Status,
+                StateCode = q.SMZustaende?.Kode?.Trim(),
+                StateDescription = q.SMZustaende == null ? null : CommonHelper.GetLanguageDescription(language, q.SMZustaende.Bezeichnung1, q.SMZustaende.Bezeichnung2, q.SMZustaende.Bezeichnung3),
+                EmployeeId = q.TckAktMitArbID,
+                Employee = q.Mitarbeiter_TckAktMitArbID == null ? null : string.Format("{0} {1}", q.Mitarbeiter_TckAktMitArbID.Vorname, q.Mitarbeiter_TckAktMitArbID.Nachname),
+                Team = q.Teams_TckAktTeamID == null ? null : CommonHelper.GetLanguageDescription(language, q.Teams_TckAktTeamID.Bezeichnung1, q.Teams_TckAktTeamID.Bezeichnung2, q.Teams_TckAktTeamID.Bezeichnung3),
+                EmployeeIdResponsible = q.TckVerantwMitArbID,
+                EmployeeResponsible = q.Mitarbeiter_TckVerantwMitArbID == null ? null : string.Format("{0} {1}", q.Mitarbeiter_TckVerantwMitArbID.Vorname, q.Mitarbeiter_TckVerantwMitArbID.Nachname),
+                InvoicingTypeId = q.SMFakArtID,
+                InvoicingType = q.SMFakturierArten == null ? null : string.Format("{0} - {1}", q.SMFakturierArten.Kode.Trim(), CommonHelper.GetLanguageDescription(language, q.SMFakturierArten.Bezeichnung1, q.SMFakturierArten.Bezeichnung2, q.SMFakturierArten.Bezeichnung3)),
+                Location = shippingAddress?.Ort ?? customerAddress?.Ort,
+                SmTicketType = ticketIdsInElaboration?.Contains(q.ID) == true ? SMTicketType.InElaboration : SMTicketType.None,
+            };
+        }).ToList();
+
+        // Only the tickets that made it into the list decide which activities and articles are
+        // loaded next.
+        var erlIds = ticketlist.Select(q => q.Id).ToList();
+        // extra laden die ticket activities gruppieren und zuweisen nach document id (tckid),
+        var aktlist = await contextReadOnly.Aktivitaeten
             .Where(q => erlIds.Contains(q.TckID))
+            .Select(q => new
+            {
+                DocumentId = q.TckID,
+                EmployeeId = q.MitArbID,
+                Employee = q.Mitarbeiter == null ? null : q.Mitarbeiter.Vorname + " " + q.Mitarbeiter.Nachname,
+            })
             .ToListAsync(cancellationToken);
 
-        // Both lookups are started before either result is read, so they are already under way
-        // when their results are needed.
-        var classificationTicketTask = ClassificationHelper.GetClassification(erlIds, ClassificationCategory.InformationField, context, CancellationToken.None);
-        var classificationCustomerTask = ClassificationHelper.GetClassification(customerids, ClassificationCategory.InformationField, context, CancellationToken.None);
-
-        var classificationTicket = classificationTicketTask.Result;
-        var classificationCustomer = classificationCustomerTask.Result;
-
-        var tempTicketArticles = await contextReadOnly.TicketsArticle
-            .Include(w => w.Article)
+        var tempTicketArticles = await contextReadOnly.TicketsArtikel
             .Where(q => erlIds.Contains(q.TckID))
             .Select(q => new TicketArticleTemp()
             {
@@ -261,166 +243,39 @@ public static partial class TicketHelper
                 TicketId = q.TckID,
                 Position = q.Position,
                 ArticleId = q.ArtID,
-                Article = q.Bezeichnung,
-                ArticleDescription = q.ArtBezeichnung,
-                ArticleModel = q.Model,
-                SerialNumberId = q.PosSnid,
-                SerialNumber = q.PosSerialnummer,
-                SerialNumberLocation = q.PosSerialLocation,
-                SerialNumberManufacturerNumber = q.PosSerialLocation,
+                Article = q.Artikel.Kode.Trim(),
+                ArticleDescription = q.Artikel.SuchText.Trim(),
+                ArticleModel = q.Artikel.Modell.Trim(),
+                SerialNumberId = q.Snid,
+                SerialNumber = q.Seriennummern.Seriennummer.Trim(),
+                SerialNumberLocation = q.Seriennummern.Standort.Trim(),
+                SerialNumberManufacturerNumber = q.Seriennummern.HerstellerSeriennummer.Trim(),
             })
             .ToListAsync(cancellationToken);
-
-        var serialnumberIds = ticketlist.Where(q => !String.IsNullOrEmpty(q.SerialNumberId)).Select(q => q.SerialNumberId).ToList();
-        var selectedPosIds = await context.SerialNumbers
-            .Where(q => serialnumberIds.Contains(q.ID))
-            .Select(q => q.POSID)
-            .Distinct()
-            .ToListAsync();
-
-        var additionalClassifications = await context.PosFields
-            .Where(q => selectedPosIds.Contains(q.POSID))
-            .GroupBy(q=>q.POSID)
-            .Select(q=>new {tckid = q.Key, count = q.Count()})
-            .ToListAsync();
-
-
-
-        var additionalTicketKlas = await context.TicketsKlassifizierungen
-            .Where(q => erlIds.Contains(q.TckID))
-            .GroupBy(q=>q.TckID)
-            .Select(q=> new { tckid = q.Key, count = q.Count()} )
-            .ToListAsync();
-
-        // This merges the position-field counts and the ticket classification counts. A key found
-        // in both sources gets the sum of both counts.
-        var additionalKlaDict = new Dictionary<string, int>();
-
-
-        foreach (var item in additionalClassifications)
-        {
-            if (additionalKlaDict.ContainsKey(item.tckid))
-                additionalKlaDict[item.tckid] += item.count;
-            else
-                additionalKlaDict[item.tckid] = item.count;
-        }
-
-        foreach (var item in additionalTicketKlas)
-        {
-            if (additionalKlaDict.ContainsKey(item.tckid))
-                additionalKlaDict[item.tckid] += item.count;
-            else
-                additionalKlaDict[item.tckid] = item.count;
-        }
 
 
         foreach (var item in ticketlist)
         {
-            var ticket = item;
-
-            var tempTicketArticle = tempTicketArticles.Where(q => q.TicketId == item.Id);
-            // ToList materialises the filtered articles once, so the mapping below does not scan
-            // the full article list again.
-            tempTicketArticle = tempTicketArticle.Distinct().ToList();
-
-            item.TicketArticle = tempTicketArticle.Select(q => new TicketArticleDto
+            // The list row shows the ticket's first article by position.
+            var tempTicketArticle = tempTicketArticles.Where(q => q.TicketId == item.Id).OrderBy(q => q.Position).FirstOrDefault();
+            if (tempTicketArticle != null)
             {
-                Id = q.Id,
-                TicketId = q.TicketId,
-                Position = q.Position,
-                ArticleId = q.ArticleId,
-                Article = q.Article,
-                ArticleDescription = q.ArticleDescription,
-                ArticleModel = q.ArticleModel,
-                SerialNumberId = q.SerialNumberId,
-                SerialNumber = q.SerialNumber,
-                SerialNumberLocation = q.SerialNumberLocation,
-                SerialNumberManufacturerNumber = q.SerialNumberManufacturerNumber,
-            }).ToList();
-
-            // A ticket without a plan date is typed as NoDate so that no start date is shown for
-            // it.
-            item.StartDateTypeContext = item.PlanDateTime == null ? DateTimeCategory.NoDate : DateTimeCategory.PlanDateTime;
-
-            item.ActivityTypeId = ticket.AreaClassificationId;
-            // The area classification is the default. The contract type replaces it only when a
-            // contract text exists and its type id differs.
-            if (item.contract != null && item.contract != "" && item.ContractTypeId != item.AreaClassificationId)
-            {
-                item.ActivityTypeId = item.ContractTypeId;
+                item.ArticleId = tempTicketArticle.ArticleId;
+                item.Article = tempTicketArticle.Article;
+                item.ArticleDescription = tempTicketArticle.ArticleDescription;
+                item.ArticleModel = tempTicketArticle.ArticleModel;
+                item.SerialnumberId = tempTicketArticle.SerialNumberId;
+                item.Serialnumber = tempTicketArticle.SerialNumber;
+                item.SerialnumberLocation = tempTicketArticle.SerialNumberLocation;
+                item.SerialnumberManufacturerNumber = tempTicketArticle.SerialNumberManufacturerNumber;
             }
 
-
-            var aktAry = aktlist.Where(q => q.DocumentId == item.Id);
-            // Activities are attached in Position order. A ticket without activities gets an empty
-            // list.
-            item.ticketActivity = aktAry != null ? aktAry.OrderBy(q=>q.Position).ToList() : new List<TicketActivityDto>();
-
-            // For Abt tickets the status is moved one step back: Open becomes Created and Working
-            // becomes Open. The else-if makes sure a ticket moved to Open is not moved again.
-            if (ticket?.TicketType == TicketState.Abt && item.StatusOfTicket == SMState.Open)
-                item.StatusOfTicket = SMState.Created;
-            else if (ticket?.TicketType == TicketState.Abt && item.StatusOfTicket == SMState.Working)
-                item.StatusOfTicket = SMState.Open;
-
-            item.labor_travel = false;
-
-            // The labor_travel flag is set only for Serv tickets whose cost processing is labor
-            // and hotel without travel. It is reset to false just before this check.
-            if (ticket?.TicketType == TicketState.Serv && item.costProcessingType == TPt.LaborAndHotelWithoutTravel)
-            {
-                item.labor_travel = true;
-
-            }
-
-            item.ticketKlassifizierung = ticketfields.Where(q=>q.TckID==item.Id).Select(q => new TicketKlassifizierungDto
-            {
-                Id = q.ID,
-                TicketId = q.TckID,
-                Position = q.Position,
-                ClassificationId = q.KlaID,
-                Value = q.Wert,
-                ValueFrom = q.WertVon,
-                ValueTo = q.WertBis,
-                SpecialIdentifier = q.Identifier,
-                SpecialIdentifier2 = q.Identifier2
-            }).ToList();
-
-
-            var classification = classificationTicket.Where(q => q.Tckid == item.Id).Select(q => q.Classification);
-            item.TicketKlassifizierung = classification != null ? classification.ToList() : new List<Classification>();
-
-            // adding customer klassifizierung here
-            var customerKlasifizierung = classificationCustomer.Where(q => q.Tckid == item.Id).Select(q => q.Classification);
-            var countItemsInTKLA = customerKlasifizierung.Count();
-
-            // For example, 3 customer classifications and 5 additional ones give "3+5". Without an
-            // additional entry, the text is just "3".
-            if (additionalKlaDict.TryGetValue(ticket.Id, out int value))
-                item.NumberOfClassification = $"{countItemsInTKLA}+{value}";
-            else
-                item.NumberOfClassification = $"{countItemsInTKLA}";
-
-
-            // When no customer classification has the customer's id, the list is rebuilt as the
-            // customer classifications without NoClassificationId, followed by the ticket
-            // classifications.
-            if (customerKlasifizierung?.Any(w => w.Id == item.CustomerId) == false)
-                item.TicketKlassifizierung = customerKlasifizierung.Where(w => w.Id != NoClassificationId).Concat(classification).ToList();
-
-
-            item.tid = item.TicketNumber;
-
-            if (ticket?.TicketType == TicketState.Ortz)
-            {
-                item.IsLocalService = true;
-            }
+            // Each employee with an activity on the ticket is listed once.
+            item.ActivityEmployees = aktlist.Where(q => q.DocumentId == item.Id && !string.IsNullOrEmpty(q.EmployeeId))
+                .DistinctBy(q => q.EmployeeId)
+                .Select(q => new ActivityEmployee { EmployeeId = q.EmployeeId, Employee = q.Employee })
+                .ToList();
         }
-
-
-        // Tickets marked as in elaboration are removed only after all of the mapping above has
-        // run, so the counts and lists are built for them too.
-        ticketlist = ticketlist.Where(q => q.IsInElaboration == false).ToList();
 
 
         return ticketlist;

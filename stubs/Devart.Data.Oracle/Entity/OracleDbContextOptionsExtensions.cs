@@ -1,5 +1,6 @@
 // Stand-in for Devart dotConnect for Oracle (see README, Stand-ins): EF Core on the SQLite provider.
 using Microsoft.EntityFrameworkCore;
+using Devart.Data.Oracle.Server;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 
 namespace Devart.Data.Oracle.Entity;
@@ -7,10 +8,10 @@ namespace Devart.Data.Oracle.Entity;
 public static class OracleDbContextOptionsExtensions
 {
     /// <summary>
-    /// Interceptors that every context on the stand-in server gets (the place where the server's
-    /// schema, Oracle SQL and package routines hook in).
+    /// Interceptors that every context on the stand-in server gets: the server itself (its
+    /// sessions with schema and Oracle SQL, its package routines).
     /// </summary>
-    public static readonly List<IInterceptor> ServerInterceptors = [];
+    public static readonly List<IInterceptor> ServerInterceptors = [new OracleServer()];
 
     /// <summary>
     /// Uses the SQLite file that the Oracle connection string names (see

@@ -89,6 +89,7 @@ public static partial class AdditionalfieldHelper
         }
     };
 
+#if false // written against columns the ERP tables do not have; nothing calls it
     public static async Task<Dictionary<string, EmployeeDto>>
         GetEmployeeAdditionalfieldWithEmployeeData(
             Infrastructure.Views.ViewContext viewContext, List<string> employeeIds,
@@ -198,6 +199,7 @@ public static partial class AdditionalfieldHelper
 
         return result;
     }
+#endif
 
     /// <summary>
     /// Protected text is read as HTML and rich text as RTF. For both, the long text is used when it
@@ -270,6 +272,7 @@ public static partial class AdditionalfieldHelper
         MasterDataContextReadOnly masterDataContextReadOnly,
         string firmaId, AdditionalfieldType typ, List<string>? defIds, List<string>? fkIds, IPackRtf packRtf)
     {
+#if false // reads format tables and definition columns the ERP tables do not have; TransformToDtos does the same on the real columns
         // Formats are loaded into memory whole, so the join below runs partly on the client.
         var formats = await masterDataContext
             .Formate
@@ -312,8 +315,11 @@ public static partial class AdditionalfieldHelper
         // With no defIds given, all definitions that were found are passed on.
         defIds ??= defQueryList.Select(q => q.Id).ToList();
 
-        return await TransformToDtos(masterDataContext, masterDataContextReadOnly, firmaId, typ, defIds,
+        return await ReadCustomList(masterDataContext, masterDataContextReadOnly, firmaId, typ, defQueryList, defIds,
             fkIds, packRtf);
+#else
+        return await TransformToDtos(masterDataContext, masterDataContextReadOnly, firmaId, typ, defIds, fkIds ?? new List<string>(), packRtf);
+#endif
     }
 
     /// <summary>
@@ -382,6 +388,7 @@ public static partial class AdditionalfieldHelper
         string id, string fkid, string defId, object value, CancellationToken cancellationToken,
         bool searchWithoutId = true, bool isCorrespondenceAddress = false, int customType = 0)
     {
+#if false // writes columns the ERP tables do not have; ToAdditionalFieldDefinition does the same on the real columns
         var result = new IdInfo();
         MitarbeiterDb mitarbeiter = null;
         result = await context.ZusatzFelder.AsNoTracking()
@@ -784,6 +791,9 @@ public static partial class AdditionalfieldHelper
         }
 
         return result;
+#else
+        return await value.ToAdditionalFieldDefinition(customType, id, defId, fkid, context, cancellationToken, searchWithoutId, isCorrespondenceAddress);
+#endif
     }
 
     private class FKProperty

@@ -160,22 +160,22 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
                             Code = unit.Code,
                             Conversation = unit.Conversation,
                             NetWeight = (decimal)unit.NetWeight,
-                            Type = UnitType.None
+                            Type = MeasurementUnittype.None
                         };
                         // A unit flagged for both sales and purchasing becomes SalesPurchasing. A
                         // unit with neither flag stays None. SetMeasurementUnits reads these same
                         // four types back.
                         if (unit.Purchasing && unit.Sales)
                         {
-                            measurementUnit.Type = UnitType.SalesAndPurchasing;
+                            measurementUnit.Type = MeasurementUnittype.SalesPurchasing;
                         }
                         else if (unit.Purchasing)
                         {
-                            measurementUnit.Type = UnitType.Purchasing;
+                            measurementUnit.Type = MeasurementUnittype.Purchasing;
                         }
                         else if (unit.Sales)
                         {
-                            measurementUnit.Type = UnitType.Sales;
+                            measurementUnit.Type = MeasurementUnittype.Sales;
                         }
 
                         item.MeasurementUnits.Add(measurementUnit);
@@ -239,10 +239,10 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
                         // The Verkauf and Einkauf flags come from the item's Type only when the
                         // row is created. An existing row keeps its flags apart from the clearing
                         // steps below.
-                        articleMeasurementUnit.Verkauf = item.Type == UnitType.Sales ||
-                                                         item.Type == UnitType.SalesAndPurchasing;
-                        articleMeasurementUnit.Einkauf = item.Type == UnitType.Purchasing ||
-                                                         item.Type == UnitType.SalesAndPurchasing;
+                        articleMeasurementUnit.Verkauf = item.Type == MeasurementUnittype.Sales ||
+                                                         item.Type == MeasurementUnittype.SalesPurchasing;
+                        articleMeasurementUnit.Einkauf = item.Type == MeasurementUnittype.Purchasing ||
+                                                         item.Type == MeasurementUnittype.SalesPurchasing;
                     }
 
                     if (item.NetWeight != null)
@@ -262,7 +262,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
             // queries do not return rows that are only added to the context, so units created
             // above keep the flag they were just given.
             var itemVerkauf = items.Where(q =>
-                q.Type == UnitType.Sales || q.Type == UnitType.SalesAndPurchasing).FirstOrDefault();
+                q.Type == MeasurementUnittype.Sales || q.Type == MeasurementUnittype.SalesPurchasing).FirstOrDefault();
             if (itemVerkauf != null)
             {
                 var massId = measurementUnits
@@ -279,7 +279,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
             // Same rule as for sales: only the first Purchasing or SalesPurchasing item counts,
             // and Einkauf is cleared on every other stored unit of the article.
             var itemEinkauf = items.Where(q =>
-                q.Type == UnitType.Purchasing || q.Type == UnitType.SalesAndPurchasing)
+                q.Type == MeasurementUnittype.Purchasing || q.Type == MeasurementUnittype.SalesPurchasing)
                 .FirstOrDefault();
             if (itemEinkauf != null)
             {

@@ -119,7 +119,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
         /// Each returned code is three characters with a trailing space. Any language other than DE
         /// or IT falls back to "EN ".
         /// </summary>
-        public static string GetRadixSprId(UserLanguage language)
+        public static string GetRadixSprId(UserLanguage? language)
         {
             return language switch
             {

@@ -1,7 +1,6 @@
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Features.V0.Deposit;
 using CYNOVIK.MasterData.BL.Features.V0.Stockposition;
-using CYNOVIK.MasterData.BL.Features.Stocktemplate;
 using CYNOVIK.MasterData.BL.Features.V0.Stocktemplate;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using Microsoft.EntityFrameworkCore;

@@ -15,14 +15,6 @@ namespace CYNOVIK.MasterData.BL.Common.ValueObjects
         /// Info
         /// </summary>
         public string Info { get; set; } = null!;
-        /// <summary>
-        /// Number of the stored row
-        /// </summary>
-        public long? Nummer { get; set; }
-        /// <summary>
-        /// Change counter of the stored row when it was read
-        /// </summary>
-        public long? ObjectAge { get; set; }
     }
 
     public class IdCode

@@ -1,5 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.EntityFrameworkCore.Services;
+using CYNOVIK.MasterData.BL.Features.V0.Activity;
 using JalraRo.Core.Base.Common;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;

@@ -1,5 +1,5 @@
 using Ardalis.GuardClauses;
-using CYNOVIK.MasterData.BL.Features.Jobexecparameter;
+using CYNOVIK.MasterData.BL.Features.V0.Jobexecparameter;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using JalraRo.Core.BL.EntityFrameworkCore;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;

@@ -1,5 +1,6 @@
 using Ardalis.GuardClauses;
 using CYNOVIK.MasterData.BL.Common.Enums;
+using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Protocoll;

@@ -1,6 +1,5 @@
 using Ardalis.GuardClauses;
 using CYNOVIK.MasterData.BL.Common.Enums;
-using CYNOVIK.MasterData.BL.Features.Common;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
 using JalraRo.Core.BL;
 using JalraRo.Core.BL.EntityFrameworkCore;

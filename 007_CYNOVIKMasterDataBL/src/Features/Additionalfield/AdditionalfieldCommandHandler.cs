@@ -1,6 +1,7 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
+using CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

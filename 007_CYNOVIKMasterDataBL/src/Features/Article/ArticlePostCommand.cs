@@ -1,4 +1,3 @@
-using JalraRo.BL.EDM.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using MediatR;
@@ -78,7 +77,7 @@ public class ArticlePostCommand : ArticleBaseCommand
     public string? SerialnumberPrefix { get; set; }
     public Articletype Articletype { get; set; }
     public bool IsStockmovement { get; set; }
-    public List<MeasurementUnit.MeasurementUnitDto>? MeasurementUnits { get; set; }
+    public List<V0.MeasurementUnit.MeasurementUnitDto>? MeasurementUnits { get; set; }
     public List<Articlesheet>? Articlesheets { get; set; }
     public List<Price>? Prices { get; set; }
 }

@@ -1,4 +1,5 @@
 using Ardalis.GuardClauses;
+using CYNOVIK.MasterData.BL.Features.V0.Classification;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;

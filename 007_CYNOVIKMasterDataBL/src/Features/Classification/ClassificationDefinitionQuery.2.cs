@@ -9,15 +9,13 @@ using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Features.Classification;
 
-public class ClassificationDefinitionQuery : IRequest<List<ClassificationDefinitionDto>>
+public partial class ClassificationDefinitionQuery : IRequest<List<ClassificationDefinitionDto>>
 {
     public ClassificationDefinitionQuery()
     {
 
     }
 
-    public ClassificationType Type { get; set; }
-    public string? Code { get; set; }
 }
 
 public class ClassificationDefinitionQueryHandler : IRequestHandler<ClassificationDefinitionQuery, List<ClassificationDefinitionDto>>
@@ -65,9 +63,6 @@ public class ClassificationDefinitionQueryHandler : IRequestHandler<Classificati
 
 }
 
-public class ClassificationDefinitionDto
+public partial class ClassificationDefinitionDto
 {
-    public string Id { get; set; } = null!;
-    public string Code { get; set; } = null!;
-    public string Description { get; set; } = null!;
 }

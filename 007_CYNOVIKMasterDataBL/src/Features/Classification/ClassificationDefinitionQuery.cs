@@ -7,7 +7,7 @@ namespace CYNOVIK.MasterData.BL.Features.Classification;
 /// Definitions can be looked up by Type plus Id or by Code. The handler determines which fields
 /// take part in the filter.
 /// </summary>
-public class ClassificationDefinitionQuery : IRequest<List<ClassificationDefinitionDto>>
+public partial class ClassificationDefinitionQuery : IRequest<List<ClassificationDefinitionDto>>
 {
     public ClassificationFkType Type { get; set; }
     public string Id { get; set; }
@@ -15,7 +15,7 @@ public class ClassificationDefinitionQuery : IRequest<List<ClassificationDefinit
     public string Code { get; set; }
 }
 
-public class ClassificationDefinitionDto
+public partial class ClassificationDefinitionDto
 {
     public string Id { get; set; }
     public string Code { get; set; }

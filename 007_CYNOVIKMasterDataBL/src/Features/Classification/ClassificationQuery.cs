@@ -46,7 +46,7 @@ public class ClassificationQueryHandler : IRequestHandler<ClassificationQuery, L
         // A blank definition id becomes null, which the helper receives as "no definition filter";
         // a given id is wrapped in a one-element list. Record ids are passed as they are,
         // including null.
-        return await ClassificationHelper.ReadList(_Context, _ViewContext, companyId: companyId, type: request.Type, string.IsNullOrWhiteSpace(request.DefId) ? null : new List<string> { request.DefId }, request.FkIds, language: language);
+        return await ClassificationHelper.ReadList(_Context, _ViewContext, firmaId: companyId, type: request.Type, string.IsNullOrWhiteSpace(request.DefId) ? null : new List<string> { request.DefId }, request.FkIds, language: language);
     }
 }
 

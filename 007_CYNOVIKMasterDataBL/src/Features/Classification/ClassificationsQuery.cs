@@ -62,7 +62,7 @@ public class ClassificationsQueryHandler : IRequestHandler<ClassificationsQuery,
         // list is returned.
         if (classificationsDto.Classifications != null && classificationsDto.Classifications.Count > 0)
         {
-            var classificationDtoList = await ClassificationHelper.ReadList(_Context, _ViewContext, companyId: companyId, type: request.Type, null, new() { request.FkId }, language: language);
+            var classificationDtoList = await ClassificationHelper.ReadList(_Context, _ViewContext, firmaId: companyId, type: request.Type, null, new() { request.FkId }, language: language);
             if (classificationDtoList != null && classificationDtoList.Count > 0)
             {
                 foreach (var classificationValue in classificationDtoList)

@@ -33,8 +33,8 @@ namespace CYNOVIK.MasterData.BL.Features.Jobexecparameter
     {
         public string Id { get; set; }
     }
-    public class JobexecparameterCommandHandler : IRequestHandler<JobexecparameterPostCommand, String>,
-        IRequestHandler<JobexecparameterDeleteCommand, Boolean>
+    public class JobexecparameterCommandHandler : IRequestHandler<V0.Jobexecparameter.JobexecparameterPostCommand, String>,
+        IRequestHandler<V0.Jobexecparameter.JobexecparameterDeleteCommand, Boolean>
     {
         private readonly MasterDataContext _Context;
         private readonly ICurrentUserResolverService _CurrentUserResolverService;
@@ -43,7 +43,7 @@ namespace CYNOVIK.MasterData.BL.Features.Jobexecparameter
             _Context = context;
             _CurrentUserResolverService = currentUserResolverService;
         }
-        public async Task<String> Handle(JobexecparameterPostCommand request, CancellationToken cancellationToken)
+        public async Task<String> Handle(V0.Jobexecparameter.JobexecparameterPostCommand request, CancellationToken cancellationToken)
         {
             try
             {
@@ -102,9 +102,9 @@ namespace CYNOVIK.MasterData.BL.Features.Jobexecparameter
                     jbprExec.Wert5 = request.Value5;
                 }
 
-                if (!string.IsNullOrEmpty(request.ReportÍd))
+                if (!string.IsNullOrEmpty(request.ReportId))
                 {
-                    jbprExec.ReportID = request.ReportÍd;
+                    jbprExec.ReportID = request.ReportId;
                 }
 
                 _Context.JobExecParameter.Add(jbprExec);
@@ -120,7 +120,7 @@ namespace CYNOVIK.MasterData.BL.Features.Jobexecparameter
 
         }
 
-        public async Task<bool> Handle(JobexecparameterDeleteCommand request, CancellationToken cancellationToken)
+        public async Task<bool> Handle(V0.Jobexecparameter.JobexecparameterDeleteCommand request, CancellationToken cancellationToken)
         {
             try
             {

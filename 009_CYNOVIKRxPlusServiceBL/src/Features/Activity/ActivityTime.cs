@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using FluentValidation;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL;
 using CYNOVIK.MasterData.BL.Common.Helpers;

@@ -1,7 +1,5 @@
-using JalraRo.BL.Radix.Base;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Features.Article.Article;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using MediatR;
@@ -14,7 +12,6 @@ using Ardalis.GuardClauses;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.EntityFrameworkCore;
-using JalraRo.Common.BL.Enums;
 using CYNOVIK.MasterData.BL.Common.Enums;
 
 namespace CYNOVIK.MasterData.BL.Features.Article.ArticlePrice

@@ -4,6 +4,7 @@ using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Protocoll;
+using CampaignAddressPostCommand = CYNOVIK.MasterData.BL.Features.Campaign.CampaignAddressPostCommand;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations.Schema;

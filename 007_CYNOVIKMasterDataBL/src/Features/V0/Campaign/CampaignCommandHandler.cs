@@ -1,5 +1,4 @@
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Common.Helpers.Packages;
 using CYNOVIK.MasterData.BL.Features.V0.Campaign;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;

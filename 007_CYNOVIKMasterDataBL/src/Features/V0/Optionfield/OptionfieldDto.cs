@@ -1,6 +1,5 @@
 using System;
 using System.Text.Json.Serialization;
-using JalraRo.Common.Utilities.Helpers;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Optionfield
 {

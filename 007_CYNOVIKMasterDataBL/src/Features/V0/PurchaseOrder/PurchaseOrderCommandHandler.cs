@@ -67,12 +67,12 @@ public class PurchaseOrderCommandHandler(PurchaseContext context,
                                 userId,
                                 strriccreateuserid,
                                 strrutabgrule);
-                        if (!string.IsNullOrWhiteSpace(resultCreatebestellung.Rest.strError))
+                        if (!string.IsNullOrWhiteSpace(resultCreatebestellung.p_Errorstring))
                         {
-                                throw new InvalidOperationException(resultCreatebestellung.Rest.strError);
+                                throw new InvalidOperationException(resultCreatebestellung.p_Errorstring);
                         }
 
-                        response.Warning = resultCreatebestellung.Rest.strWarning;
+                        response.Warning = resultCreatebestellung.p_Warningstring;
 
                         var bestellung = await _Context.Bestellungen.FirstOrDefaultAsync(q => q.ID == resultCreatebestellung.strbesid, cancellationToken);
 

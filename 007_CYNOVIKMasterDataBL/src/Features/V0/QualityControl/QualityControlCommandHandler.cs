@@ -1,5 +1,4 @@
 using Ardalis.GuardClauses;
-using CYNOVIK.MasterData.BL.Features.PublicModels;
 using CYNOVIK.MasterData.BL.Features.V0.Article;
 using CYNOVIK.MasterData.BL.Features.V0.Serialnumber;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;

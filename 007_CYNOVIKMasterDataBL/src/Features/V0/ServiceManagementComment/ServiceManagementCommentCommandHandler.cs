@@ -1,8 +1,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Common.Constants;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.Servicemanagement;
-using JalraRo.BL.Base.Helpers;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Ardalis.GuardClauses;

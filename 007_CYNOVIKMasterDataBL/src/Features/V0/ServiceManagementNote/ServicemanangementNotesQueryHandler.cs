@@ -146,7 +146,7 @@ public class ServicemanangementNotesQueryHandler : IRequestHandler<Servicemanang
         {
             // Group names exist per language; the language id is trimmed and upper-cased so that
             // it matches the view's Sprid column.
-            var sprID = lang.GetRadixSprId();
+            var sprID = CommonHelper.GetRadixSprId(lang);
 
             // Get the note groups of the notes in the user's language
             var notegroups = await _ViewContext.ViewNotizengruppen

@@ -1,6 +1,5 @@
 using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Extension;
 using MediatR;
 using System;
 using System.Collections.Generic;

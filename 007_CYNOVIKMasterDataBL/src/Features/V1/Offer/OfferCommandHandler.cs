@@ -17,7 +17,6 @@ using Microsoft.EntityFrameworkCore;
 namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 {
     public partial class OfferCommandHandler :
-    IRequestHandler<OfferPostCommand, OfferResponse>,
     IRequestHandler<OfferPatchCommand, OfferResponse>,
     IRequestHandler<OfferDeleteCommand, bool>
     {

@@ -1,0 +1,112 @@
+// Part of the stand-in for the Oracle server (see README, Stand-ins): the server's tables come
+// from the project's models.
+using System.Collections.Concurrent;
+using System.Text.RegularExpressions;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Devart.Data.Oracle.Server;
+
+/// <summary>
+/// Schema on first use. The first time a database file is opened, the server's own objects are
+/// made: the id counter and the views of Server/views.sql. The first time a context type opens
+/// the file, the tables of its model that the file lacks are created (the commands of
+/// GenerateCreateScript, with IF NOT EXISTS), then the columns it maps that other contexts did not
+/// are added, then its indexes. No schema is kept by hand for what the models say.
+/// </summary>
+internal static class Schema
+{
+    private static readonly object Lock = new();
+
+    /// <summary>
+    /// Files, and file|context type, whose schema is done.
+    /// </summary>
+    private static readonly HashSet<string> Done = [];
+
+    /// <summary>
+    /// The columns of the tables of every model the server has met: table, property, column.
+    /// </summary>
+    private static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string>> Columns = new(StringComparer.OrdinalIgnoreCase);
+
+    private static readonly Regex CreateTable = new(@"^\s*CREATE TABLE ");
+    private static readonly Regex CreateIndex = new(@"^\s*CREATE (UNIQUE )?INDEX ");
+
+    public static void Apply(ServerConnection connection, DbContext? context)
+    {
+        var file = connection.DatabaseFile;
+        lock (Lock)
+        {
+            if (!Done.Contains(file))
+            {
+                CreateServerObjects(connection);
+                Done.Add(file);
+            }
+            if (context != null && !Done.Contains(file + "|" + context.GetType().FullName))
+            {
+                CreateModel(connection, context);
+                Done.Add(file + "|" + context.GetType().FullName);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The column that a model maps the property of an entity on the table to, for the server's
+    /// routines.
+    /// </summary>
+    public static string Column(string table, string property) =>
+        Columns.TryGetValue(table, out var columns) && columns.TryGetValue(property, out var column)
+            ? column
+            : throw new InvalidOperationException($"Stand-in Oracle server: no context opened so far maps {property} of table {table}.");
+
+    private static void CreateServerObjects(ServerConnection connection)
+    {
+        connection.Run("CREATE TABLE IF NOT EXISTS STANDIN_IDCOUNTER (NAME TEXT PRIMARY KEY, LASTVALUE INTEGER NOT NULL)");
+        using var views = typeof(Schema).Assembly.GetManifestResourceStream("views.sql");
+        if (views != null)
+        {
+            connection.Run(new StreamReader(views).ReadToEnd());
+        }
+    }
+
+    private static void CreateModel(ServerConnection connection, DbContext context)
+    {
+        var model = context.GetService<IDesignTimeModel>().Model;
+        var commands = context.GetService<IMigrationsSqlGenerator>().Generate(
+            context.GetService<IMigrationsModelDiffer>().GetDifferences(null, model.GetRelationalModel()), context.Model);
+
+        foreach (var command in commands.Where(q => CreateTable.IsMatch(q.CommandText)))
+        {
+            connection.Run(CreateTable.Replace(command.CommandText, "CREATE TABLE IF NOT EXISTS "));
+        }
+
+        foreach (var table in model.GetRelationalModel().Tables)
+        {
+            var existing = connection.Query("SELECT name FROM pragma_table_info($1)", table.Name).Select(q => (string)q[0]!).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            if (connection.Query("SELECT 1 FROM sqlite_master WHERE type = 'view' AND name = $1 COLLATE NOCASE", table.Name).Count > 0)
+            {
+                continue;
+            }
+            foreach (var column in table.Columns.Where(q => !existing.Contains(q.Name)))
+            {
+                connection.Run($"ALTER TABLE \"{table.Name}\" ADD COLUMN \"{column.Name}\" {column.StoreType}");
+            }
+        }
+
+        foreach (var command in commands.Where(q => !CreateTable.IsMatch(q.CommandText)))
+        {
+            connection.Run(CreateIndex.Replace(command.CommandText, "CREATE $1INDEX IF NOT EXISTS "));
+        }
+
+        foreach (var entityType in context.Model.GetEntityTypes().Where(q => q.GetTableName() != null))
+        {
+            var store = StoreObjectIdentifier.Table(entityType.GetTableName()!, entityType.GetSchema());
+            var columns = Columns.GetOrAdd(store.Name, _ => new(StringComparer.OrdinalIgnoreCase));
+            foreach (var property in entityType.GetProperties())
+            {
+                columns.TryAdd(property.Name, property.GetColumnName(store)!);
+            }
+        }
+    }
+}
