@@ -90,7 +90,7 @@ namespace JalraRo.Api.Logging
                     // library.
                     lc.Enrich.WithProperty(Application, Loki.Application ?? System.Reflection.Assembly.GetCallingAssembly().GetName().Name)
                     .Enrich.WithProperty(Source,"Server")
-                    .WriteTo.GrafanaLoki(LokiOptions.LokiUrl,
+                    .WriteTo.GrafanaLoki(Loki.Url,
                         labels: null,
                         propertiesAsLabels: propertiesAsLabels,
                         textFormatter: new MessageTemplateTextFormatter(outputTemplate:"{Message:lj}{NewLine}{Exception}", formatProvider:null),

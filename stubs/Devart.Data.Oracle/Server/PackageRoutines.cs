@@ -63,7 +63,7 @@ internal static class PackageRoutines
         var method = candidates.FirstOrDefault(q => q.GetParameters().Skip(1).Select(p => p.Name)
                          .SequenceEqual(arguments.Select(a => Name(a.ParameterName)), StringComparer.OrdinalIgnoreCase))
                      ?? candidates.FirstOrDefault()
-                     ?? throw new NotImplementedException($"Stand-in Oracle server: routine {package}.{routine} with {arguments.Count} arguments is not written yet.");
+                     ?? throw new NotImplementedException($"Stand-in Oracle server: routine {package}.{routine} ({arguments.Count} arguments) is not written yet.");
 
         var formals = method.GetParameters();
         var values = new object?[formals.Length];

@@ -1,4 +1,3 @@
-using BL.Base;
 
 namespace CYNOVIK.MasterData.BL.Feature.Call
 {

@@ -1,5 +1,4 @@
 using global::JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using global::JalraRo.Core.Common.Enums;
 using global::CYNOVIK.MasterData.BL.Common.Enums;
 using global::CYNOVIK.MasterData.BL.Common.Helpers;
 using global::CYNOVIK.MasterData.BL.Features.V0.ServicemanagementContract;
@@ -77,13 +76,13 @@ namespace CYNOVIK.MasterData.BL.Feature.Ticket {
 
       // An empty result skips the settings and lookup queries entirely.
       if (items.Any()) {
-        var sprid = lang.GetRadixSprId();
+        var sprid = CommonHelper.GetRadixSprId(lang);
         var artIds = items.Select(q => q.ArticleId).Distinct().ToList();
 
         // The settings are read through the writable context, while the ticket data comes from the
         // read-only one.
-        var days1_str = await _PackAcslib.GeteinstellungenstringAsync(_Context, companyId, "Monitoring", "StatusGruenInTagen");
-        var days2_str = await _PackAcslib.GeteinstellungenstringAsync(_Context, companyId, "Monitoring", "StatusGelbInTagen");
+        var days1_str = await _PackAcslib.GeteinstellungenstringAsync(_Context, companyId, "Monitoring", "StatusGruenInTagen", "", "");
+        var days2_str = await _PackAcslib.GeteinstellungenstringAsync(_Context, companyId, "Monitoring", "StatusGelbInTagen", "", "");
         int days1 = 0, days2 = 0;
 
         // A missing or blank setting leaves the limit at 0 days. Convert.ToInt32 throws on a value

@@ -123,7 +123,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
                     q.Tickets != null && q.Tickets.Dokumente != null && q.Tickets.Dokumente.Kunden != null && q.Tickets.Dokumente.Kunden.EVTicketsAktivitaten &&
                     !string.IsNullOrWhiteSpace(q.Tickets.Dokumente.Kunden.EVTicketsAktivitatenEMail) ? q.Tickets.Dokumente.Kunden.EVTicketsAktivitatenEMail : null,
                 Customer = q.Tickets.Dokumente.Kunden.Adressen.Bezeichnung.Trim(),
-                CustomerLocation = string.Format("{0} {1}, {2} {3}", q.Tickets.Dokumente.Kunden.Adressen.Strasse, q.Tickets.Dokumente.Kunden.Adressen.Hausnummer, q.Tickets.Dokumente.Kunden.Adressen.PLZ, q.Tickets.Dokumente.Kunden.Adressen.Ort),
+                CustomerLocation = string.Format("{0} {1}, {2} {3}", new object[] { q.Tickets.Dokumente.Kunden.Adressen.Strasse, q.Tickets.Dokumente.Kunden.Adressen.Hausnummer, q.Tickets.Dokumente.Kunden.Adressen.PLZ, q.Tickets.Dokumente.Kunden.Adressen.Ort }),
                 ContactId = q.Tickets == null || q.Tickets.Dokumente == null ? null : q.Tickets.Dokumente.KontaktID,
                 Contact = q.Tickets != null && q.Tickets.Dokumente != null && q.Tickets.Dokumente.Kontakte != null ? q.Tickets.Dokumente.Kontakte.Bezeichnung : null,
                 ContactFirstname = q.Tickets != null && q.Tickets.Dokumente != null && q.Tickets.Dokumente.Kontakte != null ? q.Tickets.Dokumente.Kontakte.Vorname : null,
@@ -131,7 +131,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
                 ContactEmail = q.Tickets != null && q.Tickets.Dokumente != null && q.Tickets.Dokumente.Kontakte != null ? q.Tickets.Dokumente.Kontakte.EMail : null,
                 ShippingAddressId = q.Tickets == null || q.Tickets.Dokumente == null ? null : q.Tickets.Dokumente.KzusAdrID,
                 ShippingAddress = q.Tickets.Dokumente.KundenZusatzAdressen != null ? q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Bezeichnung.Trim() : null,
-                ShippingAddressLocation = q.Tickets.Dokumente.KundenZusatzAdressen != null ? string.Format("{0} {1}, {2} {3}", q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Strasse, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Hausnummer, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.PLZ, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Ort) : null,
+                ShippingAddressLocation = q.Tickets.Dokumente.KundenZusatzAdressen != null ? string.Format("{0} {1}, {2} {3}", new object[] { q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Strasse, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Hausnummer, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.PLZ, q.Tickets.Dokumente.KundenZusatzAdressen.Adressen.Ort }) : null,
                 TeamId = q.Tickets == null ? null : q.Tickets.TckAktTeamID,
                 Team = q.Tickets != null && q.Tickets.Teams_TckAktTeamID != null ? CommonHelper.GetLanguageDescription(language, q.Tickets.Teams_TckAktTeamID.Bezeichnung1, q.Tickets.Teams_TckAktTeamID.Bezeichnung2, q.Tickets.Teams_TckAktTeamID.Bezeichnung3) : null,
                 AreaId = q.Tickets != null && q.Tickets.Dokumente != null && q.Tickets.Dokumente.KundenZusatzAdressen != null ? q.Tickets.Dokumente.KundenZusatzAdressen.ZoneKlaID : null,

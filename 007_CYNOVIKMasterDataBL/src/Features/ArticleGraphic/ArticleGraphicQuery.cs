@@ -1,5 +1,4 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using CYNOVIK.MasterData.BL.Features.Select;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using CYNOVIK.MasterData.BL.Features.V0.Company;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
@@ -34,7 +35,7 @@ public class CompanyQueryHandler : IRequestHandler<CompanyQuery, IEnumerable<Com
         // A null or whitespace ID means no logged-in user; then every company is listed, inactive
         // ones included.
         var user = _CurrentUserResolverService.GetUserID();
-        IQueryable<FirmenDb> query = _Context.Firmen;
+        IQueryable<Infrastructure.MasterData.FirmenDb> query = _Context.Firmen;
 
         if (!string.IsNullOrWhiteSpace(user))
         {

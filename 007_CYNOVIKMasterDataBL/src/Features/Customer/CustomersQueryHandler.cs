@@ -1,4 +1,5 @@
 using CYNOVIK.MasterData.BL.Common.Extensions;
+using CYNOVIK.MasterData.BL.Features.V0.Customer;
 using CYNOVIK.MasterData.BL.Infrastructure.Customer;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using MediatR;
@@ -37,7 +38,7 @@ namespace CYNOVIK.MasterData.BL.Features.Customer
             var companyId = _CurrentUserResolverService.GetCompanyID();
             if (!string.IsNullOrWhiteSpace(request.CompanyId)) { companyId = request.CompanyId; }
             Guard.Against.NullOrWhiteSpace(companyId);
-            var query = _Context.Kunden.Where(q => q.FirmaID == companyId)
+            IQueryable<KundenDb> query = _Context.Kunden.Where(q => q.FirmaID == companyId)
                 .OrderBy(q => q.Adressen.Bezeichnung)
                 .ThenBy(q => q.Nummer);
             if (request.Active != null)
@@ -56,14 +57,14 @@ namespace CYNOVIK.MasterData.BL.Features.Customer
                 var benutzer = await _UserContext.Benutzer.Where(q => q.Kode.Trim().ToLower() == request.Usercode)
                     .Select(q => new { Id = q.ID, q.Kode })
                     .FirstOrDefaultAsync(cancellationToken);
-                Guard.Against.Null(benutzer, nameof(User));
+                Guard.Against.Null(benutzer, "User");
                 query = query.Where(q => q.BenID == benutzer.Id);
             }
             if (!string.IsNullOrWhiteSpace(request.Taxnumber)) query = query.Where(q => q.Adressen.SteuerNr.Trim().ToUpper() == request.Taxnumber.Trim().ToUpper());
-            if (request.IsoVatnumber != null && !string.IsNullOrWhiteSpace(request.IsoVatnumber.VatNumber))
+            if (!string.IsNullOrWhiteSpace(request.VatNumber))
             {
-                if (!string.IsNullOrWhiteSpace(request.IsoVatnumber.Isocode)) query = query.Where(q => q.Adressen.IsoNr.Trim().ToUpper() == request.IsoVatnumber.Isocode.Trim().ToUpper());
-                query = query.Where(q => q.Adressen.MwStNr.Trim().ToUpper() == request.IsoVatnumber.VatNumber.Trim().ToUpper());
+                if (!string.IsNullOrWhiteSpace(request.Isocode)) query = query.Where(q => q.Adressen.IsoNr.Trim().ToUpper() == request.Isocode.Trim().ToUpper());
+                query = query.Where(q => q.Adressen.MwStNr.Trim().ToUpper() == request.VatNumber.Trim().ToUpper());
             }
             if (!string.IsNullOrEmpty(request.Searchtext))
             {
@@ -86,7 +87,6 @@ namespace CYNOVIK.MasterData.BL.Features.Customer
             if (request.MapLong != null && request.MapLong != 0) query = query.Where(q => q.Adressen.MapLong > request.MapLong - approxDistanceWindow && q.Adressen.MapLong < request.MapLong + approxDistanceWindow);
             if (request.CreatedateFrom != null && request.CreatedateFrom.Value > DateTime.MinValue) query = query.Where(q => q.CreateDate >= request.CreatedateFrom.Value);
             if (request.UpdatedateFrom != null && request.UpdatedateFrom.Value > DateTime.MinValue) query = query.Where(q => q.UpdateDate >= request.UpdatedateFrom.Value);
-            if (request.ModifydateFrom != null && request.ModifydateFrom.Value > DateTime.MinValue) query = query.Where(q => q.ModifyDate >= request.ModifydateFrom.Value);
             if (request.Skip > 0) query = query.Skip(request.Skip);
             if (request.Take > 0) query = query.Take(request.Take);
             var return_list = await query.Select(kunde => new CustomerDto()

@@ -1,5 +1,6 @@
 using System;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Features.V0.Inventory;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 
 using System.Linq;

@@ -6,6 +6,7 @@ using MediatR;
 using Ardalis.GuardClauses;
 using CYNOVIK.MasterData.BL.Common;
 using CYNOVIK.MasterData.BL.Common.Enums;
+using CYNOVIK.MasterData.BL.Features.V0.Mod770;
 
 namespace CYNOVIK.MasterData.BL.Features.Mod770
 {

@@ -1,6 +1,7 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Helpers;
+using CYNOVIK.MasterData.BL.Features.V0.Order;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Sales;
@@ -164,7 +165,7 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                         string VatId = request.VatId;
                         if (string.IsNullOrWhiteSpace(VatId) && !string.IsNullOrWhiteSpace(request.VatCode))
                         {
-                            VatId = await _MasterDataContext.GetMwStKodeId(auftrag.FirmaID, request.VatCode, cancellationToken);
+                            VatId = await CommonHelper.GetMwStKodeId(_MasterDataContext, auftrag.FirmaID, request.VatCode, cancellationToken);
                         }
                         if (!string.IsNullOrWhiteSpace(VatId))
                         {
@@ -172,19 +173,19 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                         }
                         if (!string.IsNullOrWhiteSpace(request.AccountCode))
                         {
-                            auftragsbewegung.KontoID = await _MasterDataContext.GetKontoId(auftrag.FirmaID, request.AccountCode, cancellationToken);
+                            auftragsbewegung.KontoID = await CommonHelper.GetKontoId(_MasterDataContext, auftrag.FirmaID, request.AccountCode, cancellationToken);
                         }
                         if (!string.IsNullOrWhiteSpace(request.CostTypeCode))
                         {
-                            auftragsbewegung.KoaID = await _MasterDataContext.GetKostenartId(auftrag.FirmaID, request.CostTypeCode, cancellationToken);
+                            auftragsbewegung.KoaID = await CommonHelper.GetKostenartId(_MasterDataContext, auftrag.FirmaID, request.CostTypeCode, cancellationToken);
                         }
                         if (!string.IsNullOrWhiteSpace(request.CostLevelCode))
                         {
-                            auftragsbewegung.KoeID = await _MasterDataContext.GetKostenebeneId(auftrag.FirmaID, request.CostLevelCode, cancellationToken); ;
+                            auftragsbewegung.KoeID = await CommonHelper.GetKostenebeneId(_MasterDataContext, auftrag.FirmaID, request.CostLevelCode, cancellationToken); ;
                         }
                         if (string.IsNullOrWhiteSpace(request.DocumentStateId) && !string.IsNullOrWhiteSpace(request.DocumentStateCode))
                         {
-                            request.DocumentStateId = await _Context.GetDokumenteZustaendeId(auftrag.FirmaID, request.DocumentStateCode, cancellationToken);
+                            request.DocumentStateId = await CommonHelper.GetDokumenteZustaendeId(_Context, auftrag.FirmaID, request.DocumentStateCode, cancellationToken);
                         }
                         if (!string.IsNullOrWhiteSpace(request.DocumentStateId))
                         {
@@ -228,7 +229,7 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                         {
                             foreach (var optionfield in request.Optionfields)
                             {
-                                auftragsbewegung.SetMovementOptionfield(optionfield);
+                                OrderHelper.SetMovementOptionfield(auftragsbewegung, optionfield);
                             }
                         }
                     }
@@ -289,7 +290,7 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                 string VatId = request.VatId;
                 if (string.IsNullOrWhiteSpace(VatId) && !string.IsNullOrWhiteSpace(request.VatCode))
                 {
-                    VatId = await _MasterDataContext.GetMwStKodeId(FirmaID, request.VatCode, cancellationToken);
+                    VatId = await CommonHelper.GetMwStKodeId(_MasterDataContext, FirmaID, request.VatCode, cancellationToken);
                 }
                 if (!string.IsNullOrWhiteSpace(VatId))
                 {
@@ -298,19 +299,19 @@ namespace CYNOVIK.MasterData.BL.Features.Order
 
                 if (!string.IsNullOrWhiteSpace(request.AccountCode))
                 {
-                    auftragsbewegung.KontoID = await _MasterDataContext.GetKontoId(FirmaID, request.AccountCode, cancellationToken);
+                    auftragsbewegung.KontoID = await CommonHelper.GetKontoId(_MasterDataContext, FirmaID, request.AccountCode, cancellationToken);
                 }
                 if (!string.IsNullOrWhiteSpace(request.CostTypeCode))
                 {
-                    auftragsbewegung.KoaID = await _MasterDataContext.GetKostenartId(FirmaID, request.CostTypeCode, cancellationToken);
+                    auftragsbewegung.KoaID = await CommonHelper.GetKostenartId(_MasterDataContext, FirmaID, request.CostTypeCode, cancellationToken);
                 }
                 if (!string.IsNullOrWhiteSpace(request.CostLevelCode))
                 {
-                    auftragsbewegung.KoeID = await _MasterDataContext.GetKostenebeneId(FirmaID, request.CostLevelCode, cancellationToken); ;
+                    auftragsbewegung.KoeID = await CommonHelper.GetKostenebeneId(_MasterDataContext, FirmaID, request.CostLevelCode, cancellationToken); ;
                 }
                 if (string.IsNullOrWhiteSpace(request.DocumentStateId) && !string.IsNullOrWhiteSpace(request.DocumentStateCode))
                 {
-                    request.DocumentStateId = await _Context.GetDokumenteZustaendeId(FirmaID, request.DocumentStateCode, cancellationToken);
+                    request.DocumentStateId = await CommonHelper.GetDokumenteZustaendeId(_Context, FirmaID, request.DocumentStateCode, cancellationToken);
                 }
                 if (!string.IsNullOrWhiteSpace(request.DocumentStateId))
                 {
@@ -380,7 +381,7 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                 {
                     foreach (var optionfield in request.Optionfields)
                     {
-                        auftragsbewegung.SetMovementOptionfield(optionfield);
+                        OrderHelper.SetMovementOptionfield(auftragsbewegung, optionfield);
                     }
                 }
 

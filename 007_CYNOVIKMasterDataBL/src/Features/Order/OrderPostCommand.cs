@@ -1,7 +1,7 @@
 using MediatR;
 
 using CYNOVIK.MasterData.BL.Common.Enums;
-using CYNOVIK.MasterData.BL.Features.Optionfield;
+using CYNOVIK.MasterData.BL.Features.V0.Optionfield;
 
 namespace CYNOVIK.MasterData.BL.Features.Order;
 

@@ -1,5 +1,6 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Features.V0.PurchaseInvoice;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Infrastructure.Purchase;
@@ -43,7 +44,7 @@ public class PurchaseInvoiceCommandHandler : IRequestHandler<PurchaseInvoicePost
         CancellationToken cancellationToken)
     {
         string companyId = _CurrentUserResolverService.GetCompanyID(null);
-        string userLanguage = _CurrentUserResolverService.GetUserLanguage();
+        var userLanguage = _CurrentUserResolverService.GetUserLanguage();
         string userId = _CurrentUserResolverService.GetUserID(null);
 
         PurchaseInvoiceResponse resp = new PurchaseInvoiceResponse()
@@ -121,12 +122,12 @@ public class PurchaseInvoiceCommandHandler : IRequestHandler<PurchaseInvoicePost
             foreach (var movement in request.Movements)
             {
                 //movement
-                var x1 = await _PackEinkaufrec1.CreateekrecbewAsync(_Context, companyId, ekRechnung.ID,
+                var x1 = await _PackEinkaufrec1.Createekrecbew1Async(_Context, companyId, ekRechnung.ID,
                     movement.Articleid, "", movement.QuantityPackaging.GetValueOrDefault(),
                     movement.Quantity.GetValueOrDefault(), userId, "", 0);
-                if (string.IsNullOrWhiteSpace(x1.OperationResult) == false)
-                    throw new InvalidOperationException(x1.OperationResult);
-                string eklfsBewId = x1.Id;
+                if (string.IsNullOrWhiteSpace(x1.p_Errorstring) == false)
+                    throw new InvalidOperationException(x1.p_Errorstring);
+                string eklfsBewId = x1.p_Ekrecvk1bewid;
                 //postionsdetails
                 var ekRechnungBewegungen = await _Context.EKRechnungenBewegungen
                     .Where(q => q.ID == eklfsBewId)

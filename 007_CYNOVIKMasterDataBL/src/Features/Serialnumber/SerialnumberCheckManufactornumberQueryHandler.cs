@@ -2,7 +2,7 @@ using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
-using CYNOVIK.MasterData.BL.Common.Filters;
+using CYNOVIK.MasterData.BL.Common.Extensions;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using Ardalis.GuardClauses;
 using MediatR;
@@ -36,7 +36,7 @@ public class SerialnumberCheckManufactornumberQueryHandler : IRequestHandler<Ser
     UserLanguage language = _CurrentUserResolverService.GetUserLanguage();
 
     Guard.Against.NullOrWhiteSpace(companyId, nameof(companyId));
-    Guard.Against.Null(request, nameof(request.Request));
+    Guard.Against.Null(request, nameof(request));
     Guard.Against.NullOrWhiteSpace(request.SerialnumberManufactor, nameof(request.SerialnumberManufactor));
 
     // Comparison ignores case and surrounding spaces, so " ab1 " matches "AB1"; only active rows

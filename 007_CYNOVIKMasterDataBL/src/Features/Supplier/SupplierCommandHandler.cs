@@ -3,6 +3,7 @@ using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
+using CYNOVIK.MasterData.BL.Features.V0.Supplier;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using MediatR;
@@ -56,8 +57,8 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                     request.Mod770Town = request.Town;
                 if (string.IsNullOrWhiteSpace(request.Mod770Street))
                     request.Mod770Street = request.Street;
-                if (string.IsNullOrWhiteSpace(request.Mod770Streetnumber))
-                    request.Mod770Streetnumber = request.Streetnumber;
+                if (string.IsNullOrWhiteSpace(request.Mod770StreetNumber))
+                    request.Mod770StreetNumber = request.StreetNumber;
                 if (string.IsNullOrWhiteSpace(request.Mod770PostalCode))
                     request.Mod770PostalCode = request.PostalCode;
             }
@@ -70,7 +71,7 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 var DbObject = new LieferantenDb()
                 {
                     FirmaID = companyId,
-                    Nummer = await getSuppliernumber(companyId, request.Number, request.NumberMin, request.NumberMax, cancellationToken),
+                    Nummer = await getSuppliernumber(companyId, request.Number.GetValueOrDefault(), request.NumberMin, request.NumberMax, cancellationToken),
                     Adressen = adr
                 };
 
@@ -184,8 +185,8 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 if (request.VatCalculation != null)
                     lieferant.MwStBerechnung = (int)request.VatCalculation;
 
-                if (!string.IsNullOrWhiteSpace(request.Bankcode))
-                    lieferant.BankID = await CommonHelper.GetBankId(_Context, companyId, request.Bankcode, cancellationToken);
+                if (!string.IsNullOrWhiteSpace(request.BankCode))
+                    lieferant.BankID = await CommonHelper.GetBankId(_Context, companyId, request.BankCode, cancellationToken);
 
                 // Setting the collaboration type to None turns form 770 off but does not clear the
                 // other form 770 fields.
@@ -238,8 +239,8 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 if (request.Mod770CollaborationType != null)
                     lieferant.Lief770ArtMitarbeit = (int)request.Mod770CollaborationType;
 
-                if (request.Mod770InputtaxType != null)
-                    lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputtaxType;
+                if (request.Mod770InputTaxType != null)
+                    lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputTaxType;
 
                 if (request.Mod770CalculationCommissionType != null)
                     lieferant.Lief770ArtProvisionen = (int)request.Mod770CalculationCommissionType;
@@ -288,17 +289,17 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
             lieferant.Herkunft = (int)request.Origin!;
             lieferant.Rechtsform = (int)request.Legalform!;
             lieferant.MwStBerechnung = (int)request.VatCalculation!;
-            lieferant.ZartID = await CommonHelper.GetZahlungsartId(_Context, companyId, request.Paymentmethod, cancellationToken);
+            lieferant.ZartID = await CommonHelper.GetZahlungsartId(_Context, companyId, request.PaymentMethod, cancellationToken);
             lieferant.Bemerkung = request.Note;
             lieferant.ABC = request.Abc;
             lieferant.LieferantSeit = request.Since;
             lieferant.MinBestellWert = request.MinimalAmountOfPurchase.GetValueOrDefault(0);
-            lieferant.LieferZeit = request.Deliverydays.GetValueOrDefault(0);
-            lieferant.LieferBuffer = request.Deliverybufferdays.GetValueOrDefault(0);
+            lieferant.LieferZeit = request.DeliveryDays.GetValueOrDefault(0);
+            lieferant.LieferBuffer = request.DeliveryBufferDays.GetValueOrDefault(0);
             lieferant.Gesperrt = request.LockedSince;
             lieferant.Inaktiv = request.Inactive.GetValueOrDefault(false);
             lieferant.IBAN = request.Iban;
-            lieferant.BankID = await CommonHelper.GetBankId(_Context, companyId, request.Bankcode, cancellationToken);
+            lieferant.BankID = await CommonHelper.GetBankId(_Context, companyId, request.BankCode, cancellationToken);
             lieferant.KontoID = request.AccountId;
 
             // Every form 770 field is cleared first, so a full replace leaves no stale
@@ -355,7 +356,7 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 lieferant.Lief770StaatKode = request.Mod770CountryCode;
                 lieferant.Lief770StaatSteuernr = request.Mod770CountryFiscalCode;
                 lieferant.Lief770ArtMitarbeit = (int)request.Mod770CollaborationType;
-                lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputtaxType;
+                lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputTaxType;
                 lieferant.Lief770ArtProvisionen = (int)request.Mod770CalculationCommissionType;
                 lieferant.Lief770ArtProvMandat = (int)request.Mod770EnasarcoType;
                 lieferant.Lief770Grund = request.Mod770Reason;
@@ -427,7 +428,7 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                         // for numberMin 12 and length 5 the loop runs for lengths 2, 3 and 4,
                         // giving 12000. If numberMin already has the configured length or more,
                         // minNummer stays numberMin.
-                        for (var i = numberMin.IntLength(); i < length; i++)
+                        for (var i = CommonHelper.IntLength(numberMin); i < length; i++)
                             minNummer *= 10;
 
                         // With no explicit upper bound, the range is capped just below twice its
@@ -464,7 +465,7 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
             if (DbObject == null)
             {
                 var Def = await _Context.ZusatzFelderDef.FirstOrDefaultAsync(q => q.FirmaID == companyId && q.Kode.Trim() == supplierAdditionalfield.DefinitionCode.Trim().ToUpper());
-                Guard.Against.Null(Def, nameof(AdditionalfieldDefinition), $"Definition of additionalfield not found: {supplierAdditionalfield.DefinitionCode}");
+                Guard.Against.Null(Def, "AdditionalfieldDefinition", $"Definition of additionalfield not found: {supplierAdditionalfield.DefinitionCode}");
                 DbObject = new ZusatzFelderDb()
                 {
                     ZusatzFelderDef = Def,
@@ -493,7 +494,7 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
             if (DbObject == null)
             {
                 var Def = await _Context.KlassifizierungsDef.FirstOrDefaultAsync(q => q.FirmaID == companyId && q.Kode.Trim() == supplierClassification.DefinitionCode.Trim().ToUpper());
-                Guard.Against.Null(Def, nameof(ClassificationDefinition), $"Definition of classification not found: {supplierClassification.DefinitionCode}");
+                Guard.Against.Null(Def, "ClassificationDefinition", $"Definition of classification not found: {supplierClassification.DefinitionCode}");
                 DbObject = new LieferantenKlassifizierungDb()
                 {
                     LiefID = supplierId,
@@ -513,11 +514,11 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
             return new T()
             {
                 Description                         = values.Description                                                                 ,
-                Optional                            = values.Optional                                                                    ,
+                Description2                        = values.Description2                                                                    ,
                 Salutation                          = values.Salutation                                                                  ,
                 LetterSalutation                    = ""                                                                  ,
                 Street                              = values.Street                                                                      ,
-                Streetnumber                        = values.Streetnumber                                                                ,
+                StreetNumber                        = values.StreetNumber                                                                ,
                 PostalCode                          = values.PostalCode                                                                  ,
                 Town                                = values.Town                                                                        ,
                 Province                            = values.Province                                                                    ,
@@ -528,8 +529,8 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 EmailPEC                            = values.EmailPEC                                                                    ,
                 Url                                 = values.Url                                                                         ,
                 Language                            = values.Language                                                                    ,
-                IsoVatnumber                        = values.IsoVatnumber                                                                ,
-                Taxnumber                           = values.Taxnumber                                                                   
+                IsoVatnumber                        = values.IsoVatNumber                                                                ,
+                Taxnumber                           = values.TaxNumber                                                                   
             };
         }
     }

@@ -141,5 +141,38 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Views
         public string Aufstripehostedinvoiceurl { get; set; }
         public string Aufstripepaymentintentid { get; set; }
         public string Dokdiamantkey { get; set; }
+        public DateTime? Dokdatum { get; set; }
+        public DateTime? Dokzartabdatum { get; set; }
+        public decimal Doklieferspesenow { get; set; }
+        public decimal Dokverpackspesenow { get; set; }
+        public decimal Dokbankspesenow { get; set; }
+        public decimal Dokrechnrabattbetragow { get; set; }
+        public double Dokgewicht { get; set; }
+        public int Dokgewichteinheit { get; set; }
+        public double Dokvolumen { get; set; }
+        public int Dokvolumeneinheit { get; set; }
+        public int Dokanzahlkolli { get; set; }
+        public bool Dokpreiseingabeinkl { get; set; }
+        public decimal Dokmwstgrundlageow { get; set; }
+        public decimal Dokmwstbetragow { get; set; }
+        public double Dokkursdivi { get; set; }
+        public int Doktypeurechnung { get; set; }
+        public decimal Dokzahlungsbetragow { get; set; }
+        public decimal Dokrechnungsrabattabsow { get; set; }
+        public decimal Dokliefbedwertow { get; set; }
+        public decimal Dokliefbedwertinklow { get; set; }
+        public decimal Dokliefbedwertow2 { get; set; }
+        public decimal Dokliefbedwertinklow2 { get; set; }
+        public decimal Doklieferspeseninklow { get; set; }
+        public decimal Dokverpackspeseninklow { get; set; }
+        public decimal Dokbankspeseninklow { get; set; }
+        public decimal Dokrechnrabattbetraginklow { get; set; }
+        public DateTime? Aufkunauftragdatum { get; set; }
+        public DateTime? Auftermindatum { get; set; }
+        public DateTime? Aufwunschtermindatum { get; set; }
+        public DateTime? Aufbestaetigttermindatum { get; set; }
+        public int Auferledigt { get; set; }
+        public int Aufteillieferungerlaubt { get; set; }
+        public double Aufmengegeliefert { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Features.V0.Article.ArticleStockpositionData;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using Ardalis.GuardClauses;
 using MediatR;

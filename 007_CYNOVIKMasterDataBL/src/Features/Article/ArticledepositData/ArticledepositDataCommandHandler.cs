@@ -1,5 +1,6 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Features.V0.Article.ArticledepositData;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
@@ -58,12 +59,12 @@ public class ArticledepositDataCommandHandler :
 
     try
     {
-      ArtikelDepotdatenDb artikledepositdata = new ArtikelDepotdatenDb { FirmaID = companyId, ArtID = ArticleID, DepotID = request.DepositId, MindestBestand = request.DepositMinimalInventory, MaximalBestand = request.DepositMaximalInventory, StplID = request.StoringPositionId };
+      ArtikelDepotdatenDb artikledepositdata = new ArtikelDepotdatenDb { FirmaID = companyId, ArtID = ArticleID, DepotID = request.DepositId, MindestBestand = (double)(request.MinQuantityDeposit ?? 0), MaximalBestand = (double)(request.MaxQuantityDeposit ?? 0), StplID = request.StoringPositionId };
       // Without a storage position the position limits are stored as 0, ignoring any values in the
       // request.
-      artikledepositdata.StplMindestBestand = string.IsNullOrWhiteSpace(request.StoringPositionId) ? 0 : request.StoringPositionMinimalInventory;
-      artikledepositdata.StplMaximalBestand = string.IsNullOrWhiteSpace(request.StoringPositionId) ? 0 : request.StoringPositionMaximalInventory;
-      artikledepositdata.EinheitenVerpackung = request.PackagingUnitQuantity;
+      artikledepositdata.StplMindestBestand = string.IsNullOrWhiteSpace(request.StoringPositionId) ? 0 : (double)(request.MinQuantityStoringposition ?? 0);
+      artikledepositdata.StplMaximalBestand = string.IsNullOrWhiteSpace(request.StoringPositionId) ? 0 : (double)(request.MaxQuantityStoringposition ?? 0);
+      artikledepositdata.EinheitenVerpackung = (double)(request.PackagingUnit ?? 0);
       _Context.ArtikelDepotdaten.Add(artikledepositdata);
       await _Context.SaveChangesAsync(cancellationToken);
       // The ID is read after SaveChangesAsync so that a value set during the save is returned.
@@ -89,13 +90,13 @@ public class ArticledepositDataCommandHandler :
     Guard.Against.Null(ArticledepositData, "ArticledepositData");
     try
     {
-      ArticledepositData!.MindestBestand = request.DepositMinimalInventory;
-      ArticledepositData!.MaximalBestand = request.DepositMaximalInventory;
+      ArticledepositData!.MindestBestand = (double)(request.MinQuantityDeposit ?? 0);
+      ArticledepositData!.MaximalBestand = (double)(request.MaxQuantityDeposit ?? 0);
       // A record created without a storage position keeps its position limits at 0 on update,
       // whatever the request sends; the position itself is never changed here.
-      ArticledepositData!.StplMindestBestand = string.IsNullOrWhiteSpace(ArticledepositData.StplID) ? 0 : request.StoringPositionMinimalInventory;
-      ArticledepositData!.StplMaximalBestand = string.IsNullOrWhiteSpace(ArticledepositData.StplID) ? 0 : request.StoringPositionMaximalInventory;
-      ArticledepositData!.EinheitenVerpackung = request.PackagingUnitQuantity;
+      ArticledepositData!.StplMindestBestand = string.IsNullOrWhiteSpace(ArticledepositData.StplID) ? 0 : (double)(request.MinQuantityStoringposition ?? 0);
+      ArticledepositData!.StplMaximalBestand = string.IsNullOrWhiteSpace(ArticledepositData.StplID) ? 0 : (double)(request.MaxQuantityStoringposition ?? 0);
+      ArticledepositData!.EinheitenVerpackung = (double)(request.PackagingUnit ?? 0);
       await _Context.SaveChangesAsync(cancellationToken);
       return ArticledepositData!.ID;
     }

@@ -1,6 +1,7 @@
 using Ardalis.GuardClauses;
-using CYNOVIK.MasterData.BL.Features.Article;
-using CYNOVIK.MasterData.BL.Features.MeasurementUnit;
+using CYNOVIK.MasterData.BL.Features.V0.Article;
+using CYNOVIK.MasterData.BL.Features.V0.Customer.Shoppingcart;
+using CYNOVIK.MasterData.BL.Features.V0.MeasurementUnit;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using CYNOVIK.MasterData.BL.Infrastructure.Customer;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
@@ -103,9 +104,9 @@ public class ShoppingcartQueryHandler : IRequestHandler<ShoppingcartQuery, List<
                     IntrastatOriginCountry = q.Artikel.IntraUrsprungsLand,
                     IntrastatGroup = (q.Artikel.Intrastatgruppen != null ? q.Artikel.Intrastatgruppen.Kode.Trim() : ""),
                     IntrastatConversion = (decimal)q.Artikel.IntraUmrechnung,
-                    ArticleDescriptionNumber = q.Artikel.ArtikelBezNr,
-                    OrderDescriptionNumber = q.Artikel.AuftragBezNr,
-                    OfferDescriptionNumber = q.Artikel.AngebotBezNr,
+                    DescriptionNumberArticle = q.Artikel.ArtikelBezNr,
+                    DescriptionNumberOrder = q.Artikel.AuftragBezNr,
+                    DescriptionNumberOffer = q.Artikel.AngebotBezNr,
                     DescriptionNumberCatalog = q.Artikel.KatalogBezNr,
                     DescriptionNumberDeliveryNote = q.Artikel.LieferscheinBezNr,
                     DescriptionNumberInvoice = q.Artikel.RechnungBezNr,
@@ -186,8 +187,9 @@ public class ShoppingcartQueryHandler : IRequestHandler<ShoppingcartQuery, List<
                         Convert.ToDecimal(item.Quantity),
                         item.MeasurementUnit.Id,
                         false,
-                        tolerance: 0.00001,
-                        customerselectedPrice: Convert.ToDecimal(0.00000));
+                        null,
+                        0.00001,
+                        Convert.ToDecimal(0.00000));
 
                     // The result is a tuple with more than seven elements, so later values are
                     // nested in Rest. Rest.Rest.Rest.Item1 is element 22. A null price is stored

@@ -1,15 +1,12 @@
 using System;
 using Ardalis.GuardClauses;
-using JalraRo.BL.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
-using JalraRo.Core.BL.ExpressionFilters.Extensions;
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using CYNOVIK.MasterData.BL.Features.Employees;
 
 namespace CYNOVIK.MasterData.BL.Features.Expenses.Types;
 

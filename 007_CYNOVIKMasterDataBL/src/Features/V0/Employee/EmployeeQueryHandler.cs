@@ -84,7 +84,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Employee
                 }
                 queriableEmployees = queriableEmployees.Where(q => teamMitarbeiterId.Contains(q.ID));
             }
-            var employees = await queriableEmployees.Gets(cancellationToken);
+            var employees = await EmployeeHelper.Gets(queriableEmployees, cancellationToken);
 
              // add team information
 

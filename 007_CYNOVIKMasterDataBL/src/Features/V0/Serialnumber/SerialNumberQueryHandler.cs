@@ -211,7 +211,7 @@ public class SerialnumberQueryHandler(
                         Id = q.MeasurementUnits.Id,
                         Code = q.MeasurementUnits.Kode,
                         Conversation = q.MeasurementUnits.Umrechnung,
-                        Type = ((q.MeasurementUnits.Verkauf && q.MeasurementUnits.Einkauf) ? Common.Enums.MeasurementUnittype.Both : (q.MeasurementUnits.Verkauf ? Common.Enums.MeasurementUnittype.Sales : (q.MeasurementUnits.Einkauf ? Common.Enums.MeasurementUnittype.Purchase : Common.Enums.MeasurementUnittype.None)))
+                        Type = ((q.MeasurementUnits.Verkauf && q.MeasurementUnits.Einkauf) ? Common.Enums.MeasurementUnittype.SalesPurchasing : (q.MeasurementUnits.Verkauf ? Common.Enums.MeasurementUnittype.Sales : (q.MeasurementUnits.Einkauf ? Common.Enums.MeasurementUnittype.Purchasing : Common.Enums.MeasurementUnittype.None)))
                     }).ToList();
                 item.Article.Descriptions = (from q in descriptions
                     where q.Artid == item.Article.Id

@@ -1,7 +1,7 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using CYNOVIK.MasterData.BL.Common.Helpers;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Features.V1.AdditionalField;
 using CYNOVIK.MasterData.BL.Infrastructure.Article;
 using CYNOVIK.MasterData.BL.Infrastructure.User;

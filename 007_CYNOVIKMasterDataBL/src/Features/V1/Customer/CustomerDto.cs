@@ -1,6 +1,6 @@
 using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Features.V1.AdditionalField;
 
 namespace CYNOVIK.MasterData.BL.Features.V1.Customer;
