@@ -58,7 +58,7 @@ public class Startup(IConfiguration configuration)
         catch { }
         // isDevelopment is passed as true regardless of the hosting environment, so the
         // documentation setup takes its development path in every deployment.
-        services.AddIMOpenApis(isDevelopment: true, instance: this, markdown: markdown);
+        services.AddIMOpenApis(isSecurity: true, entryPoint: this, description: markdown);
 
         services.AddIMMonitoring();
 

@@ -1,6 +1,7 @@
 using CYNOVIK.Core.Api.Radix.Common.Controllers;
 using CYNOVIK.Core.BL.Radix.Features.Article;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
+using CYNOVIK.MasterData.BL.Features.Article;
 using CYNOVIK.MasterData.BL.Features.V0.Article.ArticleAlternate;
 using CYNOVIK.MasterData.BL.Features.V0.Article.ArticleBarcode;
 using CYNOVIK.MasterData.BL.Features.V0.Article.ArticledepositData;

@@ -1,6 +1,6 @@
 using CYNOVIK.Core.Api.Radix.Common.Controllers;
 using CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
-using CYNOVIK.MasterData.BL.Features.V0.Classification;
+using CYNOVIK.MasterData.BL.Features.Classification;
 using CYNOVIK.MasterData.BL.Features.V0.PaymentType;
 using CYNOVIK.MasterData.BL.Features.V0.Tip;
 using CYNOVIK.MasterData.BL.Features.V0.Vat;
@@ -11,6 +11,9 @@ using CYNOVIK.MasterData.BL.Features.V1.Note;
 using CYNOVIK.System.BL.Features.Message;
 using MediatR;
 using Microsoft.AspNetCore.Mvc;
+using ClassificationsPostCommand = CYNOVIK.MasterData.BL.Features.V1.Classification.ClassificationsPostCommand;
+using ClassificationsPatchCommand = CYNOVIK.MasterData.BL.Features.V1.Classification.ClassificationsPatchCommand;
+using ClassificationDeleteCommand = CYNOVIK.MasterData.BL.Features.V1.Classification.ClassificationDeleteCommand;
 
 namespace CYNOVIK.Core.Api.Radix.Controllers
 {

@@ -1,5 +1,5 @@
 using CYNOVIK.Core.Api.Radix.Common.Controllers;
-using CYNOVIK.MasterData.BL.Features.V1.Contact;
+using CYNOVIK.MasterData.BL.Features.V0.Contact;
 using CYNOVIK.MasterData.BL.Features.V1.CorrespondenceAddress;
 using MediatR;
 using Microsoft.AspNetCore.Mvc;

@@ -1,6 +1,6 @@
 using CYNOVIK.Core.Api.Radix.Common.Controllers;
 using CYNOVIK.Core.BL.Radix.Features.Customer;
-using CYNOVIK.MasterData.BL.Features.V1.Contact;
+using CYNOVIK.MasterData.BL.Features.V0.Contact;
 using CYNOVIK.MasterData.BL.Features.V1.Customer;
 using CYNOVIK.MasterData.BL.Features.V1.ShippingAddress;
 using Microsoft.AspNetCore.Mvc;

@@ -2,7 +2,7 @@ using CYNOVIK.Core.Api.Radix.Common.Controllers;
 using CYNOVIK.Core.BL.Radix.Features.Supplier;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Features.V0.Supplier;
-using CYNOVIK.MasterData.BL.Features.V1.Contact;
+using CYNOVIK.MasterData.BL.Features.V0.Contact;
 using CYNOVIK.MasterData.BL.Features.V1.ShippingAddress;
 using CYNOVIK.MasterData.BL.Features.V1.Supplier;
 using MediatR;

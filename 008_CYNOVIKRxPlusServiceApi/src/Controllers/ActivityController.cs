@@ -1,13 +1,15 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using JalraRo.Api.Controller;
-using JalraRo.Core.BL.Features;
+using CYNOVIK.MasterData.BL.Features.Activity;
 using CYNOVIK.MasterData.BL.Features.V0.Activity;
 using CYNOVIK.RxPlusService.BL.Feature.Activity;
 using CYNOVIK.RxPlusService.BL.Features.Activity;
 using MediatR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
+using ActivitySparePartDto = CYNOVIK.MasterData.BL.Features.V0.Activity.ActivitySparePartDto;
+using ActivitySparePartQuery = CYNOVIK.MasterData.BL.Features.V0.Activity.ActivitySparePartQuery;
 
 namespace CYNOVIK.RxPlusService.Api.Controllers;
 

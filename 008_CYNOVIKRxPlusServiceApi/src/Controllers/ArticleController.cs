@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using JalraRo.Api.Controller;
-using JalraRo.Core.BL.Features;
 using CYNOVIK.RxPlusService.BL.Feature.Article;
 using CYNOVIK.RxPlusService.BL.Features.Activity;
 using MediatR;

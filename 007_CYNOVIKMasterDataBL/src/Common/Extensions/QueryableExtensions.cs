@@ -1,4 +1,6 @@
+using System.Linq.Expressions;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Common.Requests;
 
 namespace CYNOVIK.MasterData.BL.Common.Extensions;
 
@@ -22,5 +24,31 @@ public static class QueryableExtensions
     {
         var companyId = currentUserResolverService.GetCompanyID();
         return query.Where(q => q.FirmaID == companyId);
+    }
+
+    /// <summary>
+    /// Orders by the key, then pages with the request's Skip and Take. Without a request, and for
+    /// Skip or Take of zero or less, that step is left out, so the rows stay unpaged.
+    /// </summary>
+    public static IQueryable<T> SkipTake<T, TKey>(this IQueryable<T> query, Expression<Func<T, TKey>> keySelector, ISkipTakeRequest request)
+    {
+        query = query.OrderBy(keySelector);
+
+        if (request == null)
+        {
+            return query;
+        }
+
+        if (request.Skip > 0)
+        {
+            query = query.Skip(request.Skip);
+        }
+
+        if (request.Take > 0)
+        {
+            query = query.Take(request.Take);
+        }
+
+        return query;
     }
 }

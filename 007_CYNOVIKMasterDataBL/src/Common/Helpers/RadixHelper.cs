@@ -158,7 +158,7 @@ public class RadixHelper
     /// <param name="properties"></param>
     /// <param name="cancellationToken"></param>
     /// <returns></returns>
-    public static async Task<string> GetUserProperty(UserContext userContext, ViewContext viewContext, IPackUty packUty, string firmaId, string userId, string userDefCode, string idField, List<UserPropertyDto> properties, CancellationToken cancellationToken)
+    public static async Task<string> GetUserProperty(UserContext userContext, ViewContext viewContext, IPackUty packUty, string firmaId, string userId, string userDefCode, string idField, List<UserPropertyDto> properties = null, CancellationToken cancellationToken = default)
     {
         var property = properties?.FirstOrDefault(q => q.Code.Trim().ToUpper() == userDefCode.Trim().ToUpper());
         if (property != null)

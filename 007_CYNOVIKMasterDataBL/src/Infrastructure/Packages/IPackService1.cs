@@ -22,7 +22,7 @@ public interface IPackService1
 	/// p_Errorstring and p_Warningstring go in and come back in the result tuple. Read the returned
 	/// values, not the ones that were passed in.
 	/// </summary>
-	Task<(string Result, string Description, string p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring, string? p_Warningstring, int? p_Commit);
+	Task<(string Result, string Description, string p_Warningstring)> CreateaktivitaetAsync(DbContext context, string p_Firmaid, string p_Tckid, string p_Aktregid, string p_Aktkjahr, DateTime p_Datum, string p_Smzustandid, string p_Smfakartid, string p_Aktartid, string p_Mitarbid, string? p_Errorstring = null, string? p_Warningstring = null, int? p_Commit = 0);
 
 	/// <summary>
 	/// p_Setep and p_Commit are int? here, but UpdateaktzeitenAsync takes them as decimal?. Callers
@@ -49,7 +49,7 @@ public interface IPackService1
 	/// This is the only ticket overload that returns the message pair. Createticket2Async takes the
 	/// same inputs but gives back a single string.
 	/// </summary>
-	Task<(string result, string p_Errorstring, string p_Warningstring)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kzusadrid, string p_Kontaktid, string p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring, string? p_Warningstring, int? p_Commit);
+	Task<(string result, string p_Errorstring, string p_Warningstring)> Createticket1Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kzusadrid, string p_Kontaktid, string p_Tckbeschreibung, string p_Smzustandid, string? p_Errorstring = null, string? p_Warningstring = null, int? p_Commit = 0);
 
 	Task<string> Createticket2Async(DbContext context, string p_Firmaid, string p_Tckregid, string p_Tckkjahr, DateTime p_Datum, decimal p_Tckdokzeit, string p_Kunid, string p_Kzusadrid, string p_Kontaktid, string p_Tckbeschreibung, string p_Smzustandid, int? p_Commit);
 

@@ -89,7 +89,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ArticleMeasurementUnit
                     Length = q.Laenge,
                     Width = q.Breite,
                     Height = q.Hoehe,
-                    Type = q.Verkauf && q.Einkauf ? MeasurementUnittype.Both : q.Verkauf ? MeasurementUnittype.Sales : q.Einkauf ? MeasurementUnittype.Purchase : MeasurementUnittype.None
+                    Type = q.Verkauf && q.Einkauf ? MeasurementUnittype.SalesPurchasing : q.Verkauf ? MeasurementUnittype.Sales : q.Einkauf ? MeasurementUnittype.Purchasing : MeasurementUnittype.None
                 });
             }
         }

@@ -58,6 +58,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Note
 
     public class NoteCommandHandler : IRequestHandler<NotePostCommand, string>,
                                       IRequestHandler<NotePutCommand, string>,
+                                      IRequestHandler<NotePatchCommand, string>,
                                       IRequestHandler<NoteDeleteCommand, bool>
     {
         private readonly MasterDataContext _context;
