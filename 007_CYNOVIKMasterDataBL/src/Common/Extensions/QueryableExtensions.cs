@@ -51,4 +51,12 @@ public static class QueryableExtensions
 
         return query;
     }
+
+    /// <summary>
+    /// Applies the filter only when the condition holds; otherwise the query stays as it is.
+    /// </summary>
+    public static IQueryable<T> WhereIF<T>(this IQueryable<T> query, bool condition, Expression<Func<T, bool>> predicate)
+    {
+        return condition ? query.Where(predicate) : query;
+    }
 }

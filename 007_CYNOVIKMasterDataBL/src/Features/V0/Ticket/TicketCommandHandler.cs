@@ -145,10 +145,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Ticket
                             request.ShippingAddressId,
                             request.ContactId,
                             request.Description,
-                            status.ID,
-                            bearbeitendeMaID: editingEmployeeId,
-                            responsibleEmployeId: responsibleEmployeeId,
-                            sourceTypId: 1);
+                            status.ID);
 
                 if (!string.IsNullOrWhiteSpace(api))
                 {
@@ -229,10 +226,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Ticket
                             status.ID,
                             invoiceTypeId_NewActivity,
                             request.ActivityTypeId,
-                            employee.ID,
-                            bearbeitendeMaID: editingEmployeeId,
-                            responsibleEmployeId: responsibleEmployeeId,
-                            sourceTypId: 1);
+                            employee.ID);
 
                 if (!string.IsNullOrWhiteSpace(cfg))
                 {

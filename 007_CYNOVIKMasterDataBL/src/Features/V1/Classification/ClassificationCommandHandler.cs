@@ -4,7 +4,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Classification
 {
     /// <summary>
     /// Handles the V1 classification commands by handing them to the classification command
-    /// handler of Features.Classification, which does the same job for the same request shape
+    /// handler of Features.Classification (for the V0 requests), which does the same job for the same request shape
     /// (the V1 items name the definition DefinitionId instead of ClassificationDefinitionId).
     /// </summary>
     public class ClassificationCommandHandler : IRequestHandler<ClassificationsPostCommand, bool>,
@@ -20,11 +20,11 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Classification
 
         public async Task<bool> Handle(ClassificationsPostCommand request, CancellationToken cancellationToken)
         {
-            return await _mediator.Send(new Features.Classification.ClassificationsPostCommand
+            return await _mediator.Send(new Features.V0.Classification.ClassificationsPostCommand
             {
                 FkId = request.FkId,
                 Type = request.Type,
-                Classifications = request.Classifications?.Select(q => new Features.Classification.ClassificationBase
+                Classifications = request.Classifications?.Select(q => new Features.V0.Classification.ClassificationBase
                 {
                     ClassificationId = q.ClassificationId,
                     ClassificationDefinitionId = q.DefinitionId,
@@ -39,13 +39,13 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Classification
         /// </summary>
         public async Task<bool> Handle(ClassificationsPatchCommand request, CancellationToken cancellationToken)
         {
-            return await _mediator.Send(new Features.Classification.ClassificationsPutCommand
+            return await _mediator.Send(new Features.V0.Classification.ClassificationsPutCommand
             {
                 FkId = request.FkId,
                 Type = request.Type,
                 Classifications = request.Classifications?
                     .Where(q => !string.IsNullOrWhiteSpace(q.ClassificationId) || (!string.IsNullOrWhiteSpace(q.DefinitionId) && !string.IsNullOrWhiteSpace(q.Value)))
-                    .Select(q => new Features.Classification.ClassificationPutCommand
+                    .Select(q => new Features.V0.Classification.ClassificationPutCommand
                     {
                         Id = q.Id,
                         ClassificationId = q.ClassificationId,
@@ -57,7 +57,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Classification
 
         public async Task<bool> Handle(ClassificationDeleteCommand request, CancellationToken cancellationToken)
         {
-            return await _mediator.Send(new Features.Classification.ClassificationDeleteCommand
+            return await _mediator.Send(new Features.V0.Classification.ClassificationDeleteCommand
             {
                 Id = request.Id,
                 Type = request.Type
