@@ -18,10 +18,10 @@ namespace Backend.Tests;
 public class CoreBLTests
 {
     [Theory]
-    // no licence id from the client: the licence list is asked for and refused
+    // no licence id from the client: the licence server finds no licence for the company
     [InlineData(null, "License not available", "GET /api/applicense")]
-    // licence id from the client: registering the device is refused
-    [InlineData("LIC00000001", "License control not possible", "POST /api/appRegisteredDevice")]
+    // licence id from the client: the licence server registers the device as inactive
+    [InlineData("LIC00000001", "License inactive", "POST /api/appRegisteredDevice")]
     public async Task CoreLogin_is_refused_when_the_licence_server_refuses(string? licenseId, string message, string licenceCall)
     {
         using var connection = new SqliteConnection("Data Source=:memory:;Foreign Keys=False");
@@ -63,7 +63,8 @@ public class CoreBLTests
     }
 
     /// <summary>
-    /// Answers the api key login with a token and refuses every licence route.
+    /// Answers like the IOS stand-in (stubs/IosApi): a token for the api key, no licence in the
+    /// licence list, every registered device inactive.
     /// </summary>
     private sealed class RefusingLicenceServer : HttpMessageHandler
     {
@@ -80,7 +81,11 @@ public class CoreBLTests
                     Content = new StringContent("""{"token":"TOKEN","expiration":"2030-01-01T00:00:00"}""", Encoding.UTF8, "application/json")
                 });
             }
-            return Task.FromResult(new HttpResponseMessage(HttpStatusCode.Forbidden));
+            var json = path.EndsWith("/api/applicense", StringComparison.Ordinal) ? "[]" : """{"licenseId":"LIC00000001","state":2}""";
+            return Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK)
+            {
+                Content = new StringContent(json, Encoding.UTF8, "application/json")
+            });
         }
     }
 }
