@@ -17,7 +17,7 @@ namespace CYNOVIK.Core.BL.Radix
     {
         public static void AddCoreBL(this Microsoft.Extensions.DependencyInjection.IServiceCollection services, Microsoft.Extensions.Configuration.IConfiguration Configuration)
         {
-            services.AddRefitClient<IIosApi>().ConfigureHttpClient(c => c.BaseAddress = new global::System.Uri("https://ios.example/ios.api"));
+            services.AddRefitClient<IIosApi>().ConfigureHttpClient(c => c.BaseAddress = new global::System.Uri(Configuration["Core:IosApiUrl"] ?? "https://ios.example/ios.api"));
             services.AddMasterDataBL(Configuration);
             services.AddSystemBL(Configuration);
             services.AddMediatR(cfg => cfg.RegisterServicesFromAssembly(typeof(Startup).Assembly));

@@ -58,7 +58,7 @@ public class RxPlusServiceBLTests : IDisposable
         {
             var context = scope.ServiceProvider.GetRequiredService<ServicemanagementContext>();
             var register = new RegisterDb { FirmaID = CompanyId, Kode = "SM" };
-            var address = new AdressenDb { FirmaID = CompanyId, Bezeichnung = "Alpen Optik ", Strasse = "Bahnhofstr.", PLZ = "39100", Ort = "Bozen" };
+            var address = new AdressenDb { FirmaID = CompanyId, Bezeichnung = "Alpen Optik ", Strasse = "Bahnhofstr.", Hausnummer = "1", PLZ = "39100", Ort = "Bozen" };
             context.AddRange(register, address);
             await context.SaveChangesAsync();
             var customer = new KundenDb { FirmaID = CompanyId, AdrID = address.ID };
@@ -99,7 +99,7 @@ public class RxPlusServiceBLTests : IDisposable
             Assert.Equal(SMState.Working, ticket.State);
             Assert.Equal("SM-2024-1", ticket.Code);
             Assert.Equal("Alpen Optik", ticket.Customer);
-            Assert.Equal("Bozen", ticket.Location);
+            Assert.Equal("Bahnhofstr. 1, 39100 Bozen", ticket.Location);
             Assert.Equal("LENS", ticket.Article);
         }
     }

@@ -1,6 +1,7 @@
 using JalraRo.Api.Controller;
 using CYNOVIK.MasterData.BL.Features.V0.Additionalfield;
 using CYNOVIK.MasterData.BL.Features.Classification;
+using CYNOVIK.MasterData.BL.Features.V0.Classification;
 using CYNOVIK.MasterData.BL.Features.V0.Country;
 using CYNOVIK.MasterData.BL.Features.V0.EnumDescription;
 using CYNOVIK.MasterData.BL.Features.V0.Note;

@@ -176,6 +176,8 @@ public static partial class TicketHelper
             var plantime = ServicemanagementHelper.GetPlanningDateTime(plext, q.ID, q.Dokumente?.Datum, q.DokZeit, q.Beginn, q.BeginnZeit, q.EndeZeit, employeeId, cancellationToken);
             var customerAddress = q.Dokumente?.Kunden?.Adressen;
             var shippingAddress = q.Dokumente?.KundenZusatzAdressen?.Adressen;
+            var customerLocation = customerAddress == null ? null : string.Format("{0} {1}, {2} {3}", customerAddress.Strasse, customerAddress.Hausnummer, customerAddress.PLZ, customerAddress.Ort);
+            var shippingAddressLocation = shippingAddress == null ? null : string.Format("{0} {1}, {2} {3}", shippingAddress.Strasse, shippingAddress.Hausnummer, shippingAddress.PLZ, shippingAddress.Ort);
             return new SMTicketlistDto
             {
                 Id = q.ID,
@@ -190,10 +192,10 @@ public static partial class TicketHelper
                 AddressId = q.Dokumente?.Kunden?.AdrID,
                 CustomerId = q.Dokumente?.KunID,
                 Customer = customerAddress?.Bezeichnung?.Trim(),
-                CustomerLocation = customerAddress == null ? null : string.Format("{0} {1}, {2} {3}", customerAddress.Strasse, customerAddress.Hausnummer, customerAddress.PLZ, customerAddress.Ort),
+                CustomerLocation = customerLocation,
                 ShippingAddressId = q.Dokumente?.KzusAdrID,
                 ShippingAddress = shippingAddress?.Bezeichnung?.Trim(),
-                ShippingAddressLocation = shippingAddress == null ? null : string.Format("{0} {1}, {2} {3}", shippingAddress.Strasse, shippingAddress.Hausnummer, shippingAddress.PLZ, shippingAddress.Ort),
+                ShippingAddressLocation = shippingAddressLocation,
                 ContactId = q.Dokumente?.KontaktID,
                 Contact = q.Dokumente?.Kontakte?.Bezeichnung,
                 Description = q.Beschreibung,
@@ -216,7 +218,7 @@ public static partial class TicketHelper
                 EmployeeResponsible = q.Mitarbeiter_TckVerantwMitArbID == null ? null : string.Format("{0} {1}", q.Mitarbeiter_TckVerantwMitArbID.Vorname, q.Mitarbeiter_TckVerantwMitArbID.Nachname),
                 InvoicingTypeId = q.SMFakArtID,
                 InvoicingType = q.SMFakturierArten == null ? null : string.Format("{0} - {1}", q.SMFakturierArten.Kode.Trim(), CommonHelper.GetLanguageDescription(language, q.SMFakturierArten.Bezeichnung1, q.SMFakturierArten.Bezeichnung2, q.SMFakturierArten.Bezeichnung3)),
-                Location = shippingAddress?.Ort ?? customerAddress?.Ort,
+                Location = shippingAddressLocation ?? customerLocation,
                 SmTicketType = ticketIdsInElaboration?.Contains(q.ID) == true ? SMTicketType.InElaboration : SMTicketType.None,
             };
         }).ToList();
