@@ -83,11 +83,11 @@ internal static class Schema
 
         foreach (var table in model.GetRelationalModel().Tables)
         {
-            var existing = connection.Query("SELECT name FROM pragma_table_info($1)", table.Name).Select(q => (string)q[0]!).ToHashSet(StringComparer.OrdinalIgnoreCase);
             if (connection.Query("SELECT 1 FROM sqlite_master WHERE type = 'view' AND name = $1 COLLATE NOCASE", table.Name).Count > 0)
             {
                 continue;
             }
+            var existing = connection.Query("SELECT name FROM pragma_table_info($1)", table.Name).Select(q => (string)q[0]!).ToHashSet(StringComparer.OrdinalIgnoreCase);
             foreach (var column in table.Columns.Where(q => !existing.Contains(q.Name)))
             {
                 connection.Run($"ALTER TABLE \"{table.Name}\" ADD COLUMN \"{column.Name}\" {column.StoreType}");
