@@ -1,5 +1,5 @@
 using Ardalis.GuardClauses;
-using CYNOVIK.Employee.BL.Features.V0.Employee.Time;
+using CYNOVIK.MasterData.BL.Features.V0.Employee.Time;
 using CYNOVIK.RxPlusService.BL.Config;
 using CYNOVIK.MasterData.BL.Infrastructure.Employee;
 using MediatR;
@@ -117,7 +117,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
 
             Guard.Against.Null(employee, nameof(employee));
 
-            return await this._Mediator.Send(new CYNOVIK.Employee.BL.Features.V0.Employee.Time.EmployeeTimePostCommand
+            return await this._Mediator.Send(new CYNOVIK.MasterData.BL.Features.V0.Employee.Time.EmployeeTimePostCommand
             {
                 EmployeeId = request.EmployeeId,
                 Date = request.Date,
@@ -201,7 +201,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
                                 ? (request.Until.Value / 60) //restzeit
                                 : 1440; // ganzer Tag
 
-                            await _Mediator.Send(new CYNOVIK.Employee.BL.Features.V0.Employee.Time.EmployeeTimePostCommand
+                            await _Mediator.Send(new CYNOVIK.MasterData.BL.Features.V0.Employee.Time.EmployeeTimePostCommand
                             {
                                 EmployeeId = employeeTimeDb.MitArbID,
                                 Date = dateToInsert,

@@ -11,6 +11,13 @@ public class ContactQuery : IRequest<List<ContactDto>>
     public string? Id { get; set; }
     public List<string>? Ids { get; set; }
     public string? AddressId { get; set; }
+    /// <summary>
+    /// The contacts of this customer's, supplier's or correspondence address's address, where no
+    /// AddressId is given.
+    /// </summary>
+    public string? CustomerId { get; set; }
+    public string? SupplierId { get; set; }
+    public string? CorrespondenceAddressId { get; set; }
     public bool? Active { get; set; }
     public string? Searchtext { get; set; }
     public string? Email { get; set; }

@@ -50,6 +50,14 @@ public class ContactsQueryHandler : IRequestHandler<ContactQuery, List<ContactDt
         }
         else
         {
+            // Contacts hang off the address row of a customer, supplier or correspondence address.
+            request.AddressId ??= !string.IsNullOrEmpty(request.CustomerId)
+                ? await _Context.Kunden.Where(q => q.ID == request.CustomerId).Select(q => q.AdrID).FirstOrDefaultAsync(cancellationToken)
+                : !string.IsNullOrEmpty(request.SupplierId)
+                    ? await _Context.Lieferanten.Where(q => q.ID == request.SupplierId).Select(q => q.AdrID).FirstOrDefaultAsync(cancellationToken)
+                    : !string.IsNullOrEmpty(request.CorrespondenceAddressId)
+                        ? await _Context.KorrespondenzAdressen.Where(q => q.ID == request.CorrespondenceAddressId).Select(q => q.AdrID).FirstOrDefaultAsync(cancellationToken)
+                        : null;
             // Without an id or a non-empty id list the address is required; an empty or blank one
             // throws here.
             Guard.Against.NullOrWhiteSpace(request.AddressId, nameof(request.AddressId));
