@@ -10,6 +10,8 @@ namespace CYNOVIK.MasterData.BL.Features.Classification;
 public class ClassificationDefinitionValueQuery : IRequest<List<ClassificationDefinitionValueDto>>
 {
     public string ClassificationDefinitionId { get; set; } = null!;
+    // Classification value ids (Klaid) as the sync queue stores them; when set, they replace the definition filter.
+    public List<string>? FkIds { get; set; }
 }
 
 public class ClassificationDefinitionValueQueryHandler : IRequestHandler<ClassificationDefinitionValueQuery, List<ClassificationDefinitionValueDto>>
@@ -27,13 +29,13 @@ public class ClassificationDefinitionValueQueryHandler : IRequestHandler<Classif
     {
         var language = _CurrentUserResolverService.GetUserLanguage();
         // Only null is rejected; an empty id passes and simply matches nothing.
-        Guard.Against.Null(request.ClassificationDefinitionId);
+        if (request.FkIds == null) Guard.Against.Null(request.ClassificationDefinitionId);
         // The language is mapped to the language id the view stores, so the filter below compares
         // ids, not language names.
         var sprId = CommonHelper.GetRadixSprId(language);
         // Only value rows for the requested definition in the user's language are returned,
         // ordered by the full code. A value with no row in that language does not appear.
-        return await _Context.ViewKlassifizierungen.OrderBy(q => q.Klakodegesamt).Where(q => q.Kladefid == request.ClassificationDefinitionId && q.Sprid == sprId).Select(q => new ClassificationDefinitionValueDto
+        return await _Context.ViewKlassifizierungen.OrderBy(q => q.Klakodegesamt).Where(q => (request.FkIds != null ? request.FkIds.Contains(q.Klaid) : q.Kladefid == request.ClassificationDefinitionId) && q.Sprid == sprId).Select(q => new ClassificationDefinitionValueDto
         {
             Id = q.Klaid,
             Code = q.Klakodegesamt.Trim(),
