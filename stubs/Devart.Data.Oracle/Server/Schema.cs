@@ -1,11 +1,14 @@
 // Part of the stand-in for the Oracle server (see README, Stand-ins): the server's tables come
 // from the project's models.
 using System.Collections.Concurrent;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Devart.Data.Oracle.Server;
 
@@ -14,7 +17,9 @@ namespace Devart.Data.Oracle.Server;
 /// made: the id counter and the views of Server/views.sql. The first time a context type opens
 /// the file, the tables of its model that the file lacks are created (the commands of
 /// GenerateCreateScript, with IF NOT EXISTS), then the columns it maps that other contexts did not
-/// are added, then its indexes. No schema is kept by hand for what the models say.
+/// are added, then its indexes; the same is done for the other contexts of its application on the
+/// same file, so that every table stands, as on the server, whichever context comes first. No
+/// schema is kept by hand for what the models say.
 /// </summary>
 internal static class Schema
 {
@@ -47,6 +52,55 @@ internal static class Schema
             {
                 CreateModel(connection, context);
                 Done.Add(file + "|" + context.GetType().FullName);
+                CreateOtherModels(connection, context, file);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The schema of the application's other contexts on the same file: every DbContext type of
+    /// the loaded assemblies that the application's services give (as the project's
+    /// MountDbContexts finds them).
+    /// </summary>
+    private static void CreateOtherModels(ServerConnection connection, DbContext context, string file)
+    {
+        var services = context.GetService<IDbContextOptions>().FindExtension<CoreOptionsExtension>()?.ApplicationServiceProvider;
+        if (services == null)
+        {
+            return;
+        }
+        using var scope = services.CreateScope();
+        var types = AppDomain.CurrentDomain.GetAssemblies()
+            .SelectMany(q =>
+            {
+                try
+                {
+                    return q.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    return e.Types.OfType<Type>().ToArray();
+                }
+            })
+            .Where(q => q.IsSubclassOf(typeof(DbContext)) && !q.IsAbstract && !Done.Contains(file + "|" + q.FullName));
+        foreach (var type in types)
+        {
+            DbContext? other;
+            try
+            {
+                other = scope.ServiceProvider.GetService(type) as DbContext;
+            }
+            catch (InvalidOperationException)
+            {
+                continue;
+            }
+            var otherFile = other?.Database.GetConnectionString() is { } connectionString
+                ? Path.GetFullPath(new SqliteConnectionStringBuilder(connectionString).DataSource)
+                : null;
+            if (other != null && otherFile == file)
+            {
+                CreateModel(connection, other);
+                Done.Add(file + "|" + type.FullName);
             }
         }
     }
