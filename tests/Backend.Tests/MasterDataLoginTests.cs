@@ -2,6 +2,7 @@ using System.Text;
 using CYNOVIK.MasterData.BL;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Features.V0.Login;
+using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.User;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore;
@@ -20,29 +21,23 @@ namespace Backend.Tests;
 /// on a new stand-in database: the user row decides the login by its password, its failure
 /// counter, its blocking date, its inactive flag and its validity period.
 /// </summary>
-public class MasterDataLoginTests : IDisposable
+public class MasterDataLoginTests : IClassFixture<MasterDataLoginTests.LoginDatabase>
 {
     private const string CompanyId = "001";
-    private const string UserId = "00100000000007";
     private const string Password = "Geheim42";
 
-    private readonly string _folder = Path.Combine(Path.GetTempPath(), "backend-tests-" + Guid.NewGuid().ToString("N"));
-    private readonly ServiceProvider _services;
+    private static int _users;
 
-    public MasterDataLoginTests()
+    private readonly ServiceProvider _services;
+    private readonly string _userId;
+    private readonly string _userCode;
+
+    public MasterDataLoginTests(LoginDatabase database)
     {
-        var configuration = new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string?>
-            {
-                ["OracleDbSettings:Hostname"] = _folder,
-                ["OracleDbSettings:SID"] = "RADIX",
-            })
-            .Build();
-        var services = new ServiceCollection();
-        services.AddOptions();
-        services.AddRadixDbContextPool<StandInUser>();
-        services.AddMasterDataBL(configuration);
-        _services = services.BuildServiceProvider();
+        _services = database.Services;
+        var user = Interlocked.Increment(ref _users);
+        _userId = CompanyId + user.ToString("D11");
+        _userCode = "ANNA" + user;
     }
 
     [Fact]
@@ -53,7 +48,7 @@ public class MasterDataLoginTests : IDisposable
 
         var login = await LoginAsync(Password);
 
-        Assert.Equal(UserId, login.id);
+        Assert.Equal(_userId, login.id);
         Assert.Equal(CompanyId, login.code?.Trim());
         var user = await ReadUserAsync();
         Assert.Equal(0, user.PasswortFehlerAnzahl);
@@ -94,7 +89,8 @@ public class MasterDataLoginTests : IDisposable
     }
 
     /// <summary>
-    /// The login as the programs send it: user code and base64 password, English messages.
+    /// The login as the programs send it: user code (any case, blanks around) and base64
+    /// password, English messages.
     /// </summary>
     private async Task<LoginDto> LoginAsync(string password)
     {
@@ -102,26 +98,25 @@ public class MasterDataLoginTests : IDisposable
         var mediator = scope.ServiceProvider.GetRequiredService<IMediator>();
         return await mediator.Send(new LoginQuery
         {
-            username = "anna ",
+            username = _userCode.ToLowerInvariant() + " ",
             password = Convert.ToBase64String(Encoding.UTF8.GetBytes(password)),
             language = "en",
         });
     }
 
     /// <summary>
-    /// User ANNA of company 001 (active, in BENUTZERFIRMEN) with the password stored as the
-    /// user programs store it.
+    /// A user of company 001 (linked in BENUTZERFIRMEN), with the password stored as the user
+    /// command stores it.
     /// </summary>
     private async Task AddUserAsync(int failures, bool inactive = false, DateTime? blockedFrom = null, DateTime? validFrom = null, DateTime? validTo = null)
     {
         using var scope = _services.CreateScope();
         var context = scope.ServiceProvider.GetRequiredService<UserContext>();
-        context.Add(new FirmenDb { FirmaID = CompanyId, IOSPrjKode = "PRJ", IDSequenz = CompanyId, Reihenfolge = "1", Inaktiv = false });
-        context.Add(new BenutzerFirmenDb { BenID = UserId, FirmaID = CompanyId });
+        context.Add(new BenutzerFirmenDb { BenID = _userId, FirmaID = CompanyId });
         context.Add(new BenutzerDb
         {
-            ID = UserId,
-            Kode = "ANNA",
+            ID = _userId,
+            Kode = _userCode,
             Bezeichnung = "Anna Login",
             SprID = "EN",
             Passwort = RadixHelper.EncryptPassword(Password),
@@ -137,14 +132,47 @@ public class MasterDataLoginTests : IDisposable
     private async Task<BenutzerDb> ReadUserAsync()
     {
         using var scope = _services.CreateScope();
-        return await scope.ServiceProvider.GetRequiredService<UserContext>().Benutzer.AsNoTracking().SingleAsync(q => q.ID == UserId);
+        return await scope.ServiceProvider.GetRequiredService<UserContext>().Benutzer.AsNoTracking().SingleAsync(q => q.ID == _userId);
     }
 
-    public void Dispose()
+    /// <summary>
+    /// One stand-in database for the tests of this class, with the active company 001.
+    /// </summary>
+    public sealed class LoginDatabase : IDisposable
     {
-        _services.Dispose();
-        SqliteConnection.ClearAllPools();
-        Directory.Delete(_folder, true);
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "backend-tests-" + Guid.NewGuid().ToString("N"));
+
+        public LoginDatabase()
+        {
+            var configuration = new ConfigurationBuilder()
+                .AddInMemoryCollection(new Dictionary<string, string?>
+                {
+                    ["OracleDbSettings:Hostname"] = _folder,
+                    ["OracleDbSettings:SID"] = "RADIX",
+                })
+                .Build();
+            var services = new ServiceCollection();
+            services.AddOptions();
+            services.AddRadixDbContextPool<StandInUser>();
+            services.AddMasterDataBL(configuration);
+            Services = services.BuildServiceProvider();
+
+            // FIRMEN as MasterDataContext maps it (FirmaID, FirmaInaktiv, FirmaReihenfolge): the
+            // UserContext mapping puts FirmaID on column FirmaIDKZ, which the login does not read
+            using var scope = Services.CreateScope();
+            var masterData = scope.ServiceProvider.GetRequiredService<MasterDataContext>();
+            masterData.Add(new CYNOVIK.MasterData.BL.Infrastructure.MasterData.FirmenDb { FirmaID = CompanyId, IOSPrjKode = "PRJ", IDSequenz = CompanyId, Reihenfolge = "1", Inaktiv = false });
+            masterData.SaveChanges();
+        }
+
+        public ServiceProvider Services { get; }
+
+        public void Dispose()
+        {
+            Services.Dispose();
+            SqliteConnection.ClearAllPools();
+            Directory.Delete(_folder, true);
+        }
     }
 
     /// <summary>
@@ -153,7 +181,7 @@ public class MasterDataLoginTests : IDisposable
     private class StandInUser : ICurrentUserResolverService
     {
         public string GetCompanyID(object? dbContext = null) => CompanyId;
-        public string GetUserID(object? dbContext = null) => UserId;
+        public string GetUserID(object? dbContext = null) => CompanyId + "00000000001";
         public UserLanguage GetUserLanguage() => UserLanguage.English;
         public void SetCustomLanguage(UserLanguage language) { }
         public int GetAccessLevel() => 0;

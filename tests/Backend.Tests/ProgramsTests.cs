@@ -1,0 +1,85 @@
+using System.IdentityModel.Tokens.Jwt;
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using CYNOVIK.MasterData.BL.Common.Helpers;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
+
+namespace Backend.Tests;
+
+/// <summary>
+/// The two programs started as the README says, on a new stand-in database that holds the rows of
+/// the README's sqlite3 step: the RxPlusService API logs a user in by name and password and hands
+/// out a token; the Core API's api-key login is refused by the licence control of the IOS
+/// stand-in (stubs/IosApi).
+/// </summary>
+public class ProgramsTests
+{
+    /// <summary>
+    /// The README's rows: only the columns the login and settings SQL read, the stand-in adds the
+    /// others on first use. BenPasswort is RadixHelper.EncryptPassword("secret").
+    /// </summary>
+    private const string Rows = """
+        CREATE TABLE BENUTZER (BenID TEXT PRIMARY KEY, BenKode TEXT, BenBezeichnung TEXT, BenPasswort TEXT,
+            BenPasswortFehlerAnzahl INTEGER NOT NULL DEFAULT 0, BenInaktiv INTEGER NOT NULL DEFAULT 0, BenApiKey TEXT);
+        CREATE TABLE BENUTZERFIRMEN (BenFirmaID TEXT PRIMARY KEY, BenID TEXT, FirmaID TEXT);
+        CREATE TABLE FIRMEN (FirmaID TEXT, FirmaInaktiv INTEGER NOT NULL DEFAULT 0, FirmaReihenfolge TEXT);
+        CREATE TABLE Apieinstellung (Apieinstid TEXT, Firmaid TEXT, Apieinstkode TEXT);
+        CREATE TABLE Apieinstellungenwerte (Apieinstid TEXT, Firmaid TEXT, Apieinstwertkode TEXT, Apieinstwertwert TEXT,
+            Apieinstwertgruppierung TEXT, Apieinstwertinaktiv INTEGER NOT NULL DEFAULT 0);
+        INSERT INTO FIRMEN (FirmaID, FirmaReihenfolge) VALUES ('01', '1');
+        INSERT INTO BENUTZER (BenID, BenKode, BenBezeichnung, BenPasswort)
+            VALUES ('01000000000001', 'ANNA', 'Anna Berger', 'E6CAC6E4CAE840404040404040404040404040404040404040');
+        INSERT INTO BENUTZER (BenID, BenKode, BenBezeichnung, BenApiKey)
+            VALUES ('01000000000002', 'SHOP', 'Web shop', 'KEY-SHOP');
+        INSERT INTO BENUTZERFIRMEN VALUES ('01000000000001', '01000000000001', '01'), ('01000000000002', '01000000000002', '01');
+        INSERT INTO Apieinstellung VALUES ('01000000000001', '01', 'RXPLUSSERVICE');
+        INSERT INTO Apieinstellungenwerte VALUES ('01000000000001', '01', 'AllowMultipleCompletionActivity', 'L1', 'RxPlusService', 0);
+        """;
+
+    [Fact]
+    public async Task RxPlusService_API_logs_a_user_in_and_returns_a_token()
+    {
+        Assert.Equal("E6CAC6E4CAE840404040404040404040404040404040404040", RadixHelper.EncryptPassword("secret"));
+        using var program = new ProgramsFactory<CYNOVIK.RxPlusService.Api.Startup>(
+            CYNOVIK.RxPlusService.Api.Program.CreateHostBuilder, "RXPLUSSERVICE");
+        program.Execute(Rows);
+        var client = program.CreateClient();
+
+        (await client.GetAsync("version")).EnsureSuccessStatusCode();
+        var response = await client.PostAsJsonAsync("api/authenticateApps/login/apps", new { username = "anna", password = "c2VjcmV0" });
+
+        response.EnsureSuccessStatusCode();
+        var token = new JwtSecurityTokenHandler().ReadJwtToken((await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("token").GetString());
+        Assert.Equal("01000000000001", token.Claims.Single(q => q.Type == "userId").Value);
+        Assert.Equal("01", token.Claims.Single(q => q.Type == "firmaId").Value);
+        // the settings of Apieinstellungenwerte, loaded at start
+        Assert.Equal("true", program.Services.GetRequiredService<IConfiguration>()["ConfigFromRadix-01:RxPlusService:AllowMultipleCompletionActivity"]);
+    }
+
+    [Fact]
+    public async Task Core_API_api_key_login_is_refused_by_the_licence_control()
+    {
+        using var ios = new WebApplicationFactory<IosApi.IosAuthenticateKey>();
+        using var program = new ProgramsFactory<CYNOVIK.Core.Api.Radix.Startup>(
+            CYNOVIK.Core.Api.Radix.Program.CreateHostBuilder, "CORE",
+            builder => builder.ConfigureTestServices(services => services.ConfigureAll<HttpClientFactoryOptions>(options =>
+                options.HttpMessageHandlerBuilderActions.Add(handler => handler.PrimaryHandler = ios.Server.CreateHandler()))));
+        program.Execute(Rows);
+        var client = program.CreateClient();
+
+        (await client.GetAsync("version")).EnsureSuccessStatusCode();
+        // no licence id: the IOS stand-in finds no licence; a licence id: it registers the device as inactive
+        var withoutLicence = await client.PostAsJsonAsync("api/authenticate/apiKey", new { apiKey = "KEY-SHOP" });
+        var withLicence = await client.PostAsJsonAsync("api/authenticate/apiKey", new { apiKey = "KEY-SHOP", licenseId = "LIC00000001" });
+
+        Assert.Equal(HttpStatusCode.Unauthorized, withoutLicence.StatusCode);
+        Assert.Equal("License not available", (await withoutLicence.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Message").GetString());
+        Assert.Equal(HttpStatusCode.Unauthorized, withLicence.StatusCode);
+        Assert.Equal("License inactive", (await withLicence.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Message").GetString());
+    }
+}
