@@ -88,7 +88,7 @@ namespace JalraRo.Api.Logging
                     // GetCallingAssembly names the assembly that called this method, which is the
                     // assembly passing no Application. Called through DefaultLogging, that is this
                     // library.
-                    lc.Enrich.WithProperty(Application, Loki.Application ?? System.Reflection.Assembly.GetCallingAssembly().GetName().Name)
+                    lc.MinimumLevel.Is(Loki.MinimumLevel).Enrich.WithProperty(Application, Loki.Application ?? System.Reflection.Assembly.GetCallingAssembly().GetName().Name)
                     .Enrich.WithProperty(Source,"Server")
                     .WriteTo.GrafanaLoki(Loki.Url,
                         labels: null,
