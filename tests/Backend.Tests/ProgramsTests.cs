@@ -23,7 +23,7 @@ public class ProgramsTests
     /// The README's rows: only the columns the login and settings SQL read, the stand-in adds the
     /// others on first use. BenPasswort is RadixHelper.EncryptPassword("secret").
     /// </summary>
-    private const string Rows = """
+    internal const string Rows = """
         CREATE TABLE BENUTZER (BenID TEXT PRIMARY KEY, BenKode TEXT, BenBezeichnung TEXT, BenPasswort TEXT,
             BenPasswortFehlerAnzahl INTEGER NOT NULL DEFAULT 0, BenInaktiv INTEGER NOT NULL DEFAULT 0, BenApiKey TEXT);
         CREATE TABLE BENUTZERFIRMEN (BenFirmaID TEXT PRIMARY KEY, BenID TEXT, FirmaID TEXT);
@@ -31,14 +31,14 @@ public class ProgramsTests
         CREATE TABLE Apieinstellung (Apieinstid TEXT, Firmaid TEXT, Apieinstkode TEXT);
         CREATE TABLE Apieinstellungenwerte (Apieinstid TEXT, Firmaid TEXT, Apieinstwertkode TEXT, Apieinstwertwert TEXT,
             Apieinstwertgruppierung TEXT, Apieinstwertinaktiv INTEGER NOT NULL DEFAULT 0);
-        INSERT INTO FIRMEN (FirmaID, FirmaReihenfolge) VALUES ('01', '1');
+        INSERT INTO FIRMEN (FirmaID, FirmaReihenfolge) VALUES ('001', '1');
         INSERT INTO BENUTZER (BenID, BenKode, BenBezeichnung, BenPasswort)
-            VALUES ('01000000000001', 'ANNA', 'Anna Berger', 'E6CAC6E4CAE840404040404040404040404040404040404040');
+            VALUES ('00100000000001', 'ANNA', 'Anna Berger', 'E6CAC6E4CAE840404040404040404040404040404040404040');
         INSERT INTO BENUTZER (BenID, BenKode, BenBezeichnung, BenApiKey)
-            VALUES ('01000000000002', 'SHOP', 'Web shop', 'KEY-SHOP');
-        INSERT INTO BENUTZERFIRMEN VALUES ('01000000000001', '01000000000001', '01'), ('01000000000002', '01000000000002', '01');
-        INSERT INTO Apieinstellung VALUES ('01000000000001', '01', 'RXPLUSSERVICE');
-        INSERT INTO Apieinstellungenwerte VALUES ('01000000000001', '01', 'AllowMultipleCompletionActivity', 'L1', 'RxPlusService', 0);
+            VALUES ('00100000000002', 'SHOP', 'Web shop', 'KEY-SHOP');
+        INSERT INTO BENUTZERFIRMEN VALUES ('00100000000001', '00100000000001', '001'), ('00100000000002', '00100000000002', '001');
+        INSERT INTO Apieinstellung VALUES ('00100000000001', '001', 'RXPLUSSERVICE');
+        INSERT INTO Apieinstellungenwerte VALUES ('00100000000001', '001', 'AllowMultipleCompletionActivity', 'L1', 'RxPlusService', 0);
         """;
 
     [Fact]
@@ -55,10 +55,10 @@ public class ProgramsTests
 
         response.EnsureSuccessStatusCode();
         var token = new JwtSecurityTokenHandler().ReadJwtToken((await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("token").GetString());
-        Assert.Equal("01000000000001", token.Claims.Single(q => q.Type == "userId").Value);
-        Assert.Equal("01", token.Claims.Single(q => q.Type == "firmaId").Value);
+        Assert.Equal("00100000000001", token.Claims.Single(q => q.Type == "userId").Value);
+        Assert.Equal("001", token.Claims.Single(q => q.Type == "firmaId").Value);
         // the settings of Apieinstellungenwerte, loaded at start
-        Assert.Equal("true", program.Services.GetRequiredService<IConfiguration>()["ConfigFromRadix-01:RxPlusService:AllowMultipleCompletionActivity"]);
+        Assert.Equal("true", program.Services.GetRequiredService<IConfiguration>()["ConfigFromRadix-001:RxPlusService:AllowMultipleCompletionActivity"]);
     }
 
     [Fact]
