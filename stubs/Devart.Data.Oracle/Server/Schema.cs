@@ -14,7 +14,7 @@ namespace Devart.Data.Oracle.Server;
 
 /// <summary>
 /// Schema on first use. The first time a database file is opened, the server's own objects are
-/// made: the id counter and the views of Server/views.sql. The first time a context type opens
+/// made: the id counter, the register numbers (PackRegisternummern) and the views of Server/views.sql. The first time a context type opens
 /// the file, the tables of its model that the file lacks are created (the commands of
 /// GenerateCreateScript, with IF NOT EXISTS), then the columns it maps that other contexts did not
 /// are added, then its indexes; the same is done for the other contexts of its application on the
@@ -117,6 +117,10 @@ internal static class Schema
     private static void CreateServerObjects(ServerConnection connection)
     {
         connection.Run("CREATE TABLE IF NOT EXISTS STANDIN_IDCOUNTER (NAME TEXT PRIMARY KEY, LASTVALUE INTEGER NOT NULL)");
+        connection.Run("""
+            CREATE TABLE IF NOT EXISTS STANDIN_REGISTERNUMMERN (FIRMAID TEXT NOT NULL, REGID TEXT NOT NULL, JAHR TEXT NOT NULL,
+                NUMMER INTEGER NOT NULL, LOCKHANDLE TEXT, PRIMARY KEY (FIRMAID, REGID, JAHR))
+            """);
         using var views = typeof(Schema).Assembly.GetManifestResourceStream("views.sql");
         if (views != null)
         {

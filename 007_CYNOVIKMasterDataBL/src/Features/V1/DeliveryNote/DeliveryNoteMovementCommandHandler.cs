@@ -69,7 +69,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
 
                 if (deliveryNoteMovementDb == null)
                     throw new InvalidOperationException("Delivery note movement not found!");
-                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == deliveryNoteMovementDb.AufID)
+                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == deliveryNoteMovementDb.VKLfsID)
                                                 .Select(q => new
                                                 {
                                                     q.FirmaID,
