@@ -63,6 +63,16 @@ public sealed class ProgramsFactory<TStartup> : WebApplicationFactory<TStartup> 
         _configure?.Invoke(builder);
     }
 
+    /// <summary>
+    /// A program's first request makes the schema of a new database: on a busy machine that may
+    /// take longer than HttpClient's 100 seconds.
+    /// </summary>
+    protected override void ConfigureClient(HttpClient client)
+    {
+        base.ConfigureClient(client);
+        client.Timeout = TimeSpan.FromMinutes(10);
+    }
+
     protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);

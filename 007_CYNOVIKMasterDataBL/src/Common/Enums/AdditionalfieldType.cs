@@ -4,7 +4,7 @@ namespace CYNOVIK.MasterData.BL.Common.Enums;
 /// Owner kind of an extra-field definition (ZusatzFelderDef.Typ). The numbers are the keys of the
 /// owner-column map in AdditionalfieldHelper (1 customer, 3 article, 4 employee, 5 and 14 documents
 /// such as tickets, 17 correspondence address, 31 offer movement, 32 order movement, 41 payment type,
-/// 64 activity); New applies no kind filter.
+/// 68 activity); New applies no kind filter.
 /// </summary>
 public enum AdditionalfieldType
 {
@@ -18,5 +18,5 @@ public enum AdditionalfieldType
     OfferMovement = 31,
     OrderMovement = 32,
     PaymentTyp = 41,
-    Activity = 64
+    Activity = 68
 }

@@ -15,7 +15,7 @@ public enum ClassificationFkType
     Serialnumber = 18,
     Contact = 21,
     SalesOpportunity = 62,
-    Ticket = 65,
+    Ticket = 15,
     ServiceTicket = Ticket,
     Promotion = 66
 }

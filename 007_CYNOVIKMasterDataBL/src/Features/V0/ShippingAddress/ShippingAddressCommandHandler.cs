@@ -257,6 +257,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
             LieferantenZusatzAdressenDb lieferantenZusatzAdresse = new()
                                                    {
                                                        FirmaID = companyId,
+                                                       LiefID = lieferant.ID,
                                                        AdrID = adresse.ID,
                                                        Gesperrt = request.LockedSince,
                                                        Inaktiv = request.Inactive ?? false,

@@ -1,0 +1,259 @@
+using System.Net.Http.Json;
+using System.Text.Json;
+using Microsoft.Data.Sqlite;
+
+namespace Backend.Tests;
+
+/// <summary>
+/// Jobs of the customer, supplier, shipping address, correspondence address and contact routes of
+/// the Core API, on a new stand-in database: rows written by the create routes are found by the
+/// query routes (list, count, id), changed by patch and gone after delete.
+/// </summary>
+public class CustomerSupplierJobsTests
+{
+    [Fact]
+    public async Task Customers_query_list_and_count_find_the_customers_by_search_text()
+    {
+        using var core = new CoreApi();
+        var berger = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
+        await Post(core, "api/v1/Customers", new { description = "Huber OHG" });
+
+        var found = await Get<JsonElement>(core, "api/v1/Customers?searchText=Berger");
+        var list = await Get<JsonElement>(core, "api/v1/Customers/list");
+        var count = await Get<long>(core, "api/v1/Customers/count?searchText=Huber");
+
+        Assert.Equal(berger, Assert.Single(found.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(2, list.GetArrayLength());
+        Assert.Equal(1, count);
+    }
+
+    [Fact]
+    public async Task Customers_patch_changes_the_customer_and_delete_removes_it()
+    {
+        using var core = new CoreApi();
+        var id = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
+
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Customers", new { id, description = "Berger AG" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var customer = await Get<JsonElement>(core, $"api/v1/Customers/id/{id}");
+        var deleted = await Delete(core, "api/v1/Customers", new { id });
+
+        Assert.Equal("Berger AG", customer.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(0, await Get<long>(core, "api/v1/Customers/count"));
+    }
+
+    [Fact]
+    public async Task Customers_give_the_contacts_and_shipping_addresses_of_a_customer()
+    {
+        using var core = new CoreApi();
+        var id = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
+        var customer = await Get<JsonElement>(core, $"api/v1/Customers/id/{id}");
+        var contactId = await Post(core, "api/v1/Contacts", new { addressId = customer.GetProperty("addressId").GetString(), description = "Anna Berger" });
+        var shippingId = await Post(core, "api/v1/CustomerShippingAddresses", new { customerId = id, description = "Lager Nord" });
+
+        var contacts = await Get<JsonElement>(core, $"api/v1/Customers/id/{id}/contacts");
+        var shipping = await Get<JsonElement>(core, $"api/v1/Customers/id/{id}/shippingAddresses");
+
+        Assert.Equal(contactId, Assert.Single(contacts.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(shippingId, Assert.Single(shipping.EnumerateArray()).GetProperty("id").GetString());
+    }
+
+    [Fact]
+    public async Task Customers_patch_refuses_an_unknown_customer()
+    {
+        using var core = new CoreApi();
+
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Customers", new { id = "00100000009999", description = "X" });
+
+        Assert.False(patch.IsSuccessStatusCode);
+        Assert.Contains("Customer not found", await patch.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task CustomerShippingAddresses_query_list_count_id_patch_and_delete()
+    {
+        using var core = new CoreApi();
+        var customer = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
+        var id = await Post(core, "api/v1/CustomerShippingAddresses", new { customerId = customer, description = "Lager Nord", town = "Bozen" });
+
+        var all = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses?customerId={customer}");
+        var list = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/list?customerId={customer}");
+        var count = await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/CustomerShippingAddresses", new { id, description = "Lager Süd" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var patched = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/id/{id}");
+        var deleted = await Delete(core, "api/v1/CustomerShippingAddresses", new { id });
+
+        Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(1, count);
+        Assert.Equal("Lager Süd", patched.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(0, await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}"));
+    }
+
+    [Fact]
+    public async Task SupplierShippingAddresses_query_list_count_id_patch_and_delete()
+    {
+        using var core = new CoreApi();
+        var supplier = await Post(core, "api/v1/Suppliers", new { description = "Moser GmbH" });
+        var id = await Post(core, "api/v1/SupplierShippingAddresses", new { supplierId = supplier, description = "Werk 2", town = "Meran" });
+
+        var all = await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses?supplierId={supplier}");
+        var list = await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses/list?supplierId={supplier}");
+        var count = await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/SupplierShippingAddresses", new { id, description = "Werk 3" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var patched = Assert.Single((await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses?id={id}&supplierId={supplier}")).EnumerateArray());
+        var deleted = await Delete(core, "api/v1/SupplierShippingAddresses", new { id });
+
+        Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(1, count);
+        Assert.Equal("Werk 3", patched.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(0, await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}"));
+    }
+
+    [Fact]
+    public async Task Suppliers_query_list_count_id_patch_and_delete()
+    {
+        using var core = new CoreApi();
+        var id = await Post(core, "api/v1/Suppliers", new { description = "Moser GmbH" });
+        await Post(core, "api/v1/Suppliers", new { description = "Gruber AG" });
+
+        var found = await Get<JsonElement>(core, "api/v1/Suppliers?searchText=Moser");
+        var list = await Get<JsonElement>(core, "api/v1/Suppliers/list");
+        var count = await Get<long>(core, "api/v1/Suppliers/count");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Suppliers", new { id, description = "Moser KG" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var patched = await Get<JsonElement>(core, $"api/v1/Suppliers/id/{id}");
+        var deleted = await Delete(core, "api/v1/Suppliers", new { id });
+
+        Assert.Equal(id, Assert.Single(found.EnumerateArray()).GetProperty("supplierId").GetString());
+        Assert.Equal(2, list.GetArrayLength());
+        Assert.Equal(2, count);
+        Assert.Equal("Moser KG", patched.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(1, await Get<long>(core, "api/v1/Suppliers/count"));
+    }
+
+    [Fact]
+    public async Task Suppliers_give_the_contacts_and_shipping_addresses_of_a_supplier()
+    {
+        using var core = new CoreApi();
+        var id = await Post(core, "api/v1/Suppliers", new { description = "Moser GmbH" });
+        var supplier = await Get<JsonElement>(core, $"api/v1/Suppliers/id/{id}");
+        var contactId = await Post(core, "api/v1/Contacts", new { addressId = supplier.GetProperty("addressId").GetString(), description = "Max Moser" });
+        var shippingId = await Post(core, "api/v1/SupplierShippingAddresses", new { supplierId = id, description = "Werk 2" });
+
+        var contacts = await Get<JsonElement>(core, $"api/v1/Suppliers/id/{id}/contacts");
+        var shipping = await Get<JsonElement>(core, $"api/v1/Suppliers/id/{id}/shippingAddresses");
+
+        Assert.Equal(contactId, Assert.Single(contacts.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(shippingId, Assert.Single(shipping.EnumerateArray()).GetProperty("id").GetString());
+    }
+
+    [Fact]
+    public async Task CorrespondenceAddresses_post_query_list_count_id_patch_delete_and_contacts()
+    {
+        using var core = new CoreApi();
+        await Get<long>(core, "api/v1/CorrespondenceAddresses/count");
+        Insert(core.Program, "LANDESBEZEICHNUNGEN", ("LandID", "00100000000301"), ("FirmaID", "001"), ("LandKode", "IT"));
+        var id = await Post(core, "api/v1/CorrespondenceAddresses", new { description = "Verband Süd", town = "Brixen", country = "IT", language = "de" });
+        await Post(core, "api/v1/CorrespondenceAddresses", new { description = "Kammer Nord", country = "IT", language = "de" });
+
+        var found = await Get<JsonElement>(core, "api/v1/CorrespondenceAddresses?searchText=Verband");
+        var list = await Get<JsonElement>(core, "api/v1/CorrespondenceAddresses/list");
+        var count = await Get<long>(core, "api/v1/CorrespondenceAddresses/count");
+        var address = await Get<JsonElement>(core, $"api/v1/CorrespondenceAddresses/id/{id}");
+        var contactId = await Post(core, "api/v1/Contacts", new { addressId = address.GetProperty("addressId").GetString(), description = "Eva Pichler" });
+        var contacts = await Get<JsonElement>(core, $"api/v1/CorrespondenceAddresses/id/{id}/contacts");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/CorrespondenceAddresses", new { id, description = "Verband Ost" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var patched = await Get<JsonElement>(core, $"api/v1/CorrespondenceAddresses/id/{id}");
+        var deleted = await Delete(core, "api/v1/CorrespondenceAddresses", new { id });
+
+        Assert.Equal(id, Assert.Single(found.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal(2, list.GetArrayLength());
+        Assert.Equal(2, count);
+        Assert.Equal("Brixen", address.GetProperty("town").GetString());
+        Assert.Equal(contactId, Assert.Single(contacts.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal("Verband Ost", patched.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(1, await Get<long>(core, "api/v1/CorrespondenceAddresses/count"));
+    }
+
+    [Fact]
+    public async Task Contacts_list_count_patch_and_delete()
+    {
+        using var core = new CoreApi();
+        var customer = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
+        var address = (await Get<JsonElement>(core, $"api/v1/Customers/id/{customer}")).GetProperty("addressId").GetString();
+        var id = await Post(core, "api/v1/Contacts", new { addressId = address, description = "Anna Berger" });
+        await Post(core, "api/v1/Contacts", new { addressId = address, description = "Paul Berger" });
+
+        var list = await Get<JsonElement>(core, $"api/v1/Contacts/list?addressId={address}");
+        var count = await Get<long>(core, $"api/v1/Contacts/count?addressId={address}");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Contacts", new { id, description = "Anna Huber" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        var patched = await Get<JsonElement>(core, $"api/v1/Contacts/id/{id}");
+        var deleted = await Delete(core, "api/v1/Contacts", new { id });
+
+        Assert.Equal(2, list.GetArrayLength());
+        Assert.Equal(2, count);
+        Assert.Equal("Anna Huber", patched.GetProperty("description").GetString());
+        Assert.True(deleted);
+        Assert.Equal(1, await Get<long>(core, $"api/v1/Contacts/count?addressId={address}"));
+    }
+
+    private static async Task<string> Post(CoreApi core, string route, object body)
+    {
+        var response = await core.Client.PostAsJsonAsync(route, body);
+        Assert.True(response.IsSuccessStatusCode, route + ": " + await response.Content.ReadAsStringAsync());
+        return (await response.Content.ReadFromJsonAsync<string>())!;
+    }
+
+    private static async Task<T> Get<T>(CoreApi core, string route)
+    {
+        var response = await core.Client.GetAsync(route);
+        Assert.True(response.IsSuccessStatusCode, route + ": " + await response.Content.ReadAsStringAsync());
+        return (await response.Content.ReadFromJsonAsync<T>())!;
+    }
+
+    private static async Task<bool> Delete(CoreApi core, string route, object body)
+    {
+        var response = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, route) { Content = JsonContent.Create(body) });
+        Assert.True(response.IsSuccessStatusCode, route + ": " + await response.Content.ReadAsStringAsync());
+        return await response.Content.ReadFromJsonAsync<bool>();
+    }
+
+    /// <summary>
+    /// Adds a row with the given values, 0 in the table's other columns that must have a value.
+    /// </summary>
+    private static void Insert<T>(ProgramsFactory<T> program, string table, params (string Column, object Value)[] values) where T : class
+    {
+        using var connection = new SqliteConnection($"Data Source={Path.Combine(program.Folder, "RADIX.db")};Foreign Keys=False");
+        connection.Open();
+        using var command = connection.CreateCommand();
+        command.CommandText = $"SELECT name FROM pragma_table_info('{table}') WHERE \"notnull\" = 1 AND dflt_value IS NULL";
+        var columns = new List<(string Column, object Value)>(values);
+        using (var reader = command.ExecuteReader())
+        {
+            while (reader.Read())
+            {
+                if (!columns.Any(q => q.Column.Equals(reader.GetString(0), StringComparison.OrdinalIgnoreCase)))
+                {
+                    columns.Add((reader.GetString(0), 0));
+                }
+            }
+        }
+        command.CommandText = $"INSERT INTO {table} ({string.Join(", ", columns.Select(q => $"\"{q.Column}\""))}) VALUES ({string.Join(", ", columns.Select((_, i) => "$" + i))})";
+        for (var i = 0; i < columns.Count; i++)
+        {
+            command.Parameters.AddWithValue("$" + i, columns[i].Value);
+        }
+        command.ExecuteNonQuery();
+    }
+}
