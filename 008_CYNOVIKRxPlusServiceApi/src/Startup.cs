@@ -6,7 +6,6 @@ using JalraRo.Api.Monitoring;
 using JalraRo.Api.OpenApi;
 using JalraRo.Api.OpenTelemetry;
 using JalraRo.Api.Security;
-using JalraRo.Api.Security.Services;
 using JalraRo.Api.Serializers;
 using JalraRo.Api.Swagger;
 using JalraRo.Api.Versioning.VersionCheck;
@@ -37,7 +36,7 @@ namespace CYNOVIK.RxPlusService.Api
             services.AddUserResolver<TokenCurrentUserResolverService>();
             // Active Directory login is registered under the "AdBearer" name alongside the
             // extended login security registered above.
-            services.AddActiveDirectorySecurity<ActiveDirectoryLoginService>(Configuration, true, "AdBearer");
+            services.AddActiveDirectorySecurity<ActiveDirectoryLoginServiceRadix>(Configuration, true, "AdBearer");
             services.AddIMCors();
             // Passing this Startup instance lets the OpenAPI setup read from it.
             services.AddIMOpenApis(isSecurity: true, this);

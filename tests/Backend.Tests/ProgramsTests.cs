@@ -1,8 +1,11 @@
 using System.IdentityModel.Tokens.Jwt;
 using System.Net;
 using System.Net.Http.Json;
+using System.Security.Claims;
 using System.Text.Json;
 using CYNOVIK.MasterData.BL.Common.Helpers;
+using JalraRo.Core.BL.Security;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.Configuration;
@@ -59,6 +62,19 @@ public class ProgramsTests
         Assert.Equal("001", token.Claims.Single(q => q.Type == "firmaId").Value);
         // the settings of Apieinstellungenwerte, loaded at start
         Assert.Equal("true", program.Services.GetRequiredService<IConfiguration>()["ConfigFromRadix-001:RxPlusService:AllowMultipleCompletionActivity"]);
+
+        // the directory login (ActiveDirectoryLoginServiceRadix) finds the user by the directory token's e-mail
+        program.Execute("UPDATE BENUTZER SET BenEMail = 'anna.berger@example.com' WHERE BenID = '00100000000001'");
+        async Task<LoginResult?> DirectoryLogin(string email)
+        {
+            using var scope = program.Services.CreateScope();
+            scope.ServiceProvider.GetRequiredService<IHttpContextAccessor>().HttpContext =
+                new DefaultHttpContext { User = new ClaimsPrincipal(new ClaimsIdentity([new Claim(ClaimTypes.Name, email)])) };
+            return await scope.ServiceProvider.GetRequiredService<IActiveDirectoryLoginService>().LoginAsync(null, null, null);
+        }
+        var directoryUser = await DirectoryLogin("anna.berger@example.com");
+        Assert.Equal(("00100000000001", "001"), (directoryUser!.Id, directoryUser.Code));
+        await Assert.ThrowsAsync<InvalidOperationException>(() => DirectoryLogin("nobody@example.com"));
     }
 
     [Fact]
