@@ -68,7 +68,8 @@ app.MapPatch("/api/todo/todo", (TodoPatch command, HttpRequest request) =>
 });
 
 // With the ActivityTimeId of a kept entry the entry's times change; otherwise a new entry is kept.
-// An entry whose Until is missing or zero is open.
+// An entry whose Until is missing, zero or From + 1 is open: the caller (IosApiHelper.TodoTimeAsync)
+// sends a started time, whose Until is empty, with Until = From + 1.
 app.MapPost("/api/todo/todoTime", (TodoTimePost command, HttpRequest request) =>
 {
     if (!Authorized(request))
@@ -115,7 +116,7 @@ app.MapGet("/api/todo/todoTime", (string? employeeId, string? activityId, bool? 
     var result = times.Values
         .Where(q => string.IsNullOrWhiteSpace(employeeId) || q.EmployeeId == employeeId)
         .Where(q => string.IsNullOrWhiteSpace(activityId) || q.ActivityId == activityId)
-        .Where(q => onlyOpenTime != true || q.Until.GetValueOrDefault(0) == 0)
+        .Where(q => onlyOpenTime != true || q.Until.GetValueOrDefault(0) == 0 || q.Until == q.From.GetValueOrDefault(0) + 1)
         .OrderBy(q => q.Date).ThenBy(q => q.From)
         .ToList();
     return Results.Ok(result);

@@ -227,6 +227,11 @@ public class CommonInfoboxJobsTests
         Assert.Equal("text/plain", content.Content.Headers.ContentType!.MediaType);
         Assert.Equal("Hello", await content.Content.ReadAsStringAsync());
         Assert.Empty((await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Infobox/infoboxFiles?infoboxTyp=3&id={customer}")).EnumerateArray());
+        // an Italian electronic invoice is read back as a PDF
+        var invoice = await core.Client.PostAsJsonAsync("api/v1/Infobox/infoboxfile", new { infoboxTyp = 3, id = customer, foldernumber = 1, filename = "fattura.xml",
+            file = Convert.ToBase64String("<p:FatturaElettronica xmlns:p=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2\"><FatturaElettronicaBody/></p:FatturaElettronica>"u8.ToArray()) });
+        var invoiceId = (await invoice.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("id").GetString();
+        Assert.Equal("fattura.pdf", (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Infobox/infoboxFile?infoboxTyp=3&id={invoiceId}")).GetProperty("filename").GetString());
     }
 
     [Fact]
