@@ -215,14 +215,14 @@ public class RxMasterDataJobsTests
     public async Task Synchronisation_lists_the_data_types_of_a_device_and_hands_out_a_block()
     {
         using var rx = new RxApi();
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "IT ", ["FirmaID"] = "001", ["SprBezeichnung"] = "Italiano", ["SprReihenfolge"] = 1, ["SprDialogSprache"] = 1 });
 
         var sync = await Get(rx, "api/synchronisation?deviceId=TAB-1");
-        var detail = sync.GetProperty("synchronisationDetails").EnumerateArray().First(q => q.GetProperty("type").ToString() is "Hinweise" or "33");
-        var block = await Get(rx, "api/synchronisation/data?deviceId=TAB-1&type=33&blockNumber=1");
+        var languages = sync.GetProperty("synchronisationDetails").EnumerateArray().Single(q => q.GetProperty("type").GetString() is "Common_Languages" or "Language");
+        var block = await Get(rx, "api/synchronisation/data?deviceId=TAB-1&type=Common_Languages&blockNumber=1");
 
-        Assert.Equal("TAB-1", sync.GetProperty("deviceId").GetString());
-        Assert.Equal(0, detail.GetProperty("dataCount").GetInt32());
-        Assert.Equal(("TAB-1", 1), (block.GetProperty("deviceId").GetString(), block.GetProperty("blockNumber").GetInt32()));
+        Assert.Equal((1, 1), (languages.GetProperty("dataCount").GetInt32(), languages.GetProperty("startWithBlock").GetInt32()));
+        Assert.Equal("Italiano", Assert.Single(block.GetProperty("data").EnumerateArray()).GetProperty("description").GetString());
     }
 
     [Fact]
