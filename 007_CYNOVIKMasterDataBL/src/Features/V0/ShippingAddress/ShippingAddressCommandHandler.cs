@@ -66,7 +66,8 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
                                                   Gesperrt = request.LockedSince, 
                                                   Inaktiv = request.Inactive ?? false, 
                                                   Vorschlag = request.DefaultShippingAddress ?? false,
-                                                  OeffnungsZeiten = request.OpeningHours
+                                                  OeffnungsZeiten = request.OpeningHours,
+                                                  Bemerkung = request.Note
                                               };
 
             _context.KundenZusatzAdressen.Add(kundenZusatzAdresse);
@@ -199,6 +200,11 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
                 kundenZusatzAdresse.OeffnungsZeiten = request.OpeningHours;
             }
 
+            if (request.Note != null)
+            {
+                kundenZusatzAdresse.Bemerkung = request.Note;
+            }
+
             await _context.SaveChangesAsync(cancellationToken);
         }
         catch (Exception e)
@@ -259,6 +265,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
                                                        FirmaID = companyId,
                                                        LiefID = lieferant.ID,
                                                        AdrID = adresse.ID,
+                                                       Suchbegriff = adresse.Suchbegriff,
                                                        Gesperrt = request.LockedSince,
                                                        Inaktiv = request.Inactive ?? false,
                                                        Vorschlag = request.DefaultShippingAddress ?? false,

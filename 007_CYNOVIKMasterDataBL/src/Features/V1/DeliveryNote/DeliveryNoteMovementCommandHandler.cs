@@ -138,7 +138,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
                 var item = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id).FirstOrDefaultAsync(cancellationToken);
                 if (item == null)
                     throw new InvalidOperationException("Movement not found!");
-                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == item.AufID)
+                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == item.VKLfsID)
                                                    .Select(q => new
                                                                 {
                                                                     q.FirmaID,

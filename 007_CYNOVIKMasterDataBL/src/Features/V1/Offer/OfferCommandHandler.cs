@@ -274,7 +274,8 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 
                 response.OfferId = offerDb.ID;
                 response.DocumentId = offerDb.DokID;
-                response.OfferNumber = $"{documentDb.Register_DokEKVKRegID?.Kode} - {documentDb.Kjahr.Substring(0, 4)} - {offerDb.Nummer}";
+                var register = await RadixHelper.GetRegister(_masterdataContext, OfferRegisterType, new List<string> { documentDb.DokEKVKRegID }, null, _currentUserResolverService, cancellationToken);
+                response.OfferNumber = $"{register.Kode?.Trim()} - {documentDb.Kjahr.Substring(0, 4)} - {offerDb.Nummer}";
 
                 return response;
 

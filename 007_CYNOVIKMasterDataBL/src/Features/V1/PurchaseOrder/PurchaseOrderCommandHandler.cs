@@ -283,6 +283,41 @@ public class PurchaseOrderCommandHandler : IRequestHandler<PurchaseOrderPostComm
                     documentDb.LzusAdrID = supplierAdressId.ID;
                 }
 
+                string? depositId = request.Deposit?.Id;
+                if (string.IsNullOrWhiteSpace(depositId) && !string.IsNullOrWhiteSpace(request.Deposit?.Code))
+                {
+                    depositId = await _masterdataContext.Depots.Where(q =>
+                            q.FirmaID == companyId &&
+                            q.Kode.Trim() == request.Deposit.Code.ToUpper())
+                        .Select(q => q.ID)
+                        .FirstOrDefaultAsync(cancellationToken);
+
+                    Guard.Against.NullOrWhiteSpace(depositId,
+                        "Deposit", $"Deposit not found with code: {request.Deposit.Code}");
+                }
+                if (!string.IsNullOrWhiteSpace(depositId))
+                    documentDb.DepotID = depositId;
+
+                string? contraDepositId = request.DepositContra?.Id;
+                if (string.IsNullOrWhiteSpace(contraDepositId) && !string.IsNullOrWhiteSpace(request.DepositContra?.Code))
+                {
+                    contraDepositId = await _masterdataContext.Depots.Where(q =>
+                            q.FirmaID == companyId &&
+                            q.Kode.Trim() == request.DepositContra.Code.ToUpper())
+                        .Select(q => q.ID)
+                        .FirstOrDefaultAsync(cancellationToken);
+
+                    Guard.Against.NullOrWhiteSpace(contraDepositId,
+                        "Deposit", $"Contra-Deposit not found with code: {request.DepositContra.Code}");
+                }
+                if (!string.IsNullOrWhiteSpace(contraDepositId))
+                    documentDb.GegenDepotID = contraDepositId;
+
+                if (!string.IsNullOrWhiteSpace(request.ProjectId))
+                    documentDb.PrjID = request.ProjectId;
+                if (!string.IsNullOrWhiteSpace(request.ProjectShippingAddressId))
+                    documentDb.ProjektKZusAdrID = request.ProjectShippingAddressId;
+
 
                 //Kopf Patchen
 

@@ -136,6 +136,7 @@ public class PurchaseOrderMovementCommandHandler
             if (!string.IsNullOrWhiteSpace(resultCreatebestbew.ErrorMessage)) throw new InvalidOperationException(resultCreatebestbew.ErrorMessage);
 
             response.Warning = !string.IsNullOrWhiteSpace(response.Warning) ? response.Warning + Environment.NewLine + resultCreatebestbew.Warning : resultCreatebestbew.Warning;
+            response.PurchaseOrderMovementId = resultCreatebestbew.ResultID;
 
             var bestBewDb = await _context.BestellungenBewegungen.FirstOrDefaultAsync(q => q.ID == resultCreatebestbew.ResultID, cancellationToken);
 
@@ -385,9 +386,12 @@ public class PurchaseOrderMovementCommandHandler
             }
 
             //OptionFields
-            foreach (var optionfield in movementRequest.OptionFields)
+            if (movementRequest.OptionFields is not null)
             {
-                SetMovementOptionfield(purchaseOrderMovementDb, optionfield);
+                foreach (var optionfield in movementRequest.OptionFields)
+                {
+                    SetMovementOptionfield(purchaseOrderMovementDb, optionfield);
+                }
             }
 
             // save data
