@@ -75,20 +75,22 @@ public class CustomerSupplierJobsTests
     {
         using var core = new CoreApi();
         var customer = await Post(core, "api/v1/Customers", new { description = "Berger KG" });
-        var id = await Post(core, "api/v1/CustomerShippingAddresses", new { customerId = customer, description = "Lager Nord", town = "Bozen" });
+        var id = await Post(core, "api/v1/CustomerShippingAddresses", new { customerId = customer, description = "Lager Nord", town = "Bozen", note = "Rampe 3" });
 
         var all = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses?customerId={customer}");
         var list = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/list?customerId={customer}");
         var count = await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}");
-        var patch = await core.Client.PatchAsJsonAsync("api/v1/CustomerShippingAddresses", new { id, description = "Lager Süd" });
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/CustomerShippingAddresses", new { id, description = "Lager Süd", note = "Rampe 4" });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var patched = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/id/{id}");
         var deleted = await Delete(core, "api/v1/CustomerShippingAddresses", new { id });
 
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal("Rampe 3", all[0].GetProperty("note").GetString());
         Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal(1, count);
         Assert.Equal("Lager Süd", patched.GetProperty("description").GetString());
+        Assert.Equal("Rampe 4", patched.GetProperty("note").GetString());
         Assert.True(deleted);
         Assert.Equal(0, await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}"));
     }
@@ -110,6 +112,7 @@ public class CustomerSupplierJobsTests
 
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
+        Assert.Equal("Werk 2", list[0].GetProperty("code").GetString());
         Assert.Equal(1, count);
         Assert.Equal("Werk 3", patched.GetProperty("description").GetString());
         Assert.True(deleted);

@@ -108,6 +108,8 @@ public class DeliveryNoteRoutesTests
 
         var line = Assert.Single(note.GetProperty("movements").EnumerateArray());
         Assert.Equal(50m, line.GetProperty("amount").GetDecimal());
+        Assert.True((await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/DeliveryNotes/movement") { Content = JsonContent.Create(new { id = movementId }) })).IsSuccessStatusCode);
+        Assert.Equal(0m, (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/DeliveryNotes/id/{id}")).GetProperty("amount").GetDecimal());
     }
 
     private static async Task<JsonElement> Post(CoreApi core, params object[] movements)

@@ -33,8 +33,11 @@ public class OfferOrderRoutesTests
         Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
         var created = await response.Content.ReadFromJsonAsync<JsonElement>();
         var offer = await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Offers/id/{created.GetProperty("offerId").GetString()}");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Offers", new { id = created.GetProperty("offerId").GetString(), subject = "Roof and gutter" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
 
         Assert.Equal("AN - 2000 - 1", created.GetProperty("offerNumber").GetString());
+        Assert.Equal("AN - 2000 - 1", (await patch.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("offerNumber").GetString());
         Assert.Equal("1", offer.GetProperty("number").GetString());
         Assert.Equal(Customer, offer.GetProperty("customer").GetProperty("id").GetString());
         var line = Assert.Single(offer.GetProperty("movements").EnumerateArray());

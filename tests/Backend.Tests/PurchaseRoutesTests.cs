@@ -19,6 +19,9 @@ public class PurchaseRoutesTests
         var first = await PostOrder(core, new { article = new { id = "00100000000501" }, quantity = 3 });
         var second = await PostOrder(core, new { article = new { id = "00100000000501" }, quantity = 1 });
         var order = await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/PurchaseOrders/id/{first.GetProperty("purchaseOrderId").GetString()}");
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/PurchaseOrders", new { id = first.GetProperty("purchaseOrderId").GetString(),
+            deposit = new { id = "00100000000402" }, depositContra = new { code = "HL" }, projectId = "00100000001001" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
 
         Assert.Equal("1", first.GetProperty("purchaseOrderNumber").GetString());
         Assert.Equal("2", second.GetProperty("purchaseOrderNumber").GetString());
@@ -29,6 +32,8 @@ public class PurchaseRoutesTests
         var line = Assert.Single(order.GetProperty("movements").EnumerateArray());
         Assert.Equal("A1", line.GetProperty("article").GetProperty("code").GetString());
         Assert.Equal(3, line.GetProperty("quantity").GetDouble());
+        Assert.Equal("00100000000402|00100000000401|00100000001001", Query(core.Program.Folder,
+            $"SELECT DepotID || '|' || GegenDepotID || '|' || PrjID FROM DOKUMENTE WHERE DokID = '{first.GetProperty("documentId").GetString()}'"));
     }
 
     [Fact]
@@ -40,12 +45,17 @@ public class PurchaseRoutesTests
         var response = await core.Client.PostAsJsonAsync("api/v1/PurchaseOrders/movement",
             new { purchaseOrderId = orderId, article = new { code = "A1" }, measurementUnit = new { code = "KAR" }, quantity = 2 });
         Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+        var movementId = (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("purchaseOrderMovementId").GetString();
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/PurchaseOrders/movement", new { id = movementId, note = "call first" });
+        Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var order = await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/PurchaseOrders/id/{orderId}");
 
         var line = order.GetProperty("movements").EnumerateArray().Single(q => q.GetProperty("position").GetInt32() == 2);
         Assert.Equal(2, line.GetProperty("quantityPack1").GetDouble());
         Assert.Equal("KAR", line.GetProperty("measurementUnitPack1").GetProperty("code").GetString());
         Assert.Equal(24, line.GetProperty("quantity").GetDouble());
+        Assert.Equal(movementId, line.GetProperty("id").GetString());
+        Assert.Equal("call first", line.GetProperty("note").GetString());
     }
 
     [Fact]
