@@ -19,9 +19,8 @@ public class ArticleWarehouseJobsTests
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Articles/count")).EnsureSuccessStatusCode();
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000801", ["FirmaID"] = "001", ["MassKode"] = "PCS" });
-        // The article query reads the company's article classifications and additional fields: it needs a definition of each.
-        Row(core.Program, "KLASSIFIZIERUNGSDEF", new() { ["KlaDefID"] = "00100000000901", ["FirmaID"] = "001", ["KlaDefKode"] = "GR", ["KlaDefTyp"] = 3 });
-        Row(core.Program, "ZUSATZFELDERDEF", new() { ["ZusFeldDefID"] = "00100000001001", ["FirmaID"] = "001", ["ZusFeldDefKode"] = "FARBE", ["ZusFeldDefTyp"] = 3 });
+        Row(core.Program, "WAEHRUNGEN", new() { ["WaehrID"] = "00100000000601", ["FirmaID"] = "001", ["WaehrKode"] = "EUR", ["WaehrHauptWaehrung"] = 1 });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "VK" });
 
         var id = await Send(core.Client, HttpMethod.Post, "api/v1/Articles",
             new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "DE", text = "Pumpe" } } });
@@ -30,12 +29,15 @@ public class ArticleWarehouseJobsTests
         var all = await Get(core.Client, "api/v1/Articles?model=P1");
         await Send(core.Client, HttpMethod.Patch, "api/v1/Articles", new { id, model = "P2" });
         var article = await Get(core.Client, $"api/v1/Articles/id/{id}");
+        var priced = await Send(core.Client, HttpMethod.Post, "api/v1/Articles", new { code = "VALVE", measurementUnitCode = "pcs", prices = new[] { new { pricekey = "VK", currency = "EUR", amount = 12.5m } } });
+        var prices = await Get(core.Client, $"api/v1/Articles/id/{priced}/prices");
 
         Assert.Equal(1, count);
         Assert.Equal("PUMP", Assert.Single(list.EnumerateArray()).GetProperty("code").GetString());
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("P2", article.GetProperty("model").GetString());
         Assert.Equal("00100000000801", article.GetProperty("measurementUnit").GetProperty("id").GetString());
+        Assert.Equal(12.5m, Assert.Single(prices.EnumerateArray()).GetProperty("amount").GetDecimal());
     }
 
     [Fact]
@@ -193,6 +195,9 @@ public class ArticleWarehouseJobsTests
         (await core.Client.GetAsync("api/v1/Prices/count")).EnsureSuccessStatusCode();
         Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000401", ["Firmaid"] = "001" });
         Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "VK" });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000402", ["FirmaID"] = "001", ["PreisSchlKode"] = "EK" });
+        Row(core.Program, "PREISE", new() { ["PreisID"] = "00100000001305", ["FirmaID"] = "001", ["ArtID"] = Other, ["PreisSchlID"] = "00100000000402", ["PreisBetrag"] = 7,
+            ["PreisDatumVon"] = "2000-01-01 00:00:00", ["PreisDatumBis"] = "2222-02-22 00:00:00" });
         var prices = new[] { ("00100000001301", "ArtID", Article), ("00100000001302", "KunID", "00100000000201"), ("00100000001303", "LiefID", "00100000000202"), ("00100000001304", "PreisAktID", "00100000000203") };
         foreach (var (id, column, value) in prices)
         {
@@ -201,6 +206,7 @@ public class ArticleWarehouseJobsTests
         }
 
         var all = await Get(core.Client, "api/v1/Prices?priceKeyId=00100000000401");
+        var countOfKey = (await Get(core.Client, "api/v1/Prices/count?priceKeyId=00100000000401")).GetInt64();
         var list = await Get(core.Client, "api/v1/Prices/list?customerId=00100000000201");
         var ofCustomer = await Get(core.Client, "api/v1/Prices/customerId/00100000000201");
         var ofSupplier = await Get(core.Client, "api/v1/Prices/supplierId/00100000000202");
@@ -211,6 +217,7 @@ public class ArticleWarehouseJobsTests
         var after = await Get(core.Client, $"api/v1/Prices/articleId/{Article}");
 
         Assert.Equal(4, all.GetArrayLength());
+        Assert.Equal(4, countOfKey);
         var item = Assert.Single(list.EnumerateArray());
         Assert.Equal(("00100000001302", "VK", 5m), (item.GetProperty("id").GetString(), item.GetProperty("code").GetString(), item.GetProperty("value").GetDecimal()));
         Assert.Equal("00100000001302", Assert.Single(ofCustomer.EnumerateArray()).GetProperty("id").GetString());

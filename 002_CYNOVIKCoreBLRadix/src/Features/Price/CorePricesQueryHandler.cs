@@ -50,6 +50,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Price
                 CustomerId = request.CustomerId,
                 PromotionId = request.PromotionId,
                 SupplierId = request.SupplierId,
+                PriceKeyId = request.PriceKeyId,
                 ArtId = request.ArtId,
                 ShippingAddressId = request.ShippingAddressId,
                 AdditionalWhere = await GetPriceUserFilter(_currentUserResolverService.GetCompanyID(), _currentUserResolverService.GetUserID(), request.AdditionalWhere)
@@ -64,6 +65,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Price
                 CustomerId = request.CustomerId,
                 PromotionId = request.PromotionId,
                 SupplierId = request.SupplierId,
+                PriceKeyId = request.PriceKeyId,
                 ArtId = request.ArtId,
                 ShippingAddressId = request.ShippingAddressId,
                 AdditionalWhere = await GetPriceUserFilter(_currentUserResolverService.GetCompanyID(), _currentUserResolverService.GetUserID(), request.AdditionalWhere)
@@ -78,6 +80,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Price
                 CustomerId = request.CustomerId,
                 PromotionId = request.PromotionId,
                 SupplierId = request.SupplierId,
+                PriceKeyId = request.PriceKeyId,
                 ArtId = request.ArtId,
                 ShippingAddressId = request.ShippingAddressId,
                 AdditionalWhere = await GetPriceUserFilter(_currentUserResolverService.GetCompanyID(), _currentUserResolverService.GetUserID(), request.AdditionalWhere)

@@ -188,6 +188,39 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 if (!string.IsNullOrWhiteSpace(request.BankCode))
                     lieferant.BankID = await CommonHelper.GetBankId(_Context, companyId, request.BankCode, cancellationToken);
 
+                if (!string.IsNullOrWhiteSpace(request.Iban))
+                    lieferant.IBAN = request.Iban;
+
+                if (!string.IsNullOrWhiteSpace(request.AccountId))
+                    lieferant.KontoID = request.AccountId;
+
+                if (!string.IsNullOrWhiteSpace(request.PaymentMethod))
+                    lieferant.ZartID = await CommonHelper.GetZahlungsartId(_Context, companyId, request.PaymentMethod, cancellationToken);
+
+                if (!string.IsNullOrWhiteSpace(request.Note))
+                    lieferant.Bemerkung = request.Note;
+
+                if (!string.IsNullOrWhiteSpace(request.Abc))
+                    lieferant.ABC = request.Abc;
+
+                if (request.Since != null)
+                    lieferant.LieferantSeit = request.Since;
+
+                if (request.MinimalAmountOfPurchase != null)
+                    lieferant.MinBestellWert = request.MinimalAmountOfPurchase.GetValueOrDefault(0);
+
+                if (request.DeliveryDays != null)
+                    lieferant.LieferZeit = request.DeliveryDays.GetValueOrDefault(0);
+
+                if (request.DeliveryBufferDays != null)
+                    lieferant.LieferBuffer = request.DeliveryBufferDays.GetValueOrDefault(0);
+
+                if (request.LockedSince != null)
+                    lieferant.Gesperrt = request.LockedSince;
+
+                if (request.Inactive != null)
+                    lieferant.Inaktiv = request.Inactive.GetValueOrDefault(false);
+
                 // Setting the collaboration type to None turns form 770 off but does not clear the
                 // other form 770 fields.
                 if (request.Mod770CollaborationType != null)
@@ -216,6 +249,9 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
 
                 if (!string.IsNullOrWhiteSpace(request.Mod770ProvinceOfBirth))
                     lieferant.Lief770Geburtsprovinz = request.Mod770ProvinceOfBirth;
+
+                if (!string.IsNullOrWhiteSpace(request.Mod770CountryOfBirth))
+                    lieferant.Lief770GeburtsLandID = await CommonHelper.GetLandesbezeichnungId(_Context, companyId, request.Mod770CountryOfBirth, cancellationToken);
 
                 if (!string.IsNullOrWhiteSpace(request.Mod770Street))
                     lieferant.Lief770Strasse = request.Mod770Street;

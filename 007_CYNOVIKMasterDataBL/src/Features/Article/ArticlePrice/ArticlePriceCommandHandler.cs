@@ -65,7 +65,7 @@ namespace CYNOVIK.MasterData.BL.Features.Article.ArticlePrice
 
             // An empty currency code yields the company's master currency; a company without one
             // cannot take prices.
-            var mastercurrency = await CommonHelper.GetWaehrungId(_Context, companyId, "", cancellationToken);
+            var mastercurrency = await CommonHelper.GetWaehrungId(_Context, companyId, "", cancellationToken, true);
             Guard.Against.NullOrWhiteSpace(mastercurrency, "Mastercurrency");
 
             // This result is not guarded, so an unknown currency code is stored as returned.

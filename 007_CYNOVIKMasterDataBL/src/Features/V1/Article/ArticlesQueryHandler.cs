@@ -112,7 +112,7 @@ public class ArticlesQueryHandler : IRequestHandler<ArticleQuery, List<ArticleDt
             {
                 FkIds = articleIds,
                 Type = Common.Enums.ClassificationFkType.Article
-            }, cancellationToken);
+            }, cancellationToken) ?? new();
 
             var producer = await _context.Hersteller
                 .Where(q => producerIds.Contains(q.ID))

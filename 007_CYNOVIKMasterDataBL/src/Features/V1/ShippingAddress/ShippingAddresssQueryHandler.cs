@@ -252,11 +252,11 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress
         public async Task<List<SupplierShippingAddressDto>> Handle(SupplierShippingAddressQuery request, CancellationToken cancellationToken)
         {
             string? companyId = _currentUserResolverService.GetCompanyID();
-            // Unlike the count and list handlers, the full supplier query requires a company and a
-            // SupplierId. The SupplierId guard also runs when IDs are given, even though the ID
-            // branch ignores SupplierId.
+            // Unlike the count and list handlers, the full supplier query requires a company and,
+            // without an Id or Ids (the ID branch ignores SupplierId), a SupplierId.
             Guard.Against.NullOrWhiteSpace(companyId, nameof(companyId));
-            Guard.Against.NullOrWhiteSpace(request.SupplierId, "request.SupplierId");
+            if (string.IsNullOrWhiteSpace(request.Id) && (request.Ids == null || !request.Ids.Any()))
+                Guard.Against.NullOrWhiteSpace(request.SupplierId, "request.SupplierId");
 
             List<SupplierShippingAddressDto> result = await GetSupplierShippingAddressQueryWithFilters(request, cancellationToken)
                                                             .Select(q => new SupplierShippingAddressDto

@@ -132,7 +132,7 @@ public class SupplierQueryHandler : IRequestHandler<SupplierQuery, List<Supplier
         {
             result.Country = !string.IsNullOrWhiteSpace(result.Country) ? countries[result.Country] : null;
             result.Currency = !string.IsNullOrWhiteSpace(result.Currency) ? currencies[result.Currency] : null;
-            result.Mod770Country = !string.IsNullOrWhiteSpace(result.Mod770Country) ? countries[result.Mod770Country] : null;
+            result.Mod770Country = !string.IsNullOrWhiteSpace(result.Mod770Country) ? result.Mod770Country.Trim() : null;
             result.Bank = result.Bank != null ? banks[result.Bank.Id] : null;
             result.PaymentMethod = result.PaymentMethod != null ? paymentMethods[result.PaymentMethod.Id] : null;
         }
