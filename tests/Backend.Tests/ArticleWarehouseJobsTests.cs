@@ -237,6 +237,7 @@ public class ArticleWarehouseJobsTests
         var list = await Get(core.Client, "api/v1/Promotions/list?take=1");
         var all = await Get(core.Client, "api/v1/Promotions");
         var promotion = await Get(core.Client, $"api/v1/Promotions/id/{spring}");
+        var found = await Get(core.Client, "api/v1/Promotions?searchText=FRÜH");
         await Send(core.Client, HttpMethod.Delete, "api/v1/Promotions", new { id = winter });
         var after = (await Get(core.Client, "api/v1/Promotions/count")).GetInt64();
 
@@ -244,6 +245,7 @@ public class ArticleWarehouseJobsTests
         Assert.Equal(("SPRING", "Frühjahr"), (Assert.Single(list.EnumerateArray()).GetProperty("code").GetString(), list[0].GetProperty("description").GetString()));
         Assert.Equal(["SPRING", "WINTER"], all.EnumerateArray().Select(q => q.GetProperty("code").GetString()));
         Assert.Equal(("Frühjahr", "SHOP"), (promotion.GetProperty("description").GetString(), promotion.GetProperty("priceKey").GetString()));
+        Assert.Equal("SPRING", Assert.Single(found.EnumerateArray()).GetProperty("code").GetString());
         Assert.Equal(1, after);
     }
 

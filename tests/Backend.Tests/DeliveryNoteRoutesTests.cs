@@ -143,7 +143,7 @@ public class DeliveryNoteRoutesTests
         Insert(core, "KUNDEN", new() { ["KunID"] = Customer, ["FirmaID"] = "001", ["AdrID"] = "00100000000302", ["WaehrID"] = "00100000000801",
             ["PreisSchlID"] = "00100000000802" });
         Insert(core, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "A1", ["ArtPreisEinheit"] = 1, ["ArtLagerBewegung"] = 1 });
-        Insert(core, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000402", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["ArtTxtText"] = "Ziegel" });
+        Insert(core, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000402", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["ArtTxtText"] = "<html><body>Ziegel</body></html>" });
         return core;
     }
 

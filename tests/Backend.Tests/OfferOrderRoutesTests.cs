@@ -146,7 +146,7 @@ public class OfferOrderRoutesTests
             ["PreisSchlID"] = "00100000000602" });
         Insert(core, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "A1", ["ArtPreisEinheit"] = 1 });
         Insert(core, "ARTIKEL", new() { ["ArtID"] = PartArticle, ["FirmaID"] = "001", ["ArtKode"] = "A2", ["ArtPreisEinheit"] = 1 });
-        Insert(core, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000403", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["ArtTxtText"] = "Ziegel" });
+        Insert(core, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000403", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["ArtTxtText"] = "<html><body>Ziegel</body></html>" });
         return core;
     }
 

@@ -15,8 +15,9 @@ public class PurchaseRoutesTests
     public async Task Purchase_orders_are_numbered_in_their_register_and_read_back_with_their_lines()
     {
         using var core = await Core(withYear: true);
+        Row(core.Program.Folder, "ARTIKELTEXTE", "ArtTxtID, FirmaID, ArtID, ArtTxtNummer, ArtTxtText", "'00100000000502', '001', '00100000000501', 1, '<html><body>Ziegel</body></html>'");
 
-        var first = await PostOrder(core, new { article = new { id = "00100000000501" }, quantity = 3 });
+        var first = await PostOrder(core, new { article = new { id = "00100000000501" }, quantity = 3, price = 4.5 });
         var second = await PostOrder(core, new { article = new { id = "00100000000501" }, quantity = 1 });
         var order = await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/PurchaseOrders/id/{first.GetProperty("purchaseOrderId").GetString()}");
 
@@ -29,6 +30,7 @@ public class PurchaseRoutesTests
         var line = Assert.Single(order.GetProperty("movements").EnumerateArray());
         Assert.Equal("A1", line.GetProperty("article").GetProperty("code").GetString());
         Assert.Equal(3, line.GetProperty("quantity").GetDouble());
+        Assert.Equal(("Ziegel", 4.5m), (line.GetProperty("description").GetString(), line.GetProperty("price").GetDecimal()));
     }
 
     [Fact]

@@ -233,12 +233,21 @@ public class RxMasterDataJobsTests
         Row(rx, "SERIENNUMMERNDETAIL", new() { ["SNDetID"] = "00100000000931", ["FirmaID"] = "001", ["Snid"] = "00100000000901", ["ArtID"] = "00100000000502", ["SNDetMenge"] = 2, ["SNDetEinbauDatum"] = "2025-03-05 00:00:00" });
         Row(rx, "SERIENNUMMERNDETAIL", new() { ["SNDetID"] = "00100000000932", ["FirmaID"] = "001", ["Snid"] = "00100000000901", ["ArtID"] = "00100000000502", ["SNDetMenge"] = 1, ["SNDetEinbauDatum"] = "2025-03-05 00:00:00" });
 
+        Row(rx, "DEPOTS", new() { ["DepotID"] = "00100000000961", ["FirmaID"] = "001", ["DepotKode"] = "CAR" });
+        Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "PUMP", ["ArtSeriennummer"] = 1, ["ArtLagerBewegung"] = 1 });
+        Row(rx, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000513", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["ArtTxtNummer"] = 1, ["SprID"] = "EN " });
+        Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000941", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["DepotID"] = "00100000000961", ["ArtLagerEingangMenge"] = 3 });
+        Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000902", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["SNSeriennummer"] = "P-1" });
+        Row(rx, "SERIENNUMMERNSUMMEN", new() { ["SNSumID"] = "00100000000951", ["FirmaID"] = "001", ["Snid"] = "00100000000902", ["DepotID"] = "00100000000961", ["SNSumEingangMenge"] = 1 });
+
         var parts = await Get(rx, "api/article/sparepart?direction=11&serialnumberIdParent=00100000000901");
         var unfiltered = await rx.Client.GetAsync("api/article/sparepart?direction=1");
+        var inStock = Assert.Single((await Get(rx, "api/article/sparepart?direction=1&inStock=true")).EnumerateArray());
 
         var part = Assert.Single(parts.EnumerateArray());
         Assert.Equal(("VALVE", 3.0), (part.GetProperty("articleCode").GetString(), part.GetProperty("stockQuantity").GetDouble()));
         Assert.False(unfiltered.IsSuccessStatusCode);
+        Assert.Equal(("P-1", "00100000000961"), (inStock.GetProperty("serialnumber").GetString(), inStock.GetProperty("depositId").GetString()));
     }
 
     [Fact]
@@ -408,11 +417,13 @@ public class RxMasterDataJobsTests
 
         var patched = await Ok(await rx.Client.PatchAsJsonAsync("api/serialnumber", new { id = "00100000000901", customerId = "00100000000991", location = "cellar" }));
         var serialnumber = Assert.Single((await Get(rx, "api/serialnumber?customerId=00100000000991")).EnumerateArray());
+        var paged = await Get(rx, "api/serialnumber?skip=1&take=1");
         var counter = Assert.Single((await Get(rx, "api/serialnumber/counter?serialnumberId=00100000000901")).EnumerateArray());
         var detail = Assert.Single((await Get(rx, "api/serialnumber/details?serialnumberId=00100000000901")).EnumerateArray());
 
         Assert.Equal("00100000000901", patched);
         Assert.Equal(("SN-7", "cellar"), (serialnumber.GetProperty("number").GetString(), serialnumber.GetProperty("location").GetString()));
+        Assert.Equal("SN-8", Assert.Single(paged.EnumerateArray()).GetProperty("number").GetString());
         Assert.Equal(("KWH", "METER"), (counter.GetProperty("counterType").GetString(), counter.GetProperty("articleCode").GetString()));
         Assert.Equal(("VALVE", 2.0), (detail.GetProperty("article").GetString(), detail.GetProperty("quantity").GetDouble()));
     }

@@ -186,17 +186,19 @@ public class TicketActivityJobsTests
     public async Task Activity_spare_parts_are_listed_patched_and_deleted()
     {
         using var rx = Service();
+        Row(rx, "WAEHRUNGEN", new() { ["WaehrID"] = "00100000000991", ["FirmaID"] = "001", ["WaehrHauptWaehrung"] = 1 });
         var activityId = (await NewTicket(rx)).GetProperty("activityId").GetString();
-        var id = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity = 2.5, direction = 0, date = "2025-03-05" });
+        var id = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity = 2.5, direction = 0, date = "2025-03-05", description = "seal" });
 
         var listed = Assert.Single((await Get(rx, $"api/activity/sparepart?activityId={activityId}")).EnumerateArray());
-        var patched = await Send(rx, HttpMethod.Patch, "api/activity/sparepart", new { id, description = "spare seal" });
-        var text = Single(rx, "SELECT AktErsatzText FROM AKTERSATZTEILE WHERE AktErsatzID = $1", id)[0];
+        var patched = await Send(rx, HttpMethod.Patch, "api/activity/sparepart", new { id, description = "spare seal", quantity = 4 });
+        var part = Single(rx, "SELECT AktErsatzText, AktErsatzMenge FROM AKTERSATZTEILE WHERE AktErsatzID = $1", id);
         var deleted = await Send(rx, HttpMethod.Delete, "api/activity/sparepart", new { id });
 
-        Assert.Equal(id, listed.GetProperty("id").GetString());
+        Assert.Equal((id, "seal"), (listed.GetProperty("id").GetString(), listed.GetProperty("description").GetString()));
         Assert.Equal(id, patched);
-        Assert.Contains("spare seal", (string?)text);
+        Assert.Contains("spare seal", (string?)part[0]);
+        Assert.Equal(4.0, part[1]);
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM AKTERSATZTEILE"));
     }

@@ -2,6 +2,7 @@
 using Microsoft.EntityFrameworkCore;
 using Devart.Data.Oracle.Server;
 using Microsoft.EntityFrameworkCore.Diagnostics;
+using Microsoft.EntityFrameworkCore.Query;
 
 namespace Devart.Data.Oracle.Entity;
 
@@ -15,13 +16,15 @@ public static class OracleDbContextOptionsExtensions
 
     /// <summary>
     /// Uses the SQLite file that the Oracle connection string names (see
-    /// OracleConnectionStringBuilder) and adds the stand-in server's interceptors.
+    /// OracleConnectionStringBuilder), the provider's translations of method calls and the
+    /// stand-in server's interceptors.
     /// </summary>
     public static DbContextOptionsBuilder<TContext> UseOracle<TContext>(this DbContextOptionsBuilder<TContext> optionsBuilder,
         string connectionString, Action<OracleDbContextOptionsBuilder>? oracleOptionsAction = null) where TContext : DbContext
     {
         optionsBuilder.UseSqlite(new OracleConnectionStringBuilder(connectionString).ToSqliteConnectionString());
         oracleOptionsAction?.Invoke(new OracleDbContextOptionsBuilder());
+        optionsBuilder.ReplaceService<IMethodCallTranslatorProvider, OracleMethodCallTranslatorProvider>();
         optionsBuilder.AddInterceptors(ServerInterceptors);
         return optionsBuilder;
     }

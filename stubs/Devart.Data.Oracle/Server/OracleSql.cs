@@ -8,9 +8,9 @@ namespace Devart.Data.Oracle.Server;
 
 /// <summary>
 /// The Oracle forms in the project's SQL: functions SQLite lacks are registered on the connection
-/// (NVL, DECODE, TO_DATE, TRUNC, SEQ_VO); the forms a function cannot give are rewritten (FROM
-/// DUAL, SYSDATE, ROWNUM, &lt;TABLE&gt;_SEQ_VO). UPPER, TRIM, CEIL and ":name" parameters SQLite
-/// has as they are.
+/// (NVL, DECODE, TO_DATE, TRUNC, SEQ_VO, CONTAINS_IGNORECASE, PACKAGE_FUNCTION); the forms a
+/// function cannot give are rewritten (FROM DUAL, SYSDATE, ROWNUM, &lt;TABLE&gt;_SEQ_VO, OFFSET …
+/// FETCH, PACKAGE.FUNCTION(…)). UPPER, TRIM, CEIL and ":name" parameters SQLite has as they are.
 /// </summary>
 internal static class OracleSql
 {
@@ -29,6 +29,13 @@ internal static class OracleSql
         (new(@"\brownum\b", RegexOptions.IgnoreCase), "(ROW_NUMBER() OVER () * 1.0)"),
         // The id function of a table, with or without "()".
         (new(@"\b(\w+)_SEQ_VO\b(\s*\(\s*\))?", RegexOptions.IgnoreCase), "SEQ_VO('$1')"),
+        // Oracle's row limiting clause; SQLite's OFFSET needs a LIMIT before it (-1: none).
+        (new(@"\boffset\s+(\S+)\s+rows?\s+fetch\s+(?:first|next)\s+(\S+)\s+rows?\s+only\b", RegexOptions.IgnoreCase), "LIMIT $2 OFFSET $1"),
+        (new(@"\boffset\s+(\S+)\s+rows?\b", RegexOptions.IgnoreCase), "LIMIT -1 OFFSET $1"),
+        (new(@"\bfetch\s+(?:first|next)\s+(\S+)\s+rows?\s+only\b", RegexOptions.IgnoreCase), "LIMIT $1"),
+        // A function of a package (Server/Packages) called in a query, run by PackageRoutines.
+        (new($@"\b({string.Join("|", typeof(OracleSql).Assembly.GetTypes().Where(q => !q.IsNested && q.Namespace == typeof(OracleSql).Namespace + ".Packages").Select(q => q.Name))})\.(\w+)\s*\(",
+            RegexOptions.IgnoreCase), "PACKAGE_FUNCTION('$1.$2', "),
     ];
 
     /// <summary>
@@ -54,6 +61,10 @@ internal static class OracleSql
         connection.CreateFunction("TO_DATE", (string? text, string? format) => ToDate(text, format));
         connection.CreateFunction("TRUNC", (object? value) => Trunc(value));
         connection.CreateFunction("SEQ_VO", (string name) => NextId(connection, name), isDeterministic: false);
+        // string.Contains(value, StringComparison.OrdinalIgnoreCase) in a LINQ query (ServerMethodCallTranslator).
+        connection.CreateFunction("CONTAINS_IGNORECASE", (string? text, string? value) =>
+            text == null || value == null ? (bool?)null : text.Contains(value, StringComparison.OrdinalIgnoreCase));
+        connection.CreateFunction("PACKAGE_FUNCTION", (object?[] arguments) => PackageRoutines.RunFunction(connection, arguments), isDeterministic: false);
     }
 
     /// <summary>

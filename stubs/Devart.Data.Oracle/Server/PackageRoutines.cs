@@ -13,6 +13,7 @@ namespace Devart.Data.Oracle.Server;
 /// a static method per routine taking the session and then the arguments in order, overloads told
 /// apart by their number of arguments (then by their names). Arguments bind by position, as in
 /// PL/SQL; out and ref parameters give OUT and IN OUT, the method's return value the function's.
+/// A package function called inside a query runs the same way (RunFunction).
 /// </summary>
 internal static class PackageRoutines
 {
@@ -50,20 +51,9 @@ internal static class PackageRoutines
         {
             throw new NotSupportedException($"Stand-in Oracle server: \"{statement}\" is not a call of a package routine.");
         }
-        var package = names[^2];
-        var routine = names[^1];
         var arguments = match.Groups["args"].Value.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
             .Select(q => Parameter(parameters, q)).ToList();
-
-        var candidates = typeof(PackageRoutines).Assembly.GetTypes()
-            .Where(q => q.Namespace == typeof(PackageRoutines).Namespace + ".Packages" && q.Name.Equals(package, StringComparison.OrdinalIgnoreCase))
-            .SelectMany(q => q.GetMethods(BindingFlags.Public | BindingFlags.Static))
-            .Where(q => q.Name.Equals(routine, StringComparison.OrdinalIgnoreCase) && q.GetParameters().Length == arguments.Count + 1)
-            .ToList();
-        var method = candidates.FirstOrDefault(q => q.GetParameters().Skip(1).Select(p => p.Name)
-                         .SequenceEqual(arguments.Select(a => Name(a.ParameterName)), StringComparer.OrdinalIgnoreCase))
-                     ?? candidates.FirstOrDefault()
-                     ?? throw new NotImplementedException($"Stand-in Oracle server: routine {package}.{routine} ({arguments.Count} arguments) is not written yet.");
+        var method = Method(names[^2], names[^1], arguments.Count, arguments.Select(a => Name(a.ParameterName)));
 
         var formals = method.GetParameters();
         var values = new object?[formals.Length];
@@ -86,6 +76,37 @@ internal static class PackageRoutines
         {
             Parameter(parameters, match.Groups["ret"].Value).Value = result ?? DBNull.Value;
         }
+    }
+
+    /// <summary>
+    /// A package function called inside a query, "PACKAGE.ROUTINE(…)", which OracleSql makes
+    /// PACKAGE_FUNCTION('PACKAGE.ROUTINE', …): the routine's return value for the argument values,
+    /// an empty string being NULL as in Oracle; a number as a REAL, for SQLite to compare as one.
+    /// </summary>
+    public static object? RunFunction(ServerConnection session, object?[] arguments)
+    {
+        var names = ((string)arguments[0]!).Split('.');
+        var method = Method(names[0], names[1], arguments.Length - 1, []);
+        var formals = method.GetParameters();
+        object?[] values = [session, .. arguments.Skip(1).Select((q, i) => ToType(q is "" ? null : q, formals[i + 1].ParameterType))];
+        var result = method.Invoke(null, BindingFlags.DoNotWrapExceptions, null, values, CultureInfo.InvariantCulture);
+        return result is decimal number ? (double)number : result;
+    }
+
+    /// <summary>
+    /// The routine's method for the number of arguments, the one with the argument names if there
+    /// are several.
+    /// </summary>
+    private static MethodInfo Method(string package, string routine, int count, IEnumerable<string> names)
+    {
+        var candidates = typeof(PackageRoutines).Assembly.GetTypes()
+            .Where(q => q.Namespace == typeof(PackageRoutines).Namespace + ".Packages" && q.Name.Equals(package, StringComparison.OrdinalIgnoreCase))
+            .SelectMany(q => q.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            .Where(q => q.Name.Equals(routine, StringComparison.OrdinalIgnoreCase) && q.GetParameters().Length == count + 1)
+            .ToList();
+        return candidates.FirstOrDefault(q => q.GetParameters().Skip(1).Select(p => p.Name).SequenceEqual(names, StringComparer.OrdinalIgnoreCase))
+               ?? candidates.FirstOrDefault()
+               ?? throw new NotImplementedException($"Stand-in Oracle server: routine {package}.{routine} ({count} arguments) is not written yet.");
     }
 
     private static DbParameter Parameter(DbParameterCollection parameters, string placeholder) =>

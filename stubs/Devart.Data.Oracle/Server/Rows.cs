@@ -1,6 +1,8 @@
 // Part of the stand-in for the Oracle server (see README, Stand-ins): what the package routines
 // share to read and write rows.
 using System.Globalization;
+using System.Net;
+using System.Text.RegularExpressions;
 
 namespace Devart.Data.Oracle.Server;
 
@@ -10,6 +12,22 @@ internal static class Rows
     /// Oracle knows no empty string: it is NULL.
     /// </summary>
     public static string? Value(string? value) => string.IsNullOrEmpty(value) ? null : value;
+
+    /// <summary>
+    /// The text without HTML markup, as the server keeps it beside the text (…TextNoHTML): an HTML
+    /// text (with an &lt;html&gt; tag) without its line breaks, scripts, styles and tags, a br, p or
+    /// closing div giving a line break, its entities decoded, trimmed; other text as it is.
+    /// </summary>
+    public static string? NoHtml(string? text)
+    {
+        if (text == null || !text.Contains("<html", StringComparison.OrdinalIgnoreCase))
+        {
+            return Value(text);
+        }
+        text = Regex.Replace(text.Replace("\r", "").Replace("\n", ""), @"<(script|style)\b.*?</\1\s*>", "", RegexOptions.IgnoreCase);
+        text = Regex.Replace(text, @"<(br|p|/div)\b[^>]*>", Environment.NewLine, RegexOptions.IgnoreCase);
+        return Value(WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", "")).Trim());
+    }
 
     public static decimal Number(object? value) => value == null ? 0 : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 

@@ -155,7 +155,7 @@ internal static class PackAngebote
             ["PreisEingabeInkl"] = inclusive,
             ["MwStID"] = article?[1] ?? offer[7],
             ["ZeilenText"] = lineText,
-            ["ZeilenTextNoHTML"] = lineText,
+            ["ZeilenTextNoHTML"] = NoHtml(lineText),
             ["DepotID"] = offer[0],
             ["DokZustandID"] = offer[1],
             ["SortierDatum"] = Date(date),

@@ -35,4 +35,12 @@ internal static class PackArtikel
         var stock = Convert.ToDecimal(sums[0], CultureInfo.InvariantCulture);
         return p_Summenart == 1 ? stock - Convert.ToDecimal(sums[1], CultureInfo.InvariantCulture) : stock;
     }
+
+    /// <summary>
+    /// Getartlagsummen1 over every storage place.
+    /// </summary>
+    public static decimal? Getartlagsummen(ServerConnection session, string? p_Artid, string? p_Artmatrixid, string? p_Depotid, string? p_Firmaid,
+        string? p_Artlagerbjahr, string? p_Artlagerstellplatz, decimal? p_Artlagerjahr, decimal? p_Artlagermonat, decimal? p_Artlagerkw, decimal? p_Summenart) =>
+        Getartlagsummen1(session, p_Artid, p_Artmatrixid, p_Depotid, p_Firmaid, p_Artlagerbjahr, p_Artlagerstellplatz, null, p_Artlagerjahr, p_Artlagermonat,
+            p_Artlagerkw, p_Summenart);
 }

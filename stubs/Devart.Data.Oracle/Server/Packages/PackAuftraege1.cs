@@ -157,6 +157,7 @@ internal static class PackAuftraege1
             }
             text = ArticleText(session, artId, Value(p_Sprid) ?? order[5] as string);
         }
+        var textNoHtml = string.Join(Environment.NewLine, new[] { NoHtml(text), Value(p_Text) }.Where(q => q != null));
         text = string.Join(Environment.NewLine, new[] { text, Value(p_Text) }.Where(q => q != null));
 
         var menge = p_Menge ?? 0;
@@ -201,7 +202,7 @@ internal static class PackAuftraege1
             ["ZeilenRabattAbsOW"] = p_Absrabatt ?? 0,
             ["MwStID"] = article?[1] ?? order[6],
             ["ZeilenText"] = Value(text),
-            ["ZeilenTextNoHTML"] = Value(text),
+            ["ZeilenTextNoHTML"] = Value(textNoHtml),
             ["DepotID"] = order[0],
             ["DokZustandID"] = order[1],
             ["SortierDatum"] = Date(date),

@@ -31,7 +31,8 @@ internal static class PackBerechnungen
     /// document: the invoice discounts in percent one after another and the absolute one on the
     /// sum of the totals (RechnRabattBetragOW), the VAT base (sum of the shares) and the VAT
     /// (per VAT code on its base). Amounts round to the decimals of the document's currency
-    /// (2 without one). A document that does not exist is left alone.
+    /// (2 without one). Each amount also goes into its home-currency (HW) column, times KursMulti /
+    /// KursDivi of the document (1 without a rate). A document that does not exist is left alone.
     /// </summary>
     public static void Berechnungwithoutcommit(ServerConnection session, string? p_Firmaid, string? p_Dokid)
     {
@@ -41,7 +42,8 @@ internal static class PackBerechnungen
 
         var document = session.Query($"""
             SELECT d."{D("RechnungsRabatt1")}", d."{D("RechnungsRabatt2")}", d."{D("RechnungsRabatt3")}",
-                   d."{D("RechnungsRabatt4")}", d."{D("RechnungsRabatt5")}", d."{D("RechnungsRabattAbsOW")}", w."{W("Dezimalstellen")}"
+                   d."{D("RechnungsRabatt4")}", d."{D("RechnungsRabatt5")}", d."{D("RechnungsRabattAbsOW")}", w."{W("Dezimalstellen")}",
+                   d."{D("KursMulti")}", d."{D("KursDivi")}"
             FROM DOKUMENTE d LEFT JOIN WAEHRUNGEN w ON w."{W("ID")}" = d."{D("WaehrID")}"
             WHERE d."{D("ID")}" = $1
             """, p_Dokid);
@@ -51,6 +53,7 @@ internal static class PackBerechnungen
         }
         var decimals = document[0][6] == null ? 2 : (int)Number(document[0][6]);
         decimal Round(decimal value) => Math.Round(value, decimals, MidpointRounding.AwayFromZero);
+        var rate = Number(document[0][8]) == 0 ? 1 : Number(document[0][7]) / Number(document[0][8]);
 
         var lines = new List<(string Table, string Id, string? MwStId, decimal Percent, decimal Total)>();
         foreach (var (header, movements, headerId) in Documents)
@@ -82,9 +85,11 @@ internal static class PackBerechnungen
                 var other = inclusive ? Round(total / (1 + percent / 100)) : Round(total * (1 + percent / 100));
                 var otherPrice = inclusive ? price / (1 + percent / 100) : price * (1 + percent / 100);
                 session.Run($"""
-                    UPDATE {movements} SET "{B("GesamtPreisOW")}" = $1, "{B("GesamtPreisInklOW")}" = $2, "{B(inclusive ? "PreisOW" : "PreisInklOW")}" = $3
+                    UPDATE {movements} SET "{B("GesamtPreisOW")}" = $1, "{B("GesamtPreisInklOW")}" = $2, "{B(inclusive ? "PreisOW" : "PreisInklOW")}" = $3,
+                        "{B("GesamtPreisHW")}" = $5, "{B("GesamtPreisInklHW")}" = $6, "{B("PreisHW")}" = $7, "{B("PreisInklHW")}" = $8
                     WHERE "{B("ID")}" = $4
-                    """, inclusive ? other : total, inclusive ? total : other, otherPrice, row[0]);
+                    """, inclusive ? other : total, inclusive ? total : other, otherPrice, row[0], Round((inclusive ? other : total) * rate),
+                    Round((inclusive ? total : other) * rate), (inclusive ? otherPrice : price) * rate, (inclusive ? price : otherPrice) * rate);
                 lines.Add((movements, (string)row[0]!, row[13] as string, percent, inclusive ? other : total));
             }
         }
@@ -101,14 +106,16 @@ internal static class PackBerechnungen
         for (var i = 0; i < lines.Count; i++)
         {
             string B(string property) => Schema.Column(lines[i].Table, property);
-            session.Run($"""UPDATE {lines[i].Table} SET "{B("GesamtNettoOW")}" = $1 WHERE "{B("ID")}" = $2""", nets[i].Net, lines[i].Id);
+            session.Run($"""UPDATE {lines[i].Table} SET "{B("GesamtNettoOW")}" = $1, "{B("GesamtNettoHW")}" = $3 WHERE "{B("ID")}" = $2""",
+                nets[i].Net, lines[i].Id, Round(nets[i].Net * rate));
         }
         var basis = nets.Sum(q => q.Net);
         var vat = nets.GroupBy(q => q.MwStId).Sum(q => Round(q.Sum(s => s.Net) * q.First().Percent / 100));
 
         session.Run($"""
-            UPDATE DOKUMENTE SET "{D("MwStGrundlageOW")}" = $1, "{D("MwStBetragOW")}" = $2, "{D("RechnRabattBetragOW")}" = $3
+            UPDATE DOKUMENTE SET "{D("MwStGrundlageOW")}" = $1, "{D("MwStBetragOW")}" = $2, "{D("RechnRabattBetragOW")}" = $3,
+                "{D("MwStGrundlageHW")}" = $5, "{D("MwStBetragHW")}" = $6, "{D("RechnRabattBetragHW")}" = $7
             WHERE "{D("ID")}" = $4
-            """, basis, vat, goods - basis, p_Dokid);
+            """, basis, vat, goods - basis, p_Dokid, Round(basis * rate), Round(vat * rate), Round((goods - basis) * rate));
     }
 }

@@ -137,9 +137,10 @@ internal static class PackBestellungen1
     /// Adds a line to the purchase order p_Bestid at the next position: the article with its
     /// unit, VAT and price unit, the quantity in the pack unit p_Massidvpk1 (else the article's
     /// unit) and in the article's unit, the one not given worked out from the other by the
-    /// conversion of the article's unit (ARTIKELMASSEINHEITEN, else 1); depot, customer, state
-    /// and group come from the order's document. Gives the new line's id; refuses (p_Errorstring)
-    /// an unknown order or article. A line without an article is a text line.
+    /// conversion of the article's unit (ARTIKELMASSEINHEITEN, else 1), the article's text in the
+    /// document's language (and without HTML markup); depot, customer, state and group come from
+    /// the order's document. Gives the new line's id; refuses (p_Errorstring) an unknown order or
+    /// article. A line without an article is a text line.
     /// </summary>
     public static string? Createbestbew(ServerConnection session, string? p_Firmaid, string? p_Bestid, string? p_Artid, string? p_Artmatrixid,
         string? p_Massidvpk1, decimal? p_Mengevpk1, decimal? p_Menge, decimal? p_Lagerbewsuche, string? p_Lagerbewid, string? p_Benid,
@@ -153,7 +154,7 @@ internal static class PackBestellungen1
 
         var order = session.Query($"""
             SELECT d."{D("DepotID")}", d."{D("GegenDepotID")}", d."{D("KunID")}", d."{D("KzusAdrID")}", d."{D("DokZustandID")}",
-                d."{D("DokGruppeID")}", d."{D("PrjID")}"
+                d."{D("DokGruppeID")}", d."{D("PrjID")}", d."{D("KorrSprID")}"
             FROM BESTELLUNGEN b LEFT JOIN DOKUMENTE d ON d."{D("ID")}" = b."{B("DokID")}"
             WHERE b."{B("ID")}" = $1 AND b."{B("FirmaID")}" = $2
             """, p_Bestid, p_Firmaid).FirstOrDefault();
@@ -203,6 +204,7 @@ internal static class PackBestellungen1
             SELECT COALESCE(MAX("{W("Position")}"), 0) + 1 FROM BESTELLUNGENBEWEGUNGEN WHERE "{W("BestID")}" = $1
             """, p_Bestid)[0][0], CultureInfo.InvariantCulture);
         var priceUnit = article[2] == null ? 0 : Convert.ToInt32(article[2], CultureInfo.InvariantCulture);
+        var lineText = artId == null ? null : ArticleText(session, artId, order[7] as string);
 
         var bewId = NewId(session, p_Firmaid, "BESTELLUNGENBEWEGUNGEN");
         Insert(session, "BESTELLUNGENBEWEGUNGEN", new()
@@ -221,6 +223,8 @@ internal static class PackBestellungen1
             ["LagerMenge"] = (double)menge,
             ["PreisEinheit"] = priceUnit > 0 ? priceUnit : 1,
             ["MwStID"] = article[1],
+            ["ZeilenText"] = lineText,
+            ["ZeilenTextNoHTML"] = NoHtml(lineText),
             ["DepotID"] = order[0],
             ["GegenDepotID"] = order[1],
             ["KunID"] = order[2],

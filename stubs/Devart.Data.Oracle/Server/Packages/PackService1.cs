@@ -9,9 +9,9 @@ internal static class PackService1
 {
     /// <summary>
     /// A new ticket of the register in the calendar year: its document (DOKUMENTE: date, year,
-    /// customer, shipping address, contact) and the ticket (TICKETS) under the next number of the
-    /// register and year, with the time of day, description and state. The new ticket id; an
-    /// unknown register is refused.
+    /// customer, shipping address, contact, the customer's currency, else the company's main one,
+    /// at rate 1/1) and the ticket (TICKETS) under the next number of the register and year, with
+    /// the time of day, description and state. The new ticket id; an unknown register is refused.
     /// </summary>
     public static string? Createticket(ServerConnection session, string? p_Firmaid, string? p_Tckregid, string? p_Tckkjahr, DateTime? p_Datum, decimal? p_Tckdokzeit,
         string? p_Kunid, string? p_Kzusadrid, string? p_Kontaktid, string? p_Tckbeschreibung, string? p_Smzustandid,
@@ -23,6 +23,9 @@ internal static class PackService1
             return null;
         }
 
+        var currency = session.Query("""
+            SELECT COALESCE((SELECT WaehrID FROM KUNDEN WHERE KunID = $1), (SELECT WaehrID FROM WAEHRUNGEN WHERE FirmaID = $2 AND WaehrHauptWaehrung = 1))
+            """, p_Kunid, p_Firmaid)[0][0];
         var dokId = Insert(session, "DOKUMENTE", "DokID", p_Firmaid, new()
         {
             ["DokDatum"] = p_Datum,
@@ -30,6 +33,9 @@ internal static class PackService1
             ["KunID"] = Value(p_Kunid),
             ["KzusAdrID"] = Value(p_Kzusadrid),
             ["KontaktID"] = Value(p_Kontaktid),
+            ["WaehrID"] = currency,
+            ["DokKursDivi"] = 1,
+            ["DokKursMulti"] = 1,
         });
         var number = session.Query("SELECT COALESCE(MAX(TckNummer), 0) + 1 FROM TICKETS WHERE FirmaID = $1 AND TckRegID = $2 AND TckKJahr = $3",
             p_Firmaid, p_Tckregid, p_Tckkjahr)[0][0];

@@ -51,6 +51,7 @@ internal static class PackService_Insert
             ["MassID"] = massId,
             ["Snid"] = Rows.Value(p_Snid),
             ["AktErsatzText"] = Rows.Value(p_Text),
+            ["AktErsatzTextNoHTML"] = Rows.NoHtml(p_Text),
             ["AktErsatzMenge"] = p_Menge ?? 0,
             ["DepotID"] = Rows.Value(p_Depotid),
             ["SMFakArtID"] = invoiceTypeId,

@@ -190,7 +190,7 @@ internal static class PackVerkauflfs
             ["PreisEingabeInkl"] = inclusive,
             ["MwStID"] = article?[1] ?? note[7],
             ["ZeilenText"] = lineText,
-            ["ZeilenTextNoHTML"] = lineText,
+            ["ZeilenTextNoHTML"] = NoHtml(lineText),
             ["DepotID"] = note[0],
             ["GegenDepotID"] = note[1],
             ["CreateUser"] = session.ClientInfo,
