@@ -61,7 +61,7 @@ internal static class OracleSql
         connection.CreateFunction("TO_DATE", (string? text, string? format) => ToDate(text, format));
         connection.CreateFunction("TRUNC", (object? value) => Trunc(value));
         connection.CreateFunction("SEQ_VO", (string name) => NextId(connection, name), isDeterministic: false);
-        // string.Contains(value, StringComparison.OrdinalIgnoreCase) in a LINQ query (ServerMethodCallTranslator).
+        // string.Contains(value, StringComparison.OrdinalIgnoreCase) in a LINQ query (Entity/OracleMethodCallTranslator).
         connection.CreateFunction("CONTAINS_IGNORECASE", (string? text, string? value) =>
             text == null || value == null ? (bool?)null : text.Contains(value, StringComparison.OrdinalIgnoreCase));
         connection.CreateFunction("PACKAGE_FUNCTION", (object?[] arguments) => PackageRoutines.RunFunction(connection, arguments), isDeterministic: false);
