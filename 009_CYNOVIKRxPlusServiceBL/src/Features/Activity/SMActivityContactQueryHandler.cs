@@ -49,7 +49,7 @@ public class SMActivityContactQueryHandler(ServicemanagementContext context, Ser
         public string? ArticleDepotid { get; set; }
         public double ArticleQuantity { get; set; }
         public string? SerialNumberDepotid { get; set; }
-        public double SerialNumberQuantity { get; set; }
+        public double? SerialNumberQuantity { get; set; }
     }
 
     private class ArticleQuantityPreCalculation
