@@ -76,6 +76,9 @@ public class AccessdataSettingsJobsTests
         Assert.Equal("Router", items[1].GetProperty("note").GetString());
         Assert.Equal(3, withInactive.GetProperty("data").GetArrayLength());
         Assert.Equal(2L, Single(rx.Program, "SELECT count(*) FROM HISTORYZUGRIFFSDATEN WHERE HistZugDatenArt = 1 AND KunId = '00100000000501'")[0]);
+        // a search text that no article text holds still filters by note and user
+        var searched = await rx.Client.GetFromJsonAsync<JsonElement>("api/Accessdata/list?customerId=00100000000501&searchtext=router");
+        Assert.Equal("00100000000902", Assert.Single(searched.GetProperty("data").EnumerateArray()).GetProperty("id").GetString());
     }
 
     [Fact]

@@ -151,7 +151,7 @@ public class RxMasterDataJobsTests
 
         var posted = await (await rx.Client.PostAsJsonAsync("api/common/ServiceManagementComment", new { fkId = "00100000000971", type = 1, note = "Customer called", external = true })).Content.ReadFromJsonAsync<JsonElement>();
         var id = posted.GetProperty("id").GetString();
-        await Ok(await rx.Client.PatchAsJsonAsync("api/common/ServiceManagementComment", new { id, note = "Customer called twice" }));
+        await Ok(await rx.Client.PatchAsJsonAsync("api/common/ServiceManagementComment", new { id, note = "Customer called twice", date = "2025-03-12T08:00:00.000Z" }));
         var patched = Assert.Single((await Get(rx, "api/common/ServiceManagementComment?type=1&fkId=00100000000971")).EnumerateArray());
         await Ok(await rx.Client.PatchAsJsonAsync("api/common/ServiceManagementCommentSetAllExternalUnreadToRead", new { fkId = "00100000000971", type = 1 }));
         var read = Single(rx, "SELECT SMNotizGelesenAm FROM SMNOTIZEN WHERE SMNotizID = $1", id)[0];
@@ -161,6 +161,7 @@ public class RxMasterDataJobsTests
 
         Assert.Equal(("00100000000971", true, "00100000000951"), (posted.GetProperty("fkId").GetString(), posted.GetProperty("external").GetBoolean(), posted.GetProperty("employee").GetProperty("id").GetString()));
         Assert.Contains("Customer called twice", patched.GetProperty("note").GetString());
+        Assert.Equal("2025-03-12T08:00:00.000Z", patched.GetProperty("date").GetString()); // the date's time, not the creation's
         Assert.NotNull(read);
         Assert.Equal(new object?[] { 1L, null }, put);
         Assert.Equal("true", deleted);
@@ -408,11 +409,13 @@ public class RxMasterDataJobsTests
 
         var patched = await Ok(await rx.Client.PatchAsJsonAsync("api/serialnumber", new { id = "00100000000901", customerId = "00100000000991", location = "cellar" }));
         var serialnumber = Assert.Single((await Get(rx, "api/serialnumber?customerId=00100000000991")).EnumerateArray());
+        var byNumber = Assert.Single((await Get(rx, "api/serialnumber?number=sn-7")).EnumerateArray());
         var counter = Assert.Single((await Get(rx, "api/serialnumber/counter?serialnumberId=00100000000901")).EnumerateArray());
         var detail = Assert.Single((await Get(rx, "api/serialnumber/details?serialnumberId=00100000000901")).EnumerateArray());
 
         Assert.Equal("00100000000901", patched);
         Assert.Equal(("SN-7", "cellar"), (serialnumber.GetProperty("number").GetString(), serialnumber.GetProperty("location").GetString()));
+        Assert.Equal("00100000000901", byNumber.GetProperty("id").GetString());
         Assert.Equal(("KWH", "METER"), (counter.GetProperty("counterType").GetString(), counter.GetProperty("articleCode").GetString()));
         Assert.Equal(("VALVE", 2.0), (detail.GetProperty("article").GetString(), detail.GetProperty("quantity").GetDouble()));
     }

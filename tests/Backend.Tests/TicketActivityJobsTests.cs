@@ -140,12 +140,13 @@ public class TicketActivityJobsTests
         var id = await Send(rx, HttpMethod.Post, "api/ticket/article", new { ticketId, articleId = "00100000000981" });
 
         var listed = Assert.Single((await Get(rx, $"api/ticket/article?ticketId={ticketId}")).EnumerateArray());
-        var patched = await Send(rx, HttpMethod.Patch, "api/ticket/article", new { id, articleId = "00100000000981", serialnumberId = "00100000000985" });
+        var patched = await Send(rx, HttpMethod.Patch, "api/ticket/article", new { id, articleId = "00100000000981", serialnumberId = "00100000000985", serialnumberLocation = "cellar" });
         var snid = Single(rx, "SELECT Snid FROM TICKETSARTIKEL WHERE TckArtID = $1", id)[0];
         var deleted = await Send(rx, HttpMethod.Delete, "api/ticket/article", new { id });
 
         Assert.Equal((id, "FILTER"), (listed.GetProperty("id").GetString(), listed.GetProperty("articleCode").GetString()));
         Assert.Equal(("true", "00100000000985"), (patched, snid));
+        Assert.Equal("cellar", Single(rx, "SELECT SNStandort FROM SERIENNUMMERN")[0]);
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM TICKETSARTIKEL"));
     }
@@ -169,6 +170,9 @@ public class TicketActivityJobsTests
         using var rx = Service();
         rx.Program.Services.GetRequiredService<IConfiguration>()["RxPlusService:IosApiUrl"] = "";
         rx.Program.Services.GetRequiredService<IConfiguration>()["RxPlusService:StateId_ActivityAllocation"] = "00100000000923";
+        rx.Program.Services.GetRequiredService<IConfiguration>()["RxPlusService:StateId_ActivityClosing"] = "00100000000924";
+        rx.Program.Services.GetRequiredService<IConfiguration>()["RxPlusService:StateId_TicketCompleted"] = "00100000000925";
+        Row(rx, "SMZUSTAENDE", new() { ["SMZustandID"] = "00100000000924", ["FirmaID"] = "001", ["SMZustandKode"] = "DONE", ["SMZustandStatus"] = (int)CYNOVIK.MasterData.BL.Common.Enums.SMState.Done });
         Row(rx, "MITARBEITER", new() { ["MitArbID"] = "00100000000952", ["FirmaID"] = "001" });
         var activityId = (await NewTicket(rx)).GetProperty("activityId").GetString();
 
@@ -180,6 +184,11 @@ public class TicketActivityJobsTests
         Assert.Contains("Seal replaced", (string?)text);
         Assert.Equal("true", allocated);
         Assert.Equal(new object?[] { "00100000000952", "00100000000923" }, Single(rx, "SELECT MitArbID, SMZustandID FROM AKTIVITAETEN WHERE AktID = $1", activityId));
+        // its only activity closed (a Done state), the ticket is completed
+        await Send(rx, HttpMethod.Patch, "api/activity", new { id = activityId, state = "Closing" });
+        Assert.Equal("00100000000925", Single(rx, "SELECT SMZustandID FROM TICKETS")[0]);
+        // the program's own output (not only the tests') brings the request builder of AddRefitClient<IIosApi>()
+        Assert.Contains("\"Refit.Reflection/", File.ReadAllText(Path.ChangeExtension(typeof(CYNOVIK.RxPlusService.Api.Startup).Assembly.Location, ".deps.json")));
     }
 
     [Fact]
@@ -199,6 +208,17 @@ public class TicketActivityJobsTests
         Assert.Contains("spare seal", (string?)text);
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM AKTERSATZTEILE"));
+
+        // outgoing: the stock check is of the article found by its code, and of the quantity added
+        var byCode = await rx.Client.PostAsJsonAsync("api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 1000, direction = 1, date = "2025-03-05" });
+        Assert.False(byCode.IsSuccessStatusCode);
+        Assert.Contains("Article 00100000000981 not", (string?)Single(rx, "SELECT group_concat(Prottext) FROM PROTOKOLL")[0]);
+        Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000982", ["FirmaID"] = "001", ["ArtKode"] = "SEAL", ["MassID"] = "00100000000971", ["ArtSeriennummer"] = 1, ["ArtSNProduktionsNr"] = 1 });
+        Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000987", ["FirmaID"] = "001", ["ArtID"] = "00100000000982", ["SNSeriennummer"] = "LOT-1" });
+        Row(rx, "SERIENNUMMERNSUMMEN", new() { ["SNSumID"] = "00100000000988", ["FirmaID"] = "001", ["Snid"] = "00100000000987", ["DepotID"] = "00100000000961", ["SNSumEingangMenge"] = 10 });
+        var outgoing = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, serialnumberId = "00100000000987", quantity = 4, direction = 1, date = "2025-03-05" });
+        var raised = await rx.Client.PatchAsJsonAsync("api/activity/sparepart", new { id = outgoing, quantity = 40 });
+        Assert.Contains("Only 10 of 36 in stock", await raised.Content.ReadAsStringAsync());
     }
 
     [Fact]
@@ -245,16 +265,20 @@ public class TicketActivityJobsTests
         var activityId = ticket.GetProperty("activityId").GetString();
         // the list holds the ticket's articles with a serial number
         Row(rx, "TICKETSARTIKEL", new() { ["TckArtID"] = "00100000000987", ["FirmaID"] = "001", ["TckID"] = ticket.GetProperty("ticketId").GetString()!, ["ArtID"] = "00100000000981", ["Snid"] = "00100000000985" });
+        // a number characteristic (FeldTyp 2) for the activity's maintenance type
+        Query(rx, "UPDATE AKTIVITAETEN SET KlaidWartungstyp = '00100000000701'");
+        Row(rx, "QUALITAETSMERKMALE", new() { ["QualMerkID"] = "00100000000711", ["FirmaID"] = "001", ["QualmerkKode"] = "PRESSURE", ["QualmerkFeldTyp"] = 2 });
+        Row(rx, "QUALITAETSMERKMALEGRUPPEN", new() { ["QualMerkGrpID"] = "00100000000721", ["FirmaID"] = "001", ["KlaID"] = "00100000000701", ["QualMerkID"] = "00100000000711" });
 
-        var id = await Send(rx, HttpMethod.Post, "api/qualitycontrol", new { activityId, serialnumberId = "00100000000985", values = Array.Empty<object>() });
+        var id = await Send(rx, HttpMethod.Post, "api/qualitycontrol", new { activityId, serialnumberId = "00100000000985" });
         var written = Single(rx, "SELECT AktID, Snid, ArtID, MitarbID FROM QUALITAETSKONTROLLEN WHERE QkID = $1", id);
         var listed = await Get(rx, $"api/qualitycontrol?activityId={activityId}");
         var ticketArticle = await Get(rx, $"api/qualitycontrol/ticketarticle?activityIds={activityId}");
-        var patched = await Send(rx, HttpMethod.Patch, "api/qualitycontrol", new { id, values = Array.Empty<object>() });
+        var patched = await Send(rx, HttpMethod.Patch, "api/qualitycontrol", new { id });
         var deleted = await Send(rx, HttpMethod.Delete, "api/qualitycontrol", new { id, values = Array.Empty<object>() });
 
         Assert.Equal(new object?[] { activityId, "00100000000985", "00100000000981", "00100000000951" }, written);
-        Assert.Empty(listed.EnumerateArray()); // the article has no quality characteristics: nothing to show
+        Assert.Equal("Decimal", Assert.Single(Assert.Single(listed.EnumerateArray()).GetProperty("characteristics").EnumerateArray()).GetProperty("qualityCharacteristicFieldTyp").GetString());
         Assert.Equal(JsonValueKind.Array, ticketArticle.ValueKind);
         Assert.Equal(id, patched);
         Assert.Equal("true", deleted);

@@ -1,8 +1,9 @@
 namespace CYNOVIK.MasterData.BL.Common.Enums;
 
 /// <summary>
-/// Service-management state (SMZustaende.Status) of tickets and activities, in steps of 100 with
-/// Allocation at 200. Activ, All and UserFilterActivitiesToPlanning are filters, never stored.
+/// Service-management state (SMZustaende.Status) of tickets and activities. Editing (3) and Done (4)
+/// are the statuses the handlers read (quality control, ticket completed); Allocation is 200.
+/// Activ, All and UserFilterActivitiesToPlanning are filters, never stored.
 /// </summary>
 public enum SMState
 {
@@ -11,10 +12,10 @@ public enum SMState
     Open = 100,
     Allocation = 200,
     Reactivation = 250,
-    Editing = 300,
+    Editing = 3,
     EditingInPlanning = 350,
     Working = 400,
-    Done = 500,
+    Done = 4,
     Closing = 600,
     ClosingWithVerification = 610,
     ClosingWithAFollowupVisit = 620,

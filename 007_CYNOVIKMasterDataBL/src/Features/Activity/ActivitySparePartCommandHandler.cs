@@ -116,7 +116,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
                 #region Fehlermaterial
                 if (request.Direction == SparePartDirectionType.Outgoing)
                 {
-                    await this.CheckAvailability(companyId, request.ArticleId, request.SerialnumberId, request.DepositId, request.Quantity, cancellationToken);
+                    await this.CheckAvailability(companyId, article.ID, request.SerialnumberId, request.DepositId, request.Quantity, cancellationToken);
                 }
                 #endregion Fehlermaterial
 
@@ -201,7 +201,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
 
                 #region Fehlermaterial
                 if (aktErsatzteil.Richtung == (int)SparePartDirectionType.Outgoing && request.Quantity.HasValue && Math.Round((decimal)aktErsatzteil.Menge, 3) != Math.Round(request.Quantity.GetValueOrDefault(), 3))
-                    await this.CheckAvailability(aktErsatzteil.FirmaID, aktErsatzteil.ArtID, aktErsatzteil.Snid, aktErsatzteil.DepotID, Math.Round((decimal)aktErsatzteil.Menge - request.Quantity.GetValueOrDefault(), 3), cancellationToken);
+                    await this.CheckAvailability(aktErsatzteil.FirmaID, aktErsatzteil.ArtID, aktErsatzteil.Snid, aktErsatzteil.DepotID, Math.Round(request.Quantity.GetValueOrDefault() - (decimal)aktErsatzteil.Menge, 3), cancellationToken);
                 #endregion Fehlermaterial
 
                 #region Ersatzteil update

@@ -136,6 +136,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                     ContactId = request.ContactId,
                     Serialnumber = request.Serialnumber,
                     SerialnumberId = request.SerialnumberId,
+                    SerialnumberLocation = request.SerialnumberLocation,
                 },
                 cancellationToken);
 

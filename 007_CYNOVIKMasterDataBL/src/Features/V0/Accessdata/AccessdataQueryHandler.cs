@@ -112,12 +112,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Accessdata
                 var articleIds = await _MasterDataContextReadOnly.ArtikelSuchTexte.Where(q => q.FirmaID == companyId && q.Typ == 1 && q.Text.ToUpper().Contains(request.Searchtext)).Select(q => q.ArtID).Distinct().ToListAsync(cancellationToken);
                 articleIds.AddRange(await _MasterDataContextReadOnly.ArtikelTexte.Where(q => q.FirmaID == companyId && q.TextSucheNoHtml.ToUpper().Contains(request.Searchtext)).Select(q => q.ArtID).Distinct().ToListAsync(cancellationToken));
 
-                // The note, second note and user columns are searched only when at least one
-                // article text matched; with no match, no text filter is applied.
-                if (articleIds.Any())
-                {
-                    accessdataQuery = accessdataQuery.Where(q => articleIds.Contains(q.Seriennummern.ArtID) || q.Bemerkung.ToUpper().Contains(request.Searchtext) || q.Bemerkung2.ToUpper().Contains(request.Searchtext) || q.User.ToUpper().Contains(request.Searchtext));
-                }
+                accessdataQuery = accessdataQuery.Where(q => articleIds.Contains(q.Seriennummern.ArtID) || q.Bemerkung.ToUpper().Contains(request.Searchtext) || q.Bemerkung2.ToUpper().Contains(request.Searchtext) || q.User.ToUpper().Contains(request.Searchtext));
             }
 
             // A null InactiveAlso counts as false, so inactive rows are hidden unless explicitly

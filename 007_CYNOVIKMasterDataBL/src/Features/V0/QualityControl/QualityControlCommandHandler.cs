@@ -187,7 +187,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
 
             // Each value is kept only if its quality characteristic exists. Unknown characteristic
             // IDs are skipped without an error.
-            foreach (var requestValue in request.Values)
+            foreach (var requestValue in request.Values ?? [])
             {
                 var qualityCharacteristic = await _context.Qualitaetsmerkmale
                 .Where(q => q.ID == requestValue.QualityCharacteristicId)
@@ -322,7 +322,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
 
             try
             {
-                foreach (var requestValue in request.Values)
+                foreach (var requestValue in request.Values ?? [])
                 {
                     var qualityCharacteristic = await _context.Qualitaetsmerkmale
                     .Where(q => q.ID == requestValue.QualityCharacteristicId)

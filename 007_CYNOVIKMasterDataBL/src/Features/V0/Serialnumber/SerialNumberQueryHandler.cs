@@ -77,7 +77,7 @@ public class SerialnumberQueryHandler(
         }
         if (!string.IsNullOrWhiteSpace(request.Number))
         {
-            text = $"{text} and ((UPPER(Trim(Seriennummern.Snseriennummer)) = '{EscapeSql(request.Number)}') OR (UPPER(Trim(Seriennummern.Snherstellerseriennummer)) = '{EscapeSql(request.Number)}'))";
+            text = $"{text} and ((UPPER(Trim(Seriennummern.Snseriennummer)) = '{EscapeSql(request.Number.Trim().ToUpper())}') OR (UPPER(Trim(Seriennummern.Snherstellerseriennummer)) = '{EscapeSql(request.Number.Trim().ToUpper())}'))";
         }
         if (!string.IsNullOrWhiteSpace(request.CustomerId))
         {

@@ -100,6 +100,7 @@ public class ServiceManagementCommentCommandHandler(ServicemanagementContext con
             commentDb.MitArbID = request.EmployeeId;
             commentDb.Text = request.Note;
             commentDb.Datum = request.Date;
+            commentDb.Zeit = 0;
             commentDb.GelesenAm = request.ReadOn;
             commentDb.SentOn = request.SentOn;
             commentDb.IntExt = (request.External ?? false) ? 2 : 1;
@@ -140,6 +141,7 @@ public class ServiceManagementCommentCommandHandler(ServicemanagementContext con
             }
             if (request.Date != null) {
                 commentDb.Datum = request.Date;
+                commentDb.Zeit = 0;
             }
             if (request.ReadOn != null) {
                 commentDb.GelesenAm = (DateTime)request.ReadOn;
