@@ -22,9 +22,12 @@ public class ArticleWarehouseJobsTests
         // The article query reads the company's article classifications and additional fields: it needs a definition of each.
         Row(core.Program, "KLASSIFIZIERUNGSDEF", new() { ["KlaDefID"] = "00100000000901", ["FirmaID"] = "001", ["KlaDefKode"] = "GR", ["KlaDefTyp"] = 3 });
         Row(core.Program, "ZUSATZFELDERDEF", new() { ["ZusFeldDefID"] = "00100000001001", ["FirmaID"] = "001", ["ZusFeldDefKode"] = "FARBE", ["ZusFeldDefTyp"] = 3 });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001", ["SprReihenfolge"] = "1" });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "IT ", ["FirmaID"] = "001", ["SprReihenfolge"] = "2" });
 
+        // a text in Italian only: the user (German) finds the article all the same
         var id = await Send(core.Client, HttpMethod.Post, "api/v1/Articles",
-            new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "DE", text = "Pumpe" } } });
+            new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "IT", text = "Pompa" } } });
         var count = (await Get(core.Client, "api/v1/Articles/count?code=pump")).GetInt64();
         var list = await Get(core.Client, "api/v1/Articles/list");
         var all = await Get(core.Client, "api/v1/Articles?model=P1");
@@ -36,6 +39,9 @@ public class ArticleWarehouseJobsTests
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("P2", article.GetProperty("model").GetString());
         Assert.Equal("00100000000801", article.GetProperty("measurementUnit").GetProperty("id").GetString());
+        var description = Assert.Single(article.GetProperty("descriptions").EnumerateArray());
+        Assert.Equal("IT ", description.GetProperty("language").GetString());
+        Assert.Contains("Pompa", description.GetProperty("textHtml").GetString());
     }
 
     [Fact]
@@ -191,7 +197,7 @@ public class ArticleWarehouseJobsTests
     {
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Prices/count")).EnsureSuccessStatusCode();
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000401", ["Firmaid"] = "001" });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "VK" });
         var prices = new[] { ("00100000001301", "ArtID", Article), ("00100000001302", "KunID", "00100000000201"), ("00100000001303", "LiefID", "00100000000202"), ("00100000001304", "PreisAktID", "00100000000203") };
         foreach (var (id, column, value) in prices)

@@ -56,8 +56,11 @@ public class CommonInfoboxJobsTests
         Insert(core.Program, "MWSTKODES", ("MwStID", "00100000001101"), ("FirmaID", "001"), ("MwStKode", "22"), ("MwStProzent", 22), ("MwStInAktiv", 0));
         Insert(core.Program, "MWSTKODES", ("MwStID", "00100000001102"), ("FirmaID", "001"), ("MwStKode", "OLD"), ("MwStProzent", 20), ("MwStInAktiv", 1));
         Insert(core.Program, "MWSTKODES", ("MwStID", "00200000001103"), ("FirmaID", "002"), ("MwStKode", "10"), ("MwStProzent", 10), ("MwStInAktiv", 0));
-        Insert(core.Program, "VIEWZAHLUNGSARTEN", ("Zartid", "00100000001201"), ("Firmaid", "001"), ("Sprid", "DE "), ("Zartkode", "BAR"), ("Zartbezeichnung", "Bar"), ("Zartinaktiv", 0));
-        Insert(core.Program, "VIEWZAHLUNGSARTEN", ("Zartid", "00100000001201"), ("Firmaid", "001"), ("Sprid", "IT "), ("Zartkode", "BAR"), ("Zartbezeichnung", "Contanti"), ("Zartinaktiv", 0));
+        Insert(core.Program, "SPRACHEN", ("SprID", "DE "), ("FirmaID", "001"), ("SprReihenfolge", "1"));
+        Insert(core.Program, "SPRACHEN", ("SprID", "IT "), ("FirmaID", "001"), ("SprReihenfolge", "2"));
+        Insert(core.Program, "ZAHLUNGSARTEN", ("ZartID", "00100000001201"), ("FirmaID", "001"), ("ZartKode", "BAR"), ("TxtID", "00100000001211"), ("ZArtInAktiv", 0));
+        Insert(core.Program, "TEXTE", ("TxtID", "00100000001211"), ("SprID", "DE "), ("FirmaID", "001"), ("TxtText", "Bar"));
+        Insert(core.Program, "TEXTE", ("TxtID", "00100000001211"), ("SprID", "IT "), ("FirmaID", "001"), ("TxtText", "Contanti"));
 
         var vat = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/vats")).EnumerateArray());
         var paymentType = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/paymentTypes")).EnumerateArray());
@@ -125,10 +128,12 @@ public class CommonInfoboxJobsTests
         var patch = await core.Client.PatchAsJsonAsync("api/v1/Common/note", new { type = 1, id, subject = "Visit done", ok = true });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var written = Rows(core.Program, "SELECT KunID, MitArbID, KunNotizBetreff, KunNotizText, KunNotizOK FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id);
+        var listed = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/notes?type=1&fkId=00100000000501")).EnumerateArray());
         var delete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Common/note") { Content = JsonContent.Create(new { type = 1, id }) });
         Assert.True(delete.IsSuccessStatusCode, await delete.Content.ReadAsStringAsync());
 
         Assert.Equal(["00100000000501", "00100000000301", "Visit done", "Bring the offer", 1L], Assert.Single(written));
+        Assert.Equal((id, "Visit done"), (listed.GetProperty("id").GetString(), listed.GetProperty("subject").GetString()));
         Assert.Empty(Rows(core.Program, "SELECT * FROM KUNDENNOTIZEN"));
     }
 
@@ -139,11 +144,13 @@ public class CommonInfoboxJobsTests
         (await core.Client.GetAsync("api/v1/Common/classificationDefinition?type=1")).EnsureSuccessStatusCode();
         Insert(core.Program, "KLASSIFIZIERUNGSDEF", ("KlaDefID", "00100000000901"), ("FirmaID", "001"), ("KlaDefKode", "BR"), ("KlaDefTyp", 1), ("KlaDefBezeichnung1", "Branche"));
         Insert(core.Program, "KLASSIFIZIERUNGSDEF", ("KlaDefID", "00100000000902"), ("FirmaID", "001"), ("KlaDefKode", "AG"), ("KlaDefTyp", 2), ("KlaDefBezeichnung1", "Lieferant"));
-        Insert(core.Program, "KLASSIFIZIERUNGEN", ("KlaID", "00100000000911"), ("FirmaID", "001"), ("KlaDefID", "00100000000901"), ("KlaKode1", "IT"));
-        Insert(core.Program, "KLASSIFIZIERUNGEN", ("KlaID", "00100000000912"), ("FirmaID", "001"), ("KlaDefID", "00100000000901"), ("KlaKode1", "BAU"));
-        Insert(core.Program, "VIEWKLASSIFIZIERUNGEN", ("Klaid", "00100000000912"), ("Kladefid", "00100000000901"), ("Sprid", "DE "), ("Klakodegesamt", "BAU"), ("Klabezeichnung", "Bau"));
-        Insert(core.Program, "VIEWKLASSIFIZIERUNGEN", ("Klaid", "00100000000911"), ("Kladefid", "00100000000901"), ("Sprid", "DE "), ("Klakodegesamt", "IT"), ("Klabezeichnung", "Informatik"));
-        Insert(core.Program, "VIEWKLASSIFIZIERUNGEN", ("Klaid", "00100000000911"), ("Kladefid", "00100000000901"), ("Sprid", "IT "), ("Klakodegesamt", "IT"), ("Klabezeichnung", "Informatica"));
+        Insert(core.Program, "KLASSIFIZIERUNGEN", ("KlaID", "00100000000911"), ("FirmaID", "001"), ("KlaDefID", "00100000000901"), ("KlaKode1", "IT"), ("TxtID", "00100000000921"));
+        Insert(core.Program, "KLASSIFIZIERUNGEN", ("KlaID", "00100000000912"), ("FirmaID", "001"), ("KlaDefID", "00100000000901"), ("KlaKode1", "BAU"), ("TxtID", "00100000000922"));
+        Insert(core.Program, "SPRACHEN", ("SprID", "DE "), ("FirmaID", "001"), ("SprReihenfolge", "1"));
+        Insert(core.Program, "SPRACHEN", ("SprID", "IT "), ("FirmaID", "001"), ("SprReihenfolge", "2"));
+        Insert(core.Program, "TEXTE", ("TxtID", "00100000000922"), ("SprID", "DE "), ("FirmaID", "001"), ("TxtText", "Bau"));
+        Insert(core.Program, "TEXTE", ("TxtID", "00100000000921"), ("SprID", "DE "), ("FirmaID", "001"), ("TxtText", "Informatik"));
+        Insert(core.Program, "TEXTE", ("TxtID", "00100000000921"), ("SprID", "IT "), ("FirmaID", "001"), ("TxtText", "Informatica"));
         const string sheet = "api/v1/Common/classifications?type=1&fkId=00100000000501";
 
         var definition = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/classificationDefinition?type=1")).EnumerateArray());

@@ -19,9 +19,10 @@ public class PriceArticleRoutesTests
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Prices/count")).EnsureSuccessStatusCode();
         Row(core.Program, "WAEHRUNGEN", new() { ["WaehrID"] = "00100000000301", ["FirmaID"] = "001", ["WaehrKode"] = "EUR", ["WaehrHauptWaehrung"] = 1 });
-        // The price query reads the company's price keys from the view VIEWPREISSCHLUESSEL (a plain table here).
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000401", ["Firmaid"] = "001" });
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000402", ["Firmaid"] = "001" });
+        // The price query keeps the prices whose key is in the view VIEWPREISSCHLUESSEL of the company's languages.
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "LIST" });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000402", ["FirmaID"] = "001", ["PreisSchlKode"] = "SHOP" });
 
         var list = await Post(core.Client, "api/v1/Prices", new { articleId = Article, priceKey = new { id = "00100000000401" }, amount = 100m });
         var shop = await Post(core.Client, "api/v1/Prices", new

@@ -70,6 +70,8 @@ public class PurchaseRoutesTests
         Row(db, "TICKETS", "TckID, FirmaID, TckRegID", "'00100000000201', '001', '00100000000302'");
         Row(db, "MITARBEITER", "MitArbID, FirmaID, BenID, DepotID", "'00100000000101', '001', '00100000000001', '00100000000401'");
         Row(db, "ARTIKEL", "ArtID, FirmaID, ArtKode, MassID", "'00100000000501', '001', 'A1', '00100000000701'");
+        Row(db, "MASSEINHEITEN", "MassID, FirmaID, MassKode", "'00100000000701', '001', 'ST'");
+        Row(db, "SPRACHEN", "SprID, FirmaID", "'EN ', '001'");
         Row(db, "JAHRE", "JahrID, FirmaID, JahrTyp, JahrKode, JahrDatumBeginn, JahrDatumEnde",
             $"'00100000000901', '001', 1, '{DateTime.Today.Year}', '{DateTime.Today.Year}-01-01 00:00:00', '{DateTime.Today.Year}-12-31 00:00:00'");
 
@@ -77,11 +79,13 @@ public class PurchaseRoutesTests
             new { ticketId = "00100000000201", movements = new[] { new { position = 1, articleid = "00100000000501", quantity = 2, note = "urgent" } } });
         Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
         var orderId = (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("purchaseOrderId").GetString();
+        var line = Assert.Single((await rx.Client.GetFromJsonAsync<JsonElement>("api/ticket/purchaseorder?ticketId=00100000000201")).EnumerateArray());
 
         Assert.Equal(orderId, Query(db, "SELECT BestID FROM TICKETS WHERE TckID = '00100000000201'"));
         Assert.Equal("00100000000401", Query(db, $"SELECT d.DepotID FROM BESTELLUNGEN b JOIN DOKUMENTE d ON d.DokID = b.DokID WHERE b.BestID = '{orderId}'"));
         Assert.Equal("A1|00100000000701|2.0|urgent", Query(db,
             $"SELECT a.ArtKode || '|' || w.MassIDVPK1 || '|' || w.BestBewMenge || '|' || w.BestBewBemerkung FROM BESTELLUNGENBEWEGUNGEN w JOIN ARTIKEL a ON a.ArtID = w.ArtID WHERE w.BestID = '{orderId}'"));
+        Assert.Equal("ST", line.GetProperty("measurementUnit").GetString());
     }
 
     private static object Order(object movement) =>

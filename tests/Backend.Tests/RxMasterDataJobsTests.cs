@@ -98,9 +98,11 @@ public class RxMasterDataJobsTests
             type = 1, fkId = "00100000000991", subject = "Called", note = "wants an offer", employeeId = "00100000000951", notegroupId = "00100000000961",
         }));
         var row = Single(rx, "SELECT KunID, KunNotizBetreff, KunNotizTextNoRTF, MitArbID, Ntzgrpid FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id);
+        var listed = Assert.Single((await Get(rx, "api/common/note?type=1&fkId=00100000000991")).EnumerateArray());
         var deleted = await Ok(await rx.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/common/note") { Content = JsonContent.Create(new { id, type = 1 }) }));
 
         Assert.Equal(new object?[] { "00100000000991", "Called", "wants an offer", "00100000000951", "00100000000961" }, row);
+        Assert.Equal(id, listed.GetProperty("id").GetString());
         Assert.Equal("true", deleted);
         Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM KUNDENNOTIZEN")[0]);
     }
@@ -111,9 +113,8 @@ public class RxMasterDataJobsTests
         using var rx = new RxApi();
         Row(rx, "NOTIZENGRUPPEN", new() { ["Ntzgrpid"] = "00100000000961", ["FirmaID"] = "001", ["NtzGrpKode"] = "CALL", ["NtzGrpBezeichnung3"] = "Call" });
         Row(rx, "NOTIZENGRUPPEN", new() { ["Ntzgrpid"] = "00100000000962", ["FirmaID"] = "001", ["NtzGrpKode"] = "OLD", ["NtzGrpinaktiv"] = 1 });
-        // VIEWNOTIZENINFO is a plain table here
-        Row(rx, "VIEWNOTIZENINFO", new() { ["Notizid"] = "00100000000971", ["Firmaid"] = "001", ["Parentid"] = "00100000000991", ["Parenttype"] = "KUN", ["Notizbetreff"] = "Called" });
-        Row(rx, "VIEWNOTIZENINFO", new() { ["Notizid"] = "00100000000972", ["Firmaid"] = "001", ["Parentid"] = "00100000000991", ["Parenttype"] = "LIEF", ["Notizbetreff"] = "Supplier" });
+        Row(rx, "KUNDENNOTIZEN", new() { ["KunNotizID"] = "00100000000971", ["FirmaID"] = "001", ["KunID"] = "00100000000991", ["KunNotizBetreff"] = "Called" });
+        Row(rx, "LIEFERANTENNOTIZEN", new() { ["LiefNotizID"] = "00100000000972", ["FirmaID"] = "001", ["LiefID"] = "00100000000991", ["LiefNotizBetreff"] = "Supplier" });
 
         var groups = await Get(rx, "api/common/notegroup");
         var notes = await Get(rx, "api/common/note?type=1&fkId=00100000000991");
@@ -245,11 +246,11 @@ public class RxMasterDataJobsTests
     public async Task Serialnumber_contracts_only_active_and_the_tickets_it_was_in()
     {
         using var rx = new RxApi();
-        // VIEWSMVERTRAEGE is a plain table here
-        Row(rx, "VIEWSMVERTRAEGE", new() { ["Smvertrid"] = "00100000000961", ["Firmaid"] = "001", ["Sprid"] = "EN ", ["Snid"] = "00100000000901", ["Smvertrkey"] = "FULL",
-            ["Smvertrgueltigvon"] = "2020-01-01 00:00:00", ["Smvertrgueltigbis"] = "2099-12-31 00:00:00", ["Smvertrerledigt"] = 0 });
-        Row(rx, "VIEWSMVERTRAEGE", new() { ["Smvertrid"] = "00100000000962", ["Firmaid"] = "001", ["Sprid"] = "EN ", ["Snid"] = "00100000000901", ["Smvertrkey"] = "OLD",
-            ["Smvertrgueltigvon"] = "2010-01-01 00:00:00", ["Smvertrgueltigbis"] = "2099-12-31 00:00:00", ["Smvertrerledigt"] = 1 });
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
+        Row(rx, "SMVERTRAEGE", new() { ["SMVertrID"] = "00100000000961", ["FirmaID"] = "001", ["Snid"] = "00100000000901", ["SMVertrNummer"] = 1,
+            ["SMVertrGueltigVon"] = "2020-01-01 00:00:00", ["SMVertrGueltigBis"] = "2099-12-31 00:00:00", ["SMVertrErledigt"] = 0 });
+        Row(rx, "SMVERTRAEGE", new() { ["SMVertrID"] = "00100000000962", ["FirmaID"] = "001", ["Snid"] = "00100000000901", ["SMVertrNummer"] = 2,
+            ["SMVertrGueltigVon"] = "2010-01-01 00:00:00", ["SMVertrGueltigBis"] = "2099-12-31 00:00:00", ["SMVertrErledigt"] = 1 });
         Row(rx, "REGISTER", new() { ["RegID"] = "00100000000911", ["FirmaID"] = "001", ["RegKode"] = "TCK" });
         Row(rx, "SMZUSTAENDE", new() { ["SMZustandID"] = "00100000000921", ["FirmaID"] = "001", ["SMZustandKode"] = "NEW", ["SMZustandBezeichnung3"] = "New" });
         Row(rx, "TICKETS", new() { ["TckID"] = "00100000000971", ["FirmaID"] = "001", ["TckRegID"] = "00100000000911", ["TckKJahr"] = "2025", ["TckNummer"] = 4, ["SMZustandID"] = "00100000000921", ["TckBeschreibung"] = "Leaks" });
@@ -260,7 +261,7 @@ public class RxMasterDataJobsTests
         var tickets = await Get(rx, "api/serialnumber/tickets?serialnumberId=00100000000901");
 
         Assert.Equal(2, all.GetArrayLength());
-        Assert.Equal("FULL", Assert.Single(active.EnumerateArray()).GetProperty("code").GetString());
+        Assert.Equal("1", Assert.Single(active.EnumerateArray()).GetProperty("code").GetString());
         var ticket = Assert.Single(tickets.EnumerateArray());
         Assert.Equal(("00100000000971", "TCK-2025-4", "Leaks"), (ticket.GetProperty("id").GetString(), ticket.GetProperty("code").GetString(), ticket.GetProperty("description").GetString()));
     }
@@ -293,11 +294,12 @@ public class RxMasterDataJobsTests
         Row(rx, "KLASSIFIZIERUNGSDEF", new() { ["KlaDefID"] = "00100000000941", ["FirmaID"] = "001", ["KlaDefKode"] = "CAUSE", ["KlaDefTyp"] = 15, ["KlaDefBezeichnung3"] = "Cause" });
         Row(rx, "KLASSIFIZIERUNGEN", new() { ["KlaID"] = "00100000000951", ["FirmaID"] = "001", ["KlaDefID"] = "00100000000941", ["KlaKode1"] = "WEAR" });
         Row(rx, "KLASSIFIZIERUNGEN", new() { ["KlaID"] = "00100000000952", ["FirmaID"] = "001", ["KlaDefID"] = "00100000000941", ["KlaKode1"] = "MISUSE" });
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
         const string ticket = "00100000000971", other = "00100000000972";
 
         var definitions = await Get(rx, "api/common/classificationDefinition?type=15");
         var ticketDefinitions = await Get(rx, "api/common/classificationDefinitionTicket");
-        Assert.Equal("true", await Ok(await rx.Client.PostAsJsonAsync("api/common/classificationsOfTickets", new { fkId = ticket, type = 15, classifications = new[] { new { classificationId = "00100000000951" } } })));
+        Assert.Equal("true", await Ok(await rx.Client.PostAsJsonAsync("api/common/classificationsOfTickets", new { fkId = ticket, type = 15, classifications = new[] { new { classificationDefinitionId = "00100000000941", value = "wear" } } })));
         Assert.Equal("true", await Ok(await rx.Client.PostAsJsonAsync("api/common/classifications", new { fkId = other, type = 15, classifications = new[] { new { classificationId = "00100000000951" } } })));
         var id = (string)Single(rx, "SELECT TckKlaID FROM TICKETSKLASSIFIZIERUNGEN WHERE TckID = $1", ticket)[0]!;
         var otherId = (string)Single(rx, "SELECT TckKlaID FROM TICKETSKLASSIFIZIERUNGEN WHERE TckID = $1", other)[0]!;

@@ -187,7 +187,10 @@ public class TicketActivityJobsTests
     {
         using var rx = Service();
         var activityId = (await NewTicket(rx)).GetProperty("activityId").GetString();
-        var id = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity = 2.5, direction = 0, date = "2025-03-05" });
+        // outgoing: 3 of the article in the user's depot
+        Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000991", ["FirmaID"] = "001", ["ArtID"] = "00100000000981", ["DepotID"] = "00100000000961",
+            ["ArtLagerBJahr"] = "2025", ["ArtLagerEingangMenge"] = 5, ["ArtLagerAusgangMenge"] = 2 });
+        var id = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity = 2.5, direction = 1, date = "2025-03-05" });
 
         var listed = Assert.Single((await Get(rx, $"api/activity/sparepart?activityId={activityId}")).EnumerateArray());
         var patched = await Send(rx, HttpMethod.Patch, "api/activity/sparepart", new { id, description = "spare seal" });
