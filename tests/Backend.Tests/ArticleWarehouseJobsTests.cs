@@ -292,6 +292,7 @@ public class ArticleWarehouseJobsTests
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000802", ["FirmaID"] = "001", ["MassKode"] = "BOX" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "FRAME", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000511", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["SprID"] = "DE " });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Other, ["FirmaID"] = "001", ["ArtKode"] = "SCREW", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "NUT", ["MassID"] = "00100000000801" });
         var partList = await Send(core.Client, HttpMethod.Post, "api/v1/PartLists",

@@ -67,6 +67,7 @@ public class PriceArticleRoutesTests
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000801", ["FirmaID"] = "001", ["MassKode"] = "PCS" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "FRAME", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000511", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["SprID"] = "DE " });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000502", ["FirmaID"] = "001", ["ArtKode"] = "SCREW", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "NUT", ["MassID"] = "00100000000801" });
 
@@ -112,6 +113,7 @@ public class PriceArticleRoutesTests
     {
         using var rx = new RxApi();
         Row(rx.Program, "PROGRAMMMODULE", new() { ["PrgModID"] = "00100000001001", ["PrgModKode"] = "STI", ["PrgModAktiv"] = 1 });
+        Row(rx.Program, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
         foreach (var (id, code) in new[] { (Article, "P-100"), ("00100000000502", "P-200") })
         {
             Row(rx.Program, "ARTIKEL", new() { ["ArtID"] = id, ["FirmaID"] = "001", ["ArtKode"] = code });

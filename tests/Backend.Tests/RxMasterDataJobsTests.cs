@@ -401,6 +401,7 @@ public class RxMasterDataJobsTests
         using var rx = new RxApi();
         Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000501", ["FirmaID"] = "001", ["ArtKode"] = "METER", ["ArtSuchText"] = "Meter", ["ArtSeriennummer"] = 1 });
         Row(rx, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000511", ["FirmaID"] = "001", ["ArtID"] = "00100000000501", ["ArtTxtNummer"] = 1, ["SprID"] = "EN " });
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
         Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000502", ["FirmaID"] = "001", ["ArtKode"] = "VALVE", ["ArtSuchText"] = "Valve" });
         Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000901", ["FirmaID"] = "001", ["ArtID"] = "00100000000501", ["SNSeriennummer"] = "SN-7" });
         Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000902", ["FirmaID"] = "001", ["ArtID"] = "00100000000501", ["SNSeriennummer"] = "SN-8" });

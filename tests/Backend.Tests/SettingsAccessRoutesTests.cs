@@ -127,6 +127,7 @@ public class SettingsAccessRoutesTests
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Common/notes?type=1")).EnsureSuccessStatusCode();
         core.Program.Execute("""
+            PRAGMA foreign_keys = OFF;
             INSERT INTO KUNDENNOTIZEN (KunNotizID, FirmaID, KunID, KunNotizText, KunNotizOK)
             VALUES ('00100000000801', '001', '00100000000501',
                 '{\rtf1\ansi\ansicpg1250\deff0{\fonttbl\f0\fswiss Helvetica;}\f0\pard Zahlung \''9c\''e6 \{bar\}\par
