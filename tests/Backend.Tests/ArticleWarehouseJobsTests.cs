@@ -21,9 +21,12 @@ public class ArticleWarehouseJobsTests
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000801", ["FirmaID"] = "001", ["MassKode"] = "PCS" });
         Row(core.Program, "WAEHRUNGEN", new() { ["WaehrID"] = "00100000000601", ["FirmaID"] = "001", ["WaehrKode"] = "EUR", ["WaehrHauptWaehrung"] = 1 });
         Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "VK" });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001", ["SprReihenfolge"] = "1" });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "IT ", ["FirmaID"] = "001", ["SprReihenfolge"] = "2" });
 
+        // a text in Italian only: the user (German) finds the article all the same
         var id = await Send(core.Client, HttpMethod.Post, "api/v1/Articles",
-            new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "DE", text = "Pumpe" } } });
+            new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "IT", text = "Pompa" } } });
         var count = (await Get(core.Client, "api/v1/Articles/count?code=pump")).GetInt64();
         var list = await Get(core.Client, "api/v1/Articles/list");
         var all = await Get(core.Client, "api/v1/Articles?model=P1");
@@ -38,6 +41,9 @@ public class ArticleWarehouseJobsTests
         Assert.Equal("P2", article.GetProperty("model").GetString());
         Assert.Equal("00100000000801", article.GetProperty("measurementUnit").GetProperty("id").GetString());
         Assert.Equal(12.5m, Assert.Single(prices.EnumerateArray()).GetProperty("amount").GetDecimal());
+        var description = Assert.Single(article.GetProperty("descriptions").EnumerateArray());
+        Assert.Equal("IT ", description.GetProperty("language").GetString());
+        Assert.Contains("Pompa", description.GetProperty("textHtml").GetString());
     }
 
     [Fact]
@@ -193,7 +199,7 @@ public class ArticleWarehouseJobsTests
     {
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Prices/count")).EnsureSuccessStatusCode();
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000401", ["Firmaid"] = "001" });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "VK" });
         Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000402", ["FirmaID"] = "001", ["PreisSchlKode"] = "EK" });
         Row(core.Program, "PREISE", new() { ["PreisID"] = "00100000001305", ["FirmaID"] = "001", ["ArtID"] = Other, ["PreisSchlID"] = "00100000000402", ["PreisBetrag"] = 7,
@@ -295,6 +301,7 @@ public class ArticleWarehouseJobsTests
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000802", ["FirmaID"] = "001", ["MassKode"] = "BOX" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "FRAME", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000511", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["SprID"] = "DE " });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Other, ["FirmaID"] = "001", ["ArtKode"] = "SCREW", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "NUT", ["MassID"] = "00100000000801" });
         var partList = await Send(core.Client, HttpMethod.Post, "api/v1/PartLists",

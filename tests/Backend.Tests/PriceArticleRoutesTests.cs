@@ -19,9 +19,10 @@ public class PriceArticleRoutesTests
         using var core = new CoreApi();
         (await core.Client.GetAsync("api/v1/Prices/count")).EnsureSuccessStatusCode();
         Row(core.Program, "WAEHRUNGEN", new() { ["WaehrID"] = "00100000000301", ["FirmaID"] = "001", ["WaehrKode"] = "EUR", ["WaehrHauptWaehrung"] = 1 });
-        // The price query reads the company's price keys from the view VIEWPREISSCHLUESSEL (a plain table here).
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000401", ["Firmaid"] = "001" });
-        Row(core.Program, "VIEWPREISSCHLUESSEL", new() { ["Preisschlid"] = "00100000000402", ["Firmaid"] = "001" });
+        // The price query keeps the prices whose key is in the view VIEWPREISSCHLUESSEL of the company's languages.
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000401", ["FirmaID"] = "001", ["PreisSchlKode"] = "LIST" });
+        Row(core.Program, "PREISSCHLUESSEL", new() { ["PreisSchlID"] = "00100000000402", ["FirmaID"] = "001", ["PreisSchlKode"] = "SHOP" });
 
         var list = await Post(core.Client, "api/v1/Prices", new { articleId = Article, priceKey = new { id = "00100000000401" }, amount = 100m });
         var shop = await Post(core.Client, "api/v1/Prices", new
@@ -66,6 +67,7 @@ public class PriceArticleRoutesTests
         Row(core.Program, "MASSEINHEITEN", new() { ["MassID"] = "00100000000801", ["FirmaID"] = "001", ["MassKode"] = "PCS" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = Article, ["FirmaID"] = "001", ["ArtKode"] = "FRAME", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000511", ["FirmaID"] = "001", ["ArtID"] = Article, ["ArtTxtNummer"] = 1, ["SprID"] = "DE " });
+        Row(core.Program, "SPRACHEN", new() { ["SprID"] = "DE ", ["FirmaID"] = "001" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000502", ["FirmaID"] = "001", ["ArtKode"] = "SCREW", ["MassID"] = "00100000000801" });
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "NUT", ["MassID"] = "00100000000801" });
 
@@ -111,6 +113,7 @@ public class PriceArticleRoutesTests
     {
         using var rx = new RxApi();
         Row(rx.Program, "PROGRAMMMODULE", new() { ["PrgModID"] = "00100000001001", ["PrgModKode"] = "STI", ["PrgModAktiv"] = 1 });
+        Row(rx.Program, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
         foreach (var (id, code) in new[] { (Article, "P-100"), ("00100000000502", "P-200") })
         {
             Row(rx.Program, "ARTIKEL", new() { ["ArtID"] = id, ["FirmaID"] = "001", ["ArtKode"] = code });

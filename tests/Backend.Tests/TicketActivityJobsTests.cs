@@ -211,7 +211,10 @@ public class TicketActivityJobsTests
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM AKTERSATZTEILE"));
 
-        // outgoing: the stock check is of the article found by its code, and of the quantity added
+        // outgoing: the stock check is of the article found by its code (3 in the user's depot), and of the quantity added
+        Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000991", ["FirmaID"] = "001", ["ArtID"] = "00100000000981", ["DepotID"] = "00100000000961",
+            ["ArtLagerBJahr"] = "2025", ["ArtLagerEingangMenge"] = 5, ["ArtLagerAusgangMenge"] = 2 });
+        await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 2.5, direction = 1, date = "2025-03-05" });
         var byCode = await rx.Client.PostAsJsonAsync("api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 1000, direction = 1, date = "2025-03-05" });
         Assert.False(byCode.IsSuccessStatusCode);
         Assert.Contains("Article 00100000000981 not", (string?)Single(rx, "SELECT group_concat(Prottext) FROM PROTOKOLL")[0]);
