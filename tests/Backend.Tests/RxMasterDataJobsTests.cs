@@ -218,13 +218,30 @@ public class RxMasterDataJobsTests
     {
         using var rx = new RxApi();
         Row(rx, "SPRACHEN", new() { ["SprID"] = "IT ", ["FirmaID"] = "001", ["SprBezeichnung"] = "Italiano", ["SprReihenfolge"] = 1, ["SprDialogSprache"] = 1 });
+        // a ticket whose activity is ANNA's, in a state of the ticket list (created)
+        Row(rx, "JAHRE", new() { ["JahrID"] = "00100000000901", ["FirmaID"] = "001", ["JahrTyp"] = 1, ["JahrKode"] = "2025", ["JahrDatumBeginn"] = "2000-01-01 00:00:00", ["JahrDatumEnde"] = "2099-12-31 00:00:00" });
+        Row(rx, "REGISTER", new() { ["RegID"] = "00100000000911", ["FirmaID"] = "001", ["RegKode"] = "TCK", ["RegArt"] = 801, ["RegVerbundeneRegID"] = "00100000000912" });
+        Row(rx, "REGISTER", new() { ["RegID"] = "00100000000912", ["FirmaID"] = "001", ["RegKode"] = "AKT" });
+        Row(rx, "SMZUSTAENDE", new() { ["SMZustandID"] = "00100000000921", ["FirmaID"] = "001", ["SMZustandKode"] = "NEW", ["SMZustandStatus"] = 50 });
+        Row(rx, "SMFAKTURIERARTEN", new() { ["SMFakArtID"] = "00100000000931", ["FirmaID"] = "001", ["SMFakArtKode"] = "INV" });
+        Row(rx, "AKTIVITAETENARTEN", new() { ["AktArtID"] = "00100000000941", ["FirmaID"] = "001", ["AktArtKode"] = "REP", ["SMFakArtID"] = "00100000000931" });
+        Row(rx, "MITARBEITER", new() { ["MitArbID"] = "00100000000951", ["FirmaID"] = "001", ["BenID"] = "00100000000001", ["DepotID"] = "00100000000961" });
+        var ticketId = JsonDocument.Parse(await Ok(await rx.Client.PostAsJsonAsync("api/ticket", new
+        {
+            registerId = "00100000000911", customerId = "00100000000991", employeeId = "00100000000951", description = "Pump leaks",
+            stateId = "00100000000921", activityTypeId = "00100000000941", documentdate = "2025-03-05",
+        }), trim: false)).RootElement.GetProperty("ticketId").GetString();
 
         var sync = await Get(rx, "api/synchronisation?deviceId=TAB-1");
         var languages = sync.GetProperty("synchronisationDetails").EnumerateArray().Single(q => q.GetProperty("type").GetString() is "Common_Languages" or "Language");
+        var tickets = sync.GetProperty("synchronisationDetails").EnumerateArray().Single(q => q.GetProperty("type").GetString() is "Ticket" or "ServiceOrders");
         var block = await Get(rx, "api/synchronisation/data?deviceId=TAB-1&type=Common_Languages&blockNumber=1");
+        var ticketBlock = await Get(rx, "api/synchronisation/data?deviceId=TAB-1&type=Ticket&blockNumber=1");
 
         Assert.Equal((1, 1), (languages.GetProperty("dataCount").GetInt32(), languages.GetProperty("startWithBlock").GetInt32()));
         Assert.Equal("Italiano", Assert.Single(block.GetProperty("data").EnumerateArray()).GetProperty("description").GetString());
+        Assert.Equal(1, tickets.GetProperty("dataCount").GetInt32());
+        Assert.Equal(ticketId, Assert.Single(ticketBlock.GetProperty("data").EnumerateArray()).GetProperty("id").GetString());
     }
 
     [Fact]

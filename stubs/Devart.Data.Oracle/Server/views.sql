@@ -104,6 +104,7 @@ CREATE VIEW IF NOT EXISTS VIEWKUNDEN AS SELECT
     KUNDEN.KunID AS Kunid,
     KUNDEN.KunIDLottFiscale AS Kunidlottfiscale,
     KUNDEN.KunIDStPar AS Kunidstpar,
+    KUNDEN.KunInaktiv AS Kuninaktiv,
     KUNDEN.KunIntraLandZahlung AS Kunintralandzahlung,
     KUNDEN.KunKodeAlt AS Kunkodealt,
     KUNDEN.KunKontonummer AS Kunkontonummer,
@@ -147,6 +148,7 @@ CREATE VIEW IF NOT EXISTS VIEWKUNDEN AS SELECT
     KUNDEN.LiefBedIDAlternativ AS Liefbedidalternativ,
     KUNDEN.LiefIDVertrKunPr AS Liefidvertrkunpr,
     KUNDEN.MahnGruppenID AS Mahngruppenid,
+    KUNDEN.ModifyDate AS Modifydate,
     KUNDEN.MwStID AS Mwstid,
     KUNDEN.PreisSchlAnzeigeID AS Preisschlanzeigeid,
     KUNDEN.PreisSchlID AS Preisschlid,
@@ -349,6 +351,7 @@ CREATE VIEW IF NOT EXISTS VIEWKONTAKTE AS SELECT
     KONTAKTE.KontaktEMailPec AS Kontaktemailpec,
     KONTAKTE.KontaktID AS Kontaktid,
     KONTAKTE.KontaktImportID AS Kontaktimportid,
+    KONTAKTE.KontaktInAktiv AS Kontaktinaktiv,
     KONTAKTE.KontaktKorrSprID AS Kontaktkorrsprid,
     KONTAKTE.KontaktNachname AS Kontaktnachname,
     KONTAKTE.KontaktPosition AS Kontaktposition,
@@ -358,6 +361,7 @@ CREATE VIEW IF NOT EXISTS VIEWKONTAKTE AS SELECT
     KONTAKTE.KontaktUrl AS Kontakturl,
     KONTAKTE.KontaktVorname AS Kontaktvorname,
     ADRESSEN.LandID AS Landid,
+    KONTAKTE.ModifyDate AS Modifydate,
     KONTAKTE.UpdateUser AS Updateuser
   FROM KONTAKTE
   LEFT JOIN ADRESSEN ON ADRESSEN.AdrID = KONTAKTE.AdrID;
@@ -1312,6 +1316,7 @@ CREATE VIEW IF NOT EXISTS VIEWTICKETS AS SELECT
     DOKUMENTE.LiefRechnTraegerID AS Liefrechntraegerid,
     DOKUMENTE.LzusAdrID AS Lzusadrid,
     DOKUMENTE.MitArbID AS Mitarbid,
+    TICKETS.ModifyDate AS Modifydate,
     DOKUMENTE.MwStID AS Mwstid,
     DOKUMENTE.PreisListeKlaID AS Preislisteklaid,
     DOKUMENTE.PreisSchlID AS Preisschlid,
@@ -1640,6 +1645,19 @@ CREATE VIEW IF NOT EXISTS VIEWARTIKELLAGERSUMMEN_INFO AS SELECT
     ARTIKELLAGERSUMMEN.ArtLagerAusgangMenge AS Artlagerausgangmenge
   FROM ARTIKELLAGERSUMMEN
   WHERE ARTIKELLAGERSUMMEN.ArtLagerJahr = 0 AND ARTIKELLAGERSUMMEN.ArtLagerMonat = 0 AND ARTIKELLAGERSUMMEN.ArtLagerKW = 0;
+
+-- The stock of each serial number in a depot, with the article of the serial number.
+CREATE VIEW IF NOT EXISTS VIEWSERIENNUMMERNSUMMEN AS SELECT
+    SERIENNUMMERNSUMMEN.SNSumID AS Snsumid,
+    SERIENNUMMERNSUMMEN.FirmaID AS Firmaid,
+    SERIENNUMMERNSUMMEN.Snid AS Snid,
+    SERIENNUMMERN.ArtID AS Artid,
+    SERIENNUMMERNSUMMEN.DepotID AS Depotid,
+    SERIENNUMMERNSUMMEN.SNSumStellplatz AS Snsumstellplatz,
+    SERIENNUMMERNSUMMEN.SNSumEingangMenge AS Snsumeingangmenge,
+    SERIENNUMMERNSUMMEN.SNSumAusgangMenge AS Snsumausgangmenge
+  FROM SERIENNUMMERNSUMMEN
+  LEFT JOIN SERIENNUMMERN ON SERIENNUMMERN.Snid = SERIENNUMMERNSUMMEN.Snid;
 
 CREATE VIEW IF NOT EXISTS VIEWMASSEINHEITEN AS SELECT
     MASSEINHEITEN.MassID AS Massid,
@@ -3202,6 +3220,8 @@ CREATE VIEW IF NOT EXISTS VIEWKUNDENZUSATZADRESSEN AS SELECT
     KUNDENZUSATZADRESSEN.FirmaID AS Firmaid,
     KUNDENZUSATZADRESSEN.KunID AS Kunid,
     KUNDENZUSATZADRESSEN.KzusAdrSuchbegriff AS Kzusadrsuchbegriff,
+    KUNDENZUSATZADRESSEN.KZusAdrInAktiv AS Kzusadrinaktiv,
+    KUNDENZUSATZADRESSEN.ModifyDate AS Modifydate,
     KUNDENZUSATZADRESSEN.MwStID AS Mwstid,
     KUNDENZUSATZADRESSEN.WaehrID AS Waehrid,
     KUNDENZUSATZADRESSEN.ZartID AS Zartid,
