@@ -253,20 +253,26 @@ public class RxMasterDataJobsTests
         Row(rx, "SERIENNUMMERNDETAIL", new() { ["SNDetID"] = "00100000000932", ["FirmaID"] = "001", ["Snid"] = "00100000000901", ["ArtID"] = "00100000000502", ["SNDetMenge"] = 1, ["SNDetEinbauDatum"] = "2025-03-05 00:00:00" });
 
         Row(rx, "DEPOTS", new() { ["DepotID"] = "00100000000961", ["FirmaID"] = "001", ["DepotKode"] = "CAR" });
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
         Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000503", ["FirmaID"] = "001", ["ArtKode"] = "PUMP", ["ArtSeriennummer"] = 1, ["ArtLagerBewegung"] = 1 });
         Row(rx, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000513", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["ArtTxtNummer"] = 1, ["SprID"] = "EN " });
         Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000941", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["DepotID"] = "00100000000961", ["ArtLagerEingangMenge"] = 3 });
         Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000902", ["FirmaID"] = "001", ["ArtID"] = "00100000000503", ["SNSeriennummer"] = "P-1" });
         Row(rx, "SERIENNUMMERNSUMMEN", new() { ["SNSumID"] = "00100000000951", ["FirmaID"] = "001", ["Snid"] = "00100000000902", ["DepotID"] = "00100000000961", ["SNSumEingangMenge"] = 1 });
+        // an article without serial numbers: no serial-number quantity, its stock is the article's
+        Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000504", ["FirmaID"] = "001", ["ArtKode"] = "FILTER", ["ArtLagerBewegung"] = 1, ["ArtSeriennummer"] = 0, ["ArtSNProduktionsNr"] = 0 });
+        Row(rx, "ARTIKELTEXTE", new() { ["ArtTxtID"] = "00100000000514", ["FirmaID"] = "001", ["ArtID"] = "00100000000504", ["ArtTxtNummer"] = 1, ["SprID"] = "EN " });
+        Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000942", ["FirmaID"] = "001", ["ArtID"] = "00100000000504", ["DepotID"] = "00100000000961", ["ArtLagerEingangMenge"] = 5 });
 
         var parts = await Get(rx, "api/article/sparepart?direction=11&serialnumberIdParent=00100000000901");
         var unfiltered = await rx.Client.GetAsync("api/article/sparepart?direction=1");
-        var inStock = Assert.Single((await Get(rx, "api/article/sparepart?direction=1&inStock=true")).EnumerateArray());
+        var inStock = (await Get(rx, "api/article/sparepart?direction=1&inStock=true")).EnumerateArray().ToDictionary(q => q.GetProperty("articleCode").GetString()!);
 
         var part = Assert.Single(parts.EnumerateArray());
         Assert.Equal(("VALVE", 3.0), (part.GetProperty("articleCode").GetString(), part.GetProperty("stockQuantity").GetDouble()));
         Assert.False(unfiltered.IsSuccessStatusCode);
-        Assert.Equal(("P-1", "00100000000961"), (inStock.GetProperty("serialnumber").GetString(), inStock.GetProperty("depositId").GetString()));
+        Assert.Equal(("P-1", "00100000000961"), (inStock["PUMP"].GetProperty("serialnumber").GetString(), inStock["PUMP"].GetProperty("depositId").GetString()));
+        Assert.Equal(5.0, inStock["FILTER"].GetProperty("stockQuantity").GetDouble());
     }
 
     [Fact]
