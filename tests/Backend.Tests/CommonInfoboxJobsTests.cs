@@ -121,19 +121,23 @@ public class CommonInfoboxJobsTests
         (await core.Client.GetAsync("api/v1/Common/notes?type=1")).EnsureSuccessStatusCode();
         Insert(core.Program, "MITARBEITER", ("MitArbID", "00100000000301"), ("FirmaID", "001"), ("MitArbKode", "ANNA"));
 
-        var post = await core.Client.PostAsJsonAsync("api/v1/Common/note", new { type = 1, masterId = "00100000000501", subject = "Visit", employee = new { code = "anna" },
-            note = @"{\rtf1\ansi\f0\pard Bring the offer\par}" });
+        const string rtf = @"{\rtf1\ansi\f0\pard Bring the offer\par}", patchedRtf = @"{\rtf1\ansi\f0\pard Bring the new offer\par}";
+        var post = await core.Client.PostAsJsonAsync("api/v1/Common/note", new { type = 1, masterId = "00100000000501", subject = "Visit", employee = new { code = "anna" }, note = rtf });
         Assert.True(post.IsSuccessStatusCode, await post.Content.ReadAsStringAsync());
         var id = await post.Content.ReadFromJsonAsync<string>();
-        var patch = await core.Client.PatchAsJsonAsync("api/v1/Common/note", new { type = 1, id, subject = "Visit done", ok = true });
+        var posted = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/notes?type=1&fkId=00100000000501")).EnumerateArray());
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/Common/note", new { type = 1, id, subject = "Visit done", ok = true, note = patchedRtf });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
-        var written = Rows(core.Program, "SELECT KunID, MitArbID, KunNotizBetreff, KunNotizText, KunNotizOK FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id);
+        var written = Rows(core.Program, "SELECT KunID, MitArbID, KunNotizBetreff, KunNotizText, KunNotizTextNoRTF, KunNotizOK FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id);
         var listed = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/notes?type=1&fkId=00100000000501")).EnumerateArray());
         var delete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Common/note") { Content = JsonContent.Create(new { type = 1, id }) });
         Assert.True(delete.IsSuccessStatusCode, await delete.Content.ReadAsStringAsync());
 
-        Assert.Equal(["00100000000501", "00100000000301", "Visit done", "Bring the offer", 1L], Assert.Single(written));
-        Assert.Equal((id, "Visit done"), (listed.GetProperty("id").GetString(), listed.GetProperty("subject").GetString()));
+        // the note keeps its RTF, the plain text is the one without it
+        Assert.Equal(["00100000000501", "00100000000301", "Visit done", patchedRtf, "Bring the new offer", 1L], Assert.Single(written));
+        Assert.Equal((rtf, "Bring the offer"), (posted.GetProperty("note").GetString(), posted.GetProperty("noteNoRtf").GetString()));
+        Assert.Equal((id, "Visit done", patchedRtf, "Bring the new offer"), (listed.GetProperty("id").GetString(), listed.GetProperty("subject").GetString(),
+            listed.GetProperty("note").GetString(), listed.GetProperty("noteNoRtf").GetString()));
         Assert.Empty(Rows(core.Program, "SELECT * FROM KUNDENNOTIZEN"));
     }
 

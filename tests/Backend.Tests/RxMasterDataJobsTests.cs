@@ -97,14 +97,19 @@ public class RxMasterDataJobsTests
         {
             type = 1, fkId = "00100000000991", subject = "Called", note = "wants an offer", employeeId = "00100000000951", notegroupId = "00100000000961",
         }));
+        const string rtf = @"{\rtf1\ansi\f0\pard Sent the offer\par}";
+        var rtfId = await Ok(await rx.Client.PostAsJsonAsync("api/common/note", new { type = 1, fkId = "00100000000991", subject = "Mailed", note = rtf, employeeId = "00100000000951" }));
         var row = Single(rx, "SELECT KunID, KunNotizBetreff, KunNotizTextNoRTF, MitArbID, Ntzgrpid FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id);
-        var listed = Assert.Single((await Get(rx, "api/common/note?type=1&fkId=00100000000991")).EnumerateArray());
+        var listed = (await Get(rx, "api/common/note?type=1&fkId=00100000000991")).EnumerateArray()
+            .ToDictionary(q => q.GetProperty("id").GetString()!, q => (q.GetProperty("note").GetString(), q.GetProperty("noteNoRtf").GetString()));
         var deleted = await Ok(await rx.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/common/note") { Content = JsonContent.Create(new { id, type = 1 }) }));
 
         Assert.Equal(new object?[] { "00100000000991", "Called", "wants an offer", "00100000000951", "00100000000961" }, row);
-        Assert.Equal(id, listed.GetProperty("id").GetString());
+        // a plain note reads back as it is; an RTF note keeps its RTF and gives its plain text
+        Assert.Equal(("wants an offer", "wants an offer"), listed[id]);
+        Assert.Equal((rtf, "Sent the offer"), listed[rtfId]);
         Assert.Equal("true", deleted);
-        Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM KUNDENNOTIZEN")[0]);
+        Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id)[0]);
     }
 
     [Fact]

@@ -146,8 +146,8 @@ public static class NoteHelper
             kundenNotiz.Ntzgrpid = note.NoteGroup?.Id;
             kundenNotiz.OK = note.Ok.GetValueOrDefault(false);
             kundenNotiz.Termin = note.Appointment;
-            kundenNotiz.Text = await RTFHelper.PlainTextFromRtf(packRtf, context, note.Note);
-            kundenNotiz.TextNoRTF = note.Note;
+            kundenNotiz.Text = note.Note;
+            kundenNotiz.TextNoRTF = await RTFHelper.PlainTextFromRtf(packRtf, context, note.Note);
 
             return kundenNotiz.ID;
         }
@@ -221,8 +221,8 @@ public static class NoteHelper
 
             if (note.Note!=null)
             {
-                noteDb.Text = await RTFHelper.PlainTextFromRtf(packRtf, context, note.Note);
-                noteDb.TextNoRTF = note.Note;
+                noteDb.Text = note.Note;
+                noteDb.TextNoRTF = await RTFHelper.PlainTextFromRtf(packRtf, context, note.Note);
             }
 
             return noteDb.ID;
