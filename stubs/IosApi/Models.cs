@@ -34,7 +34,8 @@ public class TodoTimePost
 }
 
 /// <summary>
-/// A kept time entry; ActivityId and EmployeeId serve the filters of the listing.
+/// A booked time entry (AKTZEITEN): Id and ActivityTimeId are its AktZeitID; From and Until, in
+/// minutes, of its open period, else its last (Until null while open).
 /// </summary>
 public class TodoTimeDto
 {

@@ -1,8 +1,12 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
 
 namespace Backend.Tests;
 
@@ -116,6 +120,26 @@ public class ServiceRoutesTests
         Assert.Equal(8 * 3600, open.GetProperty("from").GetInt32());
         Assert.Equal(new object?[] { "8:00-10:30", 150.0, 150.0, "00100000000931", 1L }, closed);
         Assert.True(delete.IsSuccessStatusCode, await delete.Content.ReadAsStringAsync());
+        Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM AKTZEITEN")[0]);
+
+        // with the README's RxPlusService:IosApiUrl the IOS stand-in, on the same database, books them
+        using var ios = new WebApplicationFactory<IosApi.IosAuthenticateKey>().WithWebHostBuilder(b => b.UseSetting("OracleDbSettings:Hostname", rx.Program.Folder));
+        var client = rx.Program.WithWebHostBuilder(b => b.ConfigureTestServices(services => services.ConfigureAll<HttpClientFactoryOptions>(options =>
+            options.HttpMessageHandlerBuilderActions.Add(handler => handler.PrimaryHandler = ios.Server.CreateHandler())))).CreateClient();
+        client.DefaultRequestHeaders.Authorization = rx.Client.DefaultRequestHeaders.Authorization;
+        string?[] Time() => Single(rx, "SELECT AktZeitZeitRaum, AktZeitDauer FROM AKTZEITEN").Select(Convert.ToString).ToArray();
+        await client.PostAsJsonAsync("api/activity/time", new { activityId, employeeId = "00100000000951", date = "2025-03-05", from = 8 * 3600 });
+        var started = Assert.Single((await client.GetFromJsonAsync<JsonElement>($"api/activity/time?activityId={activityId}&openTime=true")).EnumerateArray());
+        await client.PostAsJsonAsync("api/activity/time", new { activityId, employeeId = "00100000000951", date = "2025-03-05", from = 8 * 3600, until = 10 * 3600 });
+        var stopped = Time();
+        await client.PatchAsJsonAsync("api/activity/time", new { id = started.GetProperty("id").GetString(), from = 8 * 3600, until = 11 * 3600 });
+        var patched = Time();
+        await client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/activity/time") { Content = JsonContent.Create(new { id = started.GetProperty("id").GetString(), period = 1 }) });
+        await client.PostAsJsonAsync("api/activity/time", new { activityId = "00100000000000", employeeId = "00100000000951", date = "2025-03-05", from = 8 * 3600 });
+
+        Assert.True(started.GetProperty("openTime").GetBoolean());
+        Assert.Equal(new[] { "8:00-10:00", "120" }, stopped);
+        Assert.Equal(new[] { "8:00-11:00", "180" }, patched);
         Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM AKTZEITEN")[0]);
     }
 
