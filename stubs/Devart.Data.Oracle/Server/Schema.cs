@@ -18,8 +18,9 @@ namespace Devart.Data.Oracle.Server;
 /// the file, the tables of its model that the file lacks are created (the commands of
 /// GenerateCreateScript, with IF NOT EXISTS), then the columns it maps that other contexts did not
 /// are added, then its indexes; the same is done for the other contexts of its application on the
-/// same file, so that every table stands, as on the server, whichever context comes first. No
-/// schema is kept by hand for what the models say.
+/// same file, so that every table stands, as on the server, whichever context comes first; then
+/// the stock sums' triggers (Server/stocksums.sql). No schema is kept by hand for what the models
+/// say.
 /// </summary>
 internal static class Schema
 {
@@ -53,6 +54,7 @@ internal static class Schema
                 CreateModel(connection, context);
                 Done.Add(file + "|" + context.GetType().FullName);
                 CreateOtherModels(connection, context, file);
+                CreateStockSums(connection);
             }
         }
     }
@@ -126,6 +128,25 @@ internal static class Schema
         {
             connection.Run(new StreamReader(views).ReadToEnd());
         }
+    }
+
+    /// <summary>
+    /// The stock sums' triggers (Server/stocksums.sql), once the tables they watch stand; a new
+    /// sums row gets 0 in the NOT NULL columns the triggers do not give it.
+    /// </summary>
+    private static void CreateStockSums(ServerConnection connection)
+    {
+        if (connection.Query("SELECT 1 FROM sqlite_master WHERE type = 'table' AND name IN ('LAGERBEWEGUNGEN', 'ARTIKELLAGERSUMMEN', 'AKTERSATZTEILE')").Count < 3)
+        {
+            return;
+        }
+        var columns = connection.Query("""
+            SELECT ', "' || name || '"' FROM pragma_table_info('ARTIKELLAGERSUMMEN') WHERE "notnull" = 1 AND dflt_value IS NULL
+              AND name NOT IN ('ArtLagerID', 'ArtLagerEingangMenge', 'ArtLagerAusgangMenge')
+            """).Select(q => (string)q[0]!).ToList();
+        using var sql = typeof(Schema).Assembly.GetManifestResourceStream("stocksums.sql")!;
+        connection.Run(new StreamReader(sql).ReadToEnd().Replace("/* NOT NULL */", string.Concat(columns))
+            .Replace("/* 0 */", string.Concat(columns.Select(_ => ", 0"))));
     }
 
     private static void CreateModel(ServerConnection connection, DbContext context)

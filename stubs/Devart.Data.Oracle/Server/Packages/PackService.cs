@@ -8,9 +8,10 @@ internal static class PackService
 {
     /// <summary>
     /// Books the activity's spare parts in stock: each part with a depot gets one stock movement
-    /// (LAGERBEWEGUNGEN) out of its depot, of its article, unit, quantity and booking date, linked
-    /// by AktErsatzLagerBewID; a part booked before has its movement booked anew, so changed
-    /// quantities count once. The number of parts booked.
+    /// (LAGERBEWEGUNGEN) out of its depot (direction 1, outgoing: sign -1) or into it (sign 1), of
+    /// its article, unit, quantity and booking date, linked by AktErsatzLagerBewID; a part booked
+    /// before has its movement booked anew, so changed quantities count once. The number of parts
+    /// booked.
     /// </summary>
     public static decimal? Updatelager(ServerConnection session, string? p_Firmaid, string? p_Aktid, decimal? p_Commit)
     {
@@ -31,7 +32,7 @@ internal static class PackService
                 ["MassID"] = part[3],
                 ["LagerBewMenge"] = part[4],
                 ["LagerBewRichtung"] = part[5],
-                ["LagerBewVorzeichen"] = -1,
+                ["LagerBewVorzeichen"] = Convert.ToInt64(part[5]) == 1 ? -1 : 1,
                 ["LagerBewDatum"] = part[6],
             });
             session.Run("UPDATE AKTERSATZTEILE SET LagerBewID = $1 WHERE AktErsatzID = $2", movementId, part[0]);
