@@ -49,6 +49,9 @@ public class DeliveryNoteRoutesTests
     public async Task DeliveryNotes_books_the_stock_of_the_lines()
     {
         using var core = await Start();
+        Insert(core, "DEPOTS", new() { ["DepotID"] = Depot, ["FirmaID"] = "001", ["DepotKode"] = "MAIN" });
+        Insert(core, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000901", ["FirmaID"] = "001", ["ArtID"] = Article, ["DepotID"] = Depot,
+            ["ArtLagerBJahr"] = "20000000", ["ArtLagerEingangMenge"] = 10 });
 
         var created = await Post(core, new { article = new { id = Article }, quantity = 3m, price = 12.5m, priceIncludingVat = false });
 
@@ -56,6 +59,8 @@ public class DeliveryNoteRoutesTests
             SELECT m.LagerSchabID, m.LagerBewRichtung, m.DepotID, m.ArtID, m.LagerBewMenge, CAST(m.LagerBewGesamtPreisOW AS REAL)
             FROM LAGER l JOIN LAGERBEWEGUNGEN m ON m.LagerID = l.LagerID WHERE l.DokID = $1
             """, created.GetProperty("documentId").GetString()));
+        var quantity = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Articles/quantities?articleId={Article}")).EnumerateArray());
+        Assert.Equal(7m, quantity.GetProperty("quantity").GetDecimal());
     }
 
     [Fact]
