@@ -211,13 +211,26 @@ public class TicketActivityJobsTests
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM AKTERSATZTEILE"));
 
-        // outgoing: the stock check is of the article found by its code (3 in the user's depot), and of the quantity added
+        // outgoing: the stock check is of the article found by its code (10 in the user's depot CAR, as the ERP holds it), and of
+        // the quantity added; each booking moves the stock sums, and a part removed and booked anew counts once
+        Row(rx, "DEPOTS", new() { ["DepotID"] = "00100000000961", ["FirmaID"] = "001", ["DepotKode"] = "CAR" });
+        Row(rx, "SPRACHEN", new() { ["SprID"] = "EN ", ["FirmaID"] = "001" });
+        Query(rx, "UPDATE ARTIKEL SET ArtLagerBewegung = 1, ArtSeriennummer = 0");
         Row(rx, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000991", ["FirmaID"] = "001", ["ArtID"] = "00100000000981", ["DepotID"] = "00100000000961",
-            ["ArtLagerBJahr"] = "2025", ["ArtLagerEingangMenge"] = 5, ["ArtLagerAusgangMenge"] = 2 });
-        await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 2.5, direction = 1, date = "2025-03-05" });
-        var byCode = await rx.Client.PostAsJsonAsync("api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 1000, direction = 1, date = "2025-03-05" });
+            ["ArtLagerBJahr"] = "2025", ["ArtLagerEingangMenge"] = 10 });
+        var first = await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 3, direction = 1, date = "2025-03-05" });
+        foreach (var quantity in new[] { 3, 4 })
+        {
+            await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity, direction = 1, date = "2025-03-05" });
+        }
+        Assert.Equal(0.0, Single(rx, "SELECT SUM(Artlagereingangmenge - Artlagerausgangmenge) FROM VIEWARTIKELLAGERSUMMEN_INFO WHERE Artid = '00100000000981'")[0]);
+        Assert.Empty((await Get(rx, "api/article/sparepart?inStock=true")).EnumerateArray());
+        var byCode = await rx.Client.PostAsJsonAsync("api/activity/sparepart", new { activityId, articlecode = "FILTER", quantity = 30, direction = 1, date = "2025-03-05" });
         Assert.False(byCode.IsSuccessStatusCode);
-        Assert.Contains("Article 00100000000981 not", (string?)Single(rx, "SELECT group_concat(Prottext) FROM PROTOKOLL")[0]);
+        Assert.Contains("Article 00100000000981 not availability. Only 0.0 of 30", (string?)Single(rx, "SELECT group_concat(Prottext) FROM PROTOKOLL")[0]);
+        await Send(rx, HttpMethod.Delete, "api/activity/sparepart", new { id = first });
+        await Send(rx, HttpMethod.Post, "api/activity/sparepart", new { activityId, articleId = "00100000000981", quantity = 2, direction = 1, date = "2025-03-05" });
+        Assert.Equal(1.0, Assert.Single((await Get(rx, "api/article/sparepart?inStock=true")).EnumerateArray()).GetProperty("stockQuantity").GetDouble());
         Row(rx, "ARTIKEL", new() { ["ArtID"] = "00100000000982", ["FirmaID"] = "001", ["ArtKode"] = "SEAL", ["MassID"] = "00100000000971", ["ArtSeriennummer"] = 1, ["ArtSNProduktionsNr"] = 1 });
         Row(rx, "SERIENNUMMERN", new() { ["Snid"] = "00100000000987", ["FirmaID"] = "001", ["ArtID"] = "00100000000982", ["SNSeriennummer"] = "LOT-1" });
         Row(rx, "SERIENNUMMERNSUMMEN", new() { ["SNSumID"] = "00100000000988", ["FirmaID"] = "001", ["Snid"] = "00100000000987", ["DepotID"] = "00100000000961", ["SNSumEingangMenge"] = 10 });

@@ -1,12 +1,13 @@
 -- Stock sums of the stand-in Oracle server (see README, Stand-ins): on the server the ERP keeps
 -- ARTIKELLAGERSUMMEN in step with LAGERBEWEGUNGEN; these triggers stand for that. Every movement
--- written, changed or removed moves the row of the whole booking year (period 0) of its company,
+-- written, changed or removed moves one row of the whole booking year (period 0) of its company,
 -- article, version, depot (and storing place where the depot keeps sums per place) and the booking
 -- year of its date (JAHRE, else the calendar year): in by a positive sign (LagerBewVorzeichen), out
 -- by a negative one, by its quantity; the row is made when there is none (its id from the id
 -- counter; the stand-in puts 0 in its other NOT NULL columns, at /* NOT NULL */ and /* 0 */). A
--- spare part of an activity removed takes its movement along. The stand-in runs this file once the
--- tables stand.
+-- spare part of an activity removed takes its movement along. The two views hold no rows: a
+-- movement inserted into STANDIN_LAGERBUCHUNGEN is booked on the sums through
+-- STANDIN_LAGERSUMMENBUCHUNGEN. The stand-in runs this file once the tables stand.
 
 CREATE VIEW IF NOT EXISTS STANDIN_LAGERBUCHUNGEN AS SELECT NULL AS FirmaID, NULL AS ArtID, NULL AS ArtMatrixID, NULL AS DepotID,
     NULL AS StplID, NULL AS Stellplatz, NULL AS Datum, NULL AS Vorzeichen, NULL AS Menge WHERE 0;
@@ -24,9 +25,10 @@ END;
 
 CREATE TRIGGER IF NOT EXISTS STANDIN_LAGERSUMMENBUCHUNGEN INSTEAD OF INSERT ON STANDIN_LAGERSUMMENBUCHUNGEN BEGIN
     UPDATE ARTIKELLAGERSUMMEN SET ArtLagerEingangMenge = ArtLagerEingangMenge + NEW.Eingang, ArtLagerAusgangMenge = ArtLagerAusgangMenge + NEW.Ausgang
-    WHERE FirmaID = NEW.FirmaID AND ArtID = NEW.ArtID AND IFNULL(ArtMatrixID, '') = IFNULL(NEW.ArtMatrixID, '') AND DepotID = NEW.DepotID
-        AND IFNULL(TRIM(ArtLagerBJahr), '') = IFNULL(TRIM(NEW.BJahr), '') AND IFNULL(StplID, '') = IFNULL(NEW.StplID, '')
-        AND IFNULL(ArtLagerStellplatz, '') = IFNULL(NEW.Stellplatz, '') AND ArtLagerJahr = 0 AND ArtLagerMonat = 0 AND ArtLagerKW = 0;
+    WHERE ArtLagerID = (SELECT ArtLagerID FROM ARTIKELLAGERSUMMEN WHERE FirmaID = NEW.FirmaID AND ArtID = NEW.ArtID
+        AND IFNULL(ArtMatrixID, '') = IFNULL(NEW.ArtMatrixID, '') AND DepotID = NEW.DepotID AND IFNULL(TRIM(ArtLagerBJahr), '') = IFNULL(TRIM(NEW.BJahr), '')
+        AND IFNULL(StplID, '') = IFNULL(NEW.StplID, '') AND IFNULL(ArtLagerStellplatz, '') = IFNULL(NEW.Stellplatz, '')
+        AND ArtLagerJahr = 0 AND ArtLagerMonat = 0 AND ArtLagerKW = 0 LIMIT 1);
     INSERT INTO STANDIN_IDCOUNTER (NAME, LASTVALUE) SELECT 'ARTIKELLAGERSUMMEN', 1 WHERE changes() = 0
         ON CONFLICT (NAME) DO UPDATE SET LASTVALUE = LASTVALUE + 1;
     INSERT INTO ARTIKELLAGERSUMMEN (ArtLagerID, FirmaID, ArtID, ArtMatrixID, DepotID, ArtLagerBJahr, StplID, ArtLagerStellplatz,
