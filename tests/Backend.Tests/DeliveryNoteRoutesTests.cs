@@ -49,13 +49,18 @@ public class DeliveryNoteRoutesTests
     public async Task DeliveryNotes_books_the_stock_of_the_lines()
     {
         using var core = await Start();
+        Insert(core, "DEPOTS", new() { ["DepotID"] = Depot, ["FirmaID"] = "001", ["DepotKode"] = "MAIN" });
+        Insert(core, "ARTIKELLAGERSUMMEN", new() { ["ArtLagerID"] = "00100000000901", ["FirmaID"] = "001", ["ArtID"] = Article, ["DepotID"] = Depot,
+            ["ArtLagerBJahr"] = "20000000", ["ArtLagerEingangMenge"] = 10 });
 
         var created = await Post(core, new { article = new { id = Article }, quantity = 3m, price = 12.5m, priceIncludingVat = false });
 
-        Assert.Equal(new object[] { "00100000000601", -1L, Depot, Article, 3.0, 37.5 }, Row(core, """
+        Assert.Equal(new object[] { "00100000000601", 2L, Depot, Article, 3.0, 37.5 }, Row(core, """
             SELECT m.LagerSchabID, m.LagerBewRichtung, m.DepotID, m.ArtID, m.LagerBewMenge, CAST(m.LagerBewGesamtPreisOW AS REAL)
             FROM LAGER l JOIN LAGERBEWEGUNGEN m ON m.LagerID = l.LagerID WHERE l.DokID = $1
             """, created.GetProperty("documentId").GetString()));
+        var quantity = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Articles/quantities?articleId={Article}")).EnumerateArray());
+        Assert.Equal(7m, quantity.GetProperty("quantity").GetDecimal());
     }
 
     [Fact]
@@ -136,7 +141,7 @@ public class DeliveryNoteRoutesTests
         Insert(core, "JAHRE", new() { ["JahrID"] = "00100000000001", ["FirmaID"] = "001", ["JahrKode"] = "20000000", ["JahrTyp"] = 1,
             ["JahrDatumBeginn"] = "2000-01-01 00:00:00", ["JahrDatumEnde"] = "2099-12-31 00:00:00" });
         Insert(core, "LAGERSCHABLONEN", new() { ["LagerSchabID"] = "00100000000601", ["FirmaID"] = "001", ["LagerSchabBuchung"] = 1,
-            ["LagerSchabRichtung"] = -1, ["LagerSchabVorzeichen"] = -1 });
+            ["LagerSchabRichtung"] = 2, ["LagerSchabVorzeichen"] = 1 });
         Insert(core, "REGISTER", new() { ["RegID"] = "00100000000201", ["FirmaID"] = "001", ["RegArt"] = 305, ["RegKode"] = "LS",
             ["LagerSchabID1"] = "00100000000601" });
         Insert(core, "FAKTURIERSCHABLONEN", new() { ["FakSchabID"] = Template, ["FirmaID"] = "001", ["FakSchabKode"] = "LS",

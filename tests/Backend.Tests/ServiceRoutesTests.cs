@@ -144,7 +144,7 @@ public class ServiceRoutesTests
     }
 
     [Fact]
-    public async Task Spare_part_on_an_activity_is_booked_out_of_the_employees_depot()
+    public async Task Spare_part_on_an_activity_is_booked_into_the_employees_depot()
     {
         using var rx = Service();
         var activityId = (await NewTicket(rx)).GetProperty("activityId").GetString();
@@ -153,7 +153,7 @@ public class ServiceRoutesTests
         Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
         var id = await Id(response);
 
-        Assert.Equal(new object?[] { "00100000000981", 2.5, "00100000000961", "00100000000931", 1L, 1L, "00100000000961", 2.5, -1L },
+        Assert.Equal(new object?[] { "00100000000981", 2.5, "00100000000961", "00100000000931", 1L, 1L, "00100000000961", 2.5, 1L },
             Single(rx, """
                 SELECT e.ArtID, e.AktErsatzMenge, e.DepotID, e.SMFakArtID, e.AktErsatzPosition, e.AktErsatzFakturieren, l.DepotID, l.LagerBewMenge, l.LagerBewVorzeichen
                 FROM AKTERSATZTEILE e JOIN LAGERBEWEGUNGEN l ON l.LagerBewID = e.LagerBewID WHERE e.AktErsatzID = $1
