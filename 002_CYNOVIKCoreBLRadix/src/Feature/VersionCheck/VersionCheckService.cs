@@ -34,7 +34,7 @@ namespace CYNOVIK.Core.BL.Radix.Feature.VersionCheck
             var error = "";
             var version = currentApiVersion;
             var q = await _Mediator.Send(new ErpVersionQuery() { Project = "RADIX" });
-            if (string.Compare(erpVersionMin, q, global::System.StringComparison.OrdinalIgnoreCase) > 0)
+            if (CompareVersions(erpVersionMin, q) > 0)
             {
                 isOK = false;
                 error = $"ERP Version {q} (min. {erpVersionMin})!";
@@ -46,6 +46,14 @@ namespace CYNOVIK.Core.BL.Radix.Feature.VersionCheck
                 Ok = isOK,
                 Error = error
             };
+        }
+
+
+        private static int CompareVersions(string a, string b)
+        {
+            if (global::System.Version.TryParse(a, out var va) && global::System.Version.TryParse(b, out var vb))
+                return va.CompareTo(vb);
+            return string.Compare(a, b, global::System.StringComparison.OrdinalIgnoreCase);
         }
     }
 
