@@ -35,7 +35,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Order
 
                 if (!string.IsNullOrWhiteSpace(userFilter))
                 {
-                    result = (!string.IsNullOrWhiteSpace(result) ? result + " AND " : "") + userFilter;
+                    result = (!string.IsNullOrWhiteSpace(result) ? "(" + result + ") AND " : "") + "(" + userFilter + ")";
                 }
             }
 
