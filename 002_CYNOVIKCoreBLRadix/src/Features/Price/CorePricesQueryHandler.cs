@@ -36,7 +36,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Price
 
                 if (!string.IsNullOrWhiteSpace(userFilter))
                 {
-                    result = (!string.IsNullOrWhiteSpace(result) ? result + " AND " : "") + userFilter;
+                    result = (!string.IsNullOrWhiteSpace(result) ? "(" + result + ") AND " : "") + "(" + userFilter + ")";
                 }
             }
 
