@@ -33,7 +33,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.PurchaseOrder
                 string? filter = await _PackUty.Getbenpropwhere1Async(_Context, companyId, userId, "API_BESTELLUNG", "");
                 if (!string.IsNullOrWhiteSpace(filter))
                 {
-                    result = !string.IsNullOrWhiteSpace(result) ? $"{result} AND {filter}" : filter;
+                    result = !string.IsNullOrWhiteSpace(result) ? $"({result}) AND ({filter})" : filter;
                 }
             }
             return result;
