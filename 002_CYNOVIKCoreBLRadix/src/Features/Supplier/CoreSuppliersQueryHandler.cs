@@ -33,7 +33,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Supplier
                 string? filter = await _PackUty.Getbenpropwhere1Async(_Context, companyId, userId, "API_LIEFERANTEN", "");
                 if (!string.IsNullOrWhiteSpace(filter))
                 {
-                    result = !string.IsNullOrWhiteSpace(result) ? $"{result} AND {filter}" : filter;
+                    result = !string.IsNullOrWhiteSpace(result) ? $"({result}) AND ({filter})" : filter;
                 }
             }
             return result;
