@@ -21,8 +21,8 @@ namespace JalraRo.Api.Helpers
 
             return DisplayNameCache.GetOrAdd(key, x =>
             {
-                var displayAttributes = value.GetType().GetTypeInfo().GetField(value.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false) as DescriptionAttribute[];
-                if (displayAttributes.Length == 0)
+                var displayAttributes = value.GetType().GetTypeInfo().GetField(value.ToString())?.GetCustomAttributes(typeof(DescriptionAttribute), false) as DescriptionAttribute[];
+                if (displayAttributes == null || displayAttributes.Length == 0)
                     return value.ToString();
 
                 return displayAttributes[0].Description;
