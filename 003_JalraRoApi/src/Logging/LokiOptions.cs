@@ -6,9 +6,9 @@ public class LokiOptions : BaseLoggerOptions<LokiOptions>
 {
     internal static readonly string LokiUrl = "https://logs.vendor.example/loki";
     /// <summary>
-    /// Defaults to the name of the assembly that first triggers this initialiser.
+    /// Defaults to the name of the entry assembly of the host application.
     /// </summary>
-    public string Application { get; set; } = System.Reflection.Assembly.GetCallingAssembly().GetName().Name;
+    public string Application { get; set; } = (System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).GetName().Name;
     public string Url = LokiUrl;
     internal readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
     public bool ForceLogging { get; set; }
