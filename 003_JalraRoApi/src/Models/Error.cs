@@ -15,7 +15,7 @@ public class Error
     /// <summary>
     /// Exception to be viewed by the developers only.
     /// </summary>
-    [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
+    [JsonIgnore(Condition = JsonIgnoreCondition.Always)]
     public SerializableException Exception { get; set; }
 
     /// <summary>
