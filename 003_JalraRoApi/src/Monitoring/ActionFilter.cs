@@ -17,8 +17,8 @@ namespace JalraRo.Api.Monitoring;
 public class ActionFilter : IActionFilter
 {
     /// <summary>
-    /// Stopwatches are keyed by action descriptor id, so concurrent requests to the same action
-    /// share and restart one stopwatch.
+    /// Stopwatches are keyed by action descriptor id and request trace identifier, so each
+    /// request has its own stopwatch.
     /// </summary>
     private static readonly ConcurrentDictionary<string, Stopwatch>
         DurationStopwatch = new ConcurrentDictionary<string, Stopwatch>();
@@ -57,8 +57,8 @@ public class ActionFilter : IActionFilter
             }
 
             // TryAdd keeps an existing stopwatch, and Restart then zeroes it for this request.
-            DurationStopwatch.TryAdd(context.ActionDescriptor.Id, new Stopwatch());
-            if (DurationStopwatch.TryGetValue(context.ActionDescriptor.Id, out var s))
+            DurationStopwatch.TryAdd(context.ActionDescriptor.Id + context.HttpContext.TraceIdentifier, new Stopwatch());
+            if (DurationStopwatch.TryGetValue(context.ActionDescriptor.Id + context.HttpContext.TraceIdentifier, out var s))
             {
                 s.Restart();
             }
@@ -74,7 +74,7 @@ public class ActionFilter : IActionFilter
     {
         try
         {
-            if (DurationStopwatch.TryGetValue(context.ActionDescriptor.Id, out var s))
+            if (DurationStopwatch.TryGetValue(context.ActionDescriptor.Id + context.HttpContext.TraceIdentifier, out var s))
             {
                 s.Stop();
             }
@@ -100,7 +100,7 @@ public class ActionFilter : IActionFilter
 
             // The entry is removed after each request, so the next request creates a fresh
             // stopwatch.
-            DurationStopwatch.TryRemove(context.ActionDescriptor.Id, out _);
+            DurationStopwatch.TryRemove(context.ActionDescriptor.Id + context.HttpContext.TraceIdentifier, out _);
         }
         catch (Exception e)
         {
