@@ -1,4 +1,7 @@
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using System.Reflection;
 
 namespace JalraRo.Api.OpenApi;
@@ -7,7 +10,8 @@ public static class OpenApiExtension
 {
     public static IApplicationBuilder UseOpenApi(this IApplicationBuilder builder)
     {
-        builder.UseDeveloperExceptionPage();
+        if (builder.ApplicationServices.GetRequiredService<IWebHostEnvironment>().IsDevelopment())
+            builder.UseDeveloperExceptionPage();
         builder.UseSwagger(options => {
             options.PreSerializeFilters.Add((swagger, httpReq) => {
                 if (httpReq.Headers.ContainsKey("X-Forwarded-Host")) {
