@@ -26,6 +26,7 @@ public class ClientSecretLoginService : ILoginService
             var userId = _securityConfig.UserId;
             var userLanguage = _securityConfig.UserLanguage;
 
+            if (string.IsNullOrEmpty(configClientId) || string.IsNullOrEmpty(configClientSecret)) return null;
             if (configClientId != clientId || configClientSecret != clientSecret) return null;
 
             return new LoginResult
