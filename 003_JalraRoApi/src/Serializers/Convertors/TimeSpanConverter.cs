@@ -30,8 +30,8 @@ namespace JalraRo.Api.Serializers.Convertors
 
         public override void Write(Utf8JsonWriter writer, TimeSpan? value, System.Text.Json.JsonSerializerOptions options)
         {
-            // The output drops days and fractions, so 1 day 2 hours is written as "02:00:00".
-            writer.WriteStringValue(value.HasValue ? value.Value.ToString(@"hh\:mm\:ss") : null );
+            // The constant format keeps sign, days and fractions, so 1 day 2 hours is written as "1.02:00:00".
+            writer.WriteStringValue(value.HasValue ? value.Value.ToString("c") : null );
         }
     }
 }
