@@ -63,7 +63,7 @@ namespace JalraRo.BL.Radix.Configuration
                     var firmId = reader.GetString("Firmaid");
                     var apieinstwertkode = reader.GetString("Apieinstwertkode");
                     var apieinstwertwert = reader.GetValue("Apieinstwertwert");
-                    var apieinstwertgruppierung = reader.GetString("Apieinstwertgruppierung");
+                    var apieinstwertgruppierung = reader.IsDBNull(reader.GetOrdinal("Apieinstwertgruppierung")) ? null : reader.GetString("Apieinstwertgruppierung");
 
                     var configCode = CONFIG_FROM_RADIX_PREFIX + firmId + ":" + apieinstwertkode;
 
