@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.Common;
 using Microsoft.EntityFrameworkCore;
 
@@ -12,7 +13,8 @@ internal static class DbCommandExtensions
     public static DbCommand GetDbCommand(this DbContext context, string commandText)
     {
         var conn = context.Database.GetDbConnection();
-        conn.Open();
+        if (conn.State != ConnectionState.Open)
+            conn.Open();
 
         var cmd = conn.CreateCommand();
         cmd.CommandText = commandText;
@@ -25,7 +27,8 @@ internal static class DbCommandExtensions
     public static async Task<DbCommand> GetDbCommandAsync(this DbContext context, string commandText)
     {
         var conn = context.Database.GetDbConnection();
-        await conn.OpenAsync();
+        if (conn.State != ConnectionState.Open)
+            await conn.OpenAsync();
 
         var cmd = conn.CreateCommand();
         cmd.CommandText = commandText;
