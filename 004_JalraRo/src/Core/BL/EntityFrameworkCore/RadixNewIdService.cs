@@ -38,12 +38,12 @@ public class RadixNewIdService : INewIdService
         id = entity + separator;
 
         var idLength = id.Length;
-        // Halves the length until it is at most 27, keeps that many leading characters, adds "__"
+        // Halves the length until it is at most 25, keeps that many leading characters, adds "__"
         // and fills from the end. A 40-character base gives 20, then 10: 10 + "__" + 15 = 27, plus
         // "_VO" = 30.
         if (idLength > MAXLENGTH)
         {
-            for (; idLength > MAXLENGTH; idLength /= 2)
+            for (; idLength > MAXLENGTH - 2; idLength /= 2)
             {
             }
 
