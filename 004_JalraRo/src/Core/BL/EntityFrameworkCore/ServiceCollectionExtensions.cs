@@ -112,8 +112,8 @@ public static class ServiceCollectionExtensions
         services.AddDbContext<TContext>((provider, options) =>
         {
             ((DbContextOptionsBuilder<TContext>)options).UseOracle(settings, provider.GetService<IRadixSetCommonFieldsOnSaveChangesInterceptor>());
-            // Parameter values appear in logs and exception messages.
-            options.EnableSensitiveDataLogging(true);
+            // Parameter values are kept out of logs and exception messages.
+            options.EnableSensitiveDataLogging(false);
             
         });
     }
@@ -123,7 +123,7 @@ public static class ServiceCollectionExtensions
         services.AddDbContextPool<TContext>((provider, options) =>
         {
             ((DbContextOptionsBuilder<TContext>)options).UseOracle(settings, provider.GetService<IRadixSetCommonFieldsOnSaveChangesInterceptor>());
-            options.EnableSensitiveDataLogging(true);
+            options.EnableSensitiveDataLogging(false);
             if (optionsAction != null)
             {
                 optionsAction(options);
