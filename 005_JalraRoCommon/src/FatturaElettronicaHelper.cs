@@ -137,7 +137,7 @@ namespace JalraRo.Common
             }
             catch (FormatException)
             {
-                data = DateTime.ParseExact(data, "yyyy-MM-ddzzz",
+                data = DateTimeOffset.ParseExact(data, "yyyy-MM-ddzzz",
                                CultureInfo.InvariantCulture)
                                .ToString("dd.MM.yyyy");
             }
