@@ -74,7 +74,10 @@ namespace JalraRo.Common
             compressed = false;
             var tempFile = Path.GetTempFileName();
             File.WriteAllBytes(tempFile, daten);
-            return GetFileForUpload(tempFile, null, out compressed);
+            var result = GetFileForUpload(tempFile, null, out compressed);
+            if (compressed)
+                File.Delete(tempFile);
+            return result;
         }
 
         public static string Convert2ValidFilename(string filename)
