@@ -26,7 +26,17 @@ namespace JalraRo.Common.Smtp
         // S: means the data was sent by the server
         public void LogClient(byte[] buffer, int offset, int count)
         {
-            logger.Debug("C: {buffer}", System.Text.Encoding.Default.GetString(buffer, offset, count));
+            var data = (byte[])buffer.Clone();
+            var secrets = AuthenticationSecretDetector?.DetectSecrets(buffer, offset, count);
+            if (secrets != null)
+            {
+                foreach (var secret in secrets)
+                {
+                    for (int i = 0; i < secret.Length; i++)
+                        data[secret.StartIndex + i] = (byte)'*';
+                }
+            }
+            logger.Debug("C: {buffer}", System.Text.Encoding.Default.GetString(data, offset, count));
         }
 
         public void LogConnect(Uri uri)
