@@ -321,6 +321,15 @@ namespace JalraRo.Exchange.Appointments
                 try
                 {
                     ewsAppointment = await GetEwsAppointmentByGlobalObjectIdAsync(appointment.GlobalObjectId, AppointmentPropertySet);
+                    if (ewsAppointment == null && forceCreateIfNotFound && !withoutTimes)
+                    {
+                        appointment.NotFound = true;
+                    }
+                    else if (ewsAppointment == null && withoutTimes)
+                    {
+                        appointment.NotFound = true;
+                        return null;
+                    }
 
                 }
                 catch (ServiceResponseException ex)
@@ -364,9 +373,9 @@ namespace JalraRo.Exchange.Appointments
                 ewsBody.BodyType = BodyType.HTML;
                 if (!string.IsNullOrWhiteSpace(appointment.LinkUrl) || !string.IsNullOrWhiteSpace(appointment.LinkText))
                 {
-                    // LinkUrl is dereferenced even when only LinkText was given. XElement encodes
-                    // the href and the link text.
-                    var linkUrl = appointment.LinkUrl.Replace("\r\n", "");
+                    // A missing LinkUrl gives an empty href when only LinkText was given. XElement
+                    // encodes the href and the link text.
+                    var linkUrl = (appointment.LinkUrl ?? "").Replace("\r\n", "");
                     var ewsLinkPart = new XElement("a", new XAttribute("href", linkUrl), appointment.LinkText).ToString();
                     ewsBody.Text = "<html><head></head><body>" + ewsBodyPart + "<br>" + ewsLinkPart + "</body></html>";
                 }
