@@ -91,8 +91,8 @@ namespace JalraRo.Exchange.Attachments
 				lastModTimeFile = fallbackTime;
 			}
 			// Drops the millisecond part, e.g. 10:00:00.250 becomes 10:00:00. Ticks finer than a
-			// millisecond stay.
-			return lastModTimeFile.AddMilliseconds(-lastModTimeFile.Millisecond);
+			// millisecond are dropped too.
+			return lastModTimeFile.AddTicks(-(lastModTimeFile.Ticks % TimeSpan.TicksPerSecond));
 		}
 	}
 }
