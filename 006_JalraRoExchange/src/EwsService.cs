@@ -91,8 +91,8 @@ namespace JalraRo.Exchange
 
         /// <summary>
         /// Keyed by the exact trimmed autodiscovery address, so differently cased spellings get
-        /// separate entries. It is a plain Dictionary, so concurrent connects can race; Add also
-        /// throws if two first-time calls for one address both reach it.
+        /// separate entries. It is a plain Dictionary, so every access takes a lock on it; two
+        /// first-time calls for one address may both autodiscover, and the later write wins.
         /// </summary>
         static Dictionary<string, ExchangeInfo> autodiscoveryInfo = new();
 
@@ -142,23 +142,26 @@ namespace JalraRo.Exchange
                 if (!string.IsNullOrWhiteSpace(autodiscoveryEmail))
                 {
                     logger.Debug($"Using Autodiscover to find EWS URL for {autodiscoveryEmail}. Please wait... ");
-                    if (!autodiscoveryInfo.TryGetValue(autodiscoveryEmail, out var einfo))
+                    ExchangeInfo einfo;
+                    bool found;
+                    lock (autodiscoveryInfo) found = autodiscoveryInfo.TryGetValue(autodiscoveryEmail, out einfo);
+                    if (!found)
                     {
                         // Runs only when this address has no cache entry yet; the retry policy
                         // adds up to two more attempts after a ServiceRequestException, 100 ms
                         // apart, then rethrows.
                         await retryServiceRequestExceptionPolicy.ExecuteAsync(() => service.AutodiscoverUrl(autodiscoveryEmail, RedirectionUrlValidationCallback));
-                        autodiscoveryInfo.Add(autodiscoveryEmail, new()
+                        lock (autodiscoveryInfo) autodiscoveryInfo[autodiscoveryEmail] = new()
                         {
                             Url = service.Url,
                             LastAutodiscovery = DateTime.Today
-                        });
+                        };
                         logger.Debug($"Autodiscover Complete: {service.Url}");
                     }
                     else if (einfo.LastAutodiscovery <= DateTime.Today.AddDays(-1)) // if last access is more than a day
                     {
                         await retryServiceRequestExceptionPolicy.ExecuteAsync(() => service.AutodiscoverUrl(autodiscoveryEmail, RedirectionUrlValidationCallback));
-                        autodiscoveryInfo[autodiscoveryEmail] = new()
+                        lock (autodiscoveryInfo) autodiscoveryInfo[autodiscoveryEmail] = new()
                         {
                             Url = service.Url,
                             LastAutodiscovery = DateTime.Today
@@ -489,9 +492,9 @@ namespace JalraRo.Exchange
                         break;
 
                     case ChangeType.Delete:
-                        // Add throws if the same id was already added by an earlier create or
-                        // update in this batch.
-                        items.Add(changedItem.ItemId, changedItem);
+                        // A delete replaces any earlier create or update for the same id in this
+                        // batch.
+                        items[changedItem.ItemId] = changedItem;
                         logger.Debug("Delete item with Id = {0}", changedItem.ItemId);
                         break;
                 }
