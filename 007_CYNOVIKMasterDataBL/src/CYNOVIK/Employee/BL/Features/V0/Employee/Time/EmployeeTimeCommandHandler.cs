@@ -59,7 +59,7 @@ public class EmployeeTimeCommandHandler : IRequestHandler<EmployeeTimePostComman
         {
             request.Duration = request.Until.GetValueOrDefault() - request.From.GetValueOrDefault();
         }
-        if (request.From >= 0 && request.Until == 0 && request.Duration > 0)
+        if (request.From > 0 && request.Until == 0 && request.Duration > 0)
         {
             request.Until = request.From + request.Duration;
         }
