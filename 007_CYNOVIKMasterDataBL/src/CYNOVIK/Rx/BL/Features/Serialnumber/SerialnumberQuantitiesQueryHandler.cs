@@ -47,6 +47,11 @@ namespace CYNOVIK.Rx.BL.Features.Serialnumber
                     .Where(q => q.ID == request.StockPositionId)
                     .Select(q => q.DepotID)
                     .FirstOrDefaultAsync(cancellationToken: cancellationToken);
+
+                if (string.IsNullOrWhiteSpace(request.DepositId))
+                {
+                    return [];
+                }
             }
 
             // Only warehouses returned by this query are searched, which also applies the per-user
