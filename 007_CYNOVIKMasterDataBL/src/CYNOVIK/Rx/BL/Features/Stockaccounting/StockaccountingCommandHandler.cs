@@ -97,10 +97,12 @@ public class StockaccountingCommandHandler : IRequestHandler<StockaccountingPatc
             return false;
         }
 
+        bool locked = false;
         try
         {
             // The lock is taken before any entity is changed, so no write happens unlocked.
             await this._PackLagerintern1.StartstplsumgesperrtAsync(this._WarehouseContext, maxLagerSchabID.FirmaID, maxLagerSchabID.LagerSchabID);
+            locked = true;
 
             foreach (var stockaccountingMovement in stockaccountingMovementsList)
             {
@@ -147,8 +149,7 @@ public class StockaccountingCommandHandler : IRequestHandler<StockaccountingPatc
             }
 
             await this._WarehouseContext.SaveChangesAsync(cancellationToken);
-            // Unlocking only follows a successful save; an exception skips it.
-            await this._PackLagerintern1.StopstplsumgesperrtAsync(this._WarehouseContext);
+            // Unlocking runs in the finally block, whether the save succeeds or not.
 
 
             return true;
@@ -157,6 +158,13 @@ public class StockaccountingCommandHandler : IRequestHandler<StockaccountingPatc
         {
             // Message and inner exception are joined into one string.
             throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}");
+        }
+        finally
+        {
+            if (locked)
+            {
+                await this._PackLagerintern1.StopstplsumgesperrtAsync(this._WarehouseContext);
+            }
         }
     }
 }
