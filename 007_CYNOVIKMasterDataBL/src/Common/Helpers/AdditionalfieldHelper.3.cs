@@ -165,10 +165,10 @@ public static partial class AdditionalfieldHelper
 
                 if (zusatzfeldDefDb is { BeiZeile: 1 })
                 {
-                    lineView = MasterDataRepository.LineViewGetAsync(zusatzfeldDefDb.LgLink.ToString()).Result;
+                    lineView = await MasterDataRepository.LineViewGetAsync(zusatzfeldDefDb.LgLink.ToString());
                     custom.HasLan = false;
                     custom.ZusatzDefOpt = (int)AdditionalfieldOptionType.EqualToLine;
-                    custom.Lgbez = lineView.Lgbez;
+                    custom.Lgbez = lineView?.Lgbez;
                 }
             }
 
@@ -194,7 +194,7 @@ public static partial class AdditionalfieldHelper
                 }).Where(a => !string.IsNullOrEmpty(a.val))
                 .ToArray();
 
-            custom.InitialValueParts = keyValues.Select(key => key.val).ToArray()!;
+            custom.InitialValueParts = custom.KeyColumnPart.Select(pk => viewContext.GetViewValue(pk)).ToArray()!;
             var comp = lineView.PartPrimary.Select(a => a.Field);
             custom.PrimaryPartKeyWhereClause = comp.Select((t, i) => $"{t}='{custom.InitialValueParts[i]?.Replace("'", "''")}'")
                 .JoinStrings(" AND ");
@@ -244,8 +244,8 @@ public static partial class AdditionalfieldHelper
         {
             foreach (var obj in query)
             {
-                if (obj.zfdefdb.RadixTyp == AdditionalfieldRadixType.Rtf
-                    || obj.zfdefdb.RadixTyp == AdditionalfieldRadixType.Blob
+                if (obj.zfdefdb?.RadixTyp == AdditionalfieldRadixType.Rtf
+                    || obj.zfdefdb?.RadixTyp == AdditionalfieldRadixType.Blob
                    )
                 {
                     var custom = new Features.V0.Additionalfield.AdditionalfieldDto(customType, obj.zfdefdb, true);
