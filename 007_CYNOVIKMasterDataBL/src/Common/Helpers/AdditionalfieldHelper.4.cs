@@ -373,7 +373,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
                             // built at the start, which holds only the employees passed in fkIds.
                             // The field counts as valid only when both the stored id and the
                             // resolved code are non-blank.
-                            string code = dicts[item.Value];
+                            string code = item.Value != null && dicts.TryGetValue(item.Value, out var foundCode) ? foundCode : null;
                             res2.IsValid = !string.IsNullOrWhiteSpace(res2.Value) &&
                                             !string.IsNullOrWhiteSpace(code);
 
