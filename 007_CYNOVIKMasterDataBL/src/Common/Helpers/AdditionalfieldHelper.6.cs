@@ -156,10 +156,9 @@ public static partial class AdditionalfieldHelper
                         {
                             if (value.IsNumber())
                             {
-                                // A direct unbox cast works only for a boxed decimal. Other
-                                // numeric types throw InvalidCastException here, which ends up as
-                                // an error note in Info.
-                                zusatzFeld.Zahl = (decimal)value;
+                                // Any boxed numeric type is converted to decimal. A value out of
+                                // decimal range throws here, which ends up as an error note in Info.
+                                zusatzFeld.Zahl = Convert.ToDecimal(value);
                             }
                             else
                             {
