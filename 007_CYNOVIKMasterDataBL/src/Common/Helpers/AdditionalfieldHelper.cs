@@ -101,7 +101,8 @@ public static partial class AdditionalfieldHelper
             select new { employee.ID };
 
         var additionalFieldValueQuery = from field in viewContext.MasterDataContextReadOnly.ZusatzFelder
-            join value in viewContext.MasterDataContextReadOnly.ZusatzFelderValues on field.ID equals value.ID
+            join value in viewContext.MasterDataContextReadOnly.ZusatzFelderValues on field.ID equals value.ID into values
+            from value in values.DefaultIfEmpty()
             where field.FkFieldspec == "FSMITARBID" &&
                   employeeIds.Contains(field.KunID) &&
                   field.ZusFeldDefID == additionalfieldDefinitionId
@@ -144,12 +145,12 @@ public static partial class AdditionalfieldHelper
                     FkId = s.KunID,
                     DefinitionId = s.ZusFeldDefID,
                     Value = s.FieldFieldType ==2
-                        ? s.DefFeldFeldtyp == 0 ? s.String : s.StringGross
+                        ? s.Date
                         : s.FieldFieldType == 3
                             ? s.Number
                             : s.FieldFieldType == 1
                                 ? s.Logic
-                                : s.Date
+                                : s.DefFeldFeldtyp == 0 ? s.String : s.StringGross
                 });
 
             // Create the employee DTO with the additional fields
@@ -273,7 +274,7 @@ public static partial class AdditionalfieldHelper
         string firmaId, AdditionalfieldType typ, List<string>? defIds, List<string>? fkIds, IPackRtf packRtf)
     {
 #if false // reads format tables and definition columns the ERP tables do not have; TransformToDtos does the same on the real columns
-        // Formats are loaded into memory whole, so the join below runs partly on the client.
+        // Formats are loaded into memory whole.
         var formats = await masterDataContext
             .Formate
             .ToListAsync();
@@ -282,10 +283,10 @@ public static partial class AdditionalfieldHelper
             .QuellFormate
             .ToListAsync();
 
-        var defQuery = from def in masterDataContextReadOnly.ZusatzFelderDef
-                       join format in formats on def.FormID equals format.ID into leftFormats
+        var defQuery = from def in masterDataContext.ZusatzFelderDef
+                       join format in masterDataContext.Formate on def.FormID equals format.ID into leftFormats
                        from leftFormat in leftFormats.DefaultIfEmpty()
-                       join format1 in quellFormats on def.FormID equals format1.ID into leftFormats2
+                       join format1 in masterDataContext.QuellFormate on def.FormID equals format1.ID into leftFormats2
                        from leftFormat2 in leftFormats2.DefaultIfEmpty()
                        where (def.FeldFieldspec.Trim() == "" ||
                               "FSMITARBID,FSKUNID,FSARTID,FSLIEFID,FSMANHOURID".Contains(
@@ -408,7 +409,7 @@ public static partial class AdditionalfieldHelper
         var defQuery = context.ZusatzFelderDef.AsNoTracking();
         if (!isCorrespondenceAddress)
         {
-            defQuery = defQuery.Where(q => q.ID == defId && q.DefTyp == (int)AdditionalfieldType.Kunden);
+            defQuery = defQuery.Where(q => q.ID == defId);
         }
         else
         {
@@ -482,6 +483,12 @@ public static partial class AdditionalfieldHelper
 
         if (fkid == null)
             return null;
+        result ??= await context.ZusatzFelder.AsNoTracking()
+            .Where(q => q.ZusFeldDefID == defId && q.KunID == fkid)
+            .Select(q => new IdInfo { Id = q.ID, Nummer = q.Nummer, ObjectAge = q.ObjectAge })
+            .FirstOrDefaultAsync(cancellationToken);
+        if (result != null && !searchWithoutId)
+            return result;
         // Articles load all of their fields, not just this definition's, because the text clean-up
         // below filters them again by field spec and definition.
         var zusatzFelder =
@@ -502,10 +509,10 @@ public static partial class AdditionalfieldHelper
                 result = zusatzFelder.Where(q => q.ZusFeldDefID == def.Id)
                     .Select(q => new IdInfo { Id = q.ID, Nummer = q.Nummer, ObjectAge = q.ObjectAge }).FirstOrDefault();
             var zusatzFeld = zusatzFelder.FirstOrDefault(q => q.ID == result.Id);
-            // When the stored ObjectAge still equals the one read at the start, the row is treated
-            // as unchanged and returned without writing. A write only continues past here when the
-            // two ages differ.
-            if (zusatzFeld?.ObjectAge == result.ObjectAge)
+            // When the stored ObjectAge no longer equals the one read at the start, the row was
+            // changed meanwhile and is returned without writing. A write only continues past here
+            // when the two ages match.
+            if (zusatzFeld?.ObjectAge != result.ObjectAge)
                 return result;
         }
 
