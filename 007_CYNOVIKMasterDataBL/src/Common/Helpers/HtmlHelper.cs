@@ -32,7 +32,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
             var result = inTextHtml;
             // Only input that contains an html tag is parsed. Other text skips parsing but is
             // still decoded and trimmed below.
-            if (inTextHtml.ToUpper().Contains(@"<HTML>"))
+            if (inTextHtml.ToUpper().Contains(@"<HTML"))
             {
                 // Raw line breaks are removed first, so the only line breaks that survive are
                 // those produced from br, p and closing div tags.
@@ -120,7 +120,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
             var tokens =
               new[]
               {
-                "&nbsp;", "&amp;", "&quot;", "&lt;", "&gt;",
+                "&nbsp;", "&amp;", "&quot;",
                 "&reg;", "&copy;", "&bull;", "&trade;","&#39;"
               };
 
@@ -129,7 +129,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
             var chars =
               new[]
               {
-                 " ", "&", "\"", "<", ">",
+                 " ", "&", "\"",
                  "®", "©", "•", "™","'"
               };
 
@@ -338,7 +338,7 @@ namespace CYNOVIK.MasterData.BL.Common.Helpers
                 return inHTML;
             }
             inHTML = ConvertTextToHTML(inHTML); // преобразовываем данные поля NOTES в разметку HTML
-            inHTMLTextToAdd = ConvertTextToHTML(inHTMLTextToAdd);
+            inHTMLTextToAdd = ConvertTextToHTML(inHTMLTextToAdd) ?? string.Empty;
             if (inHTML.ToLower().Contains(@"</body>")) // если размечено
             {
                 // Everything after the closing body tag of the first fragment is dropped,
