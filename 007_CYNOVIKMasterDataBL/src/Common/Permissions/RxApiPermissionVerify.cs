@@ -32,6 +32,7 @@ namespace CYNOVIK.MasterData.BL.Common.Permissions
                     .Select(q => new { q.ID, q.BenGrpID })
                     .FirstOrDefault();
                 if (user == null) return false;
+                endpoint = endpoint?.Trim().ToUpper();
                 if (_UserContextReadOnly.APIEndpoints.Where(q => q.Name.Trim().ToUpper() == endpoint && q.Service.Trim().ToUpper() == url.Trim().ToUpper()).FirstOrDefault() != null)
                 {
                     var accessRight = _UserContextReadOnly.APIEndpointRechte.Where(q => q.BenGrpID == user.BenGrpID && q.APIEndpoints.Name.Trim().ToUpper() == endpoint && q.APIEndpoints.Service.Trim().ToUpper() == url.Trim().ToUpper()).FirstOrDefault();
