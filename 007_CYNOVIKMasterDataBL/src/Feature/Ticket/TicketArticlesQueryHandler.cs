@@ -123,7 +123,7 @@ namespace CYNOVIK.MasterData.BL.Feature.Ticket {
             ticketarticle.SerialnumberCustomerWarranty = items_gg.Where(q => q.Gargrpkode.Trim().ToUpper() == ticketarticle.SerialnumberCustomerWarranty.Trim().ToUpper()).Select(q => q.Gargrpbezeichnung).FirstOrDefault();
 
           // Fill MonitoringState
-          if (ticketarticle.SerialnumberMonitoring != null) {
+          if (ticketarticle.SerialnumberMonitoring != null && ticketarticle.SerialnumberMonitoring != MonitoringType.None) {
             // Red is the default for a monitored device and is only raised by the date checks
             // below.
             ticketarticle.SerialnumberMonitoringState = MonitoringStateType.Red;
