@@ -47,6 +47,13 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
             _Mediator = mediator;
             _CurrentUserResolverService = currentUserResolverService;
         }
+
+        // Settime returns the entry's duration, or null with the reason in p_Info.
+        private static void ThrowIfError(decimal? p_Result, string p_Info)
+        {
+            if (p_Result == null)
+                throw new InvalidOperationException($"PackService.Settime: {p_Info}");
+        }
         /// <summary>
         /// Create activity time
         /// CALLS Procedure PACK_SERVICE1.Settime()
@@ -109,6 +116,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
                 // Books the new time with period 0 and an empty time id. Without Until, bis is 0
                 // and a new period is begun.
                 var (p_Error2, p_Zeitid2, p_Buchungssatz2) = await _PackService1.Settime2Async(_Context, aktivitaet.FirmaID, employee.ID, aktivitaet.ID, request.InvoicingTypeId, (DateTime)request.Date, von, bis, 1m, "", "", "", "", 0, "", "", 1);
+                ThrowIfError(p_Error2, p_Buchungssatz2);
                 //// Ergebnis Zeitid ist die letzte Periode
                 //// ist die Bis-Zeit nicht erfasst so wird eine neue Periode begonnen 
                 var p_Zeitid = p_Zeitid2;
@@ -211,6 +219,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
 
                 // Rebooks the chosen period of this existing time with the new From and Until.
                 var (p_Error, p_Zeitid, p_Buchungssatz) = await _PackService1.Settime2Async(_Context, aktivitaetzeit.FirmaID, aktivitaetzeit.MitarbID, aktivitaetzeit.AktID, aktivitaetzeit.SMFakArtID, (DateTime)aktivitaetzeit.Datum, von, bis, 1m, "", "", "", "", request.Period, aktivitaetzeit.ID, "", 1);
+                ThrowIfError(p_Error, p_Buchungssatz);
 
                 // A protocol entry is only written when the routine returns a booking text.
                 if(!string.IsNullOrWhiteSpace(p_Buchungssatz))
@@ -253,6 +262,7 @@ namespace CYNOVIK.MasterData.BL.Features.Activity
 
                 // BUSINESS LOGIC
                 var (p_Error, p_Zeitid, p_Buchungssatz) = await _PackService1.Settime2Async(_Context, aktivitaetzeit.FirmaID, aktivitaetzeit.MitarbID, aktivitaetzeit.AktID, aktivitaetzeit.SMFakArtID, (DateTime)aktivitaetzeit.Datum, 0, 0, 1m, "", "", "", "", request.Period, aktivitaetzeit.ID, "", 1);
+                ThrowIfError(p_Error, p_Buchungssatz);
 
                 if (!string.IsNullOrWhiteSpace(p_Buchungssatz))
                 {
