@@ -193,6 +193,7 @@ namespace CYNOVIK.MasterData.BL.Features.Article.ArticlePrice
                         price.VonArt = (int)request.Dependancytype.Value;
                         price.PreisVonPreisSchlID = preisVonpreisId;
                         price.VonPreisEbene = 1;
+                        price.PreisVonWaehrID = price.WaehrID;
                     }
                 }
                 #endregion entity zuweisung
