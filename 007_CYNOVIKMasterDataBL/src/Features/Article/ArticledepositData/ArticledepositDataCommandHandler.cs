@@ -85,8 +85,8 @@ public class ArticledepositDataCommandHandler :
     Guard.Against.NullOrWhiteSpace(companyId, "CompanyId");
     Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-    // Update and delete look the record up by ID alone, without filtering by company.
-    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+    // Update and delete look the record up by ID within the current company.
+    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
     Guard.Against.Null(ArticledepositData, "ArticledepositData");
     try
     {
@@ -112,7 +112,7 @@ public class ArticledepositDataCommandHandler :
     Guard.Against.Null(request);
     Guard.Against.NullOrWhiteSpace(companyId);
     Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
-    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
     Guard.Against.Null(ArticledepositData, "ArticledepositData");
     try
     {
