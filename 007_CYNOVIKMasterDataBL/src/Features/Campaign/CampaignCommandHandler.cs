@@ -88,6 +88,7 @@ namespace CYNOVIK.MasterData.BL.Features.Campaign
             //------------------- P126 get the next number
             string entity;
             long nextNumber = 0;
+            Func<Task>? unlock = null;
             try 
             {
                 //----------- P802 - here add the entity
@@ -105,6 +106,7 @@ namespace CYNOVIK.MasterData.BL.Features.Campaign
                 //------------------- PXX test result
                 if (!string.IsNullOrWhiteSpace(resultNextNr.Item3))
                     throw new InvalidOperationException(resultNextNr.Item3);
+                unlock = async () => await _PackRegisternummern.UnlocknummerAsync(_Context, resultNextNr.Item2);
                 //---------------
                
                 //get next number
@@ -160,8 +162,8 @@ namespace CYNOVIK.MasterData.BL.Features.Campaign
                 kampagne.TxtID = textId;                
                                 
                 await _Context.SaveChangesAsync(cancellationToken);
-                // The register number is unlocked only after the save succeeds; if anything above
-                // throws, the catch rethrows without this call.
+                // The register number is unlocked after the save succeeds; if anything above
+                // throws, the catch unlocks it before rethrowing.
                 await _PackRegisternummern.UnlocknummerAsync(_Context, resultNextNr.Item2);
                 return kampagne.ID;
             }
@@ -170,6 +172,8 @@ namespace CYNOVIK.MasterData.BL.Features.Campaign
                 // Every failure, guard results excepted, reaches the caller as
                 // InvalidOperationException, with the inner exception folded into the message
                 // text.
+                if (unlock != null)
+                    await unlock();
                 throw new InvalidOperationException($"{e.Message} - {e.InnerException}");
             }
         }
@@ -236,10 +240,9 @@ namespace CYNOVIK.MasterData.BL.Features.Campaign
                 kampagne.Bemerkung = request.Note;
 
                 //set the result
-                string? textId = null;
-                // textId starts null again here, so an update can create a new text id instead of
-                // reusing the campaign's current TxtID; if every HTML text is empty, the campaign
-                // loses its text link.
+                string? textId = kampagne.TxtID;
+                // textId starts from the campaign's current TxtID, so existing text rows are
+                // updated; if every HTML text is empty, the campaign keeps its text link.
                 if (!string.IsNullOrWhiteSpace(request.HtmlTextDe))
                     textId = await AddText(companyId, textId, "DE", request.HtmlTextDe);
                 if (!string.IsNullOrWhiteSpace(request.HtmlTextIt))
