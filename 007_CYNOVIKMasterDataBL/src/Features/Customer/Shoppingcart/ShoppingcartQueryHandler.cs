@@ -185,7 +185,7 @@ public class ShoppingcartQueryHandler : IRequestHandler<ShoppingcartQuery, List<
                         preisschl,
                         DateTime.Today.ToString("yyyyMMdd"),
                         Convert.ToDecimal(item.Quantity),
-                        item.MeasurementUnit.Id,
+                        item.MeasurementUnit?.Id ?? item.Article.MeasurementUnitId,
                         false,
                         null,
                         0.00001,
