@@ -55,15 +55,15 @@ public class EmployeeQueryHandler : IRequestHandler<EmployeeQuery, List<Employee
         }
         if (!string.IsNullOrWhiteSpace(request.Code))
         {
-            query = query.Where(q => request.Code.Trim().ToUpper().Contains(q.Kode.Trim().ToUpper()));
+            query = query.Where(q => q.Kode.Trim().ToUpper().Contains(request.Code.Trim().ToUpper()));
         }
         if (!string.IsNullOrWhiteSpace(request.FirstName))
         {
-            query = query.Where(q => request.FirstName.Trim().ToUpper().Contains(q.Vorname.Trim().ToUpper()));
+            query = query.Where(q => q.Vorname.Trim().ToUpper().Contains(request.FirstName.Trim().ToUpper()));
         }
         if (!string.IsNullOrWhiteSpace(request.LastName))
         {
-            query = query.Where(q => request.LastName.Trim().ToUpper().Contains(q.Nachname.Trim().ToUpper()));
+            query = query.Where(q => q.Nachname.Trim().ToUpper().Contains(request.LastName.Trim().ToUpper()));
         }
 
         if (!string.IsNullOrWhiteSpace(request.TeamId))
