@@ -58,7 +58,7 @@ public class EmployeeTimeCommandHandler : IRequestHandler<EmployeeTimePostComman
         Guard.Against.NullOrWhiteSpace(request.EmployeeId, Localize.ID_MITARBEITER_NICHT_VORHANDEN);
 
         var emp = await _ContextReadOnly.Mitarbeiter
-            .Where(q => q.ID == request.EmployeeId)
+            .Where(q => q.ID == request.EmployeeId && q.FirmaID == companyId)
             .Select(q => new EmployeeDto() 
             {
                 Company = q.FirmaID,
@@ -121,7 +121,7 @@ public class EmployeeTimeCommandHandler : IRequestHandler<EmployeeTimePostComman
         try
         {
             var list = await _Context.MitarbeiterZeiten
-               .Where(q => q.ID == request.Id)
+               .Where(q => q.ID == request.Id && q.FirmaID == companyId)
                .ToListAsync();
             if (list?.Count == 0)
                 throw new InvalidOperationException(Localize.ID_MITARBEITERZEIT_NICHT_GEFUNDEN);
