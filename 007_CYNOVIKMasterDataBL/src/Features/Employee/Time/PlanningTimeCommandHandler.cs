@@ -27,22 +27,25 @@ namespace CYNOVIK.MasterData.BL.Features.Employee.Time
             Guard.Against.Null(request.Date);
 
             var ticket = await _Context.Tickets
+                .Where(q => q.ID == request.TicketId)
                 .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
-                .FirstOrDefaultAsync(q => q.ID == request.TicketId, cancellationToken);
+                .FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(ticket, nameof(ticket));
 
             var employee = await _Context.Mitarbeiter
+                .Where(q => q.ID == request.EmployeeId)
                 .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
-                .FirstOrDefaultAsync(q => q.ID == request.EmployeeId, cancellationToken);
+                .FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(employee, nameof(employee));
 
             if (!string.IsNullOrWhiteSpace(request.ActivityId))
             {
                 var activity = await _Context.Aktivitaeten
+                    .Where(q => q.ID == request.ActivityId)
                     .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
-                    .FirstOrDefaultAsync(q => q.ID == request.ActivityId, cancellationToken);
+                    .FirstOrDefaultAsync(cancellationToken);
 
                 Guard.Against.Null(activity, nameof(activity));
             }
