@@ -86,6 +86,7 @@ public class ExpenseCommandHandler : IRequestHandler<ExpensePostCommand, Expense
 
             await ExpensesHelper.SetExpencesValues(_Context, _PackWaehrung, _PackAcslib, Posting, expenceType, request, true);
 
+            if (request.Zusatzfelder is not null)
             foreach (var item in request.Zusatzfelder)
             {
                 if (string.IsNullOrWhiteSpace(item.Value) || string.IsNullOrWhiteSpace(item.DefinitionId))
@@ -124,7 +125,8 @@ public class ExpenseCommandHandler : IRequestHandler<ExpensePostCommand, Expense
 
         try
         {
-            var posting = await _Context.MitarbSpesenBewegungen.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+            var mitaId = await _ContextReadOnly.Mitarbeiter.Where(q => q.FirmaID == companyId && q.BenID == userid).Select(q => q.ID).FirstOrDefaultAsync(cancellationToken);
+            var posting = await _Context.MitarbSpesenBewegungen.Where(q => q.ID == request.Id && q.FirmaID == companyId && q.MitArbID == mitaId).FirstOrDefaultAsync(cancellationToken);
 
             if (posting == null)
             {
@@ -165,6 +167,7 @@ public class ExpenseCommandHandler : IRequestHandler<ExpensePostCommand, Expense
 
             await ExpensesHelper.SetExpencesValues(_Context, _PackWaehrung, _PackAcslib, posting, expencesType, request, RecalcDivi);
 
+            if (request.Zusatzfelder is not null)
             foreach (var item in request.Zusatzfelder)
             {
                 if (string.IsNullOrWhiteSpace(item.Value) || string.IsNullOrWhiteSpace(item.DefinitionId))
@@ -199,7 +202,10 @@ public class ExpenseCommandHandler : IRequestHandler<ExpensePostCommand, Expense
         try
         {
             // load the expense postings with the given id
-            var posting = await _Context.MitarbSpesenBewegungen.Where(q => q.ID == request.Id).ToListAsync(cancellationToken);
+            var companyId = _CurrentUserResolverService.GetCompanyID();
+            var userid = _CurrentUserResolverService.GetUserID();
+            var mitaId = await _ContextReadOnly.Mitarbeiter.Where(q => q.FirmaID == companyId && q.BenID == userid).Select(q => q.ID).FirstOrDefaultAsync(cancellationToken);
+            var posting = await _Context.MitarbSpesenBewegungen.Where(q => q.ID == request.Id && q.FirmaID == companyId && q.MitArbID == mitaId).ToListAsync(cancellationToken);
 
             // remove the postings
             if (posting?.Count > 0)
