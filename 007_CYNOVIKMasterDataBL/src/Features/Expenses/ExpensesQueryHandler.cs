@@ -117,7 +117,11 @@ public class ExpensesQueryHandler : IRequestHandler<ExpensesQuery, List<Expenses
             .Where(q=>q.FirmaID == companyId && q.BenID == user ).Select(q=>q)
             .FirstOrDefaultAsync();
 
-        // If no employee matches the company and user, this throws.
+        // If no employee matches the company and user, there are no expenses to list.
+        if (mitarbeiter == null)
+        {
+            return new List<ExpensesDto>();
+        }
         var mitArbId = mitarbeiter.ID;
         var now = DateTime.Now;
         // This is the boundary between current and earlier months, in server local time. History
