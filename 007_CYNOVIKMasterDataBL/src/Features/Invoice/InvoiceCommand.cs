@@ -222,6 +222,11 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
                     }
                     valLfsBew.Vpe = unitId;
 
+                    if (movement.Price != null)
+                    {
+                        valLfsBew.Preis = movement.Price.Value;
+                    }
+
                     if (movement.Optionfield1 != null)
                     {
                         valLfsBew.Optionsfeld1 = movement.Optionfield1;
@@ -246,6 +251,7 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
                     {
                         valLfsBew.KstID = movement.CostLevelId;
                     }
+                    costLevelID = valLfsBew.KstID;
 
                     if (movement.VatId != null)
                     {
@@ -319,7 +325,7 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
                                 }
                             }else
                             {
-                                accid = konto.ID;
+                                accid = konto.Account1;
                             }
                         }
                         else
@@ -348,6 +354,8 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
                     }
 
                 }
+
+                await _Context.SaveChangesAsync(cancellationToken);
 
                 return new InvoiceResponse()
                 {
