@@ -61,7 +61,7 @@ public class ExtendedLoginCommand : IExtendedLoginService
             if (code != null && code != "")
             {
                 // With a company list, the requested code must be in it.
-                if (dto.codes != null && dto.codes.Contains(code) == false)
+                if (dto.codes != null && dto.codes.Count > 0 && dto.codes.Contains(code) == false)
                     throw new InvalidOperationException(result.Language == UserLanguage.IT ? "Nessun accesso alla dita " + code : result.Language == UserLanguage.DE ? "Kein Zugang zur Firma " + code : "No access to the company " + code);
 
                 // With no company list, only the user's own code is allowed.
