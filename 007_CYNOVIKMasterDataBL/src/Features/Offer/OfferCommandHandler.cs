@@ -97,7 +97,7 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
 
                     var betragskontrolle = new List<BewegungBetragskontrolle>();
 
-                    if (angBew.Count > 0)
+                    if (angBew.Count > 0 || request.MovementsOrdered.Any())
                     {
                         var angeb = (from a in _Context.Angebote
                                      where a.ID == request.Id
@@ -240,7 +240,7 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                                 else
                                 {
                                     angebotbewegung.Erfassungsdaten = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)];
-                                    angebotbewegung.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].ID;
+                                    angebotbewegung.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)]?.ID;
 
                                     if (angebotbewegung.Erfassungsdaten != null)
                                     {
@@ -360,7 +360,7 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                                 else
                                 {
                                     angBewNew.Erfassungsdaten = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)];
-                                    angBewNew.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].ID;
+                                    angBewNew.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)]?.ID;
 
                                     if (offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)] != null)
                                     {
@@ -666,7 +666,7 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                             else
                             {
                                 angebotbewegung.Erfassungsdaten = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)];
-                                angebotbewegung.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].ID;
+                                angebotbewegung.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)]?.ID;
                                 if (offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)] != null)
                                 {
                                     if (offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].PackString != null && currentAngebotArtikel != null && currentAngebotArtikel.FGZusammensetzung == 3)
@@ -788,7 +788,7 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                             else
                             {
                                 angBewNew.Erfassungsdaten = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)];
-                                angBewNew.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].ID;
+                                angBewNew.ErfassungsdatenID = offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)]?.ID;
                                 if (offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)] != null)
                                 {
                                     if (offerData.listBew[request.MovementsOrdered.IndexOf(handlPos)].PackString != null && currentAngebotArtikel != null && currentAngebotArtikel.FGZusammensetzung == 3)
