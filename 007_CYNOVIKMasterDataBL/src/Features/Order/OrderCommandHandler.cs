@@ -603,8 +603,10 @@ public class OrderCommandHandler :
     {
         try
         {
+            var companyId = _CurrentUserResolverService.GetCompanyID(null);
+
             var auftrag = await _Context.Auftraege
-                .Where(q => q.ID == request.Id || q.DokID == request.DocumentId)
+                .Where(q => q.FirmaID == companyId && (q.ID == request.Id || q.DokID == request.DocumentId))
                 .FirstOrDefaultAsync(cancellationToken);
             if (auftrag == null)
                 throw new InvalidOperationException("Order not found!");
@@ -649,7 +651,7 @@ public class OrderCommandHandler :
             try
             {
                 var auftrag = await _Context.Auftraege
-                    .Where(q => q.ID == request.Id || q.DokID == request.DocumentId)
+                    .Where(q => q.FirmaID == companyId && (q.ID == request.Id || q.DokID == request.DocumentId))
                     .FirstOrDefaultAsync(cancellationToken);
 
                 if (auftrag == null)
