@@ -418,9 +418,14 @@ namespace CYNOVIK.MasterData.BL.Features.Order
                     throw new InvalidOperationException("Ordermovement not found!");
                 }
 
+                var auftrag = await _Context.Auftraege.Where(q => q.ID == auftragsbewegung.AufID).Select(q => new { q.FirmaID, q.DokID }).FirstOrDefaultAsync(cancellationToken);
+
                 _Context.AuftraegeBewegungen.Remove(auftragsbewegung);
 
                 await _Context.SaveChangesAsync(cancellationToken);
+
+                if (auftrag != null)
+                    await _PackBerechnungen.BerechnungwithoutcommitAsync(_Context, auftrag.FirmaID, auftrag.DokID);
 
                 return true;
             }
