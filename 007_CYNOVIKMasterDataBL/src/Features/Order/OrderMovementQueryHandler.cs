@@ -38,7 +38,7 @@ public class OrderMovementQueryHandler : IRequestHandler<OrderMovementQuery, Lis
 		
 		var result = new List<OrderMovementDto>();
 
-		var query = this._ViewContext.ViewAuftraegebew_Reports.Where(q => q.Sprid == CommonHelper.GetRadixSprId(language));
+		var query = this._ViewContext.ViewAuftraegebew_Reports.Where(q => q.Sprid == CommonHelper.GetRadixSprId(language) && q.Firmaid == companyId);
 
 		if (!string.IsNullOrWhiteSpace(request.Id))
 		{
