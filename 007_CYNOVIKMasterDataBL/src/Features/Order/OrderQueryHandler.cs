@@ -615,7 +615,7 @@ public class OrderQueryHandler : IRequestHandler<OrderQuery, List<OrderDto>>
             else
             {
                 return await _Context.PaymentType.Where(q => q.Valuntil == null && paymentTypeIds.Contains(q.Id))
-                                     .LanguageLeftJoin(_Context.PaymentType, c => c.Id, d => d.Id, (c, d) => new { c, d })
+                                     .LanguageLeftJoin(_Context.PaymentTypeDescription, c => c.Id, d => d.PaymentTypeId, (c, d) => new { c, d })
                                      .WhereLanguage(language)
                                      .Select(q => new PaymentTypeDto
                                      {
