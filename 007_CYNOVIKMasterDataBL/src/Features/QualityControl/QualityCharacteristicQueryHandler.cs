@@ -32,8 +32,8 @@ public class QualityCharacteristicQueryHandler : IRequestHandler<QualityCharacte
   }
 
   /// <summary>
-  /// When ActivityId is set it takes precedence and ArticleId only affects the check lookup in step
-  /// 6. Otherwise ArticleId must be non-blank. The result is null, not an empty list, when no group
+  /// When ActivityId is set it takes precedence and ArticleId is not used. Otherwise ArticleId must
+  /// be non-blank. The result is null, not an empty list, when no group
   /// or no characteristic is found.
   /// </summary>
   public async Task<List<QualityCharacteristicDto>?> Handle(QualityCharacteristicQuery request, CancellationToken cancellationToken)
@@ -304,15 +304,19 @@ public class QualityCharacteristicQueryHandler : IRequestHandler<QualityCharacte
           .ToList();
         if (qualityCharacteristicIds.Count > 0)
         {
-          // Target values are matched on the characteristic and on request.ArticleId, not on the
-          // article of each entry.
+          // Target values are matched on the characteristic and on the article of each entry.
+          var checkArticleIds = qualityCharacteristicDto
+            .Select(q => q.ArticleId)
+            .Distinct()
+            .ToList();
           var checks = await _ContextReadOnly
             .QualitaetsmerkmaleArtikel
             .Where(q => qualityCharacteristicIds.Contains(q.QualMerkID)
-                        && q.ArtID == request.ArticleId)
+                        && checkArticleIds.Contains(q.ArtID))
             .Select(q => new
             {
               Id = q.QualMerkID,
+              ArticleId = q.ArtID,
               Check = new QualityCharacteristicCheck
               {
                 IsMandatory = q.Pflicht,
@@ -332,7 +336,8 @@ public class QualityCharacteristicQueryHandler : IRequestHandler<QualityCharacte
               // Only the first check row per characteristic is attached. Entries without one get
               // null.
               qualityCharacteristicDto1.Check = checks
-                .Where(q => q.Id == qualityCharacteristicDto1.Id)
+                .Where(q => q.Id == qualityCharacteristicDto1.Id
+                            && q.ArticleId == qualityCharacteristicDto1.ArticleId)
                 .Select(q => q.Check)
                 .FirstOrDefault();
             }
