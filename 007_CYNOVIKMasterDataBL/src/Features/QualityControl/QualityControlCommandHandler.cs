@@ -81,6 +81,7 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
             Guard.Against.Null(juahr, "Kalenderjahr", "Kalenderjahr nicht vorhanden");
 
             string id;
+            string? lockedRegisterId = null;
 
             try
             {
@@ -92,6 +93,8 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
                 {
                     throw new Exception(message);
                 }
+
+                lockedRegisterId = register_ID;
 
                 QualitaetskontrollenDb qualityControl = new()
                 {
@@ -180,17 +183,17 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
 
                 // Each description is cut to at most 200 characters. A 250-character text keeps
                 // its first 200.
-                if (qualityControl.Bezeichnung1.Length > 200)
+                if (qualityControl.Bezeichnung1?.Length > 200)
                 {
                     qualityControl.Bezeichnung1 = qualityControl.Bezeichnung1[..200];
                 }
 
-                if (qualityControl.Bezeichnung2.Length > 200)
+                if (qualityControl.Bezeichnung2?.Length > 200)
                 {
                     qualityControl.Bezeichnung2 = qualityControl.Bezeichnung2[..200];
                 }
 
-                if (qualityControl.Bezeichnung3.Length > 200)
+                if (qualityControl.Bezeichnung3?.Length > 200)
                 {
                     qualityControl.Bezeichnung3 = qualityControl.Bezeichnung3[..200];
                 }
@@ -280,14 +283,20 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
                     qualityControl.Nummer = (long)nummer1;
                 }
 
-                // Releases the register number lock taken by GetnaechstenummerAsync. This runs
-                // only on the success path.
+                // Releases the register number lock taken by GetnaechstenummerAsync. On failure
+                // the catch below releases it.
+                lockedRegisterId = null;
                 await _PackRegisternummern.UnlocknummerAsync(_Context, register_ID);
 
                 id = qualityControl.ID;
             }
             catch (Exception exception)
             {
+                if (lockedRegisterId != null)
+                {
+                    await _PackRegisternummern.UnlocknummerAsync(_Context, lockedRegisterId);
+                }
+
                 throw new InvalidOperationException($"{exception.Message} - {exception.InnerException}");
             }
 
