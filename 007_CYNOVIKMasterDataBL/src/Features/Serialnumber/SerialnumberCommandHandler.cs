@@ -126,7 +126,7 @@ namespace CYNOVIK.MasterData.BL.Features.Serialnumber
 
             if (request.Active != null)
             {
-                seriennummer.Inaktiv = (bool)request.Active;
+                seriennummer.Inaktiv = !(bool)request.Active;
             }
 
             if (request.Blocked != null)
