@@ -119,7 +119,7 @@ public class ServicemanangementNoteCommandHandler :
                         notiz.Datum = request.Date;
                         notiz.ErledigtAm = request.DoneOn;
 
-                        var rtf = await RTFHelper.PlainTextFromRtf(_PackRtf, _Context, request.Note);
+                        var rtf = await RTFHelper.PlainTextToRtf(_PackRtf, _Context, request.Note);
                         notiz.TextLongRTF = rtf;
                         notiz.Text = notiz.TextLongRTF;
                         notiz.TextLongHTML = request.Note.ConvertTextToHTML();
@@ -164,7 +164,7 @@ public class ServicemanangementNoteCommandHandler :
 
                         if (!string.IsNullOrWhiteSpace(request.Note))
                         {
-                                var rtf = await RTFHelper.PlainTextFromRtf(_PackRtf, _Context, request.Note);
+                                var rtf = await RTFHelper.PlainTextToRtf(_PackRtf, _Context, request.Note);
                                 notiz.TextLongRTF = rtf;
                                 notiz.Text = notiz.TextLongRTF;
                                 notiz.TextLongHTML = request.Note.ConvertTextToHTML();
