@@ -240,6 +240,7 @@ public class ShippingAddressCommandHandler :
             var lieferantenZusatzAdresseDb = new LieferantenZusatzAdressenDb
             {
                 FirmaID = companyId,
+                LiefID = lieferant.ID,
                 AdrID = additionalAddress.ID,
                 Inaktiv = request.Inactive ?? false,
                 Gesperrt = request.LockedSince,
