@@ -75,6 +75,10 @@ namespace CYNOVIK.MasterData.BL.Features.User
 
         internal static string BuildSearchMacro(string macroValue, string dta)
         {
+            if (macroValue.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0)
+            {
+                return string.Empty;
+            }
             return
                 "cWhereActualRec := " + "\"" + macroValue + "\"" + Environment.NewLine +
                 "odta := GetShell():SearchShowChildEx (" + dta + ", nil, nil, nil, #EditMsg, cWhereActualRec, nil)"
