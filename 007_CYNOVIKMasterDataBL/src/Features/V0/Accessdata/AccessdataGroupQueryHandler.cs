@@ -78,9 +78,9 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Accessdata
 				dbQuery = dbQuery.Where(q => !q.Inaktiv);
 			}
 
-			// An empty ID list applies no ID filter, so every group of the company, subject to the
-			// inactive filter, is returned.
-			if (ids.Any())
+			// Without a user property, an empty ID list applies no ID filter, so every group of the
+			// company, subject to the inactive filter, is returned.
+			if (ids.Any() || !string.IsNullOrWhiteSpace(benprop))
 			{
 				dbQuery = dbQuery.Where(q => ids.Contains(q.ID));
 			}
