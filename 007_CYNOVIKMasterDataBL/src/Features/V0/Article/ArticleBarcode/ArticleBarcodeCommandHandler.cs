@@ -110,6 +110,20 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
                 throw new InvalidOperationException("Barcode-Position bereits vorhanden");
         }
 
+        // Doppelten Barcode je Firma untersagen (nur wenn Barcode gesetzt)
+        if (!string.IsNullOrWhiteSpace(request.Barcode))
+        {
+            var dupBarcode = await _Context.ArtikelBarcode
+                .Where(q => q.FirmaID == artikelBarcode.FirmaID
+                            && q.Barcode == request.Barcode
+                            && q.ID != artikelBarcode.ID)
+                .Select(q => new { q.ID, q.FirmaID })
+                .FirstOrDefaultAsync(cancellationToken);
+
+            if (dupBarcode != null)
+                throw new InvalidOperationException("Barcode bereits vorhanden");
+        }
+
         try
         {
             // Änderungen übernehmen
