@@ -47,10 +47,6 @@ public class CallCommandHandler : IRequestHandler<CallPostCommand, CallResponse>
         // Validation runs before anything is written, so a bad customer or linked id throws with
         // no call, serial number or classification stored.
         await this.CheckData(request);
-
-        // The classification is set before the call row is saved, using request.Id, which is still
-        // empty for a new call.
-        await setClassification(request.CompanyId, request.Id, request.Classification, cancellationToken);
         #endregion 
 
         // default catalog comment if the caller did not provide it
@@ -119,6 +115,10 @@ public class CallCommandHandler : IRequestHandler<CallPostCommand, CallResponse>
         // Saving before the history check means a new call already has its Id when it is written
         // to V0_AnrufVerlaeufe.
         await _Context.SaveChangesAsync(cancellationToken);
+
+        // The classification is set after the call row is saved, using the call's Id, which a new
+        // call now has.
+        await setClassification(request.CompanyId, call!.Id, request.Classification, cancellationToken);
         
         // create response and return
         callResult.Call = call!;
