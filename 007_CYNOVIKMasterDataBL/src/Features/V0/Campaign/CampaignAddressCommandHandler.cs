@@ -43,7 +43,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Campaign
 
             Guard.Against.NullOrWhiteSpace(request.CampaignId, nameof(request.CampaignId));
 
-            var kampagne = await _Context.Kampagnen.Where(q => q.ID == request.CampaignId).Select(q => new { q.ID, q.Erledigt, q.FirmaID }).FirstOrDefaultAsync(cancellationToken);
+            var kampagne = await _Context.Kampagnen.Where(q => q.ID == request.CampaignId && q.FirmaID == companyId).Select(q => new { q.ID, q.Erledigt, q.FirmaID }).FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(kampagne, "Kampagne");
 
