@@ -62,15 +62,15 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Employee
             }
             if (!string.IsNullOrWhiteSpace(request.Code))
             {
-                queriableEmployees = queriableEmployees.Where(q => request.Code.Trim().ToUpper().Contains(q.Kode.Trim().ToUpper()));
+                queriableEmployees = queriableEmployees.Where(q => q.Kode.Trim().ToUpper().Contains(request.Code.Trim().ToUpper()));
             }
             if (!string.IsNullOrWhiteSpace(request.FirstName))
             {
-                queriableEmployees = queriableEmployees.Where(q => request.FirstName.Trim().ToUpper().Contains(q.Vorname.Trim().ToUpper()));
+                queriableEmployees = queriableEmployees.Where(q => q.Vorname.Trim().ToUpper().Contains(request.FirstName.Trim().ToUpper()));
             }
             if (!string.IsNullOrWhiteSpace(request.LastName))
             {
-                queriableEmployees = queriableEmployees.Where(q => request.LastName.Trim().ToUpper().Contains(q.Nachname.Trim().ToUpper()));
+                queriableEmployees = queriableEmployees.Where(q => q.Nachname.Trim().ToUpper().Contains(request.LastName.Trim().ToUpper()));
             }
             if (!string.IsNullOrWhiteSpace(request.TeamId))
             {
