@@ -103,7 +103,7 @@ public class EmployeeTimeCommandHandler: IRequestHandler<EmployeeTimePostCommand
         //Mitarbeiter holen:
 
         EmployeeDto? _Employee = await
-            _ContextReadOnly.Mitarbeiter.Where(q => q.ID == request.EmployeeId)
+            _ContextReadOnly.Mitarbeiter.Where(q => q.ID == request.EmployeeId && q.FirmaID == companyId)
                                         .Select(q => new EmployeeDto()
                                                      {
                                                          Company = q.FirmaID, Id = q.ID
@@ -206,7 +206,7 @@ public class EmployeeTimeCommandHandler: IRequestHandler<EmployeeTimePostCommand
         try
         {
 
-            List<MitarbeiterZeitenDb>? mitarbeiterZeitenDbList = await _Context.MitarbeiterZeiten.Where(q => q.ID == request.Id)
+            List<MitarbeiterZeitenDb>? mitarbeiterZeitenDbList = await _Context.MitarbeiterZeiten.Where(q => q.ID == request.Id && q.FirmaID == companyId)
                                                                                .ToListAsync();
 
             if (mitarbeiterZeitenDbList?.Count == 0)
