@@ -41,7 +41,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Employee.Time
             Guard.Against.NullOrWhiteSpace(request.EmployeeId, $"{Localize.ID_MITARBEITER_NICHT_VORHANDEN}");
 
             var employee = await _ContextReadOnly.Mitarbeiter
-                .Where(q => q.ID == request.EmployeeId)
+                .Where(q => q.ID == request.EmployeeId && q.FirmaID == companyId)
                 .Select(q => new EmployeeDto { Id = q.ID, Company = q.FirmaID })
                 .FirstOrDefaultAsync(cancellationToken);
 
