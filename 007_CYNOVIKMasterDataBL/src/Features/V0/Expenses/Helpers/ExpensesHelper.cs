@@ -17,9 +17,8 @@ public static class ExpensesHelper
 {
 	public static async Task<bool> HasAdditionalField(MasterDataContext context, string companyId, CustomerAdditionalfield additionalfield)
 	{
-		// FirstAsync throws when no definition matches, so this returns true or throws and never
-		// returns false.
-		var exits = await context.ZusatzFelderDef.FirstAsync(q => q.FirmaID == companyId && q.Kode.Trim() == additionalfield.DefinitionCode.Trim().ToUpper());
+		// Returns false when no definition matches the code.
+		var exits = await context.ZusatzFelderDef.FirstOrDefaultAsync(q => q.FirmaID == companyId && q.Kode.Trim() == additionalfield.DefinitionCode.Trim().ToUpper());
 		return exits != null;
 	}
 
@@ -240,12 +239,12 @@ public static class ExpensesHelper
 			}
 			else
 			{
-				vatBalance = mitarbSpesenBewegung.BetragOW * request.getTax().First().VatBalance / 100;
+				vatBalance = mitarbSpesenBewegung.BetragOW * (decimal)request.getTax().First().VatPercentage / 100;
 			}
 
 			mitarbSpesenBewegung.MwstSteuer = new MwstSteuerDb
 			{
-				BetragOW = mitarbSpesenBewegung.BetragOW * (decimal)request.Percentage / 100,
+				BetragOW = request.Percentage.HasValue ? mitarbSpesenBewegung.BetragOW * (decimal)request.Percentage / 100 : mitarbSpesenBewegung.BetragOW,
 				EUSteuerCode = await context.MwstCodes.AsNoTracking().Where(m => m.Kode.Trim().ToUpper() == request.getTax().First().VatCode.Trim().ToUpper()).Select(m => m.EUSteuerCode).FirstAsync(),
 				MwstSaetze = new()
 				{
