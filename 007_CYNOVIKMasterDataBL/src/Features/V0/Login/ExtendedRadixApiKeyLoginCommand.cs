@@ -26,6 +26,9 @@ public class ExtendedRadixApiKeyLoginCommand : IExtendedApiKeyLoginService
         LoginDto loginUser = await mediator.Send(request, CancellationToken.None);
         if (loginUser != null)
         {
+            if (!string.IsNullOrWhiteSpace(code) && loginUser.codes?.Contains(code) != true)
+                return null;
+
             LoginResult ret = new LoginResult
             {
                 Id = loginUser.id,
