@@ -120,7 +120,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Login
             {
                 throw new InvalidOperationException(CommonHelper.GetLanguageDescription(language, "Benutzer ist gesperrt", "Utente è bloccato", "User is blocked"));
             }
-            if ((userFound.DatumBis != DateTime.MinValue && userFound.DatumVon != DateTime.MinValue && DateTime.Now < userFound.DatumVon) || DateTime.Now > userFound.DatumBis)
+            if ((userFound.DatumVon != DateTime.MinValue && DateTime.Now < userFound.DatumVon) || (userFound.DatumBis != DateTime.MinValue && DateTime.Now > userFound.DatumBis))
             {
                 throw new InvalidOperationException(CommonHelper.GetLanguageDescription(language, "Benutzerzeitraum abgelaufen", "Termine utente scaduto", "User period expired"));
             }
