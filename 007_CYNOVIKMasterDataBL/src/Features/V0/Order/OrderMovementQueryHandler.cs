@@ -34,7 +34,7 @@ public class OrderMovementQueryHandler : IRequestHandler<OrderMovementQuery, Lis
         Guard.Against.NullOrWhiteSpace(companyId);
 
         var result = new List<OrderMovementDto>();
-        var query = _ViewContext.ViewAuftraegebew_Reports.Where(q => q.Sprid == Common.Helpers.CommonHelper.GetRadixSprId(language));
+        var query = _ViewContext.ViewAuftraegebew_Reports.Where(q => q.Firmaid == companyId && q.Sprid == Common.Helpers.CommonHelper.GetRadixSprId(language));
         if (!string.IsNullOrWhiteSpace(request.Id))
         {
             query = query.Where(q => q.Bewid == request.Id);
