@@ -232,7 +232,10 @@ var orderpositions = await  (from q in _Context.Orderposition
   foreach (var order in orders)
   {
            
+           if(order.Documentstate != null)
+           {
            order.Documentstate = documentstates.First(q => q.Id == order.Documentstate.Id);
+           }
 
            if(order.Currency != null)
            {
