@@ -124,9 +124,9 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Packinglist
                     query = query.Where(q => string.IsNullOrEmpty(q.VKLieferscheine.Dokumente.KzusAdrID));
                 }
 
-                // User settings are applied only when this flag is true. If the helper yields no
+                // User settings are applied unless this flag is true. If the helper yields no
                 // ids, no restriction is added and all packages stay in the result.
-                if (request.IgnoreUserSettingFilter == true)
+                if (request.IgnoreUserSettingFilter != true)
                 {
                     //Benutzereinstellungen beachten
                     var packinglistIds = await PackinglistHelper.GetPackingslistIdsFromBenutzer(_context, _viewContext, _packUty, companyId, userId, cancellationToken);
