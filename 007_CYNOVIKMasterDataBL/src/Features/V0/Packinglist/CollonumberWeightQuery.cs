@@ -44,7 +44,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Packinglist
 
             // Starts from the package's tare weight; stays 0 when no package matches the number,
             // case and surrounding spaces ignored.
-            var weight = await _ContextReadOnly.KolloNummern
+            var weight = request.Number == null ? default : await _ContextReadOnly.KolloNummern
                 .Where(q => q.FirmaID == companyId
                     && q.KolloNr.ToUpper().Trim() == request.Number.ToUpper().Trim())
                 .Select(q => q.TaraGewicht)
