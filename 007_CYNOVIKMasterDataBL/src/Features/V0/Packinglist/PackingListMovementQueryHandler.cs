@@ -412,7 +412,7 @@ public class PackingListMovementQueryHandler : IRequestHandler<PackingListMoveme
                 // A stock position also sets the row's deposit and becomes the sort key.
                 movementDto.Stockposition = stockpositions.FirstOrDefault(q => q.Id == movementDto.Stockposition.Id);
                 movementDto.Deposit = movementDto.Stockposition?.Deposit;
-                movementDto.Sortkey = movementDto.Stockposition.Code;
+                movementDto.Sortkey = movementDto.Stockposition?.Code ?? "ZZZZZZ";
             }
             else if (movementDto.Deposit != null)
             {
