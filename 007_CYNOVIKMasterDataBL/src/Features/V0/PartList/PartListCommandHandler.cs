@@ -252,7 +252,7 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
 
             foreach (var detail in partListDetails)
             {
-                var (aa1result, _, _) = await _PackProduktion.CreatestudetAsync(
+                var (aa1result, aa1err, _) = await _PackProduktion.CreatestudetAsync(
                     context: _Context,
                     p_Firmaid: companyId,
                     p_Stuid: mstDb.ID,
@@ -261,6 +261,11 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
                     p_Studetmenge: detail.Quantity,
                     p_Studetmengeart: 1,
                     p_Studetreihenfolge: detail.Position);
+
+                if (!string.IsNullOrWhiteSpace(aa1err))
+                {
+                    throw new InvalidOperationException(aa1err);
+                }
 
                 var aa1result2 = aa1result;
 
