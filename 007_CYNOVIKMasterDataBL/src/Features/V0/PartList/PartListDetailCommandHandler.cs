@@ -23,7 +23,6 @@ namespace CYNOVIK.MasterData.BL.Features.V0.PartList
             Guard.Against.Null(request, nameof(request));
             Guard.Against.NullOrWhiteSpace(request.PartListId, nameof(request.PartListId));
             Guard.Against.NullOrWhiteSpace(request.ArticleCode, nameof(request.ArticleCode));
-            Guard.Against.Zero(request.Position, "Position", "Position muss angeben werden!");
 
             var facc = _Context.Stuecklisten.Where(q => q.ID == request.PartListId).FirstOrDefaultAsync(cancellationToken);
             StuecklistenDb partList = await facc!;
