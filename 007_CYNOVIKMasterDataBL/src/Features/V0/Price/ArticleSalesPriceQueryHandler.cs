@@ -212,10 +212,10 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Price
                 // 0.5 per piece. PriceUnit is forced to at least 1 above, so this cannot divide by
                 // zero.
                 result.PriceForSinglePiece = result.Price / result.PriceUnit;
-                result.PriceForSinglePieceWithDiscount = result.Price;
+                result.PriceForSinglePieceWithDiscount = result.PriceForSinglePiece;
                 // Discounts apply one after another to the already reduced value, not summed: 100
-                // with 10 % and 5 % gives 90 then 85.5, not 85. Note this starts from Price, not
-                // from the per-piece price.
+                // with 10 % and 5 % gives 90 then 85.5, not 85. Note this starts from the per-piece
+                // price.
                 if (result.Discount1 != 0)
                     result.PriceForSinglePieceWithDiscount = result.PriceForSinglePieceWithDiscount - ((result.PriceForSinglePieceWithDiscount * result.Discount1) / 100.0);
                 if (result.Discount2 != 0)
@@ -370,11 +370,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Price
                 priceDto.Discount4 = preisAndTotal.Item6 ?? 0;
                 priceDto.Discount5 = preisAndTotal.Item7 ?? 0;
 
-                // PriceUnit is not set from the package result here, so it keeps its default; the
+                priceDto.PriceUnit = preisAndTotal.Item2 > 0 ? preisAndTotal.Item2 ?? 0 : 1;
+                // PriceUnit is taken from the package result above; the
                 // zero check keeps the division from throwing in that case and falls back to a
                 // unit of one.
                 priceDto.PriceForSinglePiece = priceDto.Price / (priceDto.PriceUnit != 0 ? (decimal)priceDto.PriceUnit : decimal.One);
-                priceDto.PriceForSinglePieceWithDiscount = priceDto.Price;
+                priceDto.PriceForSinglePieceWithDiscount = priceDto.PriceForSinglePiece;
                 if (priceDto.Discount1 != 0)
                     priceDto.PriceForSinglePieceWithDiscount = priceDto.PriceForSinglePieceWithDiscount - ((priceDto.PriceForSinglePieceWithDiscount * (decimal)priceDto.Discount1) / 100);
                 if (priceDto.Discount2 != 0)
