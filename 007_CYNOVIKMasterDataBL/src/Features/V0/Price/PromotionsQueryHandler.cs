@@ -54,10 +54,10 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Price
             // The text must appear in the code or in any of the three descriptions, ignoring case;
             // an empty or whitespace text returns every promotion.
             if (!string.IsNullOrWhiteSpace(searchTextRequest.SearchText))
-                query = query.Where(q => q.Kode.Contains(searchTextRequest.SearchText, StringComparison.OrdinalIgnoreCase) ||
-                                         q.Bezeichnung1.Contains(searchTextRequest.SearchText, StringComparison.OrdinalIgnoreCase) ||
-                                         q.Bezeichnung2.Contains(searchTextRequest.SearchText, StringComparison.OrdinalIgnoreCase) ||
-                                         q.Bezeichnung3.Contains(searchTextRequest.SearchText, StringComparison.OrdinalIgnoreCase));
+                query = query.Where(q => q.Kode.ToLower().Contains(searchTextRequest.SearchText.ToLower()) ||
+                                         q.Bezeichnung1.ToLower().Contains(searchTextRequest.SearchText.ToLower()) ||
+                                         q.Bezeichnung2.ToLower().Contains(searchTextRequest.SearchText.ToLower()) ||
+                                         q.Bezeichnung3.ToLower().Contains(searchTextRequest.SearchText.ToLower()));
             // Paging comes last so that skip and take act on the filtered rows, ordered by code.
             query = query.SkipTake(q => q.Kode, request);
             
