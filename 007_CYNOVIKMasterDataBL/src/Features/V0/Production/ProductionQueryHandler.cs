@@ -288,6 +288,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Production
         /// </summary>
         public async Task<List<ProductionListDto>> Handle(ProductionWithChildProductionQuery request, CancellationToken cancellationToken)
         {
+            var firmaId = this._currentUserResolverService.GetCompanyID();
             var prodIdsToRead = request.Id;
 
             // The child production ids come back as one semicolon-separated string, which may be
@@ -309,8 +310,10 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Production
                 prodIdsToRead += ";" + childProdIds;
             }
 
+            var prodIdList = prodIdsToRead.Split(';').ToList();
+
             var productions = await this._viewContext.ViewProduktionen
-                .Where(e => prodIdsToRead.Contains(e.Prodid))
+                .Where(e => e.Firmaid == firmaId && prodIdList.Contains(e.Prodid))
                 .OrderBy(q => q.Prodkjahr)
                 .ThenBy(q => q.Prodnummer)
                 .Select(q => new ProductionListDto
