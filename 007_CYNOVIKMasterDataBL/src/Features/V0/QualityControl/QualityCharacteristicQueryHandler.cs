@@ -141,12 +141,11 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
                             {
                                 foreach (var artikelKlassifizierung in artikelKlassifizierungen)
                                 {
-                                    // KlaID.Contains here is a string method. It matches every
-                                    // group whose KlaID is a substring of this article's
-                                    // classification id, not only an equal one. This runs one
+                                    // It matches every group whose KlaID equals this article's
+                                    // classification id. This runs one
                                     // query per article and classification pair.
                                     artikelkGruppen.AddRange(await _contextReadOnly.QualitaetsmerkmaleGruppen.Where(q =>
-                                        artikelKlassifizierung.KlaID.Contains(q.KlaID) && !q.Inaktiv &&
+                                        q.KlaID == artikelKlassifizierung.KlaID && !q.Inaktiv &&
                                         (q.Gesperrt == null || q.Gesperrt == DateTime.MinValue ||
                                          q.Gesperrt > DateTime.Today))
                                         .Select(q => new QualityCharacteristicGroup
