@@ -83,6 +83,9 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
                 throw new Exception(ErrorText);
             }
 
+            try
+            {
+
             QualitaetskontrollenDb qualityControl = new QualitaetskontrollenDb
             {
                 FirmaID = companyId,
@@ -231,7 +234,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
                     {
                         // Convert.ChangeType accepts "true" or "false" in any case. Other text
                         // throws a FormatException, and null gives false.
-                        qualityControlValue.IstLogisch = (bool)Convert.ChangeType(requestValue.Value, typeof(bool));
+                        qualityControlValue.IstLogisch = Convert.ToBoolean(requestValue.Value);
                     }
                     else if (qualityCharacteristic.FeldTyp == 4)
                     {
@@ -301,11 +304,14 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
                 qualityControl.Nummer = newNumber.Value;
             }
 
-            // Releases the number reserved under externId. This line is reached only when every
-            // earlier step succeeded. If anything throws between reserving the number and this
-            // call, the unlock never runs.
-            await _packRegisternummern.UnlocknummerAsync(_context, externId);
             return qualityControl.ID;
+            }
+            finally
+            {
+            // Releases the number reserved under externId, whether or not the earlier steps
+            // succeeded.
+            await _packRegisternummern.UnlocknummerAsync(_context, externId);
+            }
         }
 
         public async Task<string> Handle(QualityControlPatchCommand request, CancellationToken cancellationToken)
@@ -384,7 +390,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.QualityControl
                         }
                         else if (qualityCharacteristic.FeldTyp == 3)
                         {
-                            qualityControlValue.IstLogisch = (bool)Convert.ChangeType(requestValue.Value, typeof(bool));
+                            qualityControlValue.IstLogisch = Convert.ToBoolean(requestValue.Value);
                         }
                         else if (qualityCharacteristic.FeldTyp == 4)
                         {
