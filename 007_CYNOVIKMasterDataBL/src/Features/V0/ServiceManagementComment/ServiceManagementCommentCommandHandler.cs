@@ -92,7 +92,7 @@ public class ServiceManagementCommentCommandHandler(ServicemanagementContext con
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+        var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
         Guard.Against.Null(commentDb);
 
         try {
@@ -122,7 +122,7 @@ public class ServiceManagementCommentCommandHandler(ServicemanagementContext con
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+        var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
         Guard.Against.Null(commentDb);
 
         try {
@@ -162,9 +162,11 @@ public class ServiceManagementCommentCommandHandler(ServicemanagementContext con
     }
 
     public async Task<bool> Handle(ServiceManagementCommentDeleteCommand request, CancellationToken cancellationToken) {
+        var companyId = currentUserResolverService.GetCompanyID();
+        Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
         try {
-            var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+            var commentDb = await context.SMNotizen.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
             context.SMNotizen.Remove(commentDb);
 
             await context.SaveChangesAsync(cancellationToken);
