@@ -74,13 +74,16 @@ public partial class StockaccountingCommandHandler :
             }
             // One save commits all changed movements before the lock is released.
             await fpd.SaveChangesAsync(cancellationToken);
-            await fpg.StopstplsumgesperrtAsync(fpd);
             return true;
         }
         catch (Exception ex)
         {
             // Any failure is rethrown with the message and the inner exception text joined.
             throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}");
+        }
+        finally
+        {
+            await fpg.StopstplsumgesperrtAsync(fpd);
         }
     }
 
@@ -209,12 +212,15 @@ public partial class StockaccountingCommandHandler :
                 if (count == 0)
                     return false;
             }
-            await fpg.StopstplsumgesperrtAsync(fpd);
             return true;
         }
         catch (Exception ex)
         {
             throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}");
+        }
+        finally
+        {
+            await fpg.StopstplsumgesperrtAsync(fpd);
         }
     }
 }
