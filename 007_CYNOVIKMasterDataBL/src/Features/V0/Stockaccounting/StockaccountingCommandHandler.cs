@@ -317,7 +317,7 @@ public partial class StockaccountingCommandHandler :
 
         // Loads every movement that references the old position on either side. One movement can
         // match on both sides, and then both sides are moved.
-        var stockaccountingMovementToChange = await contextReadOnly.LagerBewegungen
+        var stockaccountingMovementToChange = await context.LagerBewegungen
             .Where(q => q.StplID == request.StockpositionIdOld || q.GegenStplID == request.StockpositionIdOld)
             .ToListAsync(cancellationToken);
 
