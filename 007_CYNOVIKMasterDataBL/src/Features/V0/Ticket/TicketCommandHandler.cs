@@ -128,6 +128,8 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Ticket
             }
             #endregion
 
+            using var trx = await _context.Database.BeginTransactionAsync(cancellationToken);
+
             try
             {
                 #region Ticket anlegen
@@ -286,12 +288,14 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Ticket
                 }
 
                 await _context.SaveChangesAsync(cancellationToken);
+                await trx.CommitAsync(cancellationToken);
 
                 return result;
 
             }
             catch (Exception ex)
             {
+                await trx.RollbackAsync(cancellationToken);
                 // Formatiere den Exception-Fehler
                 throw new InvalidOperationException("Error: " + ex.Message + " - Detail:" + ex.InnerException?.Message);
             }
