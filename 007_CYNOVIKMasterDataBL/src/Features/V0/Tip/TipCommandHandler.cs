@@ -317,6 +317,8 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Tip
                 // from them after the entity has been deleted.
                 string kunId = hinweis.KunID;
                 string kzusadrid = hinweis.KzusAdrID;
+                string dokId = hinweis.DokID;
+                string artId = hinweis.ArtID;
                 _Context.Hinweise.Remove(hinweis);
                 // Saving before the query keeps the deleted row out of the list that gets
                 // renumbered.
@@ -324,9 +326,9 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Tip
 
                 //update Hinweise
                 IQueryable<HinweiseDb> queryHinweise = _Context.Hinweise.Where(q => q.FirmaID == companyId);
-                // The scope is the customer when KunID is set, otherwise the shipping address.
-                // KunID wins if both are set. If neither is set, the query stays limited only by
-                // company.
+                // The scope is the customer when KunID is set, otherwise the shipping address,
+                // document or article, in that order. If none is set, the query stays limited only
+                // by company.
                 if (!string.IsNullOrWhiteSpace(kunId))
                 {
                     queryHinweise = queryHinweise.Where(q => q.KunID == kunId);
@@ -334,6 +336,14 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Tip
                 else if (!string.IsNullOrWhiteSpace(kzusadrid))
                 {
                     queryHinweise = queryHinweise.Where(q => q.KzusAdrID == kzusadrid);
+                }
+                else if (!string.IsNullOrWhiteSpace(dokId))
+                {
+                    queryHinweise = queryHinweise.Where(q => q.DokID == dokId);
+                }
+                else if (!string.IsNullOrWhiteSpace(artId))
+                {
+                    queryHinweise = queryHinweise.Where(q => q.ArtID == artId);
                 }
                 // ThenBy(ID) gives notes with equal Position a stable order, so renumbering is
                 // repeatable.
