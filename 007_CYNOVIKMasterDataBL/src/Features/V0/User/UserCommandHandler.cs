@@ -72,15 +72,16 @@ namespace CYNOVIK.MasterData.BL.Features.V0.User
             }
 
             //letzter user code holen
-            var items = await _Context.Benutzer.Where(q => q.Kode.StartsWith(request.Code.ToUpper())).ToListAsync(cancellationToken);
-            // Derives a free code from existing codes that start with the requested prefix. For
+            var items = await _Context.Benutzer.Where(q => q.Kode.Trim() == request.Code.ToUpper() || q.Kode.StartsWith(request.Code.ToUpper() + "-")).ToListAsync(cancellationToken);
+            // Derives a free code from existing codes that equal the requested prefix or start
+            // with it followed by a dash. For
             // example, with "ABC" requested and "ABC-03" the highest match, the result is
             // "ABC-04". If only "ABC" exists, the result is "ABC-01". If nothing matches, the
             // requested code is used as given.
             if (items?.Count > 0)
             {
-                // Takes the highest code by string ordering, not by numeric suffix.
-                var letzter = items.MaxBy(q => q.Kode);
+                // Takes the highest code by numeric suffix, then by string ordering.
+                var letzter = items.MaxBy(q => (SuffixNr(q.Kode), q.Kode));
                 //letzter code splitten - suffix rausschneiden und um 1 erhöhen
                 var teile = letzter.Kode.Split("-");
                 if (teile.Length == 2)
@@ -214,6 +215,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.User
             }
         }
 
+
+        private static int SuffixNr(string kode)
+        {
+            var teile = kode.Split("-");
+            return teile.Length == 2 && int.TryParse(teile[1], out var nr) ? nr : -1;
+        }
 
         private static void SetPasswort(string password, BenutzerDb benutzer)
         {
