@@ -155,9 +155,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Worksheet
                 {
                     worksheet.QuantityBooked = stockTransfers.Sum((q) => q.Menge);
                     // Only inbound movements (Richtung 1) are summed here. The maximum date is
-                    // unwrapped with Value, so a matching transfer whose stock date is null
-                    // throws.
-                    worksheet.StockMaxDate = stockTransfers.Max((q) => q.Datum).Value;
+                    // set only when at least one matching transfer has a stock date.
+                    var maxDate = stockTransfers.Max((q) => q.Datum);
+                    if (maxDate.HasValue)
+                    {
+                        worksheet.StockMaxDate = maxDate.Value;
+                    }
                 }
 
                 // Mark open: Wenn das letzte Lagerdatum des letzten Produktionsscheins größer oder gleich dem Rückwirkungsdatum ist,
