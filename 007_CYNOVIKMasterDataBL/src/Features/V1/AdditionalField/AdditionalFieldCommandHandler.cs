@@ -119,7 +119,14 @@ public class AdditionalFieldCommandHandler : IRequestHandler<AdditionalFieldPost
                 {
                     if (additionalField.Value != null)
                     {
-                        await AdditionalfieldHelper.SetAdditionalfield(_Context, additionalField.Id, request.FkId, additionalField.DefinitionId, additionalField.Value, cancellationToken);    
+                        var definitionId = additionalField.DefinitionId;
+                        if (string.IsNullOrWhiteSpace(definitionId) && !string.IsNullOrWhiteSpace(additionalField.DefinitionCode))
+                        {
+                            definitionId = await AdditionalfieldHelper.GetZusatzfeldDefldFromKode(_ContextReadOnly, _CurrentUserResolverService.GetCompanyID(), 
+                                additionalField.DefinitionCode, cancellationToken);
+                        }
+                        
+                        await AdditionalfieldHelper.SetAdditionalfield(_Context, additionalField.Id, request.FkId, definitionId, additionalField.Value, cancellationToken);    
                     }
                     else if(!string.IsNullOrWhiteSpace(additionalField.Id))
                     {
