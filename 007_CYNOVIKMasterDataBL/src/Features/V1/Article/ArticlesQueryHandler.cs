@@ -308,12 +308,12 @@ public class ArticlesQueryHandler : IRequestHandler<ArticleQuery, List<ArticleDt
         
         finalQuery = finalQuery.OrderBy(q => q.Artkode);
 
-        if (request.Skip > 0)
+        if (request.Skip > 0 && request is not ArticleCountQuery)
         {
             finalQuery = finalQuery.Skip(request.Skip);
         }
 
-        if (request.Take > 0)
+        if (request.Take > 0 && request is not ArticleCountQuery)
         {
             finalQuery = finalQuery.Take(request.Take);
         }
