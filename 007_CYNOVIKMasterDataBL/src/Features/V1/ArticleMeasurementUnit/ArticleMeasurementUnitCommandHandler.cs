@@ -37,7 +37,7 @@ public class ArticleMeasurementUnitCommandHandler : IRequestHandler<ArticleMeasu
         Guard.Against.Null(request.MeasurementUnit);
         // Only the first matching article is used; a missing article fails the guard before
         // anything is written.
-        var articleDb = await context.Artikel.Where(q => q.ID == request.ArticleId)
+        var articleDb = await context.Artikel.Where(q => q.ID == request.ArticleId && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
         Guard.Against.Null(articleDb);
         try
@@ -69,7 +69,7 @@ public class ArticleMeasurementUnitCommandHandler : IRequestHandler<ArticleMeasu
     {
         var companyId = currentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id);
-        var artMassenheiten = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id)
+        var artMassenheiten = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
         var articleDb = artMassenheiten;
         // Unlike POST and DELETE, a missing record raises InvalidOperationException here rather
@@ -132,7 +132,7 @@ public class ArticleMeasurementUnitCommandHandler : IRequestHandler<ArticleMeasu
     {
         var companyId = currentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id);
-        var artMassenheiten = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id)
+        var artMassenheiten = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
         var articleDb = artMassenheiten;
         if (articleDb == null)
@@ -166,8 +166,9 @@ public class ArticleMeasurementUnitCommandHandler : IRequestHandler<ArticleMeasu
 
     public async Task<bool> Handle(ArticleMeasurementUnitDeleteCommand request, CancellationToken cancellationToken)
     {
+        var companyId = currentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id);
-        var item = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id)
+        var item = await context.ArtikelMasseinheiten.Where(q => q.ID == request.Id && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
         // A missing record fails the guard, so DELETE never returns false.
         Guard.Against.Null(item);
