@@ -218,6 +218,8 @@ public class DeliveryNoteCommandHandler(
 
         #endregion
 
+        // Start a transaction
+        using var transaction = await _context.Database.BeginTransactionAsync(cancellationToken);
         try
         {
             #region Command execution
@@ -289,6 +291,9 @@ public class DeliveryNoteCommandHandler(
 
             #endregion
 
+            // Commit the transaction
+            await transaction.CommitAsync(cancellationToken);
+
             response.DeliveryNoteId = deliveryNoteDb.ID;
             response.DocumentId = deliveryNoteDb.DokID;
 
@@ -300,6 +305,8 @@ public class DeliveryNoteCommandHandler(
         }
         catch (Exception e)
         {
+            // Rollback the transaction if any exception occurs
+            await transaction.RollbackAsync(cancellationToken);
             throw new InvalidOperationException($"{e.Message} - {e.InnerException}");
         }
     }
@@ -346,12 +353,18 @@ public class DeliveryNoteCommandHandler(
         #region Local variables
 
         Guard.Against.NullOrWhiteSpace(request.DocumentId);
+        var companyId = _currentUserResolverService.GetCompanyID();
+        Guard.Against.NullOrWhiteSpace(companyId);
 
         #endregion
 
         try
         {
             #region Command execution
+
+            var exists = await _context.VKLieferscheine.AnyAsync(q => q.DokID == request.DocumentId && q.FakturierSchablonen.FirmaID == companyId,
+                cancellationToken);
+            if (!exists) throw new InvalidOperationException(Localize.DeliveryNote_not_found);
 
             await _packVerkauflfs4.DissolvevklfsanddeletelagerAsync(_context, request.DocumentId, "", "", "", 1);
 
