@@ -155,9 +155,10 @@ public partial class DeliveryNoteQueryHandler :
             result.Where(q => q.ShipmentMedium != null).Select(q => q.ShipmentMedium!.Id).Distinct().ToList();
         var shipmentMethodIds =
             result.Where(q => q.ShipmentMethod != null).Select(q => q.ShipmentMethod!.Id).Distinct().ToList();
-        // Only the first agent's ids are collected. Agent2 is resolved from the same dictionary
-        // further down, so a second agent whose id is not in this list keeps its id-only stub.
-        var agentIds = result.Where(q => q.Agent != null).Select(q => q.Agent!.Id).Distinct().ToList();
+        // The ids of both agents are collected, since Agent2 is resolved from the same dictionary
+        // further down.
+        var agentIds = result.Where(q => q.Agent != null).Select(q => q.Agent!.Id)
+            .Concat(result.Where(q => q.Agent2 != null).Select(q => q.Agent2!.Id)).Distinct().ToList();
         var projectIds = result.Where(q => q.Project != null).Select(q => q.Project!.Id).Distinct().ToList();
         var depositIds = result.Where(q => q.Deposit != null).Select(q => q.Deposit!.Id).Distinct().ToList();
         // Both delivery condition slots share one lookup table. The second slot's ids are appended
