@@ -117,6 +117,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
                             {
                                 OwnerOrganization = s.OwnerOrganization,
                                 IdElement = s.Documentnumber.ToString(),
+                                CentralizedToken = s.Id,
                                 DataPaging = new()
                                 {
                                     TotalCount = _masterDataContext.SalesOut.Count(w => w.OwnerOrganization == s.OwnerOrganization && w.Id == s.Id),
@@ -129,10 +130,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
 
                        foreach (var item in details)
                        {
-                           // Each document is read again by IdElement. Several rows can match, so
-                           // one detail may add more than one DTO to the response.
-                           var output = await _masterDataContext.SalesOut
-                               .Where(x => x.I_APP ==  request.Filter.I_APP && x.OwnerOrganization == month.Search.CompanyCode && x.IdElement == item.IdElement)
+                           // Each document is read again by its token, within this month's base
+                           // query and filters.
+                           var output = await tokensData
+                               .Where(x => x.I_APP ==  request.Filter.I_APP && x.OwnerOrganization == month.Search.CompanyCode && x.Id == item.CentralizedToken)
                                .Select(e => new DeliveryNoteDto
                                {
                                    OwnerOrganization = e.OwnerOrganization,
