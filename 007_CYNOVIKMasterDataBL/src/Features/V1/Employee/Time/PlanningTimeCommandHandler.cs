@@ -42,7 +42,7 @@ public class PlanningTimeCommandHandler :
                 q.ID,
                 q.FirmaID
             })
-            .FirstOrDefaultAsync(q => q.ID == request.EmployeeId, cancellationToken);
+            .FirstOrDefaultAsync(q => q.ID == request.EmployeeId && q.FirmaID == companyId, cancellationToken);
         Guard.Against.Null(employee, "employee");
 
         if (!string.IsNullOrWhiteSpace(request.TicketId))
@@ -53,7 +53,7 @@ public class PlanningTimeCommandHandler :
                 q.ID,
                 q.FirmaID
             })
-            .FirstOrDefaultAsync(q => q.ID == request.TicketId, cancellationToken);
+            .FirstOrDefaultAsync(q => q.ID == request.TicketId && q.FirmaID == companyId, cancellationToken);
             Guard.Against.Null(ticket, "ticket");
         }
 
@@ -65,7 +65,7 @@ public class PlanningTimeCommandHandler :
                     q.ID,
                     q.FirmaID
                 })
-                .FirstOrDefaultAsync(q => q.ID == request.ActivityId, cancellationToken);
+                .FirstOrDefaultAsync(q => q.ID == request.ActivityId && q.FirmaID == companyId, cancellationToken);
             Guard.Against.Null(activity, "activity");
         }
 
@@ -113,9 +113,10 @@ public class PlanningTimeCommandHandler :
 
     public async Task<string> Handle(PlanningTimePatchCommand request, CancellationToken cancellationToken)
     {
+        string companyId = _currentUserResolverService.GetCompanyID()!;
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-        SMPlanzeitenDb? planningTime = await _context.SMPlanzeiten.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+        SMPlanzeitenDb? planningTime = await _context.SMPlanzeiten.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
         Guard.Against.Null(planningTime, "planningTime");
 
         if (request.Until > 86400)
@@ -157,9 +158,10 @@ public class PlanningTimeCommandHandler :
 
     public async Task<bool> Handle(PlanningTimeDeleteCommand request, CancellationToken cancellationToken)
     {
+        string companyId = _currentUserResolverService.GetCompanyID()!;
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-        SMPlanzeitenDb? planningTime = await _context.SMPlanzeiten.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+        SMPlanzeitenDb? planningTime = await _context.SMPlanzeiten.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
         Guard.Against.Null(planningTime, "planningTime");
 
         try
