@@ -249,7 +249,7 @@ public class OrderMovementQueryHandler(
 
             // These values are derived from fMenge and the load unit read from the article code.
             // Both divisions use decimal? operands, so the results are nullable.
-            decimal? fMengeM2 = fMenge / (decimal?)(3.141592653589793 * ((ladeeinheit / 2) * (ladeeinheit / 2)));
+            decimal? fMengeM2 = ladeeinheit == 0 ? null : fMenge / (decimal?)(3.141592653589793 * ((ladeeinheit / 2.0) * (ladeeinheit / 2.0)));
             decimal? fMengeGrad = fMenge / (decimal?)(3.141592653589793 / 180);
 
             // This is the gross unit price. For example, a net price of 10 with VATID "1" gives 10
