@@ -28,8 +28,8 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress
 
         /// <summary>
         /// Builds the shared filtered query for the customer handlers. It is still deferred, so
-        /// each handler adds its own projection before running it. The count handler also gets the
-        /// paging, so it counts at most one page.
+        /// each handler adds its own projection before running it. The count handler skips the
+        /// paging, so it counts all matching rows.
         /// </summary>
         private IQueryable<KundenZusatzAdressenDb> GetCustomerShippingAddressQueryWithFilters(CustomerShippingAddressBaseQuery request, CancellationToken cancellationToken)
         {
@@ -89,10 +89,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress
 
                 // Skip and Take are applied only when positive, so 0 or a negative value means no
                 // paging. Take 0 returns all rows.
-                if (request.Skip > 0)
+                if (request.Skip > 0 && request is not CustomerShippingAddressCountQuery)
                     query = query.Skip(request.Skip);
 
-                if (request.Take > 0)
+                if (request.Take > 0 && request is not CustomerShippingAddressCountQuery)
                     query = query.Take(request.Take);
             }
 
@@ -166,7 +166,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress
 
         public async Task<long> Handle(CustomerShippingAddressCountQuery request, CancellationToken cancellationToken)
         {
-            // Counts after Skip/Take when these are set, so the total is at most Take.
+            // Skip/Take are not applied to the count, so this is the total of matching rows.
             long res = await GetCustomerShippingAddressQueryWithFilters(request, cancellationToken).CountAsync(cancellationToken);
             return res;
         }
