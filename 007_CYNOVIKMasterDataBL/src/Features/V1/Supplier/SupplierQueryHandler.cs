@@ -213,7 +213,8 @@ public class SupplierQueryHandler : IRequestHandler<SupplierQuery, List<Supplier
 
         if (request.UpdateDateTo != null && request.UpdateDateTo > DateTime.MinValue)
         {
-            result = result.Where(q => q.Modifydate <= request.UpdateDateTo.GetValueOrDefault().Date);
+            var updateDateToExclusive = request.UpdateDateTo.GetValueOrDefault().Date.AddDays(1);
+            result = result.Where(q => q.Modifydate < updateDateToExclusive);
         }
 
         if (request.CreateDateFrom != null && request.CreateDateFrom > DateTime.MinValue)
@@ -223,7 +224,8 @@ public class SupplierQueryHandler : IRequestHandler<SupplierQuery, List<Supplier
 
         if (request.CreateDateTo != null && request.CreateDateTo > DateTime.MinValue)
         {
-            result = result.Where(q => q.Createdate <= request.CreateDateTo.GetValueOrDefault().Date);
+            var createDateToExclusive = request.CreateDateTo.GetValueOrDefault().Date.AddDays(1);
+            result = result.Where(q => q.Createdate < createDateToExclusive);
         }
 
         result = result
