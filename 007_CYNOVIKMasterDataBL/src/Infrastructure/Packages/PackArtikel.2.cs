@@ -345,7 +345,7 @@ public partial class PackArtikel : IPackArtikel
         var proc = context.GetProcedure<PackArtikelGetvaluekonto4>();
         var result = await proc.ExecuteAsync(Cfirmaid: Cfirmaid, Cartid: Cartid, Cstgrpid: Cstgrpid, Ndokart: Ndokart);
         return (result.Csachkonto, result.Cbetraegesachkonto, result.Csachkonto2, result.Cbetraegesachkonto2,
-            result.CKontostr, result.CKtotxt);
+            result.CItembez, result.CKtotxt);
     }
 
     public async Task<(string? Csachkonto, string? Cbetraegesachkonto, string? Csachkonto2, string? Cbetraegesachkonto2,
