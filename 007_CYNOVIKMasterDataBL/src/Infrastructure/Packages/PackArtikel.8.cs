@@ -133,8 +133,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         public async Task<(string Cartbezeichnung, string Cbeschreibung)> GetvalueartikelbeschrAsync(DbContext context, string Cfirmaid, string Cartid,
             string Ckunid, string Cliefid, decimal Ndokart, string Carttxtnumfeld, string Csprid, string Ckorrsprid)
         {
-            // Only Carttxtnumfeld (in-out) and Cbeschreibung are read back from the procedure. No
-            // other output parameter is bound.
+            // Only Carttxtnumfeld (in-out), Cartbezeichnung and Cbeschreibung are read back from
+            // the procedure. No other output parameter is bound.
             await PackageCall("Getvalueartikelbeschr", context)
                                  .AddInParam("Cfirmaid", OracleDbType.Char, 3, Cfirmaid)
                                  .AddInParam("Cartid", OracleDbType.Char, 14, Cartid)
@@ -144,9 +144,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                                  .AddInOutParam("Carttxtnumfeld", OracleDbType.VarChar, Carttxtnumfeld, out var prm_Carttxtnumfeld)
                                  .AddInParam("Csprid", OracleDbType.VarChar, Csprid)
                                  .AddInParam("Ckorrsprid", OracleDbType.VarChar, Ckorrsprid)
+                                 .AddOutParam("Cartbezeichnung", OracleDbType.VarChar, out var prm_Cartbezeichnung)
                                  .AddOutParam("Cbeschreibung", OracleDbType.VarChar, out var prm_Cbeschreibung)
                                  .ExecuteAsync();
-            return (prm_Carttxtnumfeld.AsNullableString(), prm_Cbeschreibung.AsNullableString());
+            return (prm_Cartbezeichnung.AsNullableString(), prm_Cbeschreibung.AsNullableString());
 
         }
 
