@@ -80,7 +80,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"DECLARE Z2 VARCHAR2(10); " +
                 $"BEGIN " +
                 $"  SELECT Q1.Getdefaultpreisid({p_FirmaidParam}{p_ArtidParam}{p_WaehridParam}{p_PreisschlidParam}{p_PreisdatumParam}{p_PreisabmengeParam}" +
-                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene}) INTO :Z2 FROM DUAL; " +
+                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene.ToValueParameter()}) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
@@ -248,7 +248,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"DECLARE Z2 NUMBER; " +
                 $"BEGIN " +
                 $"  SELECT Q1.Getdefaultvkpreismwst({p_FirmaidParam}{p_ArtidParam}{p_WaehridParam}{p_PreisschlidParam}{p_PreisdatumParam}" +
-                $"{(BoolValueToString(p_Mwstinkl)).ToValueParameter()}{p_PreisabmengeParam}{p_Preisherkunfttyp}) INTO :Z2 FROM DUAL; " +
+                $"{(BoolValueToString(p_Mwstinkl)).ToValueParameter()},{p_PreisabmengeParam}{p_Preisherkunfttyp}) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
@@ -426,8 +426,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"Z16 VARCHAR2(10); " +
                 $"Z17 VARCHAR2(10); " +
                 $"BEGIN " +
-                $"  PACK_PREIS_H.Getmatrixpreis1({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene}{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
-                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()}{CmwstidParam}{Nrundfakt}{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17); " +
+                $"  PACK_PREIS_H.Getmatrixpreis1({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene},{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
+                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()},{CmwstidParam}{Nrundfakt},{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17); " +
                 $"END;",
                 $":Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17").AsEnumerable().FirstOrDefault();
             return (res, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
@@ -493,8 +493,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"Z16 VARCHAR2(10); " +
                 $"Z17 VARCHAR2(10); " +
                 $"BEGIN " +
-                $"  SELECT PACK_PREIS_H.Getmatrixpreis2({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene}{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
-                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()}{CmwstidParam}{Nrundfakt}{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
+                $"  SELECT PACK_PREIS_H.Getmatrixpreis2({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene},{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
+                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()},{CmwstidParam}{Nrundfakt},{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
@@ -625,8 +625,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"Z16 VARCHAR2(10); " +
                 $"Z17 VARCHAR2(10); " +
                 $"BEGIN " +
-                $"  PACK_PREIS_H.Getpreis1({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene}{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
-                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()}{CmwstidParam}{Nrundfakt}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17); " +
+                $"  PACK_PREIS_H.Getpreis1({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene},{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
+                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()},{CmwstidParam}{Nrundfakt},:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17); " +
                 $"END;",
                 $":Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17").AsEnumerable().FirstOrDefault();
             return (res, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
@@ -691,8 +691,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"Z16 VARCHAR2(10); " +
                 $"Z17 VARCHAR2(10); " +
                 $"BEGIN " +
-                $"  SELECT PACK_PREIS_H.Getpreis2({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene}{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
-                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()}{CmwstidParam}{Nrundfakt}{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
+                $"  SELECT PACK_PREIS_H.Getpreis2({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene},{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
+                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()},{CmwstidParam}{Nrundfakt},{NpreisaktionausschlussParam}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return (res, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
@@ -755,8 +755,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"Z16 VARCHAR2(10); " +
                 $"Z17 VARCHAR2(10); " +
                 $"BEGIN " +
-                $"  SELECT PACK_PREIS_H.Getpreis3({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene}{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
-                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()}{CmwstidParam}{Nrundfakt}:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
+                $"  SELECT PACK_PREIS_H.Getpreis3({CfirmaidParam}{CartidParam}{CkunidParam}{CkzusadridParam}{CliefidParam}{ClzusadridParam}{CwaehridParam}{CpreislisteklaidParam}{Npreisebene},{CpreisschlidParam}{DpreisdatumParam}{NmengeParam}{CmassidParam}" +
+                $"{(BoolValueToString(Ninklmwst)).ToValueParameter()},{CmwstidParam}{Nrundfakt},:Z2,:Z3,:Z4,:Z5,:Z6,:Z7,:Z8,:Z9,:Z10,:Z11,:Z12,:Z13,:Z14,:Z15,:Z16,:Z17) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
