@@ -244,7 +244,7 @@ public partial class PackPreise : IPackPreise
         // Only one in-parameter is passed, and p_Artid is limited to 14 characters, like the
         // article ids in the other calls.
         await PackageCall("Getmwstartikel", context)
-            .AddReturnParam(OracleDbType.Date, out p_Preisnetto)
+            .AddReturnParam(OracleDbType.Varchar2, out p_Preisnetto)
             .AddInParam("p_Artid", OracleDbType.Varchar2, 14, p_Artid)
             .ExecuteAsync();
 
