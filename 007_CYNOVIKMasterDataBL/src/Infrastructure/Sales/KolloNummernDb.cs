@@ -15,11 +15,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
         public string ID { get; set; }
 
         /// <summary>
-        /// The unique index has FirmaID as its only column, which allows at most one row per
-        /// company.
+        /// The index on FirmaID is not unique, so a company can hold many rows.
         /// </summary>
         [Required]
-        [Index(IsUnique = true, Name = default, Order = 1)]
+        [Index(Name = default, Order = 1)]
         [StringLength(40)]
         public string FirmaID { get; set; }
 
