@@ -118,10 +118,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
         
         /// <summary>
         /// This is a self-reference: a delivery note may point to another delivery note through
-        /// VKLfsID3G. The suffixed inverse name keeps it apart from other VKLieferscheineDb
+        /// VKLfsID3G. The explicit foreign key keeps it apart from other VKLieferscheineDb
         /// relationships.
         /// </summary>
-        [InverseProperty("VKLieferscheine_VKLfsID3G")]
+        [ForeignKey("VKLfsID3G")]
         public virtual VKLieferscheineDb VKLieferscheine_VKLfsID3G { get; set; }
     }
 }
