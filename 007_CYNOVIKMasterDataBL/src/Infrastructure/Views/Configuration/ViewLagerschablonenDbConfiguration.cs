@@ -12,9 +12,9 @@ public class ViewLagerschablonenDbConfiguration : IEntityTypeConfiguration<ViewL
     public void Configure(
         EntityTypeBuilder<ViewLagerschablonenDb> builder)
     {
-        // HasNoKey is required because the view has no primary key. ToTable is used for the view
+        // HasNoKey is required because the view has no primary key. ToView is used for the view
         // name, so migrations must not try to create this object.
-        builder.ToTable("VIEWLAGERSCHABLONEN")
+        builder.ToView("VIEWLAGERSCHABLONEN")
             .HasNoKey();
         builder.Property(p => p.Lagerschabid)
             .HasMaxLength(14);
