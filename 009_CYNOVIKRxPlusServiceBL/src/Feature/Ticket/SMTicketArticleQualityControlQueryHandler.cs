@@ -187,7 +187,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                         TicketCode = RadixHelper.GetCodeWithoutDoubleYear(seriennummer.TicketCode),
                         Serialnumber = seriennummer.Serialnumber,
                         SerialnumberManufactor = seriennummer.SerialnumberManufactor,
-                        SerialnumberSortkey = sortkeysBySerialnumberId?.Where(q => q.Key == seriennummer.Snid).Select(q => q.Value).FirstOrDefault(),
+                        SerialnumberSortkey = sortkeysBySerialnumberId?.Where(q => q.Key == seriennummer.Snid).Select(q => (decimal?)q.Value).FirstOrDefault(),
                         ArticleId = seriennummer.ArtID,
                         ArticleDescription = seriennummer.ArticleDescription,
                         Customer = seriennummer.Customer,
