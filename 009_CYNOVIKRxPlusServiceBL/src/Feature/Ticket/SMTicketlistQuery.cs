@@ -304,7 +304,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                     , viewContext
                     , packUty
                     , request.Ids
-                    , ticketIdsInElaboration: ticketFilterList.TicketIdsInElaboration
+                    , ticketIdsInElaboration: ticketFilterList?.TicketIdsInElaboration
                     , activityIds: null
                     , companyId: companyId
                     , userId: user
