@@ -419,7 +419,10 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
         {
             using (var memoryStream = new MemoryStream(Convert.FromBase64String(base64)))
             {
-                return Image.FromStream(memoryStream);
+                using (var streamImage = Image.FromStream(memoryStream))
+                {
+                    return new Bitmap(streamImage);
+                }
             }
         }
 
