@@ -192,12 +192,12 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                 //Get Tips
                 foreach (var activity in smActivities)
                 {
-                    // TicketArticles is read without a null check here although the mapping above
-                    // uses ?. on it, so a null list throws when tips are enabled.
-                    List<string> articleIds = activity.TicketArticles.Select(q => q.ArticleId).Distinct().ToList();
+                    // TicketArticles may be null as the mapping above uses ?. on it, so a null list
+                    // yields empty id lists.
+                    List<string> articleIds = activity.TicketArticles?.Select(q => q.ArticleId).Distinct().ToList() ?? new List<string>();
                     // Articles without a serial number add no serial id, while their article id
                     // still counts.
-                    List<string> serialIds = activity.TicketArticles.Where(q => !string.IsNullOrEmpty(q.SerialnumberId)).Select(q => q.SerialnumberId).Distinct().ToList();
+                    List<string> serialIds = activity.TicketArticles?.Where(q => !string.IsNullOrEmpty(q.SerialnumberId)).Select(q => q.SerialnumberId).Distinct().ToList() ?? new List<string>();
                     activity.Tip = await TicketHelper.GetTicketTipAsync(_context, activity.Id, activity.CustomerId, activity.ShippingAddressId, articleIds, serialIds, cancellationToken);
                 }
             }
