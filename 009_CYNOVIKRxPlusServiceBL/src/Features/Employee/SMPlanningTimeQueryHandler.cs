@@ -52,7 +52,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
 					ActivityId = request.ActivityId,
 					DateFrom = request.DateFrom,
 					DateUntil = request.DateUntil,
-					OnlyWithActivityIdSet = request.PlanningTimeTypes?.Contains(SMPlanningTimeType.Activity)
+					OnlyWithActivityIdSet = request.PlanningTimeTypes.Contains(SMPlanningTimeType.Activity) && !request.PlanningTimeTypes.Contains(SMPlanningTimeType.None)
 				}, cancellationToken)).ConvertAll(q => new SMPlanningTimeDto
 				{
 					Id = q.Id,
@@ -91,10 +91,10 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
 
 				if (request.DateFrom != null && request.DateFrom.Value > DateTime.MinValue)
 				{
-					// Datum > (DateFrom's date - 1 day) keeps the whole start day even when Datum
+					// Datum >= DateFrom's date keeps the whole start day even when Datum
 					// carries a time, e.g. DateFrom 2024-03-05 10:00 matches from 2024-03-05 00:00
 					// on.
-					linqQuery = linqQuery.Where(q => q.Datum > request.DateFrom.Value.Date.AddDays(-1));
+					linqQuery = linqQuery.Where(q => q.Datum >= request.DateFrom.Value.Date);
 				}
 
 				if (request.DateUntil != null && request.DateUntil.Value > DateTime.MinValue)
