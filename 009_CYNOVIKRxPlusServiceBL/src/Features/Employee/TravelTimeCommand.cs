@@ -159,7 +159,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
                 {
                     var hours = Math.Floor((request.Until.Value - employeeTimeDb.StartZeit) / 60d);
                     var ts = new TimeSpan(0, 0, request.Until.Value);
-                    request.Until = (ts.Hours * 60 * 60) + (ts.Minutes * 60);
+                    request.Until = ((int)ts.TotalHours * 60 * 60) + (ts.Minutes * 60);
 
                     employeeTimeDb.StartZeit = (int)(request.Until.Value - (hours * 60d));
 
