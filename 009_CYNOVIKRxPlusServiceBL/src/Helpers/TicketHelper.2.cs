@@ -101,6 +101,8 @@ namespace CYNOVIK.RxPlusService.BL.Helpers
                 item.ExternDescription = ticket.ExternDescription;
                 item.InternDescription = ticket.InternDescription;
                 await CreateTransferInformation(ticket, NextStatusCategory.ActivityCreate, mediator, false, item.Firstname, item.Lastname, item.ContactNumber, item.Email);
+                item.ExternDescription = ticket.ExternDescription;
+                item.InternDescription = ticket.InternDescription;
 
                 var escalationFristSettings = await mediator.Send(new EscalationFristCalculationSettingsQuery().WithLevels());
                 // The base date passed here is fixed; the deadline itself is computed from the
@@ -134,6 +136,11 @@ namespace CYNOVIK.RxPlusService.BL.Helpers
                 listResult.StatusId = ticket.CurrentTicketStatus.StatusId;
                 listResult.ArticlesCount = ticket.Articles.Count;
                 listResult.EscalationFristDate = ticket.EscalationFristDate;
+
+                item.EscalationId = ticket.EscalationLevel;
+                item.LanguageId = ticket.LanguageId;
+                item.PriorityId = ticket.PriorityId;
+                item.EscalationFristDate = ticket.EscalationFristDate;
 
             }
             return input;
