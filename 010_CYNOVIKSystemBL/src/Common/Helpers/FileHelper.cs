@@ -37,7 +37,8 @@ public static class FileHelper
       }
 
       compressed = true;
-      File.Delete(pathToUse);
+      if (pathToUse != path)
+        File.Delete(pathToUse);
 
       return zipFilePath;
     }
@@ -49,7 +50,11 @@ public static class FileHelper
     string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     File.WriteAllBytes(path, daten);
 
-    return GetFileForUpload(path, out compressed);
+    string result = GetFileForUpload(path, out compressed);
+    if (compressed)
+      File.Delete(path);
+
+    return result;
   }
 
   /// <summary>
