@@ -503,7 +503,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
                 //Folderrights holen
                 var txDefOrdIds = txDefOrdnerResult.Select(q => q.Id).ToList();
                 var txFolderRights = await context.TextDefOrdnerRechte
-                        .Where(q => txDefOrdIds.Contains(q.TXDefOrdID) && ((q.BenID == user.ID || q.BenGrpID == user.BenGrpID) || (q.BenID == null && q.BenGrpID == null)))
+                        .Where(q => txDefOrdIds.Contains(q.TXDefOrdID) && ((q.BenID == user.ID || (user.BenGrpID != null && q.BenGrpID == user.BenGrpID)) || (q.BenID == null && q.BenGrpID == null)))
                         .Select(q => new
                         {
                             TXDefOrdID = q.TXDefOrdID,
