@@ -109,7 +109,7 @@ namespace CYNOVIK.System.BL.Common.Helpers
             // outcome.
             File.Delete(zipFilePath);
 
-            if(response.ResponseStatus == ResponseStatus.Completed || response.StatusCode == HttpStatusCode.OK)
+            if(response.ResponseStatus == ResponseStatus.Completed && response.StatusCode == HttpStatusCode.OK)
             {
                 // The returned server ID is written only to the entity in memory; the caller has
                 // to save the context to persist ExtFileID. With several results the last one
