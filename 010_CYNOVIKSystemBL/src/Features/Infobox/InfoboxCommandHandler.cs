@@ -57,8 +57,11 @@ public class InfoboxCommandHandler : IRequestHandler<InfoboxPostCommand, Infobox
             var extFileId = textdokDateienDb.ExtFileID;
             // delete document acslib
             dr.TextdokDateien.Remove(textdokDateienDb);
-            dr.TextdokProperties.Remove(textdokPropertiesDb);
-            dr.Textdokumente.Remove(textdokumenteDb);
+            if (!await dr.TextdokDateien.AnyAsync(q => q.TXDokID == textdokumenteDb.ID && q.ID != textdokDateienDb.ID, cancellationToken))
+            {
+                dr.TextdokProperties.Remove(textdokPropertiesDb);
+                dr.Textdokumente.Remove(textdokumenteDb);
+            }
 
             // Database rows are removed first; the external file is deleted only after the save
             // has succeeded, so a failed save keeps the stored content.
@@ -94,7 +97,7 @@ public class InfoboxCommandHandler : IRequestHandler<InfoboxPostCommand, Infobox
         Ardalis.GuardClauses.Guard.Against.NullOrWhiteSpace(request.Filename, "Filename", "Filename is empty");
         Ardalis.GuardClauses.Guard.Against.NullOrWhiteSpace(companyId, nameof(companyId));
         
-        var fileExtension = Path.GetExtension(request.Filename);
+        var fileExtension = string.IsNullOrWhiteSpace(request.Url) ? Path.GetExtension(request.Filename) : ".url";
         Ardalis.GuardClauses.Guard.Against.NullOrWhiteSpace(fileExtension, "file extension", "File extension is empty");
         fileExtension = fileExtension.TrimStart('.').ToUpper();
 
@@ -115,8 +118,8 @@ public class InfoboxCommandHandler : IRequestHandler<InfoboxPostCommand, Infobox
         
         if (!string.IsNullOrWhiteSpace(request.Url))
         {
-            // A link is stored as an Internet shortcut file: the name gets ".url" appended, while
-            // the extension stays the one taken from the name before this step.
+            // A link is stored as an Internet shortcut file: the name gets ".url" appended, and
+            // the extension is URL.
             request.Filename += ".url";
             // prepare property-StringList for .URL files
             using (var memoryStream = new MemoryStream())
