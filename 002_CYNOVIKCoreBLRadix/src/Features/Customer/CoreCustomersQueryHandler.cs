@@ -55,7 +55,7 @@ namespace CYNOVIK.Core.BL.Radix.Features.Customer
                 if (!string.IsNullOrWhiteSpace(q))
                 {
                     result = !string.IsNullOrWhiteSpace(result)
-                        ? result + " AND " + q
+                        ? "(" + result + ") AND (" + q + ")"
                         : q;
                 }
             }
