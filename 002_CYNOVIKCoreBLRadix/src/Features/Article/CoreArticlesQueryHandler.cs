@@ -52,13 +52,13 @@ namespace CYNOVIK.Core.BL.Radix.Features.Article
                 if (!string.IsNullOrWhiteSpace(q))
                 {
                     result = !string.IsNullOrWhiteSpace(result)
-                        ? result + " AND " + q
+                        ? "(" + result + ") AND (" + q + ")"
                         : q;
                 }
             }
 
             result = !string.IsNullOrWhiteSpace(result)
-                ? result + " AND Viewartikel.Artmatrixtyp < 2"
+                ? "(" + result + ") AND Viewartikel.Artmatrixtyp < 2"
                 : "Viewartikel.Artmatrixtyp < 2";
 
             return result;
