@@ -24,6 +24,7 @@ public class RadixConfigurationProviderTests : IDisposable
                 Apieinstwertgruppierung TEXT, Apieinstwertinaktiv INTEGER);
             INSERT INTO Apieinstellung VALUES ('S1', '01', 'RXAPI'), ('S2', '01', 'OTHER');
             INSERT INTO Apieinstellungenwerte VALUES
+                ('S1', '01', 'Alias', 'Cpost', NULL, 0),
                 ('S1', '01', 'Host', 'Cmail.example.org', 'Mail', 0),
                 ('S1', '01', 'Port', 'N25', 'Mail', 0),
                 ('S1', '01', 'UseSsl', 'L1', 'Mail', 0),
@@ -51,6 +52,7 @@ public class RadixConfigurationProviderTests : IDisposable
             .AddRadixConfiguration()
             .Build();
 
+        Assert.Equal("post", configuration["ConfigFromRadix-01:Alias"]);
         Assert.Equal("mail.example.org", configuration["ConfigFromRadix-01:Mail:Host"]);
         Assert.Equal(25, configuration.GetSection("ConfigFromRadix-01:Mail").GetValue<int>("Port"));
         Assert.True(configuration.GetValue<bool>("ConfigFromRadix-01:Mail:UseSsl"));
