@@ -144,6 +144,22 @@ public class CustomerSupplierJobsTests
     }
 
     [Fact]
+    public async Task Suppliers_query_keeps_the_users_restriction_over_an_or_filter()
+    {
+        using var core = new CoreApi();
+        var moser = await Post(core, "api/v1/Suppliers", new { description = "Moser GmbH" });
+        var gruber = await Post(core, "api/v1/Suppliers", new { description = "Gruber AG" });
+        Insert(core.Program, "BENUTZERDEFPROPERTIES", ("BenDefID", "00100000000401"), ("BenDefKode", "API_LIEFERANTEN"));
+        Insert(core.Program, "BENUTZERPROPERTIES", ("BenPropID", "00100000000402"), ("FirmaIDKZ", CoreApi.CompanyId), ("BenIDKZ", CoreApi.UserId),
+            ("BenDefIDKZ", "00100000000401"), ("BenPropWert", $"CWHERE§~2CViewLieferanten.Liefid = '{moser}'§~1"));
+
+        var found = await Get<JsonElement>(core, "api/v1/Suppliers?additionalWhere=" +
+            Uri.EscapeDataString($"ViewLieferanten.Liefid = '{gruber}' OR ViewLieferanten.Liefid = '{moser}'"));
+
+        Assert.Equal(moser, Assert.Single(found.EnumerateArray()).GetProperty("supplierId").GetString());
+    }
+
+    [Fact]
     public async Task Suppliers_give_the_contacts_and_shipping_addresses_of_a_supplier()
     {
         using var core = new CoreApi();
