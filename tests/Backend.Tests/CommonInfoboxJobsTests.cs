@@ -214,6 +214,9 @@ public class CommonInfoboxJobsTests
         Insert(core.Program, "BENUTZER", ("BenID", CoreApi.UserId), ("BenKode", "ANNA"));
         Insert(core.Program, "TEXTDEFPROPERTIES", ("TXDefID", "00100000001301"), ("FirmaID", "001"), ("TXDefKode", "KUNID"));
         Insert(core.Program, "TEXTDEFORDNER", ("TXDefOrdID", "00100000001401"), ("TXDefOrdNummer", 1), ("TXDefOrdBezeichnung1", "Verträge"), ("TXDefPropertySichtbarkeiten", ";KUNID;"));
+        // another user without a group has hidden the folder for himself
+        Insert(core.Program, "TEXTDEFORDNERRECHTE", ("TXDefOrdRechtID", "00100000001502"), ("FirmaID", "001"), ("TXDefOrdID", "00100000001401"), ("BenID", "00100000009901"),
+            ("TXDefKode", "KUNID"), ("TXDefOrdRechtStufe", 1));
         const string customer = "00100000000501";
 
         var post = await core.Client.PostAsJsonAsync("api/v1/Infobox/infoboxfile", new { infoboxTyp = 3, id = customer, foldernumber = 1, descriptionDE = "Vertrag",
@@ -243,6 +246,19 @@ public class CommonInfoboxJobsTests
             file = Convert.ToBase64String("<p:FatturaElettronica xmlns:p=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2\"><FatturaElettronicaBody/></p:FatturaElettronica>"u8.ToArray()) });
         var invoiceId = (await invoice.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("id").GetString();
         Assert.Equal("fattura.pdf", (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Infobox/infoboxFile?infoboxTyp=3&id={invoiceId}")).GetProperty("filename").GetString());
+        // two files of one document: deleting one keeps the other
+        var first = await core.Client.PostAsJsonAsync("api/v1/Infobox/infoboxfile", new { infoboxTyp = 3, id = customer, foldernumber = 1, descriptionDE = "Anlagen",
+            filename = "a.txt", file = Convert.ToBase64String("A"u8.ToArray()) });
+        var second = await core.Client.PostAsJsonAsync("api/v1/Infobox/infoboxfile", new { infoboxTyp = 3, id = customer, foldernumber = 1, descriptionDE = "Anlagen",
+            filename = "b.txt", file = Convert.ToBase64String("B"u8.ToArray()) });
+        var secondId = (await second.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("id").GetString();
+        var deleteFirst = await core.Client.DeleteAsync($"api/v1/Infobox/infoboxfile?infoboxTyp=3&id={(await first.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("id").GetString()}");
+        Assert.True(deleteFirst.IsSuccessStatusCode, await deleteFirst.Content.ReadAsStringAsync());
+        Assert.Equal("b.txt", (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/Infobox/infoboxFile?infoboxTyp=3&id={secondId}")).GetProperty("filename").GetString());
+        // a link whose name has no extension is stored as an Internet shortcut
+        var link = await core.Client.PostAsJsonAsync("api/v1/Infobox/infoboxfile", new { infoboxTyp = 3, id = customer, foldernumber = 1, filename = "Homepage", url = "https://example.com/" });
+        Assert.True(link.IsSuccessStatusCode, await link.Content.ReadAsStringAsync());
+        Assert.Equal("URL", (await link.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("extension").GetString());
     }
 
     [Fact]
