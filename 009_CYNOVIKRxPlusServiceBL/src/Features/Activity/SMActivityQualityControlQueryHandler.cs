@@ -191,9 +191,8 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                                     if (!string.IsNullOrWhiteSpace(item.SerialnumberId))
                                     {
                                         // When no sort key is configured or none exists for this
-                                        // serial number, FirstOrDefault yields the decimal
-                                        // default, so the sort key is 0 rather than null.
-                                        item.SerialnumberSortkey = serialnumberSortkeys?.Where(q => q.Key == item.SerialnumberId).Select(q => q.Value).FirstOrDefault();
+                                        // serial number, the sort key is null.
+                                        item.SerialnumberSortkey = serialnumberSortkeys?.Where(q => q.Key == item.SerialnumberId).Select(q => (decimal?)q.Value).FirstOrDefault();
                                     }
 
                                     if (!string.IsNullOrWhiteSpace(item.Id))
