@@ -115,7 +115,7 @@ public class ActivityTimeCommandHandler(
 
             // A period of 0 and an empty time id ask for a new entry. The returned id and text
             // feed the protocol message.
-            var (_, p_Zeitid, Fehlertext) = await _PackService1
+            var (dauer, p_Zeitid, Fehlertext) = await _PackService1
                 .Settime2Async(
                     _Context,
                     aktivitaet.FirmaID,
@@ -134,6 +134,8 @@ public class ActivityTimeCommandHandler(
                     string.Empty,
                     string.Empty,
                     1);
+            // Settime gives the duration, or null with the reason in Fehlertext.
+            if (dauer == null) throw new InvalidOperationException($"PackService.Settime: {Fehlertext}");
 
             var period = 0;
             var start = false;
@@ -255,7 +257,7 @@ public class ActivityTimeCommandHandler(
                 if (until < from && until > 0) { until += 1440; }
             }
 
-            var (_, _, Fehlertext) = await _PackService1
+            var (dauer, _, Fehlertext) = await _PackService1
                 .Settime2Async(
                     _Context,
                     aktivitaetzeit.FirmaID,
@@ -274,6 +276,8 @@ public class ActivityTimeCommandHandler(
                     aktivitaetzeit.ID,
                     string.Empty,
                     1);
+            // Settime gives the duration, or null with the reason in Fehlertext.
+            if (dauer == null) throw new InvalidOperationException($"PackService.Settime: {Fehlertext}");
 
             // Unlike a new booking, a correction is only logged when Settime2Async returns a
             // non-blank text.
@@ -322,7 +326,7 @@ public class ActivityTimeCommandHandler(
         {
             // A delete is a Settime2Async call with start and end both 0 for the given period and
             // entry id.
-            var (_, _, Fehlertext) = await _PackService1
+            var (dauer, _, Fehlertext) = await _PackService1
                 .Settime2Async(
                     _Context,
                     aktivitaetzeit.FirmaID,
@@ -341,6 +345,8 @@ public class ActivityTimeCommandHandler(
                     aktivitaetzeit.ID,
                     string.Empty,
                     1);
+            // Settime gives the duration, or null with the reason in Fehlertext.
+            if (dauer == null) throw new InvalidOperationException($"PackService.Settime: {Fehlertext}");
 
             if (!string.IsNullOrWhiteSpace(Fehlertext))
             {
