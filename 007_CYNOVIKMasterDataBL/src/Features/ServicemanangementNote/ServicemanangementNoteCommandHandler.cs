@@ -106,7 +106,7 @@ public class ServicemanangementNoteCommandHandler :
                 Guard.Against.NullOrWhiteSpace(companyId);
                 Guard.Against.NullOrWhiteSpace(request.Id);
 
-                var notiz = await _Context.SMNotizen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+                var notiz = await _Context.SMNotizen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
 
                 Guard.Against.Null(notiz);
 
@@ -139,7 +139,7 @@ public class ServicemanangementNoteCommandHandler :
                 Guard.Against.NullOrWhiteSpace(companyId);
                 Guard.Against.NullOrWhiteSpace(request.Id);
 
-                var notiz = await _Context.SMNotizen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+                var notiz = await _Context.SMNotizen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
 
                 Guard.Against.Null(notiz);
 
@@ -191,10 +191,12 @@ public class ServicemanangementNoteCommandHandler :
 
         public async Task<bool> Handle(ServicemanangementNoteDeleteCommand request, CancellationToken cancellationToken)
         {
+                var companyId = _CurrentUserResolverService!.GetCompanyID();
+                Guard.Against.NullOrWhiteSpace(companyId);
                 Guard.Against.NullOrWhiteSpace(request.Id);
                 try
                 {
-                       var notiz = await _Context.SMNotizen.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+                       var notiz = await _Context.SMNotizen.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
                         _Context.SMNotizen.Remove(notiz!);
                         await _Context.SaveChangesAsync(cancellationToken);
                         return true;
