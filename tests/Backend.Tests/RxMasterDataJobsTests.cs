@@ -175,6 +175,22 @@ public class RxMasterDataJobsTests
     }
 
     [Fact]
+    public async Task Servicemanagement_comment_of_another_company_is_neither_put_patched_nor_deleted()
+    {
+        using var rx = new RxApi();
+        Row(rx, "SMNOTIZEN", new() { ["SMNotizID"] = "00200000000971", ["FirmaID"] = "002", ["SMNotizTyp"] = 2, ["SMNotizText"] = "Other company", ["SMNotizIntExt"] = 1 });
+
+        var put = await rx.Client.PutAsJsonAsync("api/common/ServiceManagementComment", new { id = "00200000000971", note = "Overwritten" });
+        var patch = await rx.Client.PatchAsJsonAsync("api/common/ServiceManagementComment", new { id = "00200000000971", note = "Patched" });
+        var delete = await rx.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/common/ServiceManagementComment") { Content = JsonContent.Create(new { id = "00200000000971" }) });
+
+        Assert.False(put.IsSuccessStatusCode);
+        Assert.False(patch.IsSuccessStatusCode);
+        Assert.False(delete.IsSuccessStatusCode);
+        Assert.Equal(new object?[] { "Other company" }, Single(rx, "SELECT SMNotizText FROM SMNOTIZEN WHERE SMNotizID = '00200000000971'"));
+    }
+
+    [Fact]
     public async Task Additionalfields_of_tickets_and_activities_are_posted_read_and_put()
     {
         using var rx = new RxApi();
