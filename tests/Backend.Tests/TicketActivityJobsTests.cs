@@ -332,6 +332,10 @@ public class TicketActivityJobsTests
         Assert.Equal((id, true), (open.GetProperty("id").GetString(), open.GetProperty("openTime").GetBoolean()));
         Assert.Equal(id, patched);
         Assert.Equal(new object?[] { 28800L, 32400L, 60.0 }, Single(rx, "SELECT MitArbZeitStartZeit, MitArbZeitEndeZeit, MitArbZeitDauer FROM MITARBEITERZEITEN WHERE MitArbZeitID = $1", id));
+
+        // an end at midnight (a full day, 86400 s) keeps its day part
+        Assert.Equal(id, await Send(rx, HttpMethod.Patch, "api/employee/traveltime", new { id, until = 86400 }));
+        Assert.Equal(new object?[] { 28800L, 86400L, 960.0 }, Single(rx, "SELECT MitArbZeitStartZeit, MitArbZeitEndeZeit, MitArbZeitDauer FROM MITARBEITERZEITEN WHERE MitArbZeitID = $1", id));
     }
 
     [Fact]
