@@ -115,7 +115,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"DECLARE Z2 NUMBER; " +
                 $"BEGIN " +
                 $"  SELECT Q1.Getdefaultpreisnetto({p_FirmaidParam}{p_ArtidParam}{p_WaehridParam}{p_PreisschlidParam}{p_PreisdatumParam}{p_PreisabmengeParam}" +
-                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene},{p_Preiseinheit}) INTO :Z2 FROM DUAL; " +
+                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene.ToValueParameter()},{p_Preiseinheit.ToValueParameter()}) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
@@ -181,7 +181,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
                 $"DECLARE Z2 NUMBER; " +
                 $"BEGIN " +
                 $"  SELECT Q1.Getdefaultvkpreisebene({p_FirmaidParam}{p_ArtidParam}{p_WaehridParam}{p_PreisschlidParam}{p_PreisdatumParam}{p_PreisabmengeParam}" +
-                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene}) INTO :Z2 FROM DUAL; " +
+                $"{(p_Mwstinkl != null ? ((bool)p_Mwstinkl)?1:0 : default(int?)).ToValueParameter()},{p_Ebene.ToValueParameter()}) INTO :Z2 FROM DUAL; " +
                 $"END;",
                 $":Z2").AsEnumerable().FirstOrDefault();
             return res;
