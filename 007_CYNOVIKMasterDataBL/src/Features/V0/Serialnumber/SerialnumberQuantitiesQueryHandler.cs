@@ -78,6 +78,8 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Serialnumber
                 // filter given together with a stock position is ignored. An unknown stock
                 // position yields null, which is then passed to the deposit id query.
                 request.DepositId = depotIdOfStockPosition;
+                if (string.IsNullOrWhiteSpace(request.DepositId))
+                    return new List<SerialnumberQuantityValuesDto>();
             }
 
             // Lagerids holen
