@@ -107,19 +107,16 @@ namespace CYNOVIK.MasterData.BL.Features.Packinglist
                     }
                 }
 
-                // The user's saved delivery-note selection is applied only when this flag is true.
+                // The user's saved delivery-note selection is applied unless this flag is true.
                 // A null or empty selection adds no restriction, so every matching parcel is
                 // returned.
-                if (request.IgnoreUserSettingFilter.HasValue)
+                if (request.IgnoreUserSettingFilter != true)
                 {
-                    if (request.IgnoreUserSettingFilter.GetValueOrDefault())
-                    {
-                        var packinglistIds = await PackinglistHelper.GetPackingslistIdsFromBenutzer(_Context, _ViewContext, _PackUty, companyId, userId, cancellationToken);
+                    var packinglistIds = await PackinglistHelper.GetPackingslistIdsFromBenutzer(_Context, _ViewContext, _PackUty, companyId, userId, cancellationToken);
 
-                        if (packinglistIds?.Count > 0)
-                        {
-                            query = query.Where(q => packinglistIds.Contains(q.VKLfsID));
-                        }
+                    if (packinglistIds?.Count > 0)
+                    {
+                        query = query.Where(q => packinglistIds.Contains(q.VKLfsID));
                     }
                 }
 
