@@ -407,6 +407,9 @@ public partial class StockaccountingCommandHandler :
 
         // CreateLagerbuchung
         var stockId = "";
+        var stockAccountingIds = new List<string>();
+        try
+        {
         // An existing stock document is reused when its id is found, so further lines can be added
         // to it; otherwise a new one is created.
         if (!string.IsNullOrEmpty(request.StockId))
@@ -418,7 +421,6 @@ public partial class StockaccountingCommandHandler :
             stockId = await _pack1678.CreatelagerbuchungAsync(_warehouseContext, companyId, stockTemplate.ID, request.DocumentDate.Value.ToString("yyyyMMdd"), request.DepositId, request.DepositIdTarget, request.DocumentNumber, customerId, supplierId, request.EmployeeId, 1);
         }
 
-        var stockAccountingIds = new List<string>();
         if (!string.IsNullOrEmpty(stockId))
         {
             foreach (var item in l)
@@ -433,9 +435,13 @@ public partial class StockaccountingCommandHandler :
                 stockAccountingIds.Add(stockAccountingId);
             }
         }
+        }
+        finally
+        {
         // Entire stock portion = Ziel-Stellplatze Offen stellen
         if (stockTemplate.EntnVonGesperrtStpl == true)
             await _warehouseArticleStockQuery.StopstplsumgesperrtAsync(_warehouseContext);
+        }
 
         var stock = await _warehouseContext.Lager.Where(q => q.ID == stockId).Select(q => new
         {
