@@ -117,6 +117,33 @@ public class DeliveryNoteRoutesTests
         Assert.Equal(0m, (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/DeliveryNotes/id/{id}")).GetProperty("amount").GetDecimal());
     }
 
+    [Fact]
+    public async Task DeliveryNotes_read_back_the_code_of_a_second_agent()
+    {
+        using var core = await Start();
+        foreach (var (id, code) in new[] { ("00100000000911", "V1"), ("00100000000912", "V2") })
+        {
+            Insert(core, "ADRESSEN", new() { ["AdrID"] = id, ["FirmaID"] = "001", ["AdrBezeichnung"] = "Agent " + code });
+            Insert(core, "VERTRETER", new() { ["VertrID"] = id, ["FirmaID"] = "001", ["VertrKode"] = code, ["AdrID"] = id });
+        }
+
+        var response = await core.Client.PostAsJsonAsync("api/v1/DeliveryNotes", new
+        {
+            invoiceTemplate = new { id = Template },
+            transportReason = new { code = "V" },
+            customerId = Customer,
+            agent = new { code = "V1" },
+            agent2 = new { code = "V2" },
+            movements = Array.Empty<object>(),
+        });
+        Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+        var id2 = (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("deliveryNoteId").GetString();
+        var note = await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/DeliveryNotes/id/{id2}");
+
+        Assert.Equal("V1", note.GetProperty("agent").GetProperty("code").GetString());
+        Assert.Equal("V2", note.GetProperty("agent2").GetProperty("code").GetString());
+    }
+
     private static async Task<JsonElement> Post(CoreApi core, params object[] movements)
     {
         var response = await core.Client.PostAsJsonAsync("api/v1/DeliveryNotes", new
