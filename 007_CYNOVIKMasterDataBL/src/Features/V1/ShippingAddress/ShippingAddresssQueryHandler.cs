@@ -148,10 +148,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.ShippingAddress
                 if (request.MapLat != null && request.MapLong != null && request.MapLong != 0)
                     query = query.Where(q => q.Adressen.MapLong > request.MapLong - approxDistanceWindow && q.Adressen.MapLong < request.MapLong + approxDistanceWindow);
 
-                if (request.Skip > 0)
+                if (request.Skip > 0 && request is not SupplierShippingAddressCountQuery)
                     query = query.Skip(request.Skip);
 
-                if (request.Take > 0)
+                if (request.Take > 0 && request is not SupplierShippingAddressCountQuery)
                     query = query.Take(request.Take);
             }
 
