@@ -67,7 +67,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 
                 if (!string.IsNullOrWhiteSpace(request.InvoiceCarrierId))
                 {
-                    invoiceCarrierId = await _masterdataContext.Kunden.Where(q => q.ID == request.InvoiceCarrierId).Select(q => q.ID).FirstOrDefaultAsync(cancellationToken);
+                    invoiceCarrierId = await _masterdataContext.Kunden.Where(q => q.ID == request.InvoiceCarrierId && q.FirmaID == companyId).Select(q => q.ID).FirstOrDefaultAsync(cancellationToken);
                     Guard.Against.NullOrWhiteSpace(invoiceCarrierId, "Invoice carrier", $"Invoice carrier not found with id:{request.InvoiceCarrierId}");
                 }
             }
