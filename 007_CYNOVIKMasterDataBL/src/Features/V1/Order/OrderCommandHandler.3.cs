@@ -62,8 +62,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Order
         {
             try
             {
+                var companyId = _currentRequestService.GetCompanyID();
+
                 var auftrag = await _salesContext.Auftraege
-                    .Where(q => q.ID == request.Id || q.DokID == request.DocumentId)
+                    .Where(q => q.FirmaID == companyId && (q.ID == request.Id || q.DokID == request.DocumentId))
                     .FirstOrDefaultAsync(cancellationToken);
                 if (auftrag == null)
                     throw new InvalidOperationException("Order not found!");
