@@ -79,6 +79,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Campaign
                 .FirstOrDefaultAsync();
             Guard.Against.NullOrWhiteSpace(year, "Year");
 
+            string? lockHandle = null;
             try
             {
                 string number = null;
@@ -91,6 +92,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Campaign
 
                 if (!string.IsNullOrWhiteSpace(error))
                     throw new InvalidOperationException(error);
+                lockHandle = newNumber;
 
                 if (rawNumber.HasValue)
                 {
@@ -145,7 +147,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Campaign
 
                 return kampagne.ID;
             }
-            catch (Exception ex) { throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}"); }
+            catch (Exception ex)
+            {
+                if (lockHandle != null)
+                    await _PackRegisternummern.UnlocknummerAsync(_Context, lockHandle);
+                throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}");
+            }
         }
 
         public async Task<string> Handle(CampaignPutCommand request, CancellationToken cancellationToken)
