@@ -49,9 +49,8 @@ namespace CYNOVIK.MasterData.BL.Features.Login
             // Gesperrt counts as a block date: MinValue means unset, and the block takes effect
             // from that day on, so a future date does not block yet.
             if(ben.Gesperrt > DateTime.MinValue && ben.Gesperrt <= DateTime.Today) throw new InvalidOperationException("users is blocked");
-            // DatumVon is only checked when both DatumVon and DatumBis are set, and DatumBis is
-            // only compared when it is set (not MinValue).
-            if ((ben.DatumBis != DateTime.MinValue && ben.DatumVon != DateTime.MinValue && DateTime.Now < ben.DatumVon)
+            // DatumVon and DatumBis are each compared only when set (not MinValue).
+            if ((ben.DatumVon != DateTime.MinValue && DateTime.Now < ben.DatumVon)
                 || (ben.DatumBis != DateTime.MinValue && DateTime.Now > ben.DatumBis)) 
                 throw new InvalidOperationException("users not allowed: time limit");
             // The check runs before the password is verified, so once the stored count passes 3
