@@ -80,6 +80,7 @@ public class CustomerSupplierJobsTests
         var all = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses?customerId={customer}");
         var list = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/list?customerId={customer}");
         var count = await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}");
+        var pagedCount = await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}&skip=1&take=1");
         var patch = await core.Client.PatchAsJsonAsync("api/v1/CustomerShippingAddresses", new { id, description = "Lager Süd", note = "Rampe 4" });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var patched = await Get<JsonElement>(core, $"api/v1/CustomerShippingAddresses/id/{id}");
@@ -89,6 +90,7 @@ public class CustomerSupplierJobsTests
         Assert.Equal("Rampe 3", all[0].GetProperty("note").GetString());
         Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal(1, count);
+        Assert.Equal(1, pagedCount);
         Assert.Equal("Lager Süd", patched.GetProperty("description").GetString());
         Assert.Equal("Rampe 4", patched.GetProperty("note").GetString());
         Assert.True(deleted);
@@ -105,6 +107,7 @@ public class CustomerSupplierJobsTests
         var all = await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses?supplierId={supplier}");
         var list = await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses/list?supplierId={supplier}");
         var count = await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}");
+        var pagedCount = await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}&skip=1&take=1");
         var patch = await core.Client.PatchAsJsonAsync("api/v1/SupplierShippingAddresses", new { id, description = "Werk 3" });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var patched = await Get<JsonElement>(core, $"api/v1/SupplierShippingAddresses/id/{id}");
@@ -114,6 +117,7 @@ public class CustomerSupplierJobsTests
         Assert.Equal(id, Assert.Single(list.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("Werk 2", list[0].GetProperty("code").GetString());
         Assert.Equal(1, count);
+        Assert.Equal(1, pagedCount);
         Assert.Equal("Werk 3", patched.GetProperty("description").GetString());
         Assert.True(deleted);
         Assert.Equal(0, await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}"));

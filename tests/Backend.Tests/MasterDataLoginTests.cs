@@ -56,6 +56,16 @@ public class MasterDataLoginTests : IClassFixture<MasterDataLoginTests.LoginData
     }
 
     [Fact]
+    public async Task The_right_password_logs_a_user_in_whose_end_date_is_the_unset_placeholder()
+    {
+        await AddUserAsync(failures: 0, validFrom: DateTime.Today.AddDays(-1), validTo: DateTime.MinValue);
+
+        var login = await LoginAsync(Password);
+
+        Assert.Equal(_userId, login.id);
+    }
+
+    [Fact]
     public async Task A_wrong_password_is_refused_and_counted_on_the_user_row()
     {
         await AddUserAsync(failures: 1);
