@@ -22,19 +22,20 @@ namespace CYNOVIK.MasterData.BL.Features.Employee.Time
 
         public async Task<bool> Handle(PlanningTimePostCommand request, CancellationToken cancellationToken)
         {
+            string companyId = _CurrentUserResolverService.GetCompanyID()!;
             Guard.Against.NullOrWhiteSpace(request.TicketId);
             Guard.Against.NullOrWhiteSpace(request.EmployeeId);
             Guard.Against.Null(request.Date);
 
             var ticket = await _Context.Tickets
-                .Where(q => q.ID == request.TicketId)
+                .Where(q => q.ID == request.TicketId && q.FirmaID == companyId)
                 .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
                 .FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(ticket, nameof(ticket));
 
             var employee = await _Context.Mitarbeiter
-                .Where(q => q.ID == request.EmployeeId)
+                .Where(q => q.ID == request.EmployeeId && q.FirmaID == companyId)
                 .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
                 .FirstOrDefaultAsync(cancellationToken);
 
@@ -43,7 +44,7 @@ namespace CYNOVIK.MasterData.BL.Features.Employee.Time
             if (!string.IsNullOrWhiteSpace(request.ActivityId))
             {
                 var activity = await _Context.Aktivitaeten
-                    .Where(q => q.ID == request.ActivityId)
+                    .Where(q => q.ID == request.ActivityId && q.FirmaID == companyId)
                     .Select(q => new Pair<string, string>(q.ID, q.FirmaID))
                     .FirstOrDefaultAsync(cancellationToken);
 
@@ -78,10 +79,11 @@ namespace CYNOVIK.MasterData.BL.Features.Employee.Time
 
         public async Task<bool> Handle(PlanningTimePatchCommand request, CancellationToken cancellationToken)
         {
+            string companyId = _CurrentUserResolverService.GetCompanyID()!;
             Guard.Against.NullOrWhiteSpace(request.Id);
 
             var smPlanzeit = await _Context.SMPlanzeiten
-                .Where(q => q.ID == request.Id)
+                .Where(q => q.ID == request.Id && q.FirmaID == companyId)
                 .FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(smPlanzeit, nameof(smPlanzeit));
@@ -106,10 +108,11 @@ namespace CYNOVIK.MasterData.BL.Features.Employee.Time
 
         public async Task<bool> Handle(PlanningTimeDeleteCommand request, CancellationToken cancellationToken)
         {
+            string companyId = _CurrentUserResolverService.GetCompanyID()!;
             Guard.Against.NullOrWhiteSpace(request.Id);
 
             var smPlanzeit = await _Context.SMPlanzeiten
-                .Where(q => q.ID == request.Id)
+                .Where(q => q.ID == request.Id && q.FirmaID == companyId)
                 .FirstOrDefaultAsync(cancellationToken);
 
             Guard.Against.Null(smPlanzeit, nameof(smPlanzeit));
