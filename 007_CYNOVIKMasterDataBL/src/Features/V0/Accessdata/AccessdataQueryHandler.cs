@@ -128,7 +128,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Accessdata
                 CustomerId = q.KunID,
                 AccessdatagroupId = q.KzdGrpID,
                 Accessdatagroup = q.KundenZugriffsdatenGruppen != null ? q.KundenZugriffsdatenGruppen.Kode.Trim() : "",
-                AccessdatagroupBlocked = !string.IsNullOrWhiteSpace(q.KzdGrpID) && accessdatagroupIds.Count > 0 && !accessdatagroupIds.Contains(q.KzdGrpID),
+                AccessdatagroupBlocked = !string.IsNullOrWhiteSpace(q.KzdGrpID) && (accessdatagroupIds.Count > 0 || !string.IsNullOrWhiteSpace(groupFilter)) && !accessdatagroupIds.Contains(q.KzdGrpID),
                 Accesslevel = q.Zugriffslevel,
                 Note = q.Bemerkung,
                 Note2 = q.Bemerkung2,
