@@ -66,7 +66,7 @@ public class EmployeeTimeCommandHandler : IRequestHandler<EmployeeTimePostComman
         request.From  *= 60;
         request.Until *= 60;
         Ardalis.GuardClauses.GuardClauseExtensions.NullOrWhiteSpace(Ardalis.GuardClauses.Guard.Against, request.EmployeeId, Localize.ID_MITARBEITER_NICHT_VORHANDEN, null, null);
-        var user = await _ContextReadOnly.Mitarbeiter.Where(q => q.ID == request.EmployeeId)
+        var user = await _ContextReadOnly.Mitarbeiter.Where(q => q.ID == request.EmployeeId && q.FirmaID == id)
                                         .Select(q => new EmployeeDto
                                                      {
                                                          Company = q.FirmaID,
@@ -137,7 +137,7 @@ public class EmployeeTimeCommandHandler : IRequestHandler<EmployeeTimePostComman
         Ardalis.GuardClauses.GuardClauseExtensions.NullOrWhiteSpace(Ardalis.GuardClauses.Guard.Against, companyId, "companyId", null, null);
         try
         {
-            var times = await _Context.MitarbeiterZeiten.Where(q => q.ID == request.Id).ToListAsync(cancellationToken);
+            var times = await _Context.MitarbeiterZeiten.Where(q => q.ID == request.Id && q.FirmaID == companyId).ToListAsync(cancellationToken);
             if (times?.Count == 0)
             {
                 throw new InvalidOperationException(Localize.ID_MITARBEITERZEIT_NICHT_GEFUNDEN);
