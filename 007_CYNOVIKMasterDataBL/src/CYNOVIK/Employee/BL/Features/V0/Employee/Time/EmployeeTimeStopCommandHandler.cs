@@ -37,7 +37,7 @@ public class EmployeeTimeStopCommandHandler(EmployeeContext context,
         Guard.Against.NullOrWhiteSpace(request.EmployeeId, Localize.ID_MITARBEITER_NICHT_VORHANDEN);
 
         EmployeeDto employee = await _ContextReadOnly.Mitarbeiter
-        .Where(q => q.ID == request.EmployeeId)
+        .Where(q => q.ID == request.EmployeeId && q.FirmaID == companyId)
         .Select(q => new EmployeeDto
         {
             Company = q.FirmaID,
