@@ -112,6 +112,15 @@ public class CommonInfoboxJobsTests
         Assert.Equal(secondId, tip.GetProperty("id").GetString());
         // the tips left are numbered from 1 again
         Assert.Equal(1, tip.GetProperty("position").GetInt32());
+
+        // deleting a tip of a document renumbers only the tips of that document
+        var documentTip = await core.Client.PostAsJsonAsync("api/v1/Common/tip", new { type = 3, masterId = "00100000000601", text = "Fragile", position = 0 });
+        var documentTipId = await documentTip.Content.ReadFromJsonAsync<string>();
+        await core.Client.PostAsJsonAsync("api/v1/Common/tip", new { type = 3, masterId = "00100000000601", text = "Heavy", position = 0 });
+        var documentDelete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Common/tip") { Content = JsonContent.Create(new { id = documentTipId }) });
+        Assert.True(documentDelete.IsSuccessStatusCode, await documentDelete.Content.ReadAsStringAsync());
+        Assert.Equal(1, Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>(tips)).EnumerateArray()).GetProperty("position").GetInt32());
+        Assert.Equal(1, Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/tips?type=3&masterId=00100000000601")).EnumerateArray()).GetProperty("position").GetInt32());
     }
 
     [Fact]

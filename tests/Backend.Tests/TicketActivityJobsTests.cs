@@ -309,11 +309,15 @@ public class TicketActivityJobsTests
         using var rx = Service();
         Row(rx, "TEAMS", new() { ["TeamID"] = "00100000000955", ["FirmaID"] = "001", ["TeamKode"] = "EAST" });
 
+        Query(rx, "UPDATE MITARBEITER SET MitArbKode = 'BERGER', MitArbVorname = 'Anna', MitArbNachname = 'Berger' WHERE MitArbID = '00100000000951'");
         var employees = await Get(rx, "api/employee?id=00100000000951");
+        var byParts = await Get(rx, "api/employee?code=berg&firstName=ann&lastName=erge");
         var teams = await Get(rx, "api/employee/teams");
         var grafic = await rx.Client.GetAsync("api/employee/grafic?employeeId=00100000000951");
 
         Assert.Equal("00100000000951", Assert.Single(employees.EnumerateArray()).GetProperty("id").GetString());
+        // code, first and last name are found by a part of them
+        Assert.Equal("00100000000951", Assert.Single(byParts.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("00100000000955", Assert.Single(teams.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal(System.Net.HttpStatusCode.NoContent, grafic.StatusCode);
     }
@@ -357,6 +361,14 @@ public class TicketActivityJobsTests
         Assert.Equal(10 * 3600, patched.GetProperty("until").GetDouble());
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM SMPLANZEITEN"));
+
+        // a planning time of another company is neither changed nor deleted
+        Row(rx, "SMPLANZEITEN", new() { ["SMPlanID"] = "00200000000901", ["FirmaID"] = "002", ["MitArbID"] = "00200000000951", ["SMPlanDatum"] = "2025-03-05 00:00:00", ["SMPlanZeitVon"] = 8 * 3600, ["SMPlanZeitBis"] = 9 * 3600 });
+        var foreignPatch = await rx.Client.PatchAsJsonAsync("api/employee/planningtime", new { id = "00200000000901", until = 10 * 3600 });
+        var foreignDelete = await rx.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/employee/planningtime") { Content = JsonContent.Create(new { id = "00200000000901" }) });
+        Assert.False(foreignPatch.IsSuccessStatusCode);
+        Assert.False(foreignDelete.IsSuccessStatusCode);
+        Assert.Equal(9 * 3600, Convert.ToInt32(Single(rx, "SELECT SMPlanZeitBis FROM SMPLANZEITEN WHERE SMPlanID = '00200000000901'")[0]));
     }
 
     /// <summary>
