@@ -96,6 +96,12 @@ public class AccessdataSettingsJobsTests
         Assert.Equal("NET", group.GetProperty("code").GetString()!.Trim());
         Assert.Equal("Netzwerk", group.GetProperty("description").GetString());
         Assert.Equal(2, withInactive.GetProperty("data").GetArrayLength());
+
+        // a group filter of the user that matches no group shows no group
+        Insert(rx.Program, "BENUTZERDEFPROPERTIES", ("BenDefID", "00100000000451"), ("BenDefKode", "ZUGRIFFSDATEN_GRP_FILTER"));
+        Insert(rx.Program, "BENUTZERPROPERTIES", ("BenPropID", "00100000000452"), ("FirmaIDKZ", "001"), ("BenIDKZ", "00100000000001"), ("BenDefIDKZ", "00100000000451"), ("BenPropWert", "CWHERE§~2CKzdgrpkode = 'NONE'§~1"));
+        var filtered = await rx.Client.GetFromJsonAsync<JsonElement>("api/Accessdata/groups");
+        Assert.Equal(0, filtered.GetProperty("data").GetArrayLength());
     }
 
     [Fact]
