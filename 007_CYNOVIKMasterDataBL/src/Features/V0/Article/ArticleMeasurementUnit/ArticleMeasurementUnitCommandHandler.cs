@@ -48,13 +48,14 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Article.ArticleMeasurementUnit
 
         public async Task<string> Handle(ArticleMeasurementUnitPatchCommand request, CancellationToken cancellationToken)
         {
+            var companyId = _CurrentUserResolverService.GetCompanyID();
             Guard.Against.NullOrWhiteSpace(request.ArticleId, nameof(request.ArticleId));
             Guard.Against.NullOrWhiteSpace(request.UnitId, nameof(request.UnitId));
 
             // The pair of article ID and unit ID selects the row; if several match, only the first
             // is changed.
             var ArticleMeasurementUnit = await _Context.ArtikelMasseinheiten
-                .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId)
+                .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId && q.FirmaID == companyId)
                 .FirstOrDefaultAsync(cancellationToken);
 
             // A missing unit is reported before the try block, so its message is not wrapped.
@@ -86,11 +87,12 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Article.ArticleMeasurementUnit
 
         public async Task<string> Handle(ArticleMeasurementUnitPutCommand request, CancellationToken cancellationToken)
         {
+            var companyId = _CurrentUserResolverService.GetCompanyID();
             Guard.Against.NullOrWhiteSpace(request.ArticleId, nameof(request.ArticleId));
             Guard.Against.NullOrWhiteSpace(request.UnitId, nameof(request.UnitId));
 
             var ArticleMeasurementUnit = await _Context.ArtikelMasseinheiten
-                .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId)
+                .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId && q.FirmaID == companyId)
                 .FirstOrDefaultAsync(cancellationToken);
 
             if (ArticleMeasurementUnit == null)
