@@ -32,7 +32,7 @@ public class ArticleMeasurementUnitCommandHandler
 
         // Matches on article and unit together; the first match is taken if several exist.
         var artikelMasseinheit = await _Context.ArtikelMasseinheiten
-            .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId)
+            .Where(q => q.ArtID == request.ArticleId && q.MassID == request.UnitId && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
 
         if (artikelMasseinheit == null)
