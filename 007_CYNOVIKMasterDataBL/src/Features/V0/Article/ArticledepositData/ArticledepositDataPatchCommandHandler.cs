@@ -28,7 +28,7 @@ public class ArticledepositDataPatchCommandHandler : IRequestHandler<Articledepo
     Guard.Against.NullOrWhiteSpace(companyId, "CompanyId");
     Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+    var ArticledepositData = await _Context.ArtikelDepotdaten.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
     Guard.Against.Null(ArticledepositData, "ArticledepositData");
 
     // Warehouse and storage place are checked together whenever either is sent.
