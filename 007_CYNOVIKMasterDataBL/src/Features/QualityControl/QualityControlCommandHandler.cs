@@ -239,7 +239,7 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
                             // "False" in any case and throws on anything else. A null value
                             // becomes false.
                             qualityCharacteristicValue.IstLogisch =
-                                (bool)Convert.ChangeType(requestValue.Value, typeof(bool));
+                                Convert.ToBoolean(requestValue.Value);
                         }
                         else if (qualityCharacteristic.FeldTyp == 4)
                         {
@@ -385,7 +385,7 @@ namespace CYNOVIK.MasterData.BL.Features.QualityControl
                         else if (qualityCharacteristic.FeldTyp == 3)
                         {
                             qualityCharacteristicValue.IstLogisch =
-                                (bool)Convert.ChangeType(requestValue.Value, typeof(bool));
+                                Convert.ToBoolean(requestValue.Value);
                         }
                         else if (qualityCharacteristic.FeldTyp == 4)
                         {
