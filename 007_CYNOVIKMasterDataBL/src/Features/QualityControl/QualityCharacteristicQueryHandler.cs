@@ -173,7 +173,7 @@ public class QualityCharacteristicQueryHandler : IRequestHandler<QualityCharacte
               qualityCharacteristicGroup.AddRange(
                 await _ContextReadOnly
                   .QualitaetsmerkmaleGruppen
-                  .Where(q => artikelKlassifizierung.KlaID.Contains(q.KlaID)
+                  .Where(q => q.KlaID == artikelKlassifizierung.KlaID
                               && q.Inaktiv == false
                               && (q.Gesperrt == DateTime.MinValue || q.Gesperrt == null || q.Gesperrt > DateTime.Today))
                   .Select(q => new QualityCharacteristicGroup
