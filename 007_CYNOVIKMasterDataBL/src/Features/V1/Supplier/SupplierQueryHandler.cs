@@ -232,12 +232,12 @@ public class SupplierQueryHandler : IRequestHandler<SupplierQuery, List<Supplier
             .OrderBy(q => q.Adrbezeichnung)
             .ThenBy(q => q.Liefnummer);
 
-        if (request.Skip > 0)
+        if (request.Skip > 0 && request is not SupplierCountQuery)
         {
             result = result.Skip(request.Skip);
         }
 
-        if (request.Take > 0)
+        if (request.Take > 0 && request is not SupplierCountQuery)
         {
             result = result.Take(request.Take);
         }
