@@ -28,6 +28,7 @@ public class ArticleWarehouseJobsTests
         var id = await Send(core.Client, HttpMethod.Post, "api/v1/Articles",
             new { code = "PUMP", measurementUnitCode = "pcs", model = "P1", descriptions = new[] { new { language = "IT", text = "Pompa" } } });
         var count = (await Get(core.Client, "api/v1/Articles/count?code=pump")).GetInt64();
+        var countOfPage = (await Get(core.Client, "api/v1/Articles/count?code=pump&skip=1&take=1")).GetInt64();
         var list = await Get(core.Client, "api/v1/Articles/list");
         var all = await Get(core.Client, "api/v1/Articles?model=P1");
         await Send(core.Client, HttpMethod.Patch, "api/v1/Articles", new { id, model = "P2" });
@@ -36,6 +37,7 @@ public class ArticleWarehouseJobsTests
         var prices = await Get(core.Client, $"api/v1/Articles/id/{priced}/prices");
 
         Assert.Equal(1, count);
+        Assert.Equal(1, countOfPage);
         Assert.Equal("PUMP", Assert.Single(list.EnumerateArray()).GetProperty("code").GetString());
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("P2", article.GetProperty("model").GetString());
@@ -319,6 +321,11 @@ public class ArticleWarehouseJobsTests
         var detail = Assert.Single(Assert.Single(byArticle.EnumerateArray()).GetProperty("details").EnumerateArray());
         Assert.Equal(("NUT", 5m, "BOX", 6m), (detail.GetProperty("articleCode").GetString(), detail.GetProperty("quantity").GetDecimal(), detail.GetProperty("unitOfMeasure").GetString(), detail.GetProperty("conversionFactorQuantity").GetDecimal()));
         Assert.Equal(("FRAME", "Rahmen"), (Assert.Single(list.EnumerateArray()).GetProperty("articleCode").GetString(), list[0].GetProperty("description").GetString()));
+
+        // without a position the detail goes after the last one
+        var last = await Send(core.Client, HttpMethod.Post, "api/v1/PartLists/detail", new { partListId = partList, articleCode = "SCREW", quantity = 1m });
+        var details = (await Get(core.Client, $"api/v1/PartLists/id/{partList}")).GetProperty("details");
+        Assert.Equal(3, details.EnumerateArray().Single(q => q.GetProperty("id").GetString() == last).GetProperty("position").GetInt32());
     }
 
     private static async Task<JsonElement> Get(HttpClient client, string route)
