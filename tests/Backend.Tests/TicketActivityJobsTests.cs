@@ -301,6 +301,12 @@ public class TicketActivityJobsTests
         Assert.Equal(id, patched);
         Assert.Equal("true", deleted);
         Assert.Empty(Query(rx, "SELECT 1 FROM QUALITAETSKONTROLLEN"));
+
+        // a yes/no characteristic sent without a value is stored as no
+        Row(rx, "QUALITAETSMERKMALE", new() { ["QualMerkID"] = "00100000000712", ["FirmaID"] = "001", ["QualmerkKode"] = "SEALED", ["QualmerkFeldTyp"] = 3 });
+        var second = await Send(rx, HttpMethod.Post, "api/qualitycontrol",
+            new { activityId, serialnumberId = "00100000000985", values = new[] { new { qualityCharacteristicId = "00100000000712", value = (string?)null } } });
+        Assert.Equal(new object?[] { 0L }, Single(rx, "SELECT QKWerteIstLogisch FROM QUALITAETSKWERTE WHERE QkID = $1", second));
     }
 
     [Fact]
