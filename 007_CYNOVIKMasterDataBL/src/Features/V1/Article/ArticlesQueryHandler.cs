@@ -257,7 +257,7 @@ public class ArticlesQueryHandler : IRequestHandler<ArticleQuery, List<ArticleDt
         string query = $"Select * from ViewArtikel where ViewArtikel.firmaid = '{companyId}' and ViewArtikel.Sprid = '{sprid}'";
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            query += " and " + request.AdditionalWhere;
+            query += " and (" + request.AdditionalWhere + ")";
         }
 
         IQueryable<ViewArtikelDb> finalQuery = _viewContext.ViewArtikel.FromSqlRaw(query);
