@@ -50,7 +50,7 @@ public class CustomerQueryHandler : IRequestHandler<CustomerQuery, List<Customer
 
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            var sql = "Select * from ViewKunden where ViewKunden.firmaid = {0} and " + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}");
+            var sql = "Select * from ViewKunden where ViewKunden.firmaid = {0} and (" + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}") + ")";
             var customerIds = await _viewContext.ViewKunden.FromSqlRaw(sql, companyId).Select(q => q.Kunid).ToListAsync(cancellationToken);
             query = query.Where(q => customerIds.Contains(q.ID));
         }
