@@ -47,7 +47,7 @@ public partial class DeliveryNoteQueryHandler : IRequestHandler<DeliveryNoteQuer
         var sql = "Select * from ViewVklieferscheine_Dokumente where ViewVklieferscheine_Dokumente.firmaid = {0}";
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            sql += " and " + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}");
+            sql += " and (" + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}") + ")";
         }
 
         IQueryable<ViewVklieferscheine_DokumenteDb> query = fma.ViewVklieferscheine_Dokumente.FromSqlRaw(sql, companyId ?? string.Empty);
