@@ -52,7 +52,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Offer
 			var sql = "Select * from ViewAngebote_Dokumente where ViewAngebote_Dokumente.firmaid = {0}";
 			if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
 			{
-				sql += " and " + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}");
+				sql += " and (" + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}") + ")";
 			}
 
 			IQueryable<ViewAngebote_DokumenteDb> query;
