@@ -57,7 +57,7 @@ public partial class OrderQueryHandler :
         var sql = "Select * from ViewAuftraege_Dokumente where ViewAuftraege_Dokumente.firmaid = {0}";
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            sql += " and " + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}");
+            sql += " and (" + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}") + ")";
         }
 
         IQueryable<ViewAuftraege_DokumenteDb> query = viewContext.ViewAuftraege_Dokumente.FromSqlRaw(sql, companyId ?? string.Empty);
