@@ -30,9 +30,10 @@ namespace CYNOVIK.RxPlusService.BL.Feature.VersionCheck
 
             string currentErpVersion = await _Mediator.Send(new ErpVersionQuery { Project = "RADIX" });
 
-            // This is a plain string comparison, not a numeric version comparison. For example,
-            // "10.0" sorts before "9.0", so a minimum of "9.0" would reject ERP version "10.0".
-            if (global::System.StringComparer.OrdinalIgnoreCase.Compare(erpVersionMin, currentErpVersion) > 0)
+            // Versions compare by their numbers, so a minimum of "9.0" admits ERP version "10.0".
+            if (global::System.Version.TryParse(erpVersionMin, out var min) && global::System.Version.TryParse(currentErpVersion, out var current)
+                ? min > current
+                : global::System.StringComparer.OrdinalIgnoreCase.Compare(erpVersionMin, currentErpVersion) > 0)
             {
                 isOK = false;
                 error = $"ERP Version {currentErpVersion} (min. {erpVersionMin})!";
