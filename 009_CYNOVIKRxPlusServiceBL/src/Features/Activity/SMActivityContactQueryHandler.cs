@@ -160,7 +160,7 @@ public class SMActivityContactQueryHandler(ServicemanagementContext context, Ser
                 {
                     // The user property is a SQL condition appended as text; only the company id
                     // is bound as a parameter.
-                    depotIds.AddRange((await _servicemanagementViewContext.ViewDepots.FromSqlRaw("SELECT depotid from ViewDepots WHERE firmaid = {0} and " + bedingung, companyId).Select(q => q.Depotid).Distinct().ToListAsync(cancellationToken: cancellationToken)));
+                    depotIds.AddRange((await _servicemanagementViewContext.ViewDepots.FromSqlRaw("SELECT depotid from ViewDepots WHERE firmaid = {0} and (" + bedingung + ")", companyId).Select(q => q.Depotid).Distinct().ToListAsync(cancellationToken: cancellationToken)));
                 }
             }
 
