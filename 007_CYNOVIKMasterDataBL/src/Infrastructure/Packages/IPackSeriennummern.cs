@@ -344,13 +344,13 @@ public interface IPackSeriennummern
     Task<decimal?> Get_AcvlaufzeitverbrAsync(DbContext context, string p_Firmaid);
 
     /// <summary>
-    /// returns true if to do 88392 'neue Serviceart' is active
+    /// returns true if 'neue Serviceart' is active
     /// </summary>
     /// <param name="p_Firmaid">Firma</param>
     Task<bool?> Istodo88392aktivAsync(DbContext context, string p_Firmaid);
 
     /// <summary>
-    /// returns true if jira 105011 is active
+    /// returns true if serial number management in purchase orders is active
     /// </summary>
     /// <param name="p_Firmaid">Test center</param>
     Task<bool?> IsverwaltungsninbestellungAsync(DbContext context, string p_Firmaid);
