@@ -30,8 +30,7 @@ public class Pack704 : IPack704
 	{
 		// The package name is fixed here, so every method in this class can only reach routines of
 		// Pack704.
-		var packageCall = new EfCoreOraclePackageCall("Pack704", name, context, _CurrentUserResolverService.GetUserID(context));
-		return packageCall;
+		return new EfCoreOraclePackageCall("Pack704", name, context, _CurrentUserResolverService.GetUserID(context));
 	}
 
 	/// <summary>

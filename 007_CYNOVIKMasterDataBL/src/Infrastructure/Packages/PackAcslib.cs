@@ -57,8 +57,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             // Both OUT values are read only after ExecuteAsync has completed. Until then the
             // OracleParameter references that AddOutParam filled in hold no result.
-            var result = (Uebertragout.AsNullableInt(), Wert.AsNullableString());
-            return result;
+            return (Uebertragout.AsNullableInt(), Wert.AsNullableString());
 
         }
 

@@ -86,8 +86,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>
@@ -109,8 +108,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Default", OracleDbType.Char, p_Default)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>
@@ -131,8 +129,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>
@@ -153,8 +150,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>
@@ -173,8 +169,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Default", OracleDbType.Char, p_Default)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>
@@ -195,8 +190,7 @@ public partial class PackArtikel : IPackArtikel
             .AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
             .ExecuteAsync();
 
-        var result = ReturnValue.AsNullableString();
-        return result;
+        return ReturnValue.AsNullableString();
     }
 
     /// <summary>

@@ -91,8 +91,7 @@ public class PackLager : IPackLager
         .ExecuteAsync();
 
         // A NULL function result becomes a null string rather than an exception.
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -124,8 +123,7 @@ public class PackLager : IPackLager
         .ExecuteAsync();
 
         // A NULL result comes back as null rather than 0.
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -144,8 +142,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Datum", OracleDbType.Date, p_Datum)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -163,8 +160,7 @@ public class PackLager : IPackLager
         .AddReturnParam(OracleDbType.Boolean, out outParam)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableBool();
-        return result;
+        return outParam.AsNullableBool();
     }
 
 
@@ -181,8 +177,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -200,8 +195,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Lagerid", OracleDbType.VarChar, p_Lagerid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -370,8 +364,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Stplidfilter", OracleDbType.VarChar, p_Stplidfilter)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -392,8 +385,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Aufruf", OracleDbType.Number, p_Aufruf)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -421,8 +413,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -449,8 +440,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -477,8 +467,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -505,8 +494,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -529,8 +517,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Keineblockausgaenge", OracleDbType.Number, p_Keineblockausgaenge)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -548,8 +535,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDateTime();
-        return result;
+        return outParam.AsNullableDateTime();
     }
 
 
@@ -568,8 +554,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Lagerschabid", OracleDbType.Char, p_Lagerschabid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -588,8 +573,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Lagerschabid", OracleDbType.Char, p_Lagerschabid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -606,8 +590,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -627,8 +610,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Typ", OracleDbType.Number, p_Typ)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -649,8 +631,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -672,8 +653,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -693,8 +673,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -715,8 +694,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -733,8 +711,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -751,8 +728,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -769,8 +745,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -796,8 +771,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Preisschlid", OracleDbType.VarChar, p_Preisschlid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -818,8 +792,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Sprid", OracleDbType.Char, p_Sprid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -840,8 +813,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -859,8 +831,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Lagerid", OracleDbType.Char, p_Lagerid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableBool();
-        return result;
+        return outParam.AsNullableBool();
     }
 
 
@@ -877,8 +848,7 @@ public class PackLager : IPackLager
         .AddReturnParam(OracleDbType.Boolean, out outParam)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableBool();
-        return result;
+        return outParam.AsNullableBool();
     }
 
 
@@ -899,8 +869,7 @@ public class PackLager : IPackLager
         .AddInParam("Nlenght", OracleDbType.Number, Nlenght)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableString();
-        return result;
+        return outParam.AsNullableString();
     }
 
 
@@ -949,8 +918,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -967,8 +935,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 
@@ -1082,8 +1049,7 @@ public class PackLager : IPackLager
         .AddInParam("p_Depotid", OracleDbType.VarChar, p_Depotid)
         .ExecuteAsync();
 
-        var result = outParam.AsNullableDecimal();
-        return result;
+        return outParam.AsNullableDecimal();
     }
 
 

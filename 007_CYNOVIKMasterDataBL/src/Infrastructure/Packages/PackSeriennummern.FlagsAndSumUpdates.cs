@@ -36,8 +36,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             // A database NULL comes back as null rather than zero, so callers must handle a
             // missing count separately from a count of 0.
-            var result = returnParam.AsNullableDecimal();
-            return result;
+            return returnParam.AsNullableDecimal();
         }
         public async Task<bool?> Istodo88392aktivAsync(DbContext context,
             string p_Firmaid)
@@ -52,8 +51,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 
             // The flag is nullable. A null result is neither true nor false, so callers should not
             // treat it as "disabled" without deciding that explicitly.
-            var result = returnParam.AsNullableBool();
-            return result;
+            return returnParam.AsNullableBool();
         }
         public async Task<bool?> IsverwaltungsninbestellungAsync(DbContext context,
             string p_Firmaid)
@@ -66,8 +64,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
          .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
          .ExecuteAsync();
 
-            var result = returnParam.AsNullableBool();
-            return result;
+            return returnParam.AsNullableBool();
         }
         /// <summary>
         /// p_Commit is passed straight to the routine. Whether the change is committed inside the
@@ -222,8 +219,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
          .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
          .ExecuteAsync();
 
-            var result = returnParam.AsNullableDecimal();
-            return result;
+            return returnParam.AsNullableDecimal();
         }
         public async Task<decimal?> Updatesnsummen_ArtikelAsync(DbContext context,
             string p_Firmaid,
@@ -240,8 +236,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
          .AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
          .ExecuteAsync();
 
-            var result = returnParam.AsNullableDecimal();
-            return result;
+            return returnParam.AsNullableDecimal();
         }
     }
 }

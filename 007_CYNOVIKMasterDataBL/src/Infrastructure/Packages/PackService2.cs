@@ -23,8 +23,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         private EfCoreOraclePackageCall PackageCall(string name, DbContext context)
         {
-            var result = new EfCoreOraclePackageCall("PackService2", name, context, _CurrentUserResolverService.GetUserID(context));
-            return result;
+            return new EfCoreOraclePackageCall("PackService2", name, context, _CurrentUserResolverService.GetUserID(context));
         }
 
         public async Task<DateTime?> Add_Working_DaysAsync(DbContext context, DateTime p_Datefrom, decimal p_Daystoadd, string p_Firmaid)

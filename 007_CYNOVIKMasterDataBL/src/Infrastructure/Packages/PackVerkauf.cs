@@ -63,8 +63,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.ExecuteAsync();
 			// A database NULL comes back as null rather than zero, so callers must handle the null
 			// case.
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// This calls the same package function as Checkalternatefakschabkunde1Async but with four
@@ -81,8 +80,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Whereversandart", OracleDbType.VarChar, 4000, p_Whereversandart)
 			.AddInParam("p_Whereversandmittel", OracleDbType.VarChar, 4000, p_Whereversandmittel)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// The database return is NULL-able, hence decimal?. p_Datum may be null and is passed
@@ -98,8 +96,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
 			.AddInParam("p_Datum", OracleDbType.Date, p_Datum)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// Unlike CheckartikelvksperreAsync, the Char parameters here are bound without an explicit
@@ -116,8 +113,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Kzusadrid", OracleDbType.Char, p_Kzusadrid)
 			.AddInParam("p_Datum", OracleDbType.Date, p_Datum)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		public async Task<string> Checkartikelvksperre4kundeAsync(DbContext context, string p_Firmaid, string p_Kunid, string p_Kzusadrid, DateTime? p_Datum)
 		{
@@ -129,8 +125,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Kzusadrid", OracleDbType.Char, p_Kzusadrid)
 			.AddInParam("p_Datum", OracleDbType.Date, p_Datum)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		public async Task<decimal?> CheckartikelvksperrekundeAsync(DbContext context, string p_Firmaid, string p_Kunid, DateTime? p_Datum)
 		{
@@ -141,8 +136,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Kunid", OracleDbType.Char, 14, p_Kunid)
 			.AddInParam("p_Datum", OracleDbType.Date, p_Datum)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<decimal?> CheckbewgruppierungAsync(DbContext context, int p_Tabelle, string p_Gruppierungsid)
 		{
@@ -152,8 +146,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Tabelle", OracleDbType.Number, p_Tabelle)
 			.AddInParam("p_Gruppierungsid", OracleDbType.Char, p_Gruppierungsid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<decimal?> CheckverarbwhereauswahlAsync(DbContext context, string p_Whereauswahl, string p_Artid)
 		{
@@ -163,8 +156,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Whereauswahl", OracleDbType.VarChar, 4000, p_Whereauswahl)
 			.AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<string> CreatelagerautoAsync(DbContext context, string p_Dokid)
 		{
@@ -173,8 +165,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Char, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, p_Dokid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		public async Task<decimal?> CreatelagerbuchungAsync(DbContext context, string p_Dokid)
 		{
@@ -183,8 +174,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// Start and end dates are non-nullable, so both bounds must always be supplied. The Char
@@ -201,8 +191,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Startdate", OracleDbType.Date, p_Startdate)
 			.AddInParam("p_Enddate", OracleDbType.Date, p_Enddate)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// Procedure without a return value. Completion of the awaited task means the call ran
@@ -242,8 +231,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// Quantities and weight are double, but price and document type are decimal; all are bound
@@ -264,8 +252,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Dokumentart", OracleDbType.Number, p_Dokumentart)
 			.AddInParam("p_Berechnettogewueberhauptme", OracleDbType.Number, p_Berechnettogewueberhauptme)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<string> GetbuchungsjahrAsync(DbContext context, DateTime Datum, string Cfirmaid)
 		{
@@ -275,8 +262,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("Datum", OracleDbType.Date, Datum)
 			.AddInParam("Cfirmaid", OracleDbType.Char, Cfirmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// Returns null when the database yields no date.
@@ -288,8 +274,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Date, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDateTime();
-			return result;
+			return returnParameter.AsNullableDateTime();
 		}
 		/// <summary>
 		/// Reads a package-level setting. It pairs with SetnotupdatekolliAsync, and whether the
@@ -301,8 +286,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			await this.PackageCall("Getnotupdatekolli", context)
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// All three id parameters are VarChar without a size. p_Typ is passed as a number.
@@ -317,8 +301,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Kassbewid", OracleDbType.VarChar, p_Kassbewid)
 			.AddInParam("p_Typ", OracleDbType.Number, p_Typ)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// p_Faktlfs is passed to the database as a number.
@@ -333,8 +316,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Datumbis", OracleDbType.Date, p_Datumbis)
 			.AddInParam("p_Faktlfs", OracleDbType.Number, p_Faktlfs)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		public async Task<decimal?> GettransferladelisteAsync(DbContext context)
 		{
@@ -342,8 +324,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			await this.PackageCall("Gettransferladeliste", context)
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// Generic field read from an invoicing template. p_Feld names the field, and p_Default is
@@ -360,8 +341,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Default", OracleDbType.Char, p_Default)
 			.AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// Same parameter shape as GetvaluefakturierschablonenAsync, but it targets sales invoice
@@ -378,8 +358,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Default", OracleDbType.Char, p_Default)
 			.AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// Same parameter shape as GetvaluefakturierschablonenAsync, but it targets transport
@@ -396,8 +375,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Default", OracleDbType.Char, p_Default)
 			.AddInParam("p_Sprid", OracleDbType.Char, 3, p_Sprid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// The three bool flags are bound as Oracle NUMBER. The builder must convert true and false
@@ -414,8 +392,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Vkkassenbeleg", OracleDbType.Number, p_Vkkassenbeleg)
 			.AddInParam("p_Temp", OracleDbType.Number, p_Temp)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// p_Bewumrechvpk1 is decimal while quantity and weight are double. All of them reach the
@@ -434,8 +411,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Preis", OracleDbType.Number, p_Preis)
 			.AddInParam("p_Dokumentart", OracleDbType.Number, p_Dokumentart)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<string> GetvkdokidsauftrageAsync(DbContext context, string p_Aufid)
 		{
@@ -444,8 +420,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("p_Aufid", OracleDbType.Char, p_Aufid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// p_Dokumentart is nullable here, unlike in the weight methods, so a NULL document type
@@ -460,8 +435,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Preis", OracleDbType.Number, p_Preis)
 			.AddInParam("p_Dokumentart", OracleDbType.Number, p_Dokumentart)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		public async Task<decimal?> GetvkrecdeleteAsync(DbContext context)
 		{
@@ -469,8 +443,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			await this.PackageCall("Getvkrecdelete", context)
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// The return is bound as Oracle Boolean and mapped to bool?. A NULL result stays null and
@@ -483,8 +456,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableBool();
-			return result;
+			return returnParameter.AsNullableBool();
 		}
 		public async Task<bool?> Istodo129095Async(DbContext context, string p_Firmaid)
 		{
@@ -493,8 +465,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableBool();
-			return result;
+			return returnParameter.AsNullableBool();
 		}
 		public async Task<bool?> IsvkartsperrelfilterAsync(DbContext context, string p_Firmaid)
 		{
@@ -503,8 +474,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableBool();
-			return result;
+			return returnParameter.AsNullableBool();
 		}
 		public async Task<bool?> IsvkartsperrelueberhierachieAsync(DbContext context, string p_Firmaid)
 		{
@@ -513,8 +483,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Boolean, out returnParameter)
 			.AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableBool();
-			return result;
+			return returnParameter.AsNullableBool();
 		}
 		/// <summary>
 		/// Locks the stock record for a sales document. The four out values belong together. Keep
@@ -551,8 +520,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.Number, out returnParameter)
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// Takes no arguments and returns nothing. Its effect is held in the package state of the
@@ -598,8 +566,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddReturnParam(OracleDbType.VarChar, out returnParameter)
 			.AddInParam("C", OracleDbType.VarChar, C)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableString();
-			return result;
+			return returnParameter.AsNullableString();
 		}
 		/// <summary>
 		/// Releases a lock taken by Lock_LagersatzAsync. All four values must come from that call's
@@ -630,8 +597,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("Cfirmaid", OracleDbType.Char, 3, Cfirmaid)
 			.AddInParam("Cregnumnummer", OracleDbType.VarChar, Cregnumnummer)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 		/// <summary>
 		/// p_Modus selects the package's mode of evaluation and is passed as a number. A NULL
@@ -645,8 +611,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
 			.AddInParam("p_Dokid", OracleDbType.Char, 14, p_Dokid)
 			.AddInParam("p_Modus", OracleDbType.Number, p_Modus)
 			.ExecuteAsync();
-			var result = returnParameter.AsNullableDecimal();
-			return result;
+			return returnParameter.AsNullableDecimal();
 		}
 	}
 }
