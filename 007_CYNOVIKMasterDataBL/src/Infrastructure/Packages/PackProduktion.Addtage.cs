@@ -18,11 +18,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<DateTime?> AddtageAsync(DbContext context, string p_Firmaid, DateTime p_Datum, decimal p_Tage, string p_Liefid, string p_Klaid, string p_Artid)
         {
-            var temp = PackageCall("Addtage", context);
             OracleParameter p_Tmad;
             // The return parameter is registered before the inputs, so the routine's function
             // result comes back in p_Tmad.
-            await temp
+            await PackageCall("Addtage", context)
                 .AddReturnParam(OracleDbType.Date, out p_Tmad)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Datum", OracleDbType.Date, p_Datum)

@@ -18,8 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Check_Artresdet2closeAsync(DbContext context)
         {
-            var temp = PackageCall("Check_Artresdet2close", context);
-            await temp
+            await PackageCall("Check_Artresdet2close", context)
                 .ExecuteAsync();
 
         }

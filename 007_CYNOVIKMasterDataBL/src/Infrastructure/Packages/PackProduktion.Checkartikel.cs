@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> CheckartikelAsync(DbContext context, string p_Artid, int? p_Maxebene, int? p_Aktebene, string p_Result)
         {
-            var temp = PackageCall("Checkartikel", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Checkartikel", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
                 .AddInParam("p_Maxebene", OracleDbType.Number, p_Maxebene)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> CheckstuartAsync(DbContext context, string p_Firmaid, string p_Artid)
         {
-            var temp = PackageCall("Checkstuart", context);
             OracleParameter p_Tmpnr;
-            await temp
+            await PackageCall("Checkstuart", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Artid", OracleDbType.Char, p_Artid)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> CheckstuecklisteAsync(DbContext context, string p_Stuid, int? p_Maxebene, int? p_Aktebene, string p_Result)
         {
-            var temp = PackageCall("Checkstueckliste", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Checkstueckliste", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Stuid", OracleDbType.Char, 14, p_Stuid)
                 .AddInParam("p_Maxebene", OracleDbType.Number, p_Maxebene)

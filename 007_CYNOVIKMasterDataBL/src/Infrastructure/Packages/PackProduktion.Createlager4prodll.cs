@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> Createlager4prodllAsync(DbContext context, string p_Vklfsid)
         {
-            var temp = PackageCall("Createlager4prodll", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Createlager4prodll", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Vklfsid", OracleDbType.Char, p_Vklfsid)
                 .ExecuteAsync();

@@ -19,10 +19,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         public async Task<(string returnValue, string Errorstring, string Warningstring)> CreatestuAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Massid, string p_Beschr_De,
                                                                                                       string p_Beschr_It, string p_Errorstring, string p_Warningstring, int? p_Commit)
         {
-            var temp = PackageCall("Createstu", context);
             OracleParameter p_Tmpnr, out_p_Errorstring, out_p_Warningstring;
             // The new ID is read as CHAR and may carry trailing blanks.
-            await temp
+            await PackageCall("Createstu", context)
                 .AddReturnParam(OracleDbType.Char, out p_Tmpnr)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Artid", OracleDbType.Char, p_Artid)

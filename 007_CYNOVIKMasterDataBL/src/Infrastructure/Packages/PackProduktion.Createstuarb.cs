@@ -19,9 +19,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         public async Task<(string returnValue, string Errorstring, string Warningstring)> CreatestuarbAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Arbschrittid,
                                                                                                       int p_Stuarbreihenfolge, string p_Errorstring, string p_Warningstring, int? p_Commit)
         {
-            var temp = PackageCall("Createstuarb", context);
             OracleParameter p_Tmpnr, out_p_Errorstring, out_p_Warningstring;
-            await temp
+            await PackageCall("Createstuarb", context)
                 .AddReturnParam(OracleDbType.Char, out p_Tmpnr)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Stuid", OracleDbType.Char, p_Stuid)

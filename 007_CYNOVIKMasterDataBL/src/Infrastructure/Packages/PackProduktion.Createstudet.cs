@@ -19,9 +19,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         public async Task<(string packageResultId, string error, string Warningstring)> CreatestudetAsync(DbContext context, string p_Firmaid, string p_Stuid, string p_Artid, string p_Massid,
                                                                                                       decimal p_Studetmenge, int p_Studetmengeart, int p_Studetreihenfolge, string p_Errorstring, string p_Warningstring, int? p_Commit)
         {
-            var temp = PackageCall("Createstudet", context);
             OracleParameter p_Tmpnr, out_p_Errorstring, out_p_Warningstring;
-            await temp
+            await PackageCall("Createstudet", context)
                 .AddReturnParam(OracleDbType.Char, out p_Tmpnr)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .AddInParam("p_Stuid", OracleDbType.Char, p_Stuid)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task DeleteallprodlagerbuchungenAsync(DbContext context, string p_Prodid, decimal? p_Umbuchung)
         {
-            var temp = PackageCall("Deleteallprodlagerbuchungen", context);
             // Nothing is returned, so a caller can't see here how many rows were affected.
-            await temp
+            await PackageCall("Deleteallprodlagerbuchungen", context)
                 .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
                 .AddInParam("p_Umbuchung", OracleDbType.Number, p_Umbuchung)
                 .ExecuteAsync();

@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task DeleteallprodstuAsync(DbContext context, string p_Prodstuid)
         {
-            var temp = PackageCall("Deleteallprodstu", context);
-            await temp
+            await PackageCall("Deleteallprodstu", context)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, 14, p_Prodstuid)
                 .ExecuteAsync();
 

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> ExistreservierungAsync(DbContext context, string p_Prodid, decimal? p_Includeladelisten)
         {
-            var temp = PackageCall("Existreservierung", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Existreservierung", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmp)
                 .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
                 .AddInParam("p_Includeladelisten", OracleDbType.Number, p_Includeladelisten)

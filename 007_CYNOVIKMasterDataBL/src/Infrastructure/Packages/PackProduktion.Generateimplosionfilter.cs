@@ -18,8 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task GenerateimplosionfilterAsync(DbContext context, string p_Tmprepdatkode, string p_Tmprepcreatedate, string p_Artid, decimal p_Ebene)
         {
-            var temp = PackageCall("Generateimplosionfilter", context);
-            await temp
+            await PackageCall("Generateimplosionfilter", context)
                 .AddInParam("p_Tmprepdatkode", OracleDbType.VarChar, p_Tmprepdatkode)
                 .AddInParam("p_Tmprepcreatedate", OracleDbType.VarChar, p_Tmprepcreatedate)
                 .AddInParam("p_Artid", OracleDbType.VarChar, p_Artid)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<DateTime?> Get_Verbundene_Best_DatumAsync(DbContext context, string p_Prodid)
         {
-            var temp = PackageCall("Get_Verbundene_Best_Datum", context);
             OracleParameter p_Tmpdatum;
-            await temp
+            await PackageCall("Get_Verbundene_Best_Datum", context)
                 .AddReturnParam(OracleDbType.Date, out p_Tmpdatum)
                 .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
                 .ExecuteAsync();

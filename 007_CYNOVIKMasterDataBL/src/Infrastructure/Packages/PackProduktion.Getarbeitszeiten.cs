@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetarbeitszeitenAsync(DbContext context, string p_Firmaid)
         {
-            var temp = PackageCall("Getarbeitszeiten", context);
             OracleParameter p_Tmpnr;
-            await temp
+            await PackageCall("Getarbeitszeiten", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
                 .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
                 .ExecuteAsync();

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> Getartid4duplstuecklistenAsync(DbContext context, string p_Firmaid)
         {
-            var temp = PackageCall("Getartid4duplstuecklisten", context);
             OracleParameter p_Tmpartid;
-            await temp
+            await PackageCall("Getartid4duplstuecklisten", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpartid)
                 .AddInParam("p_Firmaid", OracleDbType.Char, p_Firmaid)
                 .ExecuteAsync();

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetartikelmengeAsync(DbContext context, string p_Artid, string p_Artmatrixid, string p_Proddepotid, string p_Firmaid, DateTime p_Prodbeginn, DateTime p_Datum)
         {
-            var temp = PackageCall("Getartikelmenge", context);
             OracleParameter p_Tmpnr;
-            await temp
+            await PackageCall("Getartikelmenge", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
                 .AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)
                 .AddInParam("p_Artmatrixid", OracleDbType.Char, 14, p_Artmatrixid)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetartlagerbjahrAsync(DbContext context, string p_Firmaid, string p_Artid, string p_Artmatrixid, string p_Depotid)
         {
-            var temp = PackageCall("Getartlagerbjahr", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Getartlagerbjahr", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
                 .AddInParam("p_Artid", OracleDbType.Char, 14, p_Artid)

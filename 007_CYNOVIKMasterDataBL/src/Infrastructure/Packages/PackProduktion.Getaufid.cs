@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetaufidAsync(DbContext context, string p_Prodid)
         {
-            var temp = PackageCall("Getaufid", context);
             OracleParameter p_Tmpproduktionid;
-            await temp
+            await PackageCall("Getaufid", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpproduktionid)
                 .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
                 .ExecuteAsync();

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetchildprodidsAsync(DbContext context, string p_Prodid)
         {
-            var temp = PackageCall("Getchildprodids", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Getchildprodids", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Prodid", OracleDbType.Char, 14, p_Prodid)
                 .ExecuteAsync();

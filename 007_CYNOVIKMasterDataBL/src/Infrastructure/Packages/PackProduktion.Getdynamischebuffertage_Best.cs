@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> Getdynamischebuffertage_BestAsync(DbContext context, string p_Firmaid, DateTime p_Datum1, DateTime p_Datum2)
         {
-            var temp = PackageCall("Getdynamischebuffertage_Best", context);
             OracleParameter p_Tmpbuffertage;
-            await temp
+            await PackageCall("Getdynamischebuffertage_Best", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpbuffertage)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Datum1", OracleDbType.Date, p_Datum1)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetjahreskalenderAsync(DbContext context, string p_Firmaid, string p_Jahr, string p_Liefid, string p_Klaid)
         {
-            var temp = PackageCall("Getjahreskalender", context);
             OracleParameter p_Jahreskalender;
-            await temp
+            await PackageCall("Getjahreskalender", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Jahreskalender)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Jahr", OracleDbType.VarChar, p_Jahr)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetlastarbschidAsync(DbContext context, string p_Arbschid)
         {
-            var temp = PackageCall("Getlastarbschid", context);
             OracleParameter p_Tmpcode;
-            await temp
+            await PackageCall("Getlastarbschid", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpcode)
                 .AddInParam("p_Arbschid", OracleDbType.VarChar, p_Arbschid)
                 .ExecuteAsync();

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetlastarbschidfromprodAsync(DbContext context, string p_Prodid)
         {
-            var temp = PackageCall("Getlastarbschidfromprod", context);
             OracleParameter p_Tmparbschid;
-            await temp
+            await PackageCall("Getlastarbschidfromprod", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmparbschid)
                 .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
                 .ExecuteAsync();

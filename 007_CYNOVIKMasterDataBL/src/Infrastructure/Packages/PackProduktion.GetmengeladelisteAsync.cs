@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetmengeladelisteAsync(DbContext context, string p_Prodstuid)
         {
-            var temp = PackageCall("Getmengeladeliste", context);
             OracleParameter p_Tmpnr;
-            await temp
+            await PackageCall("Getmengeladeliste", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
                 .ExecuteAsync();

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetmengereservierungAsync(DbContext context, string p_Prodstuid, decimal? p_Includeladelisten)
         {
-            var temp = PackageCall("Getmengereservierung", context);
             OracleParameter p_Tmpnr;
-            await temp
+            await PackageCall("Getmengereservierung", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpnr)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
                 .AddInParam("p_Includeladelisten", OracleDbType.Number, p_Includeladelisten)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> Getprodid4deleteAsync(DbContext context)
         {
-            var temp = PackageCall("Getprodid4delete", context);
             OracleParameter p_Tmpprodid;
-            await temp
+            await PackageCall("Getprodid4delete", context)
                 .AddReturnParam(OracleDbType.Char, out p_Tmpprodid)
                 .ExecuteAsync();
 

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetprodstatusreserviertAsync(DbContext context, string p_Prodid, decimal? p_Modus)
         {
-            var temp = PackageCall("Getprodstatusreserviert", context);
             OracleParameter p_Tmpstatus;
-            await temp
+            await PackageCall("Getprodstatusreserviert", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpstatus)
                 .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
                 .AddInParam("p_Modus", OracleDbType.Number, p_Modus)

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> Getprodstuid4deleteAsync(DbContext context)
         {
-            var temp = PackageCall("Getprodstuid4delete", context);
             OracleParameter p_Tmpprodstuid;
-            await temp
+            await PackageCall("Getprodstuid4delete", context)
                 .AddReturnParam(OracleDbType.Char, out p_Tmpprodstuid)
                 .ExecuteAsync();
 

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetprodstustatusreserviertAsync(DbContext context, string p_Prodstuid)
         {
-            var temp = PackageCall("Getprodstustatusreserviert", context);
             OracleParameter p_Tmpstatus;
-            await temp
+            await PackageCall("Getprodstustatusreserviert", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpstatus)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
                 .ExecuteAsync();

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetproduktionchecksumAsync(DbContext context, string p_Prodid, string p_Firmaid)
         {
-            var temp = PackageCall("Getproduktionchecksum", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Getproduktionchecksum", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Prodid", OracleDbType.Char, 14, p_Prodid)
                 .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)

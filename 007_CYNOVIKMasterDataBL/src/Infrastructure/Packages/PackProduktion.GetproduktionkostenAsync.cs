@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetproduktionkostenAsync(DbContext context, string p_Aufbewid, decimal p_Defekpreis, decimal p_Nurmaterialien, decimal p_Prodzeitlichsuchen, string p_Vklfsbewid, string p_Vkrecbewid)
         {
-            var temp = PackageCall("Getproduktionkosten", context);
             OracleParameter p_Produktionkosten;
-            await temp
+            await PackageCall("Getproduktionkosten", context)
                 .AddReturnParam(OracleDbType.Number, out p_Produktionkosten)
                 .AddInParam("p_Aufbewid", OracleDbType.VarChar, p_Aufbewid)
                 .AddInParam("p_Defekpreis", OracleDbType.Number, p_Defekpreis)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetresurcereparaturartAsync(DbContext context, decimal p_Rscrepart, string p_Sprid)
         {
-            var temp = PackageCall("Getresurcereparaturart", context);
             OracleParameter p_Tmp;
-            await temp
+            await PackageCall("Getresurcereparaturart", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmp)
                 .AddInParam("p_Rscrepart", OracleDbType.Number, p_Rscrepart)
                 .AddInParam("p_Sprid", OracleDbType.VarChar, p_Sprid)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> Getstandardbuffertage_BestAsync(DbContext context, string p_Firmaid, decimal p_Buffer)
         {
-            var temp = PackageCall("Getstandardbuffertage_Best", context);
             OracleParameter p_Tmpbuffertage;
-            await temp
+            await PackageCall("Getstandardbuffertage_Best", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpbuffertage)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Buffer", OracleDbType.Number, p_Buffer)

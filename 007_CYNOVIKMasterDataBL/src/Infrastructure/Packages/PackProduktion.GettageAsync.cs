@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GettageAsync(DbContext context, string p_Firmaid, DateTime p_Datumvon, DateTime p_Datumbis, string p_Liefid)
         {
-            var temp = PackageCall("Gettage", context);
             OracleParameter p_Tmptage;
-            await temp
+            await PackageCall("Gettage", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmptage)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Datumvon", OracleDbType.Date, p_Datumvon)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetvalueprodstuecklistenAsync(DbContext context, string p_Prodstuid, string p_Sprid)
         {
-            var temp = PackageCall("Getvalueprodstuecklisten", context);
             OracleParameter p_Tmpvalueprodstu;
-            await temp
+            await PackageCall("Getvalueprodstuecklisten", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpvalueprodstu)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, 14, p_Prodstuid)
                 .AddInParam("p_Sprid", OracleDbType.Char, p_Sprid)

@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> GetvalueproduktionenAsync(DbContext context, string p_Prodid, string p_Sprid)
         {
-            var temp = PackageCall("Getvalueproduktionen", context);
             OracleParameter p_Tmpvalueprodid;
-            await temp
+            await PackageCall("Getvalueproduktionen", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpvalueprodid)
                 .AddInParam("p_Prodid", OracleDbType.Char, 14, p_Prodid)
                 .AddInParam("p_Sprid", OracleDbType.Char, p_Sprid)

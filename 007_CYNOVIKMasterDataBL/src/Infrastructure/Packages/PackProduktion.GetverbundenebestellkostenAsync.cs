@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<decimal?> GetverbundenebestellkostenAsync(DbContext context, string p_Prodid, string p_Bestbewid, decimal p_Nurmaterialien)
         {
-            var temp = PackageCall("Getverbundenebestellkosten", context);
             OracleParameter p_Tmpkosten;
-            await temp
+            await PackageCall("Getverbundenebestellkosten", context)
                 .AddReturnParam(OracleDbType.Number, out p_Tmpkosten)
                 .AddInParam("p_Prodid", OracleDbType.VarChar, p_Prodid)
                 .AddInParam("p_Bestbewid", OracleDbType.VarChar, p_Bestbewid)

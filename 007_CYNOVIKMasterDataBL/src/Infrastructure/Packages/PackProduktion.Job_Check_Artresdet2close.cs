@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Job_Check_Artresdet2closeAsync(DbContext context, decimal p_Modus)
         {
-            var temp = PackageCall("Job_Check_Artresdet2close", context);
-            await temp
+            await PackageCall("Job_Check_Artresdet2close", context)
                 .AddInParam("p_Modus", OracleDbType.Number, p_Modus)
                 .ExecuteAsync();
 

@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Job_Repair_ProdmengeeinAsync(DbContext context, decimal p_Modus)
         {
-            var temp = PackageCall("Job_Repair_Prodmengeein", context);
-            await temp
+            await PackageCall("Job_Repair_Prodmengeein", context)
                 .AddInParam("p_Modus", OracleDbType.Number, p_Modus)
                 .ExecuteAsync();
 

@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> MovelagerbuchungAsync(DbContext context, string p_Prodid, string p_Artid, string p_Snid, decimal p_Menge, string p_Zielstplid, decimal? p_Option)
         {
-            var temp = PackageCall("Movelagerbuchung", context);
             OracleParameter p_Lagerbew;
-            await temp
+            await PackageCall("Movelagerbuchung", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Lagerbew)
                 .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
                 .AddInParam("p_Artid", OracleDbType.Char, p_Artid)

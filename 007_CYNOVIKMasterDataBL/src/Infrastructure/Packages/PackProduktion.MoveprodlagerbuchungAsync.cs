@@ -17,9 +17,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<string> MoveprodlagerbuchungAsync(DbContext context, string p_Lagerbewid, string p_Snid, string p_Neueprodid, string p_Existinglagerid, decimal? p_Menge)
         {
-            var temp = PackageCall("Moveprodlagerbuchung", context);
             OracleParameter p_Tmpvklfsbewid;
-            await temp
+            await PackageCall("Moveprodlagerbuchung", context)
                 .AddReturnParam(OracleDbType.VarChar, out p_Tmpvklfsbewid)
                 .AddInParam("p_Lagerbewid", OracleDbType.Char, p_Lagerbewid)
                 .AddInParam("p_Snid", OracleDbType.Char, p_Snid)

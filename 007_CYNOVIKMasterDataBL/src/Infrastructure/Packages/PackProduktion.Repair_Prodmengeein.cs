@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Repair_ProdmengeeinAsync(DbContext context)
         {
-            var temp = PackageCall("Repair_Prodmengeein", context);
-            await temp
+            await PackageCall("Repair_Prodmengeein", context)
                 .ExecuteAsync();
 
         }

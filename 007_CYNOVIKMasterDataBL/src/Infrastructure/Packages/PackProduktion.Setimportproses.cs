@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task SetimportprosesAsync(DbContext context, decimal p_Import)
         {
-            var temp = PackageCall("Setimportproses", context);
-            await temp
+            await PackageCall("Setimportproses", context)
                 .AddInParam("p_Import", OracleDbType.Number, p_Import)
                 .ExecuteAsync();
 

@@ -17,8 +17,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Setprodid4deleteAsync(DbContext context, string p_Prodid)
         {
-            var temp = PackageCall("Setprodid4delete", context);
-            await temp
+            await PackageCall("Setprodid4delete", context)
                 .AddInParam("p_Prodid", OracleDbType.Char, p_Prodid)
                 .ExecuteAsync();
 

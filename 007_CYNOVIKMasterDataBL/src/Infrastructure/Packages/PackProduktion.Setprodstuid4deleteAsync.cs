@@ -18,8 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Setprodstuid4deleteAsync(DbContext context, string p_Prodstuid)
         {
-            var temp = PackageCall("Setprodstuid4delete", context);
-            await temp
+            await PackageCall("Setprodstuid4delete", context)
                 .AddInParam("p_Prodstuid", OracleDbType.Char, p_Prodstuid)
                 .ExecuteAsync();
 

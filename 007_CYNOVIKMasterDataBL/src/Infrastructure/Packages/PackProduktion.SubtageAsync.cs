@@ -18,9 +18,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task<DateTime?> SubtageAsync(DbContext context, string p_Firmaid, DateTime p_Datum, decimal p_Tage, string p_Liefid)
         {
-            var temp = PackageCall("Subtage", context);
             OracleParameter p_Tmad;
-            await temp
+            await PackageCall("Subtage", context)
                 .AddReturnParam(OracleDbType.Date, out p_Tmad)
                 .AddInParam("p_Firmaid", OracleDbType.VarChar, p_Firmaid)
                 .AddInParam("p_Datum", OracleDbType.Date, p_Datum)

@@ -18,8 +18,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// </summary>
         public async Task Update_KapazitaetenkalenderAsync(DbContext context, string p_Firmaid, string p_Rscid, DateTime p_Arbaufkaldatum, int p_Arbaufkalarbeitsbeginn, int p_Arbaufkalzeit, double p_Arbaufkalmenge, bool p_Inset)
         {
-            var temp = PackageCall("Update_Kapazitaetenkalender", context);
-            await temp
+            await PackageCall("Update_Kapazitaetenkalender", context)
                 .AddInParam("p_Firmaid", OracleDbType.Char, 3, p_Firmaid)
                 .AddInParam("p_Rscid", OracleDbType.Char, 14, p_Rscid)
                 .AddInParam("p_Arbaufkaldatum", OracleDbType.Date, p_Arbaufkaldatum)
