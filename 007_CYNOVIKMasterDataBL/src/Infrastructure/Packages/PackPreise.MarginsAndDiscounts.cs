@@ -171,11 +171,11 @@ public partial class PackPreise : IPackPreise
         // NULL, the caller receives null rather than the value it passed in.
         return new(
             returnParam.AsNullableDecimal(),
-            (double?)Npreisrabatt1Param.AsNullableDouble(),
-            (double?)Npreisrabatt2Param.AsNullableDouble(),
-            (double?)Npreisrabatt3Param.AsNullableDouble(),
-            (double?)Npreisrabatt4Param.AsNullableDouble(),
-            (double?)Npreisrabatt5Param.AsNullableDouble()
+            Npreisrabatt1Param.AsNullableDouble(),
+            Npreisrabatt2Param.AsNullableDouble(),
+            Npreisrabatt3Param.AsNullableDouble(),
+            Npreisrabatt4Param.AsNullableDouble(),
+            Npreisrabatt5Param.AsNullableDouble()
         );
 
     }
