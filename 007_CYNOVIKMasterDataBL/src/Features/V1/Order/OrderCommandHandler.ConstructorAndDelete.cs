@@ -14,7 +14,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Order
         IRequestHandler<OrderPatchCommand, OrderResponse>,
         IRequestHandler<OrderDeleteCommand, bool>
     {
-        // The post handler (OrderCommandHandler.2.cs) and the patch handler (OrderCommandHandler.cs)
+        // The post handler (OrderCommandHandler.Post.cs) and the patch handler (OrderCommandHandler.cs)
         // name the same services differently; both names are set from the one constructor.
         private readonly SalesContext _salesContext;
         private readonly SalesContext salesContext;
