@@ -267,18 +267,16 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
                     throw new InvalidOperationException(aa1err);
                 }
 
-                var aa1result2 = aa1result;
-
                 // A blank ID from the component call skips the row without raising an error, so
                 // the saved list may hold fewer components than the request.
-                if (string.IsNullOrWhiteSpace(aa1result2))
+                if (string.IsNullOrWhiteSpace(aa1result))
                 {
                     continue;
                 }
 
                 // Update part list detail conversion factor
                 var mstDetailDb = await _Context.StuecklistenDetail
-                    .Where(q => q.ID == aa1result2)
+                    .Where(q => q.ID == aa1result)
                     .FirstOrDefaultAsync(cancellationToken);
 
                 // The conversion factor is set only for rows the component call reported back, and
