@@ -252,7 +252,7 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
 
             foreach (var detail in partListDetails)
             {
-                var (aa1result, aa1err, _) = await _PackProduktion.CreatestudetAsync(
+                var (studetResult, studetErr, _) = await _PackProduktion.CreatestudetAsync(
                     context: _Context,
                     p_Firmaid: companyId,
                     p_Stuid: mstDb.ID,
@@ -262,21 +262,21 @@ public class PartListCommandHandler : IRequestHandler<PartListPostCommand, strin
                     p_Studetmengeart: 1,
                     p_Studetreihenfolge: detail.Position);
 
-                if (!string.IsNullOrWhiteSpace(aa1err))
+                if (!string.IsNullOrWhiteSpace(studetErr))
                 {
-                    throw new InvalidOperationException(aa1err);
+                    throw new InvalidOperationException(studetErr);
                 }
 
                 // A blank ID from the component call skips the row without raising an error, so
                 // the saved list may hold fewer components than the request.
-                if (string.IsNullOrWhiteSpace(aa1result))
+                if (string.IsNullOrWhiteSpace(studetResult))
                 {
                     continue;
                 }
 
                 // Update part list detail conversion factor
                 var mstDetailDb = await _Context.StuecklistenDetail
-                    .Where(q => q.ID == aa1result)
+                    .Where(q => q.ID == studetResult)
                     .FirstOrDefaultAsync(cancellationToken);
 
                 // The conversion factor is set only for rows the component call reported back, and
