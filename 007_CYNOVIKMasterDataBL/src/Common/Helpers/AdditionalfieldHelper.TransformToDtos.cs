@@ -31,13 +31,13 @@ public static partial class AdditionalfieldHelper
             {
                 // Correspondence addresses also pick up definitions stored with kind 1 alongside
                 // their own kind.
-                queryZusatzDef = queryZusatzDef.Where(q => q.Typ == (int)typ || q.Typ == 1);
+                queryZusatzDef = queryZusatzDef.Where(q => q.Typ == (int)typ || q.Typ == (int)AdditionalfieldType.Kunden);
             }
             else if (typ == AdditionalfieldType.OrderMovement || typ == AdditionalfieldType.OfferMovement)
             {
                 // Order and offer movements share the definitions stored with kind 32 and never
                 // read definitions of their own kind.
-                queryZusatzDef = queryZusatzDef.Where(q => q.Typ == 32);
+                queryZusatzDef = queryZusatzDef.Where(q => q.Typ == (int)AdditionalfieldType.OrderMovement);
             }
             else
             {
