@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;
@@ -20,8 +21,8 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 			// The key is a fixed 14-character Char column filled by RadixNewIdValueGenerator when
 			// a new row is added. Other 14-character Char columns such as BenGrpID, CreateUser and
 			// UpdateUser share this width.
-			builder.Property("ID").HasColumnName("BenID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<RadixNewIdValueGenerator>();
-			builder.Property("BenGrpID").HasColumnType("Char").HasMaxLength(14);
+			builder.Property("ID").HasColumnName("BenID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<RadixNewIdValueGenerator>();
+			builder.Property("BenGrpID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
 			builder.Property("Kode").HasColumnName("BenKode").HasColumnType("Char").HasMaxLength(20);
 			builder.Property("Bezeichnung").HasColumnName("BenBezeichnung").HasColumnType("Varchar2").HasMaxLength(100);
 			// Both check-number columns are fixed at 28 characters, so a value of a different
@@ -36,8 +37,8 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 			// UpdateCnt is included in the WHERE clause of updates and deletes. If another writer
 			// changed it first, no row matches and EF Core throws a concurrency exception.
 			builder.Property("UpdateCnt").IsConcurrencyToken();
-			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(14);
-			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(14);
+			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
 			builder.Property("Inaktiv").HasColumnName("BenInaktiv");
 			builder.Property("OSLogin").HasColumnName("BenOSLogin");
 			builder.Property("EMail").HasColumnName("BenEMail").HasColumnType("Varchar2").HasMaxLength(4000);
@@ -48,7 +49,7 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 			// up with it twice: BenBenPasswortGueltigBis.
 			builder.Property("BenPasswortGueltigBis").HasColumnName("BenBenPasswortGueltigBis");
 			builder.Property("KodeAlias").HasColumnName("BenKodeAlias").HasColumnType("Varchar2").HasMaxLength(25);
-			builder.Property("RegEinstID").HasColumnType("Char").HasMaxLength(14);
+			builder.Property("RegEinstID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
 			builder.Property("AnmeldLimitierungen").HasColumnName("BenAnmeldLimitierungen").HasColumnType("Varchar2").HasMaxLength(4000);
 			builder.Property("PasswortModified").HasColumnName("BenPasswortModified");
 			builder.Property("PasswortModifiedExternal").HasColumnName("BenPasswortModifiedExternal");

@@ -1,3 +1,4 @@
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;
@@ -23,14 +24,14 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 				c.EinstSection,
 				c.EinstLabel
 			});
-			builder.Property("FirmaID").HasColumnType("Char").HasMaxLength(3);
+			builder.Property("FirmaID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
 			builder.Property("EinstSection").HasColumnType("Char").HasMaxLength(80);
 			builder.Property("EinstLabel").HasColumnType("Char").HasMaxLength(30);
 			// The setting value is limited to 4000 characters of Varchar2.
 			builder.Property("EinstWert").HasColumnType("Varchar2").HasMaxLength(4000);
 			builder.Property("UpdateCnt").IsConcurrencyToken();
-			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(14);
-			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(14);
+			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
 		}
 		#endregion Konfiguration
 	}

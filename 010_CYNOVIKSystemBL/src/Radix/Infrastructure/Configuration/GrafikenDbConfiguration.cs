@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using System;
@@ -18,9 +19,9 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 			builder.ToTable("GRAFIKEN");
 			builder.HasKey("ID");
 			// RadixNewIdValueGenerator supplies GrafikID on insert, so callers do not assign it.
-			builder.Property("ID").HasColumnName("GrafikID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<RadixNewIdValueGenerator>();
+			builder.Property("ID").HasColumnName("GrafikID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<RadixNewIdValueGenerator>();
 			builder.Property("Format").HasColumnName("GrafikFormat");
-			builder.Property("FirmaID").HasColumnType("Char").HasMaxLength(3);
+			builder.Property("FirmaID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
 			// GrafikKode is a fixed 30-character Char column, so shorter codes are stored
 			// blank-padded to 30.
 			builder.Property("Kode").HasColumnName("GrafikKode").HasColumnType("Char").HasMaxLength(30);
@@ -39,8 +40,8 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
 			// Updates to a stale copy of a graphic fail because of this concurrency check rather
 			// than silently overwriting a newer version.
 			builder.Property("UpdateCnt").IsConcurrencyToken();
-			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(14);
-			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(14);
+			builder.Property("CreateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+			builder.Property("UpdateUser").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
 		}
 		#endregion Konfiguration
 	}

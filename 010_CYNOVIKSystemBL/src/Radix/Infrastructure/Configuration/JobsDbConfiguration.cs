@@ -1,6 +1,7 @@
 using System;
 
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -27,15 +28,15 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
             });
             // The key is a fixed-width 14-character Char column filled by RadixNewIdValueGenerator
             // when a new job is added, so callers need not set ID before inserting.
-            builder.Property(c => c.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("JobID").HasValueGenerator<RadixNewIdValueGenerator>();
+            builder.Property(c => c.ID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasColumnName("JobID").HasValueGenerator<RadixNewIdValueGenerator>();
             builder.Property(c => c.Kode).HasColumnType("Char").HasMaxLength(30).HasColumnName("JobKode");
             builder.Property(c => c.Bezeichnung1).HasColumnType("Varchar2").HasMaxLength(100).HasColumnName("JobBezeichnung1");
             builder.Property(c => c.Bezeichnung2).HasColumnType("Varchar2").HasMaxLength(100).HasColumnName("JobBezeichnung2");
             builder.Property(c => c.Bezeichnung3).HasColumnType("Varchar2").HasMaxLength(100).HasColumnName("JobBezeichnung3");
             // User IDs here use the same 14-character Char width as the job key, matching
             // CreateUser and UpdateUser below.
-            builder.Property(c => c.ServerBenID).HasColumnType("Char").HasMaxLength(14).HasColumnName("JobServerBenID");
-            builder.Property(c => c.BenID).HasColumnType("Char").HasMaxLength(14).HasColumnName("JobBenID");
+            builder.Property(c => c.ServerBenID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasColumnName("JobServerBenID");
+            builder.Property(c => c.BenID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasColumnName("JobBenID");
             builder.Property(c => c.AufrufArt).HasColumnName("JobAufrufArt");
             builder.Property(c => c.Aufruf).HasColumnType("Varchar2").HasMaxLength(50).HasColumnName("JobAufruf");
             builder.Property(c => c.WiederholungsArt).HasColumnName("JobWiederholungsArt");
@@ -61,8 +62,8 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
             // UpdateCnt is a concurrency token: an update whose stored value no longer matches the
             // loaded one fails instead of overwriting a concurrent change.
             builder.Property(e => e.UpdateCnt).IsConcurrencyToken();
-            builder.Property(c => c.CreateUser).HasColumnType("Char").HasMaxLength(14);
-            builder.Property(c => c.UpdateUser).HasColumnType("Char").HasMaxLength(14);
+            builder.Property(c => c.CreateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+            builder.Property(c => c.UpdateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
             builder.Property(c => c.Status).HasColumnName("JobStatus");
             // The 4000-character texts sit at the Oracle Varchar2 limit; longer values are
             // rejected by the database rather than truncated by this mapping.
@@ -76,7 +77,7 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
             builder.Property(c => c.Prioritaet).HasColumnName("JobPrioritaet");
             // FirmaID keeps its property name as the column name, unlike the prefixed job columns,
             // and is 3 characters wide as in the other company tables.
-            builder.Property(c => c.FirmaID).HasColumnType("Char").HasMaxLength(3);
+            builder.Property(c => c.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
             builder.Property(c => c.Typ).HasColumnName("JobTyp");
             builder.Property(c => c.SystemJob).HasColumnName("JobSystemJob");
             builder.Property(c => c.AusfuehrungJetzt).HasColumnName("JobAusfuehrungJetzt");

@@ -1,6 +1,7 @@
 using System;
 
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -28,7 +29,7 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
             // SprID and FirmaID form the composite key and are both fixed 3-character Char
             // columns; lookups need both values.
             builder.Property(c => c.SprID).HasColumnType("Char").HasMaxLength(3);
-            builder.Property(c => c.FirmaID).HasColumnType("Char").HasMaxLength(3);
+            builder.Property(c => c.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
             builder.Property(c => c.Kuerzel).HasColumnType("Char").HasMaxLength(5).HasColumnName("SprKuerzel");
             builder.Property(c => c.Bezeichnung).HasColumnType("Varchar2").HasMaxLength(30).HasColumnName("SprBezeichnung");
             builder.Property(c => c.Bezeichnung1).HasColumnType("Varchar2").HasMaxLength(30).HasColumnName("SprBezeichnung1");
@@ -49,8 +50,8 @@ namespace CYNOVIK.System.BL.Radix.Infrastructure.Configuration
             // UpdateCnt makes concurrent edits of the same language fail rather than silently
             // overwrite each other.
             builder.Property(e => e.UpdateCnt).IsConcurrencyToken();
-            builder.Property(c => c.CreateUser).HasColumnType("Char").HasMaxLength(14);
-            builder.Property(c => c.UpdateUser).HasColumnType("Char").HasMaxLength(14);
+            builder.Property(c => c.CreateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+            builder.Property(c => c.UpdateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
             builder.Property(c => c.TransKuerzel).HasColumnName("SprTransKuerzel");
         }
     }

@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -10,11 +11,11 @@ public class TextdokDateienDbConfiguration : IEntityTypeConfiguration<TextdokDat
     {
         builder.ToTable("TEXTDOKDATEIEN");
         builder.HasKey(x => x.ID);
-        builder.Property(x => x.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("TXDDatID").HasValueGenerator<RadixNewIdValueGenerator>();
-        builder.Property(x => x.TXDokID).HasColumnType("Char").HasMaxLength(14);
-        builder.Property(x => x.FirmaID).HasColumnType("Char").HasMaxLength(3);
+        builder.Property(x => x.ID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasColumnName("TXDDatID").HasValueGenerator<RadixNewIdValueGenerator>();
+        builder.Property(x => x.TXDokID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+        builder.Property(x => x.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
         // Id of 14 characters with no relation configured here.
-        builder.Property(x => x.TXDAbID).HasColumnType("Char").HasMaxLength(14);
+        builder.Property(x => x.TXDAbID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
         builder.Property(x => x.Dateiname).HasColumnType("Varchar2").HasMaxLength(255).HasColumnName("TXDDatDateiname");
         // File contents live in an Oracle Blob column, so loading this entity pulls in the full
         // file unless a query projects the column away.
@@ -27,8 +28,8 @@ public class TextdokDateienDbConfiguration : IEntityTypeConfiguration<TextdokDat
         builder.Property(x => x.Extern).HasColumnName("TXDDatExtern");
         builder.Property(x => x.Komprimiert).HasColumnName("TXDDatKomprimiert");
         builder.Property(x => x.UpdateCnt).IsConcurrencyToken();
-        builder.Property(x => x.CreateUser).HasColumnType("Char").HasMaxLength(14);
-        builder.Property(x => x.UpdateUser).HasColumnType("Char").HasMaxLength(14);
+        builder.Property(x => x.CreateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+        builder.Property(x => x.UpdateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
         // Up to 500 characters identifying an external file, kept alongside the Extern flag.
         builder.Property(x => x.ExtFileID).HasColumnType("Varchar2").HasMaxLength(500).HasColumnName("TXDDatExtFileID");
         // E-mail sender, recipients and subject are each capped at 4000 characters; longer values

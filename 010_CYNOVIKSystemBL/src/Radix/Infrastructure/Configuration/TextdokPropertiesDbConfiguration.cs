@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -10,16 +11,16 @@ public class TextdokPropertiesDbConfiguration : IEntityTypeConfiguration<Textdok
     {
         builder.ToTable("TEXTDOKPROPERTIES");
         builder.HasKey(x => x.ID);
-        builder.Property(x => x.ID).HasColumnType("Char").HasMaxLength(14).HasColumnName("TXDPropID").HasValueGenerator<RadixNewIdValueGenerator>();
-        builder.Property(x => x.TXDokID).HasColumnType("Char").HasMaxLength(14);
-        builder.Property(x => x.FirmaID).HasColumnType("Char").HasMaxLength(3);
-        builder.Property(x => x.TXDefID).HasColumnType("Char").HasMaxLength(14);
+        builder.Property(x => x.ID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasColumnName("TXDPropID").HasValueGenerator<RadixNewIdValueGenerator>();
+        builder.Property(x => x.TXDokID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+        builder.Property(x => x.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId);
+        builder.Property(x => x.TXDefID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
         // Property values are stored as text of at most 250 characters, whatever type the
         // definition describes.
         builder.Property(x => x.Wert).HasColumnType("Varchar2").HasMaxLength(250).HasColumnName("TXDPropWert");
         builder.Property(x => x.UpdateCnt).IsConcurrencyToken();
-        builder.Property(x => x.CreateUser).HasColumnType("Char").HasMaxLength(14);
-        builder.Property(x => x.UpdateUser).HasColumnType("Char").HasMaxLength(14);
+        builder.Property(x => x.CreateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
+        builder.Property(x => x.UpdateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId);
         // Each value row belongs to one text document and points to one property definition;
         // neither side gets a navigation collection back.
         builder.HasOne<TextdokumenteDb>(q => q.Textdokumente).WithMany().HasForeignKey(q => q.TXDokID);

@@ -1,4 +1,5 @@
 using JalraRo.Core.BL.EntityFrameworkCore;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
@@ -12,21 +13,21 @@ public class TextdokumenteDbConfiguration : IEntityTypeConfiguration<Textdokumen
         builder.ToTable("TEXTDOKUMENTE"); 
         builder.HasKey(t=>new { t.ID }); 
          
-        builder.Property(t=>t.ID).HasColumnName("TXDokID").HasColumnType("Char").HasMaxLength(14).HasValueGenerator<RadixNewIdValueGenerator>(); 
+        builder.Property(t=>t.ID).HasColumnName("TXDokID").HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId).HasValueGenerator<RadixNewIdValueGenerator>(); 
         builder.Property(t=>t.Kode).HasColumnName("TXDokKode").HasColumnType("Char").HasMaxLength(100); 
-        builder.Property(t=>t.FirmaID).HasColumnType("Char").HasMaxLength(3); 
+        builder.Property(t=>t.FirmaID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenFirmaId); 
         builder.Property(t=>t.Bezeichnung1).HasColumnName("TXDokBezeichnung1").HasColumnType("Varchar2").HasMaxLength(200); 
         builder.Property(t=>t.Bezeichnung2).HasColumnName("TXDokBezeichnung2").HasColumnType("Varchar2").HasMaxLength(200); 
         builder.Property(t=>t.Bezeichnung3).HasColumnName("TXDokBezeichnung3").HasColumnType("Varchar2").HasMaxLength(200); 
         builder.Property(t=>t.Typ).HasColumnName("TXDokTyp"); 
         builder.Property(t=>t.UpdateCnt).IsConcurrencyToken(true); 
-        builder.Property(t=>t.CreateUser).HasColumnType("Char").HasMaxLength(14); 
-        builder.Property(t=>t.UpdateUser).HasColumnType("Char").HasMaxLength(14); 
+        builder.Property(t=>t.CreateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId); 
+        builder.Property(t=>t.UpdateUser).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId); 
         builder.Property(t=>t.Temporaer).HasColumnName("TXDokTemporaer"); 
         builder.Property(t=>t.EMail).HasColumnName("TXDokEMail").HasColumnType("Varchar2").HasMaxLength(4000); 
         builder.Property(t=>t.Betreff).HasColumnName("TXDokBetreff").HasColumnType("Varchar2").HasMaxLength(4000); 
         builder.Property(t=>t.Notiz).HasColumnName("TXDokNotiz").HasColumnType("Varchar2").HasMaxLength(4000); 
-        builder.Property(t=>t.BenID).HasColumnType("Char").HasMaxLength(14); 
+        builder.Property(t=>t.BenID).HasColumnType("Char").HasMaxLength(SysEntityConstants.MaxLenId); 
         builder.Property(t=>t.Datum).HasColumnName("TXDokDatum"); 
         builder.Property(t=>t.Herkunft).HasColumnName("TxDokHerkunft"); 
         builder.Property(t=>t.Gedruckt).HasColumnName("TXDokGedruckt"); 
