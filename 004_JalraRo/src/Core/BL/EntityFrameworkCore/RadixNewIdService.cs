@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using JalraRo.Radix.BL.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 
 namespace JalraRo.Core.BL.EntityFrameworkCore;
@@ -75,7 +76,7 @@ public class RadixNewIdService : INewIdService
 
         // Any company code other than exactly 3 characters is rejected, including an empty one
         // from the resolver.
-        if (companyID.Length != 3)
+        if (companyID.Length != SysEntityConstants.MaxLenFirmaId)
         {
             throw new ArgumentException("CurrentUserResolverService returned an company id with a length not equal to 3");
         }
