@@ -265,39 +265,39 @@ namespace CYNOVIK.System.BL.Common.Helpers
                         {
                             try
                             {
-                                Image image1;
+                                Image image;
                                 using (var memstream = new MemoryStream(file.Data))
                                 {
                                     // The image is rotated by its EXIF orientation before the
                                     // thumbnail is made, so the width/height test below uses the
                                     // size as it is displayed.
-                                    image1 = Image.FromStream(memstream);
+                                    image = Image.FromStream(memstream);
                                     //Rotation auflösen
-                                    image1.RotateFlip(GetRotation(image1));
+                                    image.RotateFlip(GetRotation(image));
                                 }
 
-                                Image thump;
-                                if (image1.Width > image1.Height)
+                                Image thumbnail;
+                                if (image.Width > image.Height)
                                 {
                                     // The shorter side is fixed at 120 px and the other side is
                                     // scaled to match. The multiplication and division are done in
                                     // integer math before Math.Round, so the result is cut down.
                                     // For example, 4000×3000 gives 4000*120/3000 = 160, so the
                                     // thumbnail is 160×120.
-                                    thump = image1.GetThumbnailImage((int)Math.Round((double)(image1.Size.Width * 120 / image1.Size.Height)), 120, null, IntPtr.Zero);
+                                    thumbnail = image.GetThumbnailImage((int)Math.Round((double)(image.Size.Width * 120 / image.Size.Height)), 120, null, IntPtr.Zero);
                                 }
                                 else
                                 {
-                                    thump = image1.GetThumbnailImage(120, (int)Math.Round((double)(image1.Size.Height * 120 / image1.Size.Width)), null, IntPtr.Zero);
+                                    thumbnail = image.GetThumbnailImage(120, (int)Math.Round((double)(image.Size.Height * 120 / image.Size.Width)), null, IntPtr.Zero);
                                 }
                                 using (MemoryStream ms = new MemoryStream())
                                 {
-                                    thump.Save(ms, ImageFormat.Png);
+                                    thumbnail.Save(ms, ImageFormat.Png);
 
                                     infoboxfile.ThumbImageAsPNG = ms.ToArray();
                                 }
-                                thump.Dispose();
-                                image1.Dispose();
+                                thumbnail.Dispose();
+                                image.Dispose();
                             }
                             catch
                             {
