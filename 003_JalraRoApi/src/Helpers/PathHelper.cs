@@ -18,12 +18,12 @@ namespace JalraRo.Api.Helpers
            if(envName == Microsoft.Extensions.Hosting.Environments.Development){
                 return Directory.GetCurrentDirectory();
             }else{
-                using var app1 = Process.GetCurrentProcess().MainModule;
-                var fn1 = Path.GetDirectoryName(app1?.FileName);
+                using var app = Process.GetCurrentProcess().MainModule;
+                var fn = Path.GetDirectoryName(app?.FileName);
 
-                if (!string.IsNullOrEmpty(fn1) && File.Exists(Path.Combine(fn1, "appsettings.json")))
+                if (!string.IsNullOrEmpty(fn) && File.Exists(Path.Combine(fn, "appsettings.json")))
                 {
-                    return fn1;
+                    return fn;
                 }
                 return Directory.GetCurrentDirectory();
             }
