@@ -36,11 +36,11 @@ public static class Result
         try
         {
             // Awaits the task; a fault or cancellation is caught and turned into a failure result.
-            return await Task.FromResult(Success(await task));
+            return Success(await task);
         }
         catch (Exception e)
         {
-            return await Task.FromResult(Fail<T>(e));
+            return Fail<T>(e);
         }
     }
 
