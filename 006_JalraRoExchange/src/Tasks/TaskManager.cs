@@ -80,14 +80,14 @@ namespace JalraRo.Exchange.Tasks
                 return true;
             else
             {
-                var exists = item.TryGetProperty(RadixPrjChkDetID, out string value1);
+                var exists = item.TryGetProperty(RadixPrjChkDetID, out string prjChkDetId);
                 // An item without the property is accepted by subject prefix only when prefixes
                 // are given. Leading blanks are ignored and the match is case-sensitive, unlike
                 // the server filter. With the property present, it must be non-blank.
                 if (!exists && validPrefixes != null)
                     return validPrefixes.Any(s => item.Subject?.TrimStart().StartsWith(s + "-") ?? false);
                 else
-                    return exists && !string.IsNullOrWhiteSpace(value1);
+                    return exists && !string.IsNullOrWhiteSpace(prjChkDetId);
             }
         }
 
