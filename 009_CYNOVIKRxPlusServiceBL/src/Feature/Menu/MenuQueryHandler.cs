@@ -13,10 +13,10 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Menu {
   /// <summary>
   /// Builds the menu from the caller's company id only; throws when that id is null or blank.
   /// </summary>
-  public class UserSettingsQueryHandler : IRequestHandler<MenueQuery, MenuItems> {
+  public class MenuQueryHandler : IRequestHandler<MenueQuery, MenuItems> {
     private readonly ICurrentUserResolverService _CurrentUserResolverService;
 
-    public UserSettingsQueryHandler(
+    public MenuQueryHandler(
       ICurrentUserResolverService currentUserResolverService
     ) {
       this._CurrentUserResolverService = currentUserResolverService;
