@@ -1,5 +1,6 @@
 using Ardalis.GuardClauses;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
+using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Features.V0.QualityControl;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
@@ -64,7 +65,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
 
                 // The same status value 3 also filters the activities matched to tickets further
                 // down.
-                var zustandIds = await this.servicemanagementContextReadOnly.SMZustaende.Where(q => q.FirmaID == companyId && q.Status == 3).Select(q => q.ID).ToListAsync(cancellationToken);
+                var zustandIds = await this.servicemanagementContextReadOnly.SMZustaende.Where(q => q.FirmaID == companyId && q.Status == (int)SMState.Editing).Select(q => q.ID).ToListAsync(cancellationToken);
 
                 var parameters = new List<object> { companyId, mitarbeiter.ID };
                 var sql = "Select * from Viewaktivitaeten where firmaid = {0} and mitarbid = {1}";
@@ -124,7 +125,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
 
             // Only activities in status 3 are loaded, and they may belong to any employee.
             // Matching to the user happens per row below.
-            var activities = await this.servicemanagementContextReadOnly.Aktivitaeten.Where(q => ticketIds.Contains(q.TckID) && q.SMZustaende.Status == 3).Select(q => new { q.TckID, q.ID, q.Mitarbeiter.BenID }).ToListAsync(cancellationToken);
+            var activities = await this.servicemanagementContextReadOnly.Aktivitaeten.Where(q => ticketIds.Contains(q.TckID) && q.SMZustaende.Status == (int)SMState.Editing).Select(q => new { q.TckID, q.ID, q.Mitarbeiter.BenID }).ToListAsync(cancellationToken);
 
             // Only ticket articles that have a serial number are loaded. Each loaded row later
             // becomes one result row.
@@ -164,7 +165,7 @@ namespace CYNOVIK.RxPlusService.BL.Feature.Ticket
                     q.Zusfelddefid == config.Value.AdditionalfieldDefinitionIdOfSerialnumberForSortkeyIntoTicketArticleQualityControlView
                     && q.Sprid == "DE "
                     && seriennummernIds.Contains(q.Snid)
-                    && q.Zusfelddeffeldtyp == 2)
+                    && q.Zusfelddeffeldtyp == (int)AdditionalfieldFieldType.Numeric)
                 .Select(q => new { q.Snid, q.Zusfeldzahl }).ToDictionaryAsync(q => q.Snid, q => q.Zusfeldzahl, cancellationToken);
             }
 

@@ -198,7 +198,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                         }
                         else if (request.State == SMState.ClosingWithAFollowupVisit)
                         {
-                            activityDb.Nachbesuch = 1;
+                            activityDb.Nachbesuch = (int)FollowUpVisitType.FollowUpVisit;
                             statusID = _Config.StateId_ActivityClosingWithAFollowupVisit;
                         }
                         if (String.IsNullOrWhiteSpace(statusID))
@@ -239,7 +239,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                     }
                     if (String.IsNullOrWhiteSpace(templateStatusID) && !String.IsNullOrWhiteSpace(_Config.StateId_TicketCompleted) && ((request.State == SMState.Closing || request.State == SMState.ClosingWithAFollowupVisit || request.State == SMState.ClosingWithVerification)))
                     {
-                        var stateIdsDone = await _context.SMZustaende.Where(q => q.Status == 4).Select(q => q.ID).ToListAsync(cancellationToken);
+                        var stateIdsDone = await _context.SMZustaende.Where(q => q.Status == (int)SMState.Done).Select(q => q.ID).ToListAsync(cancellationToken);
                         var activities = await _context.Aktivitaeten.Where(q => q.TckID == activityDb.TckID && q.Template == false && !stateIdsDone.Contains(q.SMZustandID)).Select(q => new { ID = q.ID }).ToListAsync(cancellationToken);
                         if (activities == null || activities.Count == 0)
                         {
@@ -376,7 +376,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
             }
             else if (request.State == SMState.ClosingWithAFollowupVisit)
             {
-                aktivitaet.Nachbesuch = 1;
+                aktivitaet.Nachbesuch = (int)FollowUpVisitType.FollowUpVisit;
                 //ActivityNew for followup visit
                 if (String.IsNullOrWhiteSpace(request.NextActivityEmployeeId))
                 {

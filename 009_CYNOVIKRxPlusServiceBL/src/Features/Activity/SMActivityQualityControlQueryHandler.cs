@@ -107,7 +107,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
                     serialnumberSortkeys = await viewContext.ViewZusatzfelder.Where(q => q.Zusfelddefid == config.Value.AdditionalfieldDefinitionIdOfSerialnumberForSortkeyIntoTicketArticleQualityControlView &&
                                                                                 q.Sprid == "DE " &&
                                                                                 snIds.Contains(q.Snid) &&
-                                                                                q.Zusfelddeffeldtyp == 2).
+                                                                                q.Zusfelddeffeldtyp == (int)AdditionalfieldFieldType.Numeric).
                                                                     Select(q => new
                                                                     {
                                                                         q.Snid,

@@ -1,5 +1,6 @@
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using CYNOVIK.MasterData.BL.Features.Classification;
+using CYNOVIK.MasterData.BL.Common.Enums;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.RxPlusService.BL.Config;
 using Microsoft.EntityFrameworkCore;
@@ -60,7 +61,7 @@ namespace CYNOVIK.RxPlusService.BL.Features.Common
                 .KlassifizierungsDef
                 .Where(q => classificationDefinitionIds.Contains(q.ID) &&
                             !q.Inaktiv &&
-                            q.Typ == 15);
+                            q.Typ == (int)ClassificationFkType.Ticket);
 
             if (!string.IsNullOrWhiteSpace(request.Id))
             {
