@@ -62,9 +62,9 @@ public class TravelTimeQueryHandler : IRequestHandler<TravelTimeQuery, TravelTim
 				Id = q.ID,
 				EmployeeId = q.MitArbID,
 				Date = q.Datum,
-				Duration = (double?)q.Dauer,
-				From = (decimal?)q.StartZeit,
-				Until = (decimal?)q.EndeZeit,
+				Duration = q.Dauer,
+				From = q.StartZeit,
+				Until = q.EndeZeit,
 				OpenTime = q.EndeZeit == 0,
 			})
 			.FirstOrDefaultAsync(cancellationToken);

@@ -115,8 +115,8 @@ namespace CYNOVIK.RxPlusService.BL.Features.Employee
 					EmployeeId = q.MitArbID,
 					Employee = q.Mitarbeiter != null ? $"{q.Mitarbeiter.Vorname} {q.Mitarbeiter.Nachname}" : null,
 					Date = q.Datum,
-					From = (double)q.StartZeit,
-					Until = (double)q.EndeZeit,
+					From = q.StartZeit,
+					Until = q.EndeZeit,
 
 					PlanningTimeType = SMPlanningTimeType.TravelTime,
 
