@@ -160,7 +160,7 @@ namespace JalraRo.Exchange.Tasks
                             // downloaded.
                             if (!ewsFileAttachment.Name.IsValidInternetUrl())
                             {
-                                var path = GetFilePath(tmpPath, (ewsFileAttachment.FileName != null ? Path.GetFileName(ewsFileAttachment.FileName) : ewsFileAttachment.Name));
+                                var path = GetFilePath(tmpPath, (ewsFileAttachment.FileName != null ? Path.GetFileName(ewsFileAttachment.FileName) : Path.GetFileName(ewsFileAttachment.Name)));
                                 await ewsFileAttachment.Load(path);
                                 var lastWriteTime = attachmentManager.GetLastModifiedTime(ewsFileAttachment.ContentId, ewsFileAttachment.LastModifiedTime, ewsFileAttachment.Name);
                                 logger.Debug(string.Format("Schreibe Datei {0} mit Datum {1}", path, lastWriteTime));
