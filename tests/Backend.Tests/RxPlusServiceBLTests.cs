@@ -5,6 +5,7 @@ using CYNOVIK.MasterData.BL.Infrastructure.User;
 using CYNOVIK.MasterData.BL.Infrastructure.Views;
 using CYNOVIK.RxPlusService.BL.Config;
 using CYNOVIK.RxPlusService.BL.Feature.Ticket;
+using CYNOVIK.RxPlusService.BL.Features.Activity;
 using CYNOVIK.RxPlusService.BL.Infrastructure.Views;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore;
@@ -19,7 +20,8 @@ namespace Backend.Tests;
 /// <summary>
 /// The service app's ticket list (TicketController GET, SMTicketlistQuery) on the stand-in
 /// database: asked for ticket ids, it lists those of the given tickets whose state is Created or
-/// Working, each with its code, customer and first article.
+/// Working, each with its code, customer and first article. A spare part booking or correction
+/// cancelled while it waits for the booking lock leaves that lock as it was.
 /// </summary>
 public class RxPlusServiceBLTests : IDisposable
 {
@@ -101,6 +103,9 @@ public class RxPlusServiceBLTests : IDisposable
             Assert.Equal("Alpen Optik", ticket.Customer);
             Assert.Equal("Bahnhofstr. 1, 39100 Bozen", ticket.Location);
             Assert.Equal("LENS", ticket.Article);
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => mediator.Send(new SMActivitySparePartPostCommand(), new CancellationToken(true)));
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => mediator.Send(new SMActivitySparePartPatchCommand(), new CancellationToken(true)));
         }
     }
 

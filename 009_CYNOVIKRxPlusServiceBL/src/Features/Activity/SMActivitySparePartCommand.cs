@@ -71,12 +71,12 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
         /// </summary>
         public async Task<string> Handle(SMActivitySparePartPostCommand request, CancellationToken cancellationToken)
         {
+            // Cancellation while waiting throws before the lock is taken, so the wait stays
+            // outside the try and the finally block releases only a lock that is held.
+            await SemaphoreSlim.WaitAsync(cancellationToken);
+
             try
             {
-                // Cancellation while waiting throws before the lock is taken, yet the finally
-                // block still releases, which can raise the count above one.
-                await SemaphoreSlim.WaitAsync(cancellationToken);
-
                 return await _mediator.Send(new MasterData.BL.Features.Activity.ActivitySparePartPostCommand
                 {
                     ActivityId = request.ActivityId,
@@ -109,10 +109,10 @@ namespace CYNOVIK.RxPlusService.BL.Features.Activity
         /// </summary>
         public async Task<string> Handle(SMActivitySparePartPatchCommand request, CancellationToken cancellationToken)
         {
+            await SemaphoreSlim.WaitAsync(cancellationToken);
+
             try
             {
-                await SemaphoreSlim.WaitAsync(cancellationToken);
-
                 return await _mediator.Send(new MasterData.BL.Features.Activity.ActivitySparePartPatchCommand
                 {
                     Id = request.Id,
