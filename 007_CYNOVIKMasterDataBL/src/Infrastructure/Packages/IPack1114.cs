@@ -21,9 +21,9 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         Task<decimal?> CheckstellplatzAsync(DbContext context, string p_Artid, string p_Snid, string p_Stplid);
 
         /// <summary>
-        /// P_Lagerschabid in the result is the output value of the parameter with the same name.
+        /// P_Errorstring in the result is the output value of the parameter with the same name.
         /// </summary>
-        Task<(string Result, string P_Lagerschabid)> CreatelagerbuchungausgangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, string p_Korrekturlagerschabid, decimal p_Menge, string p_Benid, string p_Errorstring, int? p_Commit);
+        Task<(string Result, string P_Errorstring)> CreatelagerbuchungausgangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, string p_Korrekturlagerschabid, decimal p_Menge, string p_Benid, string p_Errorstring, int? p_Commit);
 
         /// <summary>
         /// The returned P_Stplid is the output of p_Stplid, so a caller can pass a position and get

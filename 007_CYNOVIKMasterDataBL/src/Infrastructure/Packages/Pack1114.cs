@@ -98,7 +98,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// value, and the second holds what the routine wrote back into the in/out p_Errorstring
         /// parameter.
         /// </summary>
-        public async Task<(string? Result, string? P_Lagerschabid)> CreatelagerbuchungausgangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, string p_Korrekturlagerschabid, decimal p_Menge, string p_Benid, string p_Errorstring, int? p_Commit)
+        public async Task<(string? Result, string? P_Errorstring)> CreatelagerbuchungausgangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, string p_Korrekturlagerschabid, decimal p_Menge, string p_Benid, string p_Errorstring, int? p_Commit)
         {
             await PackageCall("Createlagerbuchungausgang", context)
                 .AddReturnParam(OracleDbType.Char, out var returnParam)
