@@ -26,16 +26,15 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         Task<(string Result, string P_Errorstring)> CreatelagerbuchungausgangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, string p_Korrekturlagerschabid, decimal p_Menge, string p_Benid, string p_Errorstring, int? p_Commit);
 
         /// <summary>
-        /// The returned P_Stplid is the output of p_Stplid, so a caller can pass a position and get
-        /// back the one actually used.
+        /// The returned P_Errorstring is the output of p_Errorstring.
         /// </summary>
-        Task<(string Result, string P_Stplid)> CreatelagerbuchungeingangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, decimal p_Menge, string p_Stplid, string p_Snseriennummer, string p_Benid, string p_Errorstring, int? p_Commit);
+        Task<(string Result, string P_Errorstring)> CreatelagerbuchungeingangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, decimal p_Menge, string p_Stplid, string p_Snseriennummer, string p_Benid, string p_Errorstring, int? p_Commit);
 
         /// <summary>
-        /// The returned P_Stplid is the output of p_Stplid, in the same way as
+        /// The returned P_Errorstring is the output of p_Errorstring, in the same way as
         /// CreatelagerbuchungeingangAsync.
         /// </summary>
-        Task<(string Result, string P_Stplid)> CreateupdatelagerumbuchungAsync(DbContext context, string p_Firmaid, string p_Arbschid, string p_Prodstuid, string p_Lagerid, string p_Lagerschabid, DateTime p_Dokdatum, string p_Artid, string p_Snid, decimal p_Menge, string p_Massid, string p_Stplid, string p_Gegenstplid, string p_Benid, string p_Errorstring, int? p_Commit);
+        Task<(string Result, string P_Errorstring)> CreateupdatelagerumbuchungAsync(DbContext context, string p_Firmaid, string p_Arbschid, string p_Prodstuid, string p_Lagerid, string p_Lagerschabid, DateTime p_Dokdatum, string p_Artid, string p_Snid, decimal p_Menge, string p_Massid, string p_Stplid, string p_Gegenstplid, string p_Benid, string p_Errorstring, int? p_Commit);
 
         Task DeletelagerbuchungAsync(DbContext context, string p_Lagerid);
 
@@ -46,10 +45,10 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         Task ExportprosesabschlusslagerAsync(DbContext context, string p_Prodid, string p_Stuid, string p_Firmaid, decimal p_Prodnummer, decimal p_Prodmenge);
 
         /// <summary>
-        /// The serial ids, serial numbers and the clerk value come back as output parameters
+        /// The serial ids, serial numbers and the error text come back as output parameters
         /// alongside Result. The values passed in for them are their input side.
         /// </summary>
-        Task<(string Result, string P_Snids, string P_Snnummern, string P_Arbschsachbearbchar)> GetsnfromarbeitsscheinAsync(DbContext context, string p_Firmaid, string p_Arbschid, decimal p_Menge, string p_Benid, string p_Snids, string p_Snnummern, string p_Errorstring);
+        Task<(string Result, string P_Snids, string P_Snnummern, string P_Errorstring)> GetsnfromarbeitsscheinAsync(DbContext context, string p_Firmaid, string p_Arbschid, decimal p_Menge, string p_Benid, string p_Snids, string p_Snnummern, string p_Errorstring);
 
     }
 }

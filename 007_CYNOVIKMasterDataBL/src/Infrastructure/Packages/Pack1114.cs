@@ -118,7 +118,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Same return layout as the outgoing booking. The first element is the routine's return
         /// value and the second is the in/out p_Errorstring result.
         /// </summary>
-        public async Task<(string? Result, string? P_Stplid)> CreatelagerbuchungeingangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, decimal p_Menge, string p_Stplid, string p_Snseriennummer, string p_Benid, string p_Errorstring, int? p_Commit)
+        public async Task<(string? Result, string? P_Errorstring)> CreatelagerbuchungeingangAsync(DbContext context, string p_Firmaid, string p_Arbschid, DateTime p_Dokdatum, decimal p_Menge, string p_Stplid, string p_Snseriennummer, string p_Benid, string p_Errorstring, int? p_Commit)
         {
             await PackageCall("Createlagerbuchungeingang", context)
                 .AddReturnParam(OracleDbType.Char, out var returnParam)
@@ -140,7 +140,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// the same positional layout: the return value first, then the in/out p_Errorstring
         /// result.
         /// </summary>
-        public async Task<(string? Result, string? P_Stplid)> CreateupdatelagerumbuchungAsync(DbContext context, string p_Firmaid, string p_Arbschid, string p_Prodstuid, string p_Lagerid, string p_Lagerschabid, DateTime p_Dokdatum, string p_Artid, string p_Snid, decimal p_Menge, string p_Massid, string p_Stplid, string p_Gegenstplid, string p_Benid, string p_Errorstring, int? p_Commit)
+        public async Task<(string? Result, string? P_Errorstring)> CreateupdatelagerumbuchungAsync(DbContext context, string p_Firmaid, string p_Arbschid, string p_Prodstuid, string p_Lagerid, string p_Lagerschabid, DateTime p_Dokdatum, string p_Artid, string p_Snid, decimal p_Menge, string p_Massid, string p_Stplid, string p_Gegenstplid, string p_Benid, string p_Errorstring, int? p_Commit)
         {
             await PackageCall("Createupdatelagerumbuchung", context)
                 .AddReturnParam(OracleDbType.Char, out var returnParam)
@@ -215,7 +215,7 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         /// Three in/out parameters carry their incoming values to the routine and are replaced by
         /// what it writes back.
         /// </summary>
-        public async Task<(string? Result, string? P_Snids, string? P_Snnummern, string? P_Arbschsachbearbchar)> GetsnfromarbeitsscheinAsync(DbContext context, string p_Firmaid, string p_Arbschid, decimal p_Menge, string p_Benid, string p_Snids, string p_Snnummern, string p_Errorstring)
+        public async Task<(string? Result, string? P_Snids, string? P_Snnummern, string? P_Errorstring)> GetsnfromarbeitsscheinAsync(DbContext context, string p_Firmaid, string p_Arbschid, decimal p_Menge, string p_Benid, string p_Snids, string p_Snnummern, string p_Errorstring)
         {
             await PackageCall("Getsnfromarbeitsschein", context)
                 .AddReturnParam(OracleDbType.VarChar, out var returnParam)
