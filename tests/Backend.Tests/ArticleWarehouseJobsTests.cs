@@ -30,6 +30,8 @@ public class ArticleWarehouseJobsTests
         var count = (await Get(core.Client, "api/v1/Articles/count?code=pump")).GetInt64();
         var countOfPage = (await Get(core.Client, "api/v1/Articles/count?code=pump&skip=1&take=1")).GetInt64();
         var list = await Get(core.Client, "api/v1/Articles/list");
+        // a brace in the extra filter is text of the condition, not a placeholder
+        var braced = await Get(core.Client, "api/v1/Articles/list?additionalWhere=" + Uri.EscapeDataString("Viewartikel.Artkode <> '{PUMP}'"));
         var all = await Get(core.Client, "api/v1/Articles?model=P1");
         await Send(core.Client, HttpMethod.Patch, "api/v1/Articles", new { id, model = "P2" });
         var article = await Get(core.Client, $"api/v1/Articles/id/{id}");
@@ -39,6 +41,7 @@ public class ArticleWarehouseJobsTests
         Assert.Equal(1, count);
         Assert.Equal(1, countOfPage);
         Assert.Equal("PUMP", Assert.Single(list.EnumerateArray()).GetProperty("code").GetString());
+        Assert.Equal("PUMP", Assert.Single(braced.EnumerateArray()).GetProperty("code").GetString());
         Assert.Equal(id, Assert.Single(all.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal("P2", article.GetProperty("model").GetString());
         Assert.Equal("00100000000801", article.GetProperty("measurementUnit").GetProperty("id").GetString());

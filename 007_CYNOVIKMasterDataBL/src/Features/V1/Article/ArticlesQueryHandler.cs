@@ -254,13 +254,13 @@ public class ArticlesQueryHandler : IRequestHandler<ArticleQuery, List<ArticleDt
             #endregion
         }
 
-        string query = $"Select * from ViewArtikel where ViewArtikel.firmaid = '{companyId}' and ViewArtikel.Sprid = '{sprid}'";
+        string query = "Select * from ViewArtikel where ViewArtikel.firmaid = {0} and ViewArtikel.Sprid = {1}";
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            query += " and (" + request.AdditionalWhere + ")";
+            query += " and (" + request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}") + ")";
         }
 
-        IQueryable<ViewArtikelDb> finalQuery = _viewContext.ViewArtikel.FromSqlRaw(query);
+        IQueryable<ViewArtikelDb> finalQuery = _viewContext.ViewArtikel.FromSqlRaw(query, companyId, sprid);
         
         if (request.Active.HasValue)
         {
