@@ -134,6 +134,8 @@ public class CustomerSupplierJobsTests
         var list = await Get<JsonElement>(core, "api/v1/Suppliers/list");
         var count = await Get<long>(core, "api/v1/Suppliers/count");
         var countOfPage = await Get<long>(core, "api/v1/Suppliers/count?take=1");
+        // a brace in the extra filter is text of the condition, not a placeholder
+        var braced = await Get<long>(core, "api/v1/Suppliers/count?additionalWhere=" + Uri.EscapeDataString("ViewLieferanten.Adrbezeichnung <> '{Moser}'"));
         var patch = await core.Client.PatchAsJsonAsync("api/v1/Suppliers", new { id, description = "Moser KG", note = "Vormittags", deliveryDays = 5, iban = "IT60X0542811101000000123456", mod770CollaborationType = 1, mod770CountryCode = "IT" });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
         var patched = await Get<JsonElement>(core, $"api/v1/Suppliers/id/{id}");
@@ -143,6 +145,7 @@ public class CustomerSupplierJobsTests
         Assert.Equal(2, list.GetArrayLength());
         Assert.Equal(2, count);
         Assert.Equal(2, countOfPage);
+        Assert.Equal(2, braced);
         Assert.Equal(("Moser KG", "Vormittags", 5, "IT60X0542811101000000123456", "IT"), (patched.GetProperty("description").GetString(), patched.GetProperty("note").GetString(),
             patched.GetProperty("deliveryDays").GetInt32(), patched.GetProperty("iban").GetString(), patched.GetProperty("mod770Country").GetString()));
         Assert.True(deleted);

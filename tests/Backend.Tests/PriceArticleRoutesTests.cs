@@ -36,6 +36,10 @@ public class PriceArticleRoutesTests
         Assert.Equal(110m, posted);
         Assert.Equal(220m, await Amount(core.Client, shop));
         Assert.Equal(200m, await Amount(core.Client, list));
+        // a brace in the extra filter is text of the condition, not a placeholder
+        var braced = await core.Client.GetAsync("api/v1/Prices/count?additionalWhere=" + Uri.EscapeDataString("ViewPreisschluessel.Preisschlkode <> '{LIST}'"));
+        Assert.True(braced.IsSuccessStatusCode, await braced.Content.ReadAsStringAsync());
+        Assert.Equal(2, await braced.Content.ReadFromJsonAsync<long>());
     }
 
     [Fact]

@@ -36,6 +36,10 @@ public class PurchaseRoutesTests
         Assert.Equal("00100000000402|00100000000401|00100000001001", Query(core.Program.Folder,
             $"SELECT DepotID || '|' || GegenDepotID || '|' || PrjID FROM DOKUMENTE WHERE DokID = '{first.GetProperty("documentId").GetString()}'"));
         Assert.Equal(("Ziegel", 4.5m), (line.GetProperty("description").GetString(), line.GetProperty("price").GetDecimal()));
+        // a brace in the extra filter is text of the condition, not a placeholder
+        var braced = await core.Client.GetAsync("api/v1/PurchaseOrders/count?additionalWhere=" + Uri.EscapeDataString("ViewBestellungen_Dokumente.Bestid <> '{x}'"));
+        Assert.True(braced.IsSuccessStatusCode, await braced.Content.ReadAsStringAsync());
+        Assert.Equal(2, await braced.Content.ReadFromJsonAsync<long>());
     }
 
     [Fact]

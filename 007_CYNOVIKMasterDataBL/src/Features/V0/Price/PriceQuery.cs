@@ -49,7 +49,7 @@ namespace CYNOVIK.MasterData.BL.Features.V0.Price
         {
             string company = _currentUserResolverService.GetCompanyID();
             string q = "Select * from Preise where Preisschlid in (Select Preisschlid from ViewPreisschluessel where ViewPreisschluessel.firmaid = {0}";
-            if (!string.IsNullOrWhiteSpace(request.AdditionalWhere)) { q += $" and ({request.AdditionalWhere})"; }
+            if (!string.IsNullOrWhiteSpace(request.AdditionalWhere)) { q += $" and ({request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}")})"; }
             q += ")";
             var query = _context.Preise.FromSqlRaw(q, company).AsQueryable();
 

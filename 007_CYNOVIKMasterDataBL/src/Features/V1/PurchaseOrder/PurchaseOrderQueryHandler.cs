@@ -38,7 +38,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.PurchaseOrder
             string sqlRaw = "Select * from ViewBestellungen_Dokumente where ViewBestellungen_Dokumente.firmaid = {0}";
             if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
             {
-                sqlRaw += $" and ({request.AdditionalWhere})";
+                sqlRaw += $" and ({request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}")})";
             }
             var query = viewContext.ViewBestellungen_Dokumente.FromSqlRaw(sqlRaw, companyId);
             if (!string.IsNullOrWhiteSpace(request.Id))

@@ -150,7 +150,7 @@ public class SupplierQueryHandler : IRequestHandler<SupplierQuery, List<Supplier
 
         if (!string.IsNullOrWhiteSpace(request.AdditionalWhere))
         {
-            sql += $" and ({request.AdditionalWhere})";
+            sql += $" and ({request.AdditionalWhere.Replace("{", "{{").Replace("}", "}}")})";
         }
 
         IQueryable<ViewLieferantenDb> result = _viewContext.ViewLieferanten
