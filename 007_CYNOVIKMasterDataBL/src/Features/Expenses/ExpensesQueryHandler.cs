@@ -40,7 +40,7 @@ public class ExpensesQueryHandler : IRequestHandler<ExpensesQuery, List<Expenses
             case UserLanguage.German:
                 return q.Bezeichnung1;
             case UserLanguage.English:
-                return q.Bezeichnung2;
+                return q.Bezeichnung1;
             case UserLanguage.Italian:
                 return q.Bezeichnung3;
             case UserLanguage.Undefined:
