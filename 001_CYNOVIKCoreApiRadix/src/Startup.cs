@@ -84,11 +84,12 @@ public class Startup(IConfiguration configuration)
         app.UseIMCors();
 
         app.UseOpenApi();
-        // The two flags are positional; check their meaning in UseIMCoreApi before swapping them.
-        app.UseIMCoreApi(true, false);
 
         //بتوان خطاهای سرورو بدست آورد UseIMMonitoring بعد از
         app.UseIMMonitoring();
+
+        // The two flags are positional; check their meaning in UseIMCoreApi before swapping them.
+        app.UseIMCoreApi(true, false);
 
         // UseDefaultFiles only rewrites the path to a default document, so it must stay before
         // UseStaticFiles, which serves it.

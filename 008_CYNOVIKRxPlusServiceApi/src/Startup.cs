@@ -53,8 +53,8 @@ namespace CYNOVIK.RxPlusService.Api
         {
             app.UseIMCors();
             app.UseOpenApi();            
-            app.UseIMCoreApi();
             app.UseIMMonitoring();
+            app.UseIMCoreApi();
             // UseDefaultFiles must run before UseStaticFiles, because it only rewrites the path to
             // a default document and UseStaticFiles then serves it.
             app.UseDefaultFiles();

@@ -60,6 +60,9 @@ public class ProgramsTests
         var token = new JwtSecurityTokenHandler().ReadJwtToken((await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("token").GetString());
         Assert.Equal("00100000000001", token.Claims.Single(q => q.Type == "userId").Value);
         Assert.Equal("001", token.Claims.Single(q => q.Type == "firmaId").Value);
+        // the HTTP metrics list the login
+        Assert.Contains("http_requests_received_total{code=\"200\",method=\"POST\",controller=\"AuthenticateApps\",action=\"AppLogin\"",
+            await client.GetStringAsync("metrics"));
         // the settings of Apieinstellungenwerte, loaded at start
         Assert.Equal("true", program.Services.GetRequiredService<IConfiguration>()["ConfigFromRadix-001:RxPlusService:AllowMultipleCompletionActivity"]);
 
@@ -97,5 +100,7 @@ public class ProgramsTests
         Assert.Equal("License not available", (await withoutLicence.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Message").GetString());
         Assert.Equal(HttpStatusCode.Unauthorized, withLicence.StatusCode);
         Assert.Equal("License inactive", (await withLicence.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Message").GetString());
+        // the HTTP metrics list the refusals with their status code
+        Assert.Contains("http_requests_received_total{code=\"401\",method=\"POST\"", await client.GetStringAsync("metrics"));
     }
 }

@@ -16,8 +16,9 @@ public static class MonitoringExtension
     /// </summary>
     public static IApplicationBuilder UseIMMonitoring(this IApplicationBuilder builder, bool useHttpMetrics = true)
     {
-        // UseEndpoints requires routing to already be in the pipeline before this call.
-        builder.UseEndpoints(endpoints => { endpoints.MapMetrics(); });
+        // UseMetricServer needs no routing, so this can run before UseIMCoreApi and its HTTP
+        // metrics then see the requests that its endpoints answer.
+        builder.UseMetricServer();
 
         if (useHttpMetrics)
         {
