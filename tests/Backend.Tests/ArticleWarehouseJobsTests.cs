@@ -93,6 +93,12 @@ public class ArticleWarehouseJobsTests
         Assert.Equal(first, Assert.Single(byCode.EnumerateArray()).GetProperty("id").GetString());
         Assert.Equal(("4002", 2), (barcode.GetProperty("barcode").GetString(), barcode.GetProperty("position").GetInt32()));
         Assert.Equal(second, Assert.Single(after.EnumerateArray()).GetProperty("id").GetString());
+
+        // a barcode of another company is not deleted
+        Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00200000000501", ["FirmaID"] = "002", ["ArtKode"] = "PUMP" });
+        Row(core.Program, "ARTIKELBARCODE", new() { ["ArtBarcID"] = "00200000000701", ["FirmaID"] = "002", ["ArtID"] = "00200000000501", ["ArtBarcBarcode"] = "9001", ["ArtBarcPosition"] = 1 });
+        var foreignDelete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Articles/barcodes") { Content = JsonContent.Create(new { id = "00200000000701" }) });
+        Assert.False(foreignDelete.IsSuccessStatusCode);
     }
 
     [Fact]
