@@ -87,11 +87,12 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
     public async Task<string> Handle(
         ArticleBarcodePatchCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
         // bestehenden Eintrag laden
         var artikelBarcode = await _Context.ArtikelBarcode
-            .Where(q => q.ID == request.Id)
+            .Where(q => q.ID == request.Id && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
 
         Guard.Against.Null(artikelBarcode, nameof(artikelBarcode));
