@@ -94,9 +94,11 @@ public class ArticleWarehouseJobsTests
         Assert.Equal(("4002", 2), (barcode.GetProperty("barcode").GetString(), barcode.GetProperty("position").GetInt32()));
         Assert.Equal(second, Assert.Single(after.EnumerateArray()).GetProperty("id").GetString());
 
-        // a barcode of another company is neither changed nor deleted
+        // a barcode of another company is neither changed nor deleted, and its article takes no new one
         Row(core.Program, "ARTIKEL", new() { ["ArtID"] = "00200000000501", ["FirmaID"] = "002", ["ArtKode"] = "PUMP" });
         Row(core.Program, "ARTIKELBARCODE", new() { ["ArtBarcID"] = "00200000000701", ["FirmaID"] = "002", ["ArtID"] = "00200000000501", ["ArtBarcBarcode"] = "9001", ["ArtBarcPosition"] = 1 });
+        var foreignPost = await core.Client.PostAsJsonAsync("api/v1/Articles/barcodes", new { articleId = "00200000000501", barcode = "9002" });
+        Assert.False(foreignPost.IsSuccessStatusCode);
         var foreignPatch = await core.Client.PatchAsJsonAsync("api/v1/Articles/barcodes", new { id = "00200000000701", barcode = "9009" });
         Assert.False(foreignPatch.IsSuccessStatusCode);
         var foreignDelete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Articles/barcodes") { Content = JsonContent.Create(new { id = "00200000000701" }) });

@@ -20,12 +20,13 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
     public async Task<string> Handle(
         ArticleBarcodePostCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.ArticleId, nameof(request.ArticleId));
         Guard.Against.NullOrWhiteSpace(request.Barcode, nameof(request.Barcode));
 
         // Artikel-Basisdaten holen
         var article = await _Context.Artikel
-                          .Where(q => q.ID == request.ArticleId)
+                          .Where(q => q.ID == request.ArticleId && q.FirmaID == companyId)
                           .Select(q => new { q.ID, q.FirmaID })
                           .FirstOrDefaultAsync(cancellationToken);
 
