@@ -72,7 +72,8 @@ namespace CYNOVIK.MasterData.BL.Features.ArticleGraphic
         {
             try
             {
-                var q = await _Context.ArtikelGrafiken.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+                var companyId = _CurrentUserResolverService.GetCompanyID();
+                var q = await _Context.ArtikelGrafiken.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
                 if (q == null)
                 {
                     throw new InvalidOperationException($"Article grafic not found!");
