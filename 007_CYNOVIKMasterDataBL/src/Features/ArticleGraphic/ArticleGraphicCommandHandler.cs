@@ -36,7 +36,8 @@ namespace CYNOVIK.MasterData.BL.Features.ArticleGraphic
 
             // Only the id, code and company are loaded; the company id is copied onto the new link
             // so it belongs to the same company as the article.
-            var q = await _Context.Artikel.Where(q => q.ID == request.ArticleId)
+            var companyId = _CurrentUserResolverService.GetCompanyID();
+            var q = await _Context.Artikel.Where(q => q.ID == request.ArticleId && q.FirmaID == companyId)
                 .Select(q => new { q.ID, q.Kode, q.FirmaID }).FirstOrDefaultAsync(cancellationToken);
             if (q == null)
             {
