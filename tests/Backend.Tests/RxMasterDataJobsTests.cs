@@ -110,6 +110,12 @@ public class RxMasterDataJobsTests
         Assert.Equal((rtf, "Sent the offer"), listed[rtfId]);
         Assert.Equal("true", deleted);
         Assert.Equal(0L, Single(rx, "SELECT COUNT(*) FROM KUNDENNOTIZEN WHERE KunNotizID = $1", id)[0]);
+
+        // a note of another company is not deleted
+        Row(rx, "KUNDENNOTIZEN", new() { ["KunNotizID"] = "00200000000971", ["FirmaID"] = "002", ["KunID"] = "00200000000991", ["KunNotizBetreff"] = "Called" });
+        var foreignDelete = await rx.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/common/note") { Content = JsonContent.Create(new { id = "00200000000971", type = 1 }) });
+        Assert.False(foreignDelete.IsSuccessStatusCode);
+        Assert.Equal(1L, Single(rx, "SELECT COUNT(*) FROM KUNDENNOTIZEN WHERE KunNotizID = '00200000000971'")[0]);
     }
 
     [Fact]

@@ -5,6 +5,7 @@ using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using MediatR;
+using Microsoft.EntityFrameworkCore;
 using NoteBaseCommandV1 = CYNOVIK.MasterData.BL.Features.V1.Note.NoteBaseCommand;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Note;
@@ -105,9 +106,16 @@ public class NoteCommandHandler : IRequestHandler<NotePostCommand, string>,
 
     public async Task<bool> Handle(NoteDeleteCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _currentUserResolverService.GetCompanyID();
+
         Guard.Against.Null(request, nameof(request));
 
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
+
+        // A note of another company is refused as if it did not exist.
+        if (request.Type == NoteType.Customer && await _context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
+            || request.Type == NoteType.CorrespondenceAddress && await _context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
+            throw new InvalidOperationException("Note not found!");
 
         try
         {
