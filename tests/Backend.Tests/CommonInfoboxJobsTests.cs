@@ -148,6 +148,12 @@ public class CommonInfoboxJobsTests
         Assert.Equal((id, "Visit done", patchedRtf, "Bring the new offer"), (listed.GetProperty("id").GetString(), listed.GetProperty("subject").GetString(),
             listed.GetProperty("note").GetString(), listed.GetProperty("noteNoRtf").GetString()));
         Assert.Empty(Rows(core.Program, "SELECT * FROM KUNDENNOTIZEN"));
+
+        // a note of another company is not deleted
+        Insert(core.Program, "KUNDENNOTIZEN", ("KunNotizID", "00200000000971"), ("FirmaID", "002"), ("KunID", "00200000000501"), ("KunNotizBetreff", "Visit"));
+        var foreignDelete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Common/note") { Content = JsonContent.Create(new { type = 1, id = "00200000000971" }) });
+        Assert.False(foreignDelete.IsSuccessStatusCode);
+        Assert.Single(Rows(core.Program, "SELECT * FROM KUNDENNOTIZEN"));
     }
 
     [Fact]

@@ -4,6 +4,7 @@ using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using MediatR;
+using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Features.Note;
 
@@ -69,8 +70,15 @@ public class NoteCommandHandler :
 	}
 	public async Task<bool> Handle(NoteDeleteCommand request, CancellationToken cancellationToken)
 	{
+		var companyId = _CurrentUserResolverService.GetCompanyID();
+
 		Guard.Against.Null(request, nameof(request));
 		Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
+
+		// A note of another company is refused as if it did not exist.
+		if (request.Type == NoteType.Customer && await _Context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
+			|| request.Type == NoteType.CorrespondenceAddress && await _Context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
+			throw new InvalidOperationException("Note not found!");
 
 		try
 		{

@@ -163,8 +163,15 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Note
         /// </summary>
         public async Task<bool> Handle(NoteDeleteCommand request, CancellationToken cancellationToken)
         {
+            var companyId = _currentUserResolverService.GetCompanyID();
+
             Guard.Against.Null(request, nameof(request));
             Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
+
+            // A note of another company is refused as if it did not exist.
+            if (request.Type == NoteType.Customer && await _context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
+                || request.Type == NoteType.CorrespondenceAddress && await _context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
+                throw new InvalidOperationException("Note not found!");
 
             try
             {
