@@ -92,7 +92,11 @@ namespace CYNOVIK.MasterData.BL.Features.User
             {
                 if (macroValue.StartsWith("cWhereActualRec") == true)
                 {
-                    r_return = macroValue;
+                    // Only the text between the first pair of quotes is kept, and it must pass the
+                    // same checks as any other value; without such a pair there is no macro.
+                    var start = macroValue.IndexOf('"');
+                    var end = start < 0 ? -1 : macroValue.IndexOf('"', start + 1);
+                    r_return = end < 0 ? "" : CreateMacroMessage(macroValue.Substring(start + 1, end - start - 1));
                 }
                 else
                 {
