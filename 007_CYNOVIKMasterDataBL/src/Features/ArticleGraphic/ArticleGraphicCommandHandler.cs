@@ -36,7 +36,8 @@ namespace CYNOVIK.MasterData.BL.Features.ArticleGraphic
 
             // Only the id, code and company are loaded; the company id is copied onto the new link
             // so it belongs to the same company as the article.
-            var q = await _Context.Artikel.Where(q => q.ID == request.ArticleId)
+            var companyId = _CurrentUserResolverService.GetCompanyID();
+            var q = await _Context.Artikel.Where(q => q.ID == request.ArticleId && q.FirmaID == companyId)
                 .Select(q => new { q.ID, q.Kode, q.FirmaID }).FirstOrDefaultAsync(cancellationToken);
             if (q == null)
             {
@@ -72,7 +73,8 @@ namespace CYNOVIK.MasterData.BL.Features.ArticleGraphic
         {
             try
             {
-                var q = await _Context.ArtikelGrafiken.Where(q => q.ID == request.Id).FirstOrDefaultAsync(cancellationToken);
+                var companyId = _CurrentUserResolverService.GetCompanyID();
+                var q = await _Context.ArtikelGrafiken.Where(q => q.ID == request.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
                 if (q == null)
                 {
                     throw new InvalidOperationException($"Article grafic not found!");

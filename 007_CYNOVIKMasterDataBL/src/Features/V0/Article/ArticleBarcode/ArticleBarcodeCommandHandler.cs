@@ -20,12 +20,13 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
     public async Task<string> Handle(
         ArticleBarcodePostCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.ArticleId, nameof(request.ArticleId));
         Guard.Against.NullOrWhiteSpace(request.Barcode, nameof(request.Barcode));
 
         // Artikel-Basisdaten holen
         var article = await _Context.Artikel
-                          .Where(q => q.ID == request.ArticleId)
+                          .Where(q => q.ID == request.ArticleId && q.FirmaID == companyId)
                           .Select(q => new { q.ID, q.FirmaID })
                           .FirstOrDefaultAsync(cancellationToken);
 
@@ -87,11 +88,12 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
     public async Task<string> Handle(
         ArticleBarcodePatchCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
         // bestehenden Eintrag laden
         var artikelBarcode = await _Context.ArtikelBarcode
-            .Where(q => q.ID == request.Id)
+            .Where(q => q.ID == request.Id && q.FirmaID == companyId)
             .FirstOrDefaultAsync(cancellationToken);
 
         Guard.Against.Null(artikelBarcode, nameof(artikelBarcode));
@@ -145,10 +147,11 @@ public class ArticleBarcodeCommandHandler : IRequestHandler<ArticleBarcodePostCo
     
     public async Task<bool> Handle(ArticleBarcodeDeleteCommand request, CancellationToken cancellationToken)
     {
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
         var artikelBarcode = await _Context.ArtikelBarcode
-                                 .Where(q => q.ID == request.Id)
+                                 .Where(q => q.ID == request.Id && q.FirmaID == companyId)
                                  .FirstOrDefaultAsync(cancellationToken);
 
         Guard.Against.Null(artikelBarcode, nameof(artikelBarcode));
