@@ -153,7 +153,10 @@ public class CommonInfoboxJobsTests
         Insert(core.Program, "KUNDENNOTIZEN", ("KunNotizID", "00200000000971"), ("FirmaID", "002"), ("KunID", "00200000000501"), ("KunNotizBetreff", "Visit"));
         var foreignDelete = await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/Common/note") { Content = JsonContent.Create(new { type = 1, id = "00200000000971" }) });
         Assert.False(foreignDelete.IsSuccessStatusCode);
-        Assert.Single(Rows(core.Program, "SELECT * FROM KUNDENNOTIZEN"));
+        // nor changed
+        var foreignPatch = await core.Client.PatchAsJsonAsync("api/v1/Common/note", new { type = 1, id = "00200000000971", subject = "Changed" });
+        Assert.False(foreignPatch.IsSuccessStatusCode);
+        Assert.Equal("Visit", Assert.Single(Rows(core.Program, "SELECT KunNotizBetreff FROM KUNDENNOTIZEN")).Single());
     }
 
     [Fact]

@@ -104,11 +104,11 @@ public static class NoteHelper
             {
                 case NoteType.Customer:
                     if (isPatch)
-                        return await PatchCustomerNote(context,packRtf, id, note, cancellationToken);
+                        return await PatchCustomerNote(context,packRtf, companyId, id, note, cancellationToken);
                     return await SetCustomerNote(context, packRtf, companyId,id,fkid,note, cancellationToken);
                 case NoteType.CorrespondenceAddress:
                     if (isPatch)
-                        return await PatchCorrespondenceAddressNote(context, packRtf, id, note, cancellationToken);
+                        return await PatchCorrespondenceAddressNote(context, packRtf, companyId, id, note, cancellationToken);
                     return await SetCorrespondenceAddressNote(context,packRtf, companyId,id,fkid,note, cancellationToken);
 
                 default: 
@@ -123,7 +123,7 @@ public static class NoteHelper
             if (!string.IsNullOrWhiteSpace(id))
             {
                 kundenNotiz =
-                    await context.KundenNotizen.Where(q => q.ID == id)
+                    await context.KundenNotizen.Where(q => q.ID == id && q.FirmaID == companyId)
                         .FirstOrDefaultAsync(cancellationToken); 
             }
 
@@ -158,7 +158,7 @@ public static class NoteHelper
             if (!string.IsNullOrWhiteSpace(id))
             {
                 korrAdressenNotiz =
-                    await context.KorrAdressenNotizen.Where(q => q.ID == id)
+                    await context.KorrAdressenNotizen.Where(q => q.ID == id && q.FirmaID == companyId)
                         .FirstOrDefaultAsync(cancellationToken); 
             }
 
@@ -186,11 +186,11 @@ public static class NoteHelper
             return korrAdressenNotiz.ID;
         }
 
-        private static async Task<String> PatchCustomerNote(MasterDataContext context, IPackRtf packRtf, string id, NoteBaseCommand note,
+        private static async Task<String> PatchCustomerNote(MasterDataContext context, IPackRtf packRtf, string companyId, string id, NoteBaseCommand note,
             CancellationToken cancellationToken)
         {
             KundenNotizenDb? noteDb =
-                await context.KundenNotizen.Where(q => q.ID == id)
+                await context.KundenNotizen.Where(q => q.ID == id && q.FirmaID == companyId)
                     .FirstOrDefaultAsync(cancellationToken); 
 
             Guard.Against.Null(noteDb);
@@ -228,11 +228,11 @@ public static class NoteHelper
             return noteDb.ID;
         }
 
-        private static async Task<String> PatchCorrespondenceAddressNote(MasterDataContext context, IPackRtf packRtf, string id, NoteBaseCommand note,
+        private static async Task<String> PatchCorrespondenceAddressNote(MasterDataContext context, IPackRtf packRtf, string companyId, string id, NoteBaseCommand note,
             CancellationToken cancellationToken)
         {
             KorrAdressenNotizenDb? noteDb =
-                await context.KorrAdressenNotizen.Where(q => q.ID == id)
+                await context.KorrAdressenNotizen.Where(q => q.ID == id && q.FirmaID == companyId)
                     .FirstOrDefaultAsync(cancellationToken); 
 
             Guard.Against.Null(noteDb);
