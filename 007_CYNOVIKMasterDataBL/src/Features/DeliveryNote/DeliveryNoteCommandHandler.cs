@@ -63,7 +63,7 @@ public class DeliveryNoteCommandHandler
         {
             // Matches by note ID or by document ID, so either one alone is enough; when both are
             // given and match different notes, the first row returned is used.
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id || q.DokID == request.DocumentId, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => (q.ID == request.Id || q.DokID == request.DocumentId) && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("Delivery note not found!");
