@@ -145,7 +145,7 @@ public class DeliveryNoteCommandHandler
         try
         {
             // Same lookup rule as the patch: note ID or document ID.
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id || q.DokID == request.DocumentId, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => (q.ID == request.Id || q.DokID == request.DocumentId) && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("Delivery note not found!");
