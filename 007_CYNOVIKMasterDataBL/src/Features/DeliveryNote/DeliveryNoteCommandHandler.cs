@@ -258,12 +258,14 @@ public class DeliveryNoteCommandHandler
     {
         Guard.Against.Null(request);
         Guard.Against.NullOrWhiteSpace(request.Id, "DeliveryNoteId");
+        var companyId = _CurrentUserResolverService.GetCompanyID()!;
+        Guard.Against.NullOrWhiteSpace(companyId);
 
         // No explicit transaction here; the single SaveChanges removes the note and its document
         // together.
         try
         {
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("DeliveryNote not found!");
