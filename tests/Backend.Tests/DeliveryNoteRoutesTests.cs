@@ -82,6 +82,13 @@ public class DeliveryNoteRoutesTests
         Assert.Equal(movementId, line.GetProperty("id").GetString());
         Assert.Equal(7m, line.GetProperty("price").GetDecimal());
         Assert.Equal(14m, line.GetProperty("amount").GetDecimal());
+
+        // a delivery note of another company is not found
+        Insert(core, "DOKUMENTE", new() { ["DokID"] = "00200000000701", ["FirmaID"] = "002" });
+        Insert(core, "VKLIEFERSCHEINE", new() { ["VKLfsID"] = "00200000000801", ["FirmaID"] = "002", ["DokID"] = "00200000000701" });
+        var foreign = await core.Client.PostAsJsonAsync("api/v1/DeliveryNotes/movement",
+            new { deliveryNoteId = "00200000000801", article = new { id = Article }, quantity = 2m, priceIncludingVat = false });
+        Assert.False(foreign.IsSuccessStatusCode);
     }
 
     [Fact]

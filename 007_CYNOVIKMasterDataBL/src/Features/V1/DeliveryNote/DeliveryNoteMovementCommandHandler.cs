@@ -23,7 +23,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
             Guard.Against.NullOrWhiteSpace(movementRequest.DeliveryNoteId);
             try
             {
-                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == movementRequest.DeliveryNoteId)
+                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == movementRequest.DeliveryNoteId && q.FirmaID == companyId)
                                                    .Select(q => new
                                                                 {
                                                                     q.ID,
