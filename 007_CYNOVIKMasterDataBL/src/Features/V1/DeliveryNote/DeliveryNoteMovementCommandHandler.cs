@@ -61,11 +61,12 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
         {
             //variable declaration section
             Guard.Against.NullOrWhiteSpace(movementRequest.Id, "Delivery note movement Id");
+            var companyId = _currentUserResolverService.GetCompanyID();
             var movementResponse = new DeliveryNoteMovementResponse { DeliveryNoteMovementId = "", Warning = ""};
 
             try
             {
-                var deliveryNoteMovementDb = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id).FirstOrDefaultAsync(cancellationToken);
+                var deliveryNoteMovementDb = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
 
                 if (deliveryNoteMovementDb == null)
                     throw new InvalidOperationException("Delivery note movement not found!");
