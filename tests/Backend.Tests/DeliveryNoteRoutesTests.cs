@@ -123,11 +123,12 @@ public class DeliveryNoteRoutesTests
         Assert.True((await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/DeliveryNotes/movement") { Content = JsonContent.Create(new { id = movementId }) })).IsSuccessStatusCode);
         Assert.Equal(0m, (await core.Client.GetFromJsonAsync<JsonElement>($"api/v1/DeliveryNotes/id/{id}")).GetProperty("amount").GetDecimal());
 
-        // a line of another company's delivery note is not changed
+        // a line of another company's delivery note is neither changed nor deleted
         Insert(core, "DOKUMENTE", new() { ["DokID"] = "00200000000701", ["FirmaID"] = "002" });
         Insert(core, "VKLIEFERSCHEINE", new() { ["VKLfsID"] = "00200000000801", ["FirmaID"] = "002", ["DokID"] = "00200000000701" });
         Insert(core, "VKLIEFERSCHEINEBEWEGUNGEN", new() { ["VKLfsBewID"] = "00200000000901", ["FirmaID"] = "002", ["VKLfsID"] = "00200000000801", ["VKLfsBewMenge"] = 3 });
         Assert.False((await core.Client.PatchAsJsonAsync("api/v1/DeliveryNotes/movement", new { id = "00200000000901", quantity = 4m })).IsSuccessStatusCode);
+        Assert.False((await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/DeliveryNotes/movement") { Content = JsonContent.Create(new { id = "00200000000901" }) })).IsSuccessStatusCode);
         Assert.Equal(new object[] { 3.0 }, Row(core, "SELECT VKLfsBewMenge FROM VKLIEFERSCHEINEBEWEGUNGEN WHERE VKLfsBewID = $1", "00200000000901"));
     }
 

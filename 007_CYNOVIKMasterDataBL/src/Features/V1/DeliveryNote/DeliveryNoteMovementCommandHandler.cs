@@ -134,9 +134,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
         public async Task<bool> Handle(DeliveryNoteMovementDeleteCommand movementRequest, CancellationToken cancellationToken)
         {
             Guard.Against.NullOrWhiteSpace(movementRequest.Id, "MovementId");
+            var companyId = _currentUserResolverService.GetCompanyID();
             try
             {
-                var item = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id).FirstOrDefaultAsync(cancellationToken);
+                var item = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
                 if (item == null)
                     throw new InvalidOperationException("Movement not found!");
                 var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == item.VKLfsID)
