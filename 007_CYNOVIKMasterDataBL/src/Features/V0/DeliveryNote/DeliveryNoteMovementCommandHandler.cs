@@ -61,10 +61,11 @@ public class DeliveryNoteMovementCommandHandler : IRequestHandler<DeliveryNoteMo
     public async Task<bool> Handle(DeliveryNoteMovementPatchCommand request, CancellationToken cancellationToken)
     {
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         using var transaction = await _Context.Database.BeginTransactionAsync(cancellationToken);
         try
         {
-            var vkLieferscheineBewegung = await _Context.VKLieferscheineBewegungen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+            var vkLieferscheineBewegung = await _Context.VKLieferscheineBewegungen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
             if (vkLieferscheineBewegung == null)
             {
                 throw new InvalidOperationException("DeliveryNoteMovement not found!");
