@@ -110,9 +110,10 @@ public class DeliveryNoteMovementCommandHandler : IRequestHandler<DeliveryNoteMo
     public async Task<bool> Handle(DeliveryNoteMovementDeleteCommand request, CancellationToken cancellationToken)
     {
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
+        var companyId = _CurrentUserResolverService.GetCompanyID();
         try
         {
-            var saleLieferscheineBewegung = await _Context.VKLieferscheineBewegungen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+            var saleLieferscheineBewegung = await _Context.VKLieferscheineBewegungen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
             
             if (saleLieferscheineBewegung == null)
             {
