@@ -147,6 +147,9 @@ public class CustomerSupplierJobsTests
             patched.GetProperty("deliveryDays").GetInt32(), patched.GetProperty("iban").GetString(), patched.GetProperty("mod770Country").GetString()));
         Assert.True(deleted);
         Assert.Equal(1, await Get<long>(core, "api/v1/Suppliers/count"));
+
+        // form 770 data without the optional kinds of input tax, commission and contribution
+        await Post(core, "api/v1/Suppliers", new { description = "Huber KG", mod770CollaborationType = 1, mod770Lastname = "Huber" });
     }
 
     [Fact]

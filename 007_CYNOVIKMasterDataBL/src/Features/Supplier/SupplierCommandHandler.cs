@@ -392,12 +392,12 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
                 lieferant.Lief770StaatKode = request.Mod770CountryCode;
                 lieferant.Lief770StaatSteuernr = request.Mod770CountryFiscalCode;
                 lieferant.Lief770ArtMitarbeit = (int)request.Mod770CollaborationType;
-                lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputTaxType;
-                lieferant.Lief770ArtProvisionen = (int)request.Mod770CalculationCommissionType;
-                lieferant.Lief770ArtProvMandat = (int)request.Mod770EnasarcoType;
+                lieferant.Lief770ArtVorsteuer = (int)request.Mod770InputTaxType.GetValueOrDefault();
+                lieferant.Lief770ArtProvisionen = (int)request.Mod770CalculationCommissionType.GetValueOrDefault();
+                lieferant.Lief770ArtProvMandat = (int)request.Mod770EnasarcoType.GetValueOrDefault();
                 lieferant.Lief770Grund = request.Mod770Reason;
                 lieferant.Lief770Kodex = request.Mod770Code;
-                lieferant.Lief770CAPPensionsKasse = (int)request.Mod770CompulsoryContributionType;
+                lieferant.Lief770CAPPensionsKasse = (int)request.Mod770CompulsoryContributionType.GetValueOrDefault();
             }
         }
 
