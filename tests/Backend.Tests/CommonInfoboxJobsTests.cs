@@ -315,6 +315,12 @@ public class CommonInfoboxJobsTests
         Assert.Equal("Geändert", one.GetProperty("description").GetString());
         Assert.Equal("VC - 2024 - 1", one.GetProperty("number").GetString());
         Assert.Equal(0, await core.Client.GetFromJsonAsync<long>("api/v1/SalesOpportunities/count"));
+
+        // a create that fails after the number is drawn releases the register number
+        var failed = await core.Client.PostAsJsonAsync("api/v1/SalesOpportunities", new { register = new { code = "VC" }, creationDate = "2024-05-03", descriptionDe = "Zweite",
+            balancingProbability = new { id = "00100000000999" } });
+        Assert.False(failed.IsSuccessStatusCode);
+        Assert.Null(Assert.Single(Rows(core.Program, "SELECT LOCKHANDLE FROM STANDIN_REGISTERNUMMERN"))[0]);
     }
 
     /// <summary>

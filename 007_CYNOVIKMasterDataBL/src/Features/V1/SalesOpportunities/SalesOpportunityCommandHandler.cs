@@ -75,11 +75,13 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
 
             SalesOpportunityResponse result = new();
 
+            string? lockHandle = null;
             try
             {
                 string? lockId = default;
                 var count = await _packRegisternummern.GetnaechstenummerAsync(_context, companyId, register.ID, year, lockId);
                 if (!string.IsNullOrWhiteSpace(count.errormessage)) throw new InvalidOperationException(count.errormessage);
+                lockHandle = count.Item2;
                 if (!count.nummer.HasValue) throw new InvalidOperationException(Localize.ErrorInitializedNumber);
                 // The register returns a decimal. Decimal.ToInt64 truncates any fraction and
                 // throws OverflowException outside the long range.
@@ -113,8 +115,8 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
 
                 await _masterDataContext.SaveChangesAsync(cancellationToken);
 
-                // The register lock is released only on the success path; if any step before this
-                // throws, the catch rethrows without calling UnlocknummerAsync.
+                // The register lock is released here on the success path; if any step before this
+                // throws, the catch releases it.
                 await _packRegisternummern.UnlocknummerAsync(_context, count.Item2);
 
                 result.Id = salesOpportunityDb.ID;
@@ -130,6 +132,8 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
                 // Any failure, including the guard-free lookups, is rewrapped as
                 // InvalidOperationException with the inner exception's text appended; the original
                 // stack trace is not preserved as an inner exception.
+                if (lockHandle != null)
+                    await _packRegisternummern.UnlocknummerAsync(_context, lockHandle);
                 throw new InvalidOperationException($"{ex.Message} - {ex.InnerException}");
             }
         }
