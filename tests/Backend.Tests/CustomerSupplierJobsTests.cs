@@ -95,6 +95,12 @@ public class CustomerSupplierJobsTests
         Assert.Equal("Rampe 4", patched.GetProperty("note").GetString());
         Assert.True(deleted);
         Assert.Equal(0, await Get<long>(core, $"api/v1/CustomerShippingAddresses/count?customerId={customer}"));
+
+        // a shipping address of another company is neither changed nor deleted
+        Insert(core.Program, "ADRESSEN", ("AdrID", "00200000000311"), ("FirmaID", "002"));
+        Insert(core.Program, "KUNDENZUSATZADRESSEN", ("KzusAdrID", "00200000000312"), ("FirmaID", "002"), ("AdrID", "00200000000311"), ("KzusAdrTyp", 2));
+        Assert.False((await core.Client.PatchAsJsonAsync("api/v1/CustomerShippingAddresses", new { id = "00200000000312", note = "Rampe 5" })).IsSuccessStatusCode);
+        Assert.False((await core.Client.SendAsync(new HttpRequestMessage(HttpMethod.Delete, "api/v1/CustomerShippingAddresses") { Content = JsonContent.Create(new { id = "00200000000312" }) })).IsSuccessStatusCode);
     }
 
     [Fact]
@@ -121,6 +127,11 @@ public class CustomerSupplierJobsTests
         Assert.Equal("Werk 3", patched.GetProperty("description").GetString());
         Assert.True(deleted);
         Assert.Equal(0, await Get<long>(core, $"api/v1/SupplierShippingAddresses/count?supplierId={supplier}"));
+
+        // a shipping address of another company is not changed
+        Insert(core.Program, "ADRESSEN", ("AdrID", "00200000000311"), ("FirmaID", "002"));
+        Insert(core.Program, "LIEFERANTENZUSATZADRESSEN", ("LZusAdrID", "00200000000312"), ("FirmaID", "002"), ("AdrID", "00200000000311"), ("LzusAdrTyp", 2));
+        Assert.False((await core.Client.PatchAsJsonAsync("api/v1/SupplierShippingAddresses", new { id = "00200000000312", description = "Werk 4" })).IsSuccessStatusCode);
     }
 
     [Fact]

@@ -108,7 +108,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken) ??
+        KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken) ??
                                                      throw new InvalidOperationException("ShippingAddress not found");
 
         AdressenDb adresse = await _context.Adressen.FirstOrDefaultAsync(q => q.ID == kundenZusatzAdresse.AdrID, cancellationToken);
@@ -160,7 +160,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id,
+        KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId,
                                                                                                               cancellationToken) ??
                                                      throw new InvalidOperationException("ShippingAddress not found");
 
@@ -226,10 +226,11 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
     public async Task<bool> Handle(CustomerShippingAddressDeleteCommand request, CancellationToken cancellationToken)
     {
         Guard.Against.NullOrWhiteSpace(request.Id);
+        string companyId = _currentUserResolverService.GetCompanyID();
 
         try
         {
-            KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+            KundenZusatzAdressenDb kundenZusatzAdresse = await _context.KundenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
 
             _context.KundenZusatzAdressen.Remove(kundenZusatzAdresse);
 
@@ -292,7 +293,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        LieferantenZusatzAdressenDb lieferantenZusatzAdresse = await _context.LieferantenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id,
+        LieferantenZusatzAdressenDb lieferantenZusatzAdresse = await _context.LieferantenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId,
                                                                                                                         cancellationToken) ??
                                                                throw new InvalidOperationException("ShippingAddress not found");
 
@@ -324,7 +325,7 @@ public class ShippingAddressCommandHandler : IRequestHandler<CustomerShippingAdd
         Guard.Against.NullOrWhiteSpace(companyId);
         Guard.Against.NullOrWhiteSpace(request.Id);
 
-        LieferantenZusatzAdressenDb lieferantenZusatzAdresse = await _context.LieferantenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id,
+        LieferantenZusatzAdressenDb lieferantenZusatzAdresse = await _context.LieferantenZusatzAdressen.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId,
                                                                                                                         cancellationToken) ??
                                                                throw new InvalidOperationException("ShippingAddress not found");
 
