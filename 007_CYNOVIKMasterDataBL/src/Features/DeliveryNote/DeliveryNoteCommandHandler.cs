@@ -63,7 +63,7 @@ public class DeliveryNoteCommandHandler
         {
             // Matches by note ID or by document ID, so either one alone is enough; when both are
             // given and match different notes, the first row returned is used.
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id || q.DokID == request.DocumentId, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => (q.ID == request.Id || q.DokID == request.DocumentId) && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("Delivery note not found!");
@@ -145,7 +145,7 @@ public class DeliveryNoteCommandHandler
         try
         {
             // Same lookup rule as the patch: note ID or document ID.
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id || q.DokID == request.DocumentId, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => (q.ID == request.Id || q.DokID == request.DocumentId) && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("Delivery note not found!");
@@ -258,12 +258,14 @@ public class DeliveryNoteCommandHandler
     {
         Guard.Against.Null(request);
         Guard.Against.NullOrWhiteSpace(request.Id, "DeliveryNoteId");
+        var companyId = _CurrentUserResolverService.GetCompanyID()!;
+        Guard.Against.NullOrWhiteSpace(companyId);
 
         // No explicit transaction here; the single SaveChanges removes the note and its document
         // together.
         try
         {
-            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id, cancellationToken);
+            var vkLieferschein = await _Context.VKLieferscheine.FirstOrDefaultAsync(q => q.ID == request.Id && q.FirmaID == companyId, cancellationToken);
             if (vkLieferschein == null)
             {
                 throw new InvalidOperationException("DeliveryNote not found!");

@@ -23,7 +23,7 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
             Guard.Against.NullOrWhiteSpace(movementRequest.DeliveryNoteId);
             try
             {
-                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == movementRequest.DeliveryNoteId)
+                var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == movementRequest.DeliveryNoteId && q.FirmaID == companyId)
                                                    .Select(q => new
                                                                 {
                                                                     q.ID,
@@ -61,11 +61,12 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
         {
             //variable declaration section
             Guard.Against.NullOrWhiteSpace(movementRequest.Id, "Delivery note movement Id");
+            var companyId = _currentUserResolverService.GetCompanyID();
             var movementResponse = new DeliveryNoteMovementResponse { DeliveryNoteMovementId = "", Warning = ""};
 
             try
             {
-                var deliveryNoteMovementDb = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id).FirstOrDefaultAsync(cancellationToken);
+                var deliveryNoteMovementDb = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
 
                 if (deliveryNoteMovementDb == null)
                     throw new InvalidOperationException("Delivery note movement not found!");
@@ -133,9 +134,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.DeliveryNote
         public async Task<bool> Handle(DeliveryNoteMovementDeleteCommand movementRequest, CancellationToken cancellationToken)
         {
             Guard.Against.NullOrWhiteSpace(movementRequest.Id, "MovementId");
+            var companyId = _currentUserResolverService.GetCompanyID();
             try
             {
-                var item = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id).FirstOrDefaultAsync(cancellationToken);
+                var item = await _context.VKLieferscheineBewegungen.Where(q => q.ID == movementRequest.Id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken);
                 if (item == null)
                     throw new InvalidOperationException("Movement not found!");
                 var deliveryNote = await _context.VKLieferscheine.Where(q => q.ID == item.VKLfsID)
