@@ -27,15 +27,15 @@ public static class NoteHelper
             return "";
         }
 
-        public static async Task DeleteNote(MasterDataContext context, NoteType type, string id, CancellationToken cancellationToken)
+        public static async Task DeleteNote(MasterDataContext context, string companyId, NoteType type, string id, CancellationToken cancellationToken)
         {
             switch (type)
             {
                 case NoteType.Customer:
-                    await DeleteCustomernote(context, id, cancellationToken);
+                    await DeleteCustomernote(context, companyId, id, cancellationToken);
                     break;
                 case NoteType.CorrespondenceAddress:
-                    await DeleteCorrespondenceAddressNote(context, id, cancellationToken);
+                    await DeleteCorrespondenceAddressNote(context, companyId, id, cancellationToken);
                     break;
                 default: 
                     throw new NotImplementedException($"Type:{type} not implemented!");
@@ -267,17 +267,17 @@ public static class NoteHelper
             return noteDb.ID;
         }
         
-        private static async Task DeleteCustomernote(MasterDataContext context, string id,
+        private static async Task DeleteCustomernote(MasterDataContext context, string companyId, string id,
             CancellationToken cancellationToken)
         {
-            KundenNotizenDb? noteDb = await context.KundenNotizen.Where(q => q.ID == id).FirstOrDefaultAsync(cancellationToken)!; 
+            KundenNotizenDb? noteDb = await context.KundenNotizen.Where(q => q.ID == id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken)!; 
                                        
             context.KundenNotizen.Remove(noteDb);
         }
-        private static async Task DeleteCorrespondenceAddressNote(MasterDataContext context, string id,
+        private static async Task DeleteCorrespondenceAddressNote(MasterDataContext context, string companyId, string id,
             CancellationToken cancellationToken)
         {
-            KorrAdressenNotizenDb? noteDb = await context.KorrAdressenNotizen.Where(q => q.ID == id).FirstOrDefaultAsync(cancellationToken)!; 
+            KorrAdressenNotizenDb? noteDb = await context.KorrAdressenNotizen.Where(q => q.ID == id && q.FirmaID == companyId).FirstOrDefaultAsync(cancellationToken)!; 
                                        
             context.KorrAdressenNotizen.Remove(noteDb);
         }

@@ -4,7 +4,6 @@ using CYNOVIK.MasterData.BL.Common.Helpers;
 using CYNOVIK.MasterData.BL.Infrastructure.MasterData;
 using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using MediatR;
-using Microsoft.EntityFrameworkCore;
 
 namespace CYNOVIK.MasterData.BL.Features.Note;
 
@@ -75,14 +74,9 @@ public class NoteCommandHandler :
 		Guard.Against.Null(request, nameof(request));
 		Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-		// A note of another company is refused as if it did not exist.
-		if (request.Type == NoteType.Customer && await _Context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
-			|| request.Type == NoteType.CorrespondenceAddress && await _Context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
-			throw new InvalidOperationException("Note not found!");
-
 		try
 		{
-			await NoteHelper.DeleteNote(_Context, request.Type, request.Id, cancellationToken);
+			await NoteHelper.DeleteNote(_Context, companyId, request.Type, request.Id, cancellationToken);
 			await _Context.SaveChangesAsync(cancellationToken);
 			return true;
 		}

@@ -5,7 +5,6 @@ using CYNOVIK.MasterData.BL.Infrastructure.Packages;
 using CYNOVIK.MasterData.BL.Common.ValueObjects;
 using CYNOVIK.MasterData.BL.Common.Helpers;
 using MediatR;
-using Microsoft.EntityFrameworkCore;
 using NoteBaseCommandV1 = CYNOVIK.MasterData.BL.Features.V1.Note.NoteBaseCommand;
 
 namespace CYNOVIK.MasterData.BL.Features.V0.Note;
@@ -112,14 +111,9 @@ public class NoteCommandHandler : IRequestHandler<NotePostCommand, string>,
 
         Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-        // A note of another company is refused as if it did not exist.
-        if (request.Type == NoteType.Customer && await _context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
-            || request.Type == NoteType.CorrespondenceAddress && await _context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
-            throw new InvalidOperationException("Note not found!");
-
         try
         {
-            await NoteHelper.DeleteNote(_context, request.Type, request.Id, cancellationToken);
+            await NoteHelper.DeleteNote(_context, companyId, request.Type, request.Id, cancellationToken);
 
             await _context.SaveChangesAsync(cancellationToken);
 

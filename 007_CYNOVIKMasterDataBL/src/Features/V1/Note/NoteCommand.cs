@@ -168,15 +168,10 @@ namespace CYNOVIK.MasterData.BL.Features.V1.Note
             Guard.Against.Null(request, nameof(request));
             Guard.Against.NullOrWhiteSpace(request.Id, nameof(request.Id));
 
-            // A note of another company is refused as if it did not exist.
-            if (request.Type == NoteType.Customer && await _context.KundenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken)
-                || request.Type == NoteType.CorrespondenceAddress && await _context.KorrAdressenNotizen.AnyAsync(q => q.ID == request.Id && q.FirmaID != companyId, cancellationToken))
-                throw new InvalidOperationException("Note not found!");
-
             try
             {
                 // Type is passed to DeleteNote along with the Id.
-                await NoteHelper.DeleteNote(_context, request.Type, request.Id, cancellationToken);
+                await NoteHelper.DeleteNote(_context, companyId, request.Type, request.Id, cancellationToken);
 
                 await _context.SaveChangesAsync(cancellationToken);
 
