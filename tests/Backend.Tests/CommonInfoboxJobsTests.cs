@@ -207,6 +207,8 @@ public class CommonInfoboxJobsTests
 
         var definition = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/additionalFieldDefinitions?type=1")).EnumerateArray());
         var value = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/additionalFieldDefinitionValues?additionalfieldDefinitionId=00100000001001")).EnumerateArray());
+        var empty = await core.Client.PostAsJsonAsync("api/v1/Common/additionalFields", new { fkId = "00100000000501", additionalFields = new[] { new { definitionCode = "FARBE", value = (string?)null } } });
+        Assert.True(empty.IsSuccessStatusCode, await empty.Content.ReadAsStringAsync());
         var post = await core.Client.PostAsJsonAsync("api/v1/Common/additionalFields", new { fkId = "00100000000501", additionalFields = new[] { new { definitionCode = "FARBE", value = "Rot" } } });
         Assert.True(post.IsSuccessStatusCode, await post.Content.ReadAsStringAsync());
         var field = Assert.Single((await core.Client.GetFromJsonAsync<JsonElement>("api/v1/Common/additionalFields?type=1&fkIds=00100000000501")).EnumerateArray());

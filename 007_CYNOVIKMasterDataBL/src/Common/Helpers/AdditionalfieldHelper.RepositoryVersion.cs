@@ -228,19 +228,13 @@ public static partial class AdditionalfieldHelper
         }
 
         // Query: Wenn eine Firma zugeordnet ist, dann BLOB-/RTF-Zusatzfelder von AWV laden (gehoert zum Artikel)
-        var query = from buchdb in MWContext.Context.LgBuchungDbs
-            from artdb in MWContext.Context.ArtDbs.Where(e => e.Artikel!.Value == buchdb.ArtikelId)
-                .DefaultIfEmpty()
-            from bereichdb in MWContext.Context.BereichDbs.Where(e => artdb.BereichId!.Value == e.Bereich.Value)
-                .DefaultIfEmpty()
-            from zfdefdb in MWContext.Context.ZusatzFelderDefs.Where(e => e.PersonalBer == bereichdb.FirmaId)
-                .DefaultIfEmpty()
+        var query = from zfdefdb in MWContext.Context.ZusatzFelderDefs.Where(e => e.PersonalBer == firmaId)
             select new
             {
                 zfdefdb
             };
 
-        if (query.Any())
+        if (firmaId != null && query.Any())
         {
             foreach (var obj in query)
             {

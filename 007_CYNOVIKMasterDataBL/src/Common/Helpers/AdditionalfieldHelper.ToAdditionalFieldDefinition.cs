@@ -95,8 +95,7 @@ public static partial class AdditionalfieldHelper
             // throws and the outer catch wraps the error.
             result.Info = $"zusatzFelderDef:{zusatzFelderDef.ID}-{zusatzFelderDef.Kode?.Trim()}; value:{value}; type:{zusatzFelderDef.FeldTyp}";
 
-            // A null value with no existing row creates nothing. Further on, zusatzFeld is still
-            // null at the ZUSFELDID line, which throws.
+            // A null value with no existing row creates nothing, and the result keeps its empty Id.
             if (zusatzFeld is null)
             {
                 if (value is not null)
@@ -245,8 +244,8 @@ public static partial class AdditionalfieldHelper
                 }
             }
 
-            result.Info = $"ZUSFELDID:{zusatzFeld.ID}: {result.Info}";
-            result.Id   = zusatzFeld.ID;
+            result.Info = $"ZUSFELDID:{zusatzFeld?.ID}: {result.Info}";
+            result.Id   = zusatzFeld?.ID ?? "";
         }
         catch (Exception ex)
         {

@@ -55,8 +55,8 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Sales
         
         /// <summary>
         /// RegisterDb is referenced twice, through VKLfsRegID and MwStRegID, and both navigations
-        /// use the inverse name "VKLieferscheine". That works only if the matching configuration on
-        /// RegisterDb resolves them.
+        /// use the inverse name "VKLieferscheine". SalesContext does not apply [InverseProperty], and
+        /// VKLieferscheineDbConfiguration maps each link with its own foreign key.
         /// </summary>
         [InverseProperty("VKLieferscheine")]
         public virtual RegisterDb Register_MwStRegID { get; set; }
