@@ -164,6 +164,11 @@ public class CustomerSupplierJobsTests
 
         // form 770 data without the optional kinds of input tax, commission and contribution
         await Post(core, "api/v1/Suppliers", new { description = "Huber KG", mod770CollaborationType = 1, mod770Lastname = "Huber" });
+
+        // a requested number is kept as it is; a range whose highest number is its upper bound has no next number
+        var numbered = await Post(core, "api/v1/Suppliers", new { description = "Egger OHG", number = 200 });
+        Assert.Equal(200, (await Get<JsonElement>(core, $"api/v1/Suppliers/id/{numbered}")).GetProperty("number").GetInt64());
+        Assert.False((await core.Client.PostAsJsonAsync("api/v1/Suppliers", new { description = "Pichler KG", numberMin = 100, numberMax = 200 })).IsSuccessStatusCode);
     }
 
     [Fact]

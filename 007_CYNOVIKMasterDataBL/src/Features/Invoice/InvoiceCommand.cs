@@ -199,7 +199,10 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
 
                     valLfsBew.Beschreibung = movement.Description;
 
-                    valLfsBew.Vpe = request.Agent;
+                    if (!string.IsNullOrEmpty(request.Agent))
+                    {
+                        valLfsBew.VertrID = request.Agent;
+                    }
 
                     if (movement.Note != null)
                     {
@@ -220,7 +223,10 @@ namespace CYNOVIK.MasterData.BL.Features.Invoice
                     {
                         valLfsBew.Menge = movement.Quantity;
                     }
-                    valLfsBew.Vpe = unitId;
+                    if (unitId != null)
+                    {
+                        valLfsBew.Vpe = unitId;
+                    }
 
                     if (movement.Price != null)
                     {

@@ -80,6 +80,19 @@ namespace CYNOVIK.MasterData.BL.Features.Login
                 }
                 throw new InvalidOperationException("incorrect password");
             }
+            if (ben.PasswortFehlerAnzahl > 0)
+            {
+                // A successful login clears the failure counter, so only failures in a row block
+                // the user.
+                BenutzerDb? bendb = await _ContextWritable
+                    .Benutzer
+                    .Where(q => q.ID == ben.ID).FirstOrDefaultAsync(cancellationToken);
+                if(bendb != null) 
+                {
+                    bendb.PasswortFehlerAnzahl = 0;
+                    await _ContextWritable.SaveChangesAsync(cancellationToken);
+                }
+            }
 
             List<string> firmaIds = new List<string>();
             // prüfe ob in der appsettings ein feste firmaId hinerlegt worden ist

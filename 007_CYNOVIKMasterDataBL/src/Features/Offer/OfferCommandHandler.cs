@@ -442,8 +442,8 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                     await Task.Run(() =>
                     {
                         _ = _MasterDataContext.DocRelease(request.Id, currentAngebot.AGDatum ?? DateTime.Now, request.CurrentUser.UserName);
-                        _ = _PackBerechnungen.Berechnen_SummePreisstatistik(dokumentId, "AG", request.CurrentUser.UserName, 0);
-                        _ = _PackBerechnungen.AKAufschlagBerechnung("AG", dokumentId, request.CompanyId, request.CurrentUser.UserName, 3, new BerechnungsDaten());
+                        _ = _PackBerechnungen.Berechnen_SummePreisstatistik(request.Id, "AG", request.CurrentUser.UserName, 0);
+                        _ = _PackBerechnungen.AKAufschlagBerechnung("AG", request.Id, request.CompanyId, request.CurrentUser.UserName, 3, new BerechnungsDaten());
 
 
                         foreach (var bew in betragskontrolle)
@@ -457,8 +457,8 @@ namespace CYNOVIK.MasterData.BL.Features.Offer
                             }
                         }
 
-                        _ = _PackBerechnungen.AKAufschlagBerechnung("AG", dokumentId, request.CompanyId, request.CurrentUser.UserName, 3, new BerechnungsDaten());
-                        _ = _PackBerechnungen.Berechnen_SummePreisstatistik(dokumentId, "AG", request.CurrentUser.UserName, 0);
+                        _ = _PackBerechnungen.AKAufschlagBerechnung("AG", request.Id, request.CompanyId, request.CurrentUser.UserName, 3, new BerechnungsDaten());
+                        _ = _PackBerechnungen.Berechnen_SummePreisstatistik(request.Id, "AG", request.CurrentUser.UserName, 0);
                     });
 
 

@@ -474,19 +474,24 @@ namespace CYNOVIK.MasterData.BL.Features.Supplier
 
                     // When the own number range is active, a range that has no suppliers yet
                     // starts at its lower bound. The caller gets minNummer + 1, for example 12001.
-                    if (nummer < minNummer)
+                    // An explicitly requested number is kept.
+                    if (numberToUse == 0 && nummer < minNummer)
                         nummer = minNummer;
                 }
             }
 
-            // nummer is the highest number already in use, or the padded lower bound. It is
-            // checked before adding one, so the last number handed out can be maxNummer + 1.
+            // Without a requested number, the next free number after the highest one found (or
+            // after the padded lower bound) is used; a requested number is used as it is, so a
+            // request for 500 produces 500.
+            if (numberToUse == 0)
+                nummer++;
+
+            // The number to use is checked against the upper bound, so no number past maxNummer is
+            // handed out.
             if (maxNummer > 0 && nummer > maxNummer)
                 throw new InvalidOperationException($"Suppliernumber {nummer} is greater then max number {maxNummer}");
 
-            // Returns the next free number after the highest one found. An explicitly requested
-            // number comes back incremented too: a request for 500 produces 501.
-            return nummer + 1;
+            return nummer;
         }
 
         /// <summary>
