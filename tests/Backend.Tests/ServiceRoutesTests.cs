@@ -219,6 +219,18 @@ public class ServiceRoutesTests
 
         Assert.Equal(new object?[] { "00100000000951", "2025-03-05 00:00:00", 60.0, "00100000000999" },
             Single(rx, "SELECT MitArbID, MitArbZeitDatum, MitArbZeitDauer, MitArbZeitVgID FROM MITARBEITERZEITEN WHERE MitArbZeitID = $1", await Id(response)));
+
+        // an employee time with a start and end and an order keeps its order
+        using var scope = rx.Program.Services.CreateScope();
+        scope.ServiceProvider.GetRequiredService<Microsoft.AspNetCore.Http.IHttpContextAccessor>().HttpContext = new Microsoft.AspNetCore.Http.DefaultHttpContext
+        {
+            User = new System.Security.Claims.ClaimsPrincipal(new System.Security.Claims.ClaimsIdentity([new System.Security.Claims.Claim("firmaId", "001"), new System.Security.Claims.Claim("userId", "00100000000001")])),
+        };
+        var withOrder = await scope.ServiceProvider.GetRequiredService<MediatR.IMediator>().Send(new CYNOVIK.MasterData.BL.Features.V0.Employee.Time.EmployeeTimePostCommand
+        {
+            EmployeeId = "00100000000951", Date = new DateTime(2025, 3, 5), From = 10, Until = 11, OrderId = "00100000000995",
+        });
+        Assert.Equal("00100000000995", Single(rx, "SELECT AufID FROM MITARBEITERZEITEN WHERE MitArbZeitID = $1", withOrder)[0]);
     }
 
     /// <summary>

@@ -74,11 +74,16 @@ public class CallCommandHandler : IRequestHandler<CallPostCommand, CallResponse>
             // company and the "ANRUF" definition.
             await _MasterDataContextReadOnly.AddAsync(seriennummer, cancellationToken);
             await _MasterDataContextReadOnly.SaveChangesAsync(cancellationToken);
-            // Reads back the most recent serial number by Datum for the same company and
-            // definition and takes its ID as the call number.
+            // Reads back the serial number row added above (its ID was set on add) for the same
+            // company and definition and takes its ID as the call number.
             var nummer = await _MasterDataContextReadOnly.Seriennummern.Where(q =>
+                    q.ID == seriennummer.ID &&
                     q.FirmaID == seriennummer.FirmaID &&
                     q.SeriennummerDefinitionID == seriennummer.SeriennummerDefinitionID).AsNoTracking().OrderByDescending(x => x.Datum).FirstOrDefaultAsync();
+            if (nummer == null)
+            {
+                throw new BaseExceptionHandling(application: string.Empty, user: string.Empty, device: null, version: string.Empty, source: string.Empty, target: string.Empty, hint: "Error in Call: serial number not found", stackTrace: null, parameters: null, innerMessage: null, innerStackTrace: null, innerSource: null);
+            }
             // New calls get the company id as their classification group.
             call.ClassificationGroupId = request.CompanyId;
             call.Number = nummer.ID;
@@ -105,9 +110,13 @@ public class CallCommandHandler : IRequestHandler<CallPostCommand, CallResponse>
         }
         else
         {
-            // The existing call is loaded and overwritten with the request values; FirstOrDefault
-            // returns null when no call has this Id.
+            // The existing call is loaded and overwritten with the request values; a missing call
+            // stops the post as it stops a patch.
             call = await _Context.Calls.FirstOrDefaultAsync(x => x.Id == request.Id, cancellationToken: cancellationToken);
+            if (call == null)
+            {
+                throw new BaseExceptionHandling(application: string.Empty, user: string.Empty, device: null, version: string.Empty, source: string.Empty, target: string.Empty, hint: "Error in Call Checkdata: Call does not exit", stackTrace: null, parameters: null, innerMessage: null, innerStackTrace: null, innerSource: null);
+            }
             request.Adapt(call);
             _Context.Calls.Update(call);
         }

@@ -107,9 +107,14 @@ public partial class StockaccountingCommandHandler :
             })
             .FirstOrDefaultAsync(cancellationToken);
 
+        // A depot and position id that match no stock position stop the booking.
+        if (stockPositionTarget == null)
+        {
+            throw new Exception(userLanguage["StockaccountingCommandHandler.StellplatzNichtGefunden"]);
+        }
+
         // Positions of type 200 take their stock from pack1114.LieferDepotBestimmen; every other
-        // type uses the target depot as the stock. FirstOrDefaultAsync yields null when no
-        // position matches depot and id, and reading Type on null throws.
+        // type uses the target depot as the stock.
         var stockId = stockPositionTarget.Type == 200
             ? pack1114.LieferDepotBestimmen(companyId, depositTargetId, stockPositionTarget.State, BlApps.Auftrag, userId)
             : depositTargetId;
@@ -287,16 +292,16 @@ public partial class StockaccountingCommandHandler :
            .ConfigureAwait(false);
         }
 
-        // Replaces the ID of the first prepared booking with the given value and clears its
-        // reference. First throws when no booking was prepared.
+        // Stores the given value as the reference of the first prepared booking, loaded from the
+        // context that is saved (its ID is the key and stays). First throws when no booking was
+        // prepared.
         if (request.InventarisiertBei != null)// Wenn Inventarisiert bei ausgefüllt ist anpassen
         {
-            var stockaccountingMovement = await contextReadOnly.LagerBewegungen
+            var stockaccountingMovement = await context.LagerBewegungen
                 .Where(q => q.ID == stockAccountingIds.First())
                 .FirstAsync(cancellationToken);
 
-            stockaccountingMovement.ID = request.InventarisiertBei;
-            stockaccountingMovement.BezugsID = "";
+            stockaccountingMovement.BezugsID = request.InventarisiertBei;
 
             await context.SaveChangesAsync(cancellationToken);
         }

@@ -180,6 +180,11 @@ public class EmployeeTimeCommandHandler: IRequestHandler<EmployeeTimePostCommand
                 {
                     mitarbeiterZeitenDb.ProdID = request.ProductionId;
                 }
+
+                if (!string.IsNullOrWhiteSpace(request.OrderId))
+                {
+                    mitarbeiterZeitenDb.AufID = request.OrderId;
+                }
             }
 
 
