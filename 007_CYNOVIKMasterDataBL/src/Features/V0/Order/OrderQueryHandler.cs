@@ -37,16 +37,8 @@ public partial class OrderQueryHandler : IRequestHandler<OrderQuery, List<OrderD
                                        select new OrderDto()
                                        {
 
-                                           Id = q.Id,
-                                           // Each link is filled with its id alone; the lookups
-                                           // below replace these stubs with full records.
-                                           Documentstate = q.Documentstate == null ? null : new Features.V0.Documentstate.DocumentstateDto() { Id = q.Documentstate.Id },
-                                           Currency = q.Currency == null ? null : new Features.V0.Currency.CurrencyDto() { Id = q.Currency.Id },
-                                           Agent = q.Agent == null ? null : new Features.V0.Agent.AgentDto() { Id = q.Agent.Id },
-                                           PaymentType = q.PaymentType == null ? null : new Features.V0.PaymentType.PaymentTypeDto() { Id = q.PaymentType.Id },
-                                           ResponsiblePerson = q.ResponsiblePerson == null ? null : new Features.V0.Employee.EmployeeDto() { Id = q.ResponsiblePerson.Id },
-                                           Customer = q.Customer == null ? null : new OrderCustomerDto() { Id = q.Customer.Id },
-                                           Shippingaddress = q.Shippingaddress == null ? null : new OrderShippingAddressDto() { Id = q.Shippingaddress.Id }
+                                           Id = q.Id
+
 
                                        }).ToListAsync();
 

@@ -292,16 +292,16 @@ public partial class StockaccountingCommandHandler :
            .ConfigureAwait(false);
         }
 
-        // Stores the given value as the reference of the first prepared booking, loaded from the
-        // context that is saved (its ID is the key and stays). First throws when no booking was
-        // prepared.
+        // Replaces the ID of the first prepared booking with the given value and clears its
+        // reference. First throws when no booking was prepared.
         if (request.InventarisiertBei != null)// Wenn Inventarisiert bei ausgefüllt ist anpassen
         {
-            var stockaccountingMovement = await context.LagerBewegungen
+            var stockaccountingMovement = await contextReadOnly.LagerBewegungen
                 .Where(q => q.ID == stockAccountingIds.First())
                 .FirstAsync(cancellationToken);
 
-            stockaccountingMovement.BezugsID = request.InventarisiertBei;
+            stockaccountingMovement.ID = request.InventarisiertBei;
+            stockaccountingMovement.BezugsID = "";
 
             await context.SaveChangesAsync(cancellationToken);
         }
