@@ -107,9 +107,14 @@ public partial class StockaccountingCommandHandler :
             })
             .FirstOrDefaultAsync(cancellationToken);
 
+        // A depot and position id that match no stock position stop the booking.
+        if (stockPositionTarget == null)
+        {
+            throw new Exception(userLanguage["StockaccountingCommandHandler.StellplatzNichtGefunden"]);
+        }
+
         // Positions of type 200 take their stock from pack1114.LieferDepotBestimmen; every other
-        // type uses the target depot as the stock. FirstOrDefaultAsync yields null when no
-        // position matches depot and id, and reading Type on null throws.
+        // type uses the target depot as the stock.
         var stockId = stockPositionTarget.Type == 200
             ? pack1114.LieferDepotBestimmen(companyId, depositTargetId, stockPositionTarget.State, BlApps.Auftrag, userId)
             : depositTargetId;
