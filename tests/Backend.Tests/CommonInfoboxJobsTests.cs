@@ -308,9 +308,14 @@ public class CommonInfoboxJobsTests
             ("JahrDatumBeginn", "2024-01-01 00:00:00"), ("JahrDatumEnde", "2024-12-31 00:00:00"));
         var post = await core.Client.PostAsJsonAsync("api/v1/SalesOpportunities", new { register = new { code = "VC" }, creationDate = "2024-05-02", descriptionDe = "Erste" });
         var id = (await post.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("id").GetString();
+        Insert(core.Program, "KLASSIFIZIERUNGSDEF", ("KlaDefID", "00100000000903"), ("FirmaID", "001"), ("KlaDefKode", "AW"), ("KlaDefTyp", 62), ("KlaDefAbschlusswahrsch", 1));
+        Insert(core.Program, "KLASSIFIZIERUNGEN", ("KlaID", "00100000000913"), ("FirmaID", "001"), ("KlaDefID", "00100000000903"), ("KlaKode1", "HOCH"));
+        Insert(core.Program, "SPRACHEN", ("SprID", "DE "), ("FirmaID", "001"), ("SprReihenfolge", "1"));
 
-        var patch = await core.Client.PatchAsJsonAsync("api/v1/SalesOpportunities", new { id, descriptionDe = "Geändert", volume = 1200.5 });
+        var patch = await core.Client.PatchAsJsonAsync("api/v1/SalesOpportunities", new { id, descriptionDe = "Geändert", volume = 1200.5, balancingProbability = new { code = "hoch" } });
         Assert.True(patch.IsSuccessStatusCode, await patch.Content.ReadAsStringAsync());
+        // the closing probability code is matched regardless of case
+        Assert.Equal("00100000000913", Assert.Single(Rows(core.Program, "SELECT KlaID FROM VKCHANCENKLASSIFIZIERUNGEN")).Single());
         var count = await core.Client.GetFromJsonAsync<long>("api/v1/SalesOpportunities/count");
         var list = await core.Client.GetFromJsonAsync<JsonElement>("api/v1/SalesOpportunities/list");
         var all = await core.Client.GetFromJsonAsync<JsonElement>("api/v1/SalesOpportunities");

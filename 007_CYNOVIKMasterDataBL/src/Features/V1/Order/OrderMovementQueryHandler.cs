@@ -196,13 +196,14 @@ public class OrderMovementQueryHandler(
             }
 
             string vatId = order.data?.VATID ?? string.Empty;
-            // VATID maps "1" to 19%, "2" to 7%, and "3", unknown or missing to 0%. Because of
-            // this, a missing article VATID still passes the TaxNumber 3 filter.
+            // VATID maps "1" to 19%, "2" to 7%, "4" to 30%, and "3", unknown or missing to 0%.
+            // Because of this, a missing article VATID still passes the TaxNumber 3 filter.
             decimal taxPercent = vatId switch
             {
                 "1" => 0.19m,
                 "2" => 0.07m,
                 "3" => 0m,
+                "4" => 0.3m,
                 _ => 0m
             };
 

@@ -262,9 +262,9 @@ namespace CYNOVIK.MasterData.BL.Features.V1.SalesOpportunities
 
                 if (string.IsNullOrWhiteSpace(classificationLevelId) && !string.IsNullOrWhiteSpace(request.BalancingProbability.Code))
                 {
-                    // The stored total code is upper-cased but the request code is compared as
-                    // given, so only an upper-case code from the caller can match.
-                    classificationLevelId = await _viewContext.ViewKlassifizierungen.Where(q => q.Kladefid == balancingProbabilityClassificiationDefinitionId && q.Klakodegesamt.ToUpper() == request.BalancingProbability.Code).Select(q => q.Klaid).FirstOrDefaultAsync(cancellationToken);
+                    // Both the stored total code and the request code are upper-cased, so the
+                    // code matches regardless of case.
+                    classificationLevelId = await _viewContext.ViewKlassifizierungen.Where(q => q.Kladefid == balancingProbabilityClassificiationDefinitionId && q.Klakodegesamt.ToUpper() == request.BalancingProbability.Code.ToUpper()).Select(q => q.Klaid).FirstOrDefaultAsync(cancellationToken);
                 }
 
                 // An unresolved level removes the existing closing-probability classification
