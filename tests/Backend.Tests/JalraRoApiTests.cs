@@ -1,9 +1,11 @@
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using JalraRo.Api.Claims;
+using JalraRo.Api.Logging;
 using JalraRo.Api.Security;
 using JalraRo.Api.Security.Models;
 using JalraRo.Api.Security.Services;
+using JalraRo.Api.Swagger;
 using JalraRo.Core.Base.Common;
 using JalraRo.Core.BL.EntityFrameworkCore.Interfaces;
 using Microsoft.AspNetCore.Builder;
@@ -12,6 +14,8 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Serilog.Events;
 
 namespace Backend.Tests;
 
@@ -37,11 +41,17 @@ public class JalraRoApiTests
         builder.Services.AddControllers().AddApplicationPart(typeof(AuthenticateExtendedApiKeyController).Assembly);
         builder.Services.AddIMExtendedApiKeySecurity<ExtendedApiKeyLoginService>(builder.Configuration);
         builder.Services.AddUserResolver<TokenCurrentUserResolverService>();
+        builder.Services.AddEndpointsApiExplorer();
+        builder.Services.AddIMOpenApis(isSecurity: false, entryPoint: null!);
+        Environment.SetEnvironmentVariable("ASPNETCORE_ENVIRONMENT", "Development"); // no Loki, as ProgramsFactory
+        builder.Host.ConfigureLogging(options => options.DefaultLogging(console => console.RestrictedToMinimumLevel(LogEventLevel.Warning)));
 
         await using var app = builder.Build();
         app.UseRouting();
         app.UseIMSecurity();
         app.MapControllers();
+        app.UseSwagger();
+        app.MapGet("/test/{id:int}", (int id) => id); // listed before the login routes, not a document path key
         app.MapGet("/test/currentUser", (ICurrentUserResolverService user) => new[]
         {
             user.GetCompanyID(), user.GetUserID(), user.GetUserLanguage().ToString(),
@@ -60,5 +70,18 @@ public class JalraRoApiTests
         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
         var read = await client.GetFromJsonAsync<string[]>("/test/currentUser");
         Assert.Equal(new[] { "01", "USER0000001", nameof(UserLanguage.Italian), "0", "", "LIC-0001" }, read);
+
+        // without security the login routes leave the document, also after a route with a constraint
+        Assert.DoesNotContain("/api/authenticate/login", await client.GetStringAsync("/swagger/v1/swagger.json"));
+        // the console takes the level asked for: Warning, not Information
+        var console = Console.Out;
+        using var written = new StringWriter();
+        Console.SetOut(written);
+        var logger = app.Services.GetRequiredService<ILogger<JalraRoApiTests>>();
+        logger.LogInformation("console-info-line");
+        logger.LogWarning("console-warning-line");
+        Console.SetOut(console);
+        Assert.Contains("console-warning-line", written.ToString());
+        Assert.DoesNotContain("console-info-line", written.ToString());
     }
 }

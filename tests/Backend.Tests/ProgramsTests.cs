@@ -102,5 +102,10 @@ public class ProgramsTests
         Assert.Equal("License inactive", (await withLicence.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("Message").GetString());
         // the HTTP metrics list the refusals with their status code
         Assert.Contains("http_requests_received_total{code=\"401\",method=\"POST\"", await client.GetStringAsync("metrics"));
+        // the endpoint metrics name the route template, not the record id of the path
+        client.DefaultRequestHeaders.Authorization = new("Bearer", new JwtSecurityTokenHandler().WriteToken(JalraRo.Api.Security.SecurityUtils.GetToken(
+            [new("name", "ANNA"), new("firmaId", "001"), new("code", "001"), new("userId", "00100000000001"), new("language", "de"), new("accessLevel", "0"), new("userGroup", "")])));
+        (await client.GetAsync("api/v1/offers/id/1")).EnsureSuccessStatusCode();
+        Assert.Contains("endpoint_request_counter{method=\"GET\",action=\"offers_get\",path=\"/api/v1/Offers/id/{id}\"}", await client.GetStringAsync("metrics"));
     }
 }

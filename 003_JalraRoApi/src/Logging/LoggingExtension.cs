@@ -57,7 +57,9 @@ namespace JalraRo.Api.Logging
 
         public LoggerOptions LogToConsole(Action<ConsoleLogOptions> options)
         {
-            LoggerConfig = LoggerConfig.WriteTo.Console();
+            var consoleOptions = new ConsoleLogOptions();
+            options?.Invoke(consoleOptions);
+            LoggerConfig = LoggerConfig.WriteTo.Console(restrictedToMinimumLevel: consoleOptions.MinimumLevel);
             return this;
         }
 
@@ -73,9 +75,10 @@ namespace JalraRo.Api.Logging
             {
                 // Each name listed here is sent to Loki as an index label when the event carries
                 // that property. Keys from Loki.Properties are added below, so they become labels
-                // as well.
+                // as well. Bodies and request or connection ids are no labels: each value would
+                // make a stream of its own and put the body into the index.
                 var propertiesAsLabels = new List<string> {"level", Application, Source, "RequestPath", "Method"};
-                propertiesAsLabels.AddRange(new List<string> {"RequestBody", "ResponseBody", "Body","RequestMethod", "StatusCode", "RequestId", "ConnectionId","EventId","contextType","provider"});
+                propertiesAsLabels.AddRange(new List<string> {"RequestMethod", "StatusCode", "EventId","contextType","provider"});
                 foreach(var property in Loki.Properties)
                 {
                     // Custom properties enrich every sink of this logger, not only Loki.
@@ -164,9 +167,9 @@ namespace JalraRo.Api.Logging
             var applicationName = application ?? System.Reflection.Assembly.GetCallingAssembly().GetName().Name;
             var options = new DefaultLogOptions();
             config?.Invoke(options);
-            LogToConsole(options =>
+            LogToConsole(consoleOptions =>
             {
-                options.RestrictedToMinimumLevel(LogEventLevel.Information);
+                consoleOptions.RestrictedToMinimumLevel(options.MinimumLevel);
             });
              
             LogToFile(options =>

@@ -2,9 +2,11 @@ using System.Diagnostics;
 using System.Collections.Concurrent;
 using System.Text;
 using JalraRo.Api.Monitoring;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc.ApiExplorer;
 using Microsoft.AspNetCore.Mvc.Controllers;
 using Microsoft.AspNetCore.Mvc.Filters;
+using Microsoft.AspNetCore.Routing;
 using Prometheus;
 using Serilog;
 
@@ -12,7 +14,7 @@ namespace JalraRo.Api.Monitoring;
 
 /// <summary>
 /// Records a request count and the last duration for each endpoint, labelled by HTTP method,
-/// controller_action and request path.
+/// controller_action and route template (for example "/api/v1/Offers/id/{id}").
 /// </summary>
 public class ActionFilter : IActionFilter
 {
@@ -83,7 +85,10 @@ public class ActionFilter : IActionFilter
             // The cast throws for non-controller descriptors; the catch below absorbs that and
             // records nothing.
             var action = GetActionName((ControllerActionDescriptor)context.ActionDescriptor);
-            var path = context.HttpContext.Request.Path;
+            // The route template, not the request path, so record ids in a path add no series.
+            var path = context.HttpContext.GetEndpoint() is RouteEndpoint endpoint
+                ? "/" + endpoint.RoutePattern.RawText?.TrimStart('/')
+                : context.HttpContext.Request.Path.Value;
 
             if (method != null && action != null)
             {

@@ -73,9 +73,11 @@ namespace JalraRo.Api.Swagger
     {
         public void Apply(OpenApiDocument swaggerDoc, DocumentFilterContext context)
         {
-            try
+            // The try is per description, so a description without an HTTP verb or a route that
+            // is not a document path key only skips that entry.
+            foreach (var apiDescription in context.ApiDescriptions)
             {
-                foreach (var apiDescription in context.ApiDescriptions)
+                try
                 {
                     var route = "/" + apiDescription.RelativePath.TrimEnd('/');
                     // Enum.Parse on the HTTP verb, e.g. "POST" to OperationType.Post, ignoring
@@ -92,15 +94,14 @@ namespace JalraRo.Api.Swagger
                         swaggerDoc.Components.Schemas.Remove("AppLoginRequest");
                     }
 
-                    // Any route missing from the document throws and the single try stops all
-                    // further removal.
+                    // A route missing from the document throws here and the catch skips it.
                     if (!swaggerDoc.Paths[route].Operations.Any())
                     {
                         swaggerDoc.Paths.Remove(route);
                     }
                 }
+                catch (Exception e) { }
             }
-            catch (Exception e) { }
         }
 
     }

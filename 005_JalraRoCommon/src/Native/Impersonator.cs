@@ -36,12 +36,12 @@ namespace JalraRo.Common.Native
             }
         }
 
-        public static void RunImpersonated<T>(string userName, string domainName, string password, LogonType logonType, LogonProvider logonProvider, Func<T> func)
+        public static T RunImpersonated<T>(string userName, string domainName, string password, LogonType logonType, LogonProvider logonProvider, Func<T> func)
         {
             if (Win32NativeMethods.LogonUser(userName, domainName, password, (int)logonType,
                  (int)logonProvider, out SafeAccessTokenHandle safeAccessTokenHandle) != 0)
             {
-                WindowsIdentity.RunImpersonated(safeAccessTokenHandle, func);
+                return WindowsIdentity.RunImpersonated(safeAccessTokenHandle, func);
             }
             else
             {

@@ -29,7 +29,7 @@ namespace JalraRo.Exchange.Tasks
         protected static PropertySet FirstClassPropertySet { get; private set; }
         protected static PropertySet ExtendedPropertySet { get; private set; }
         protected static Dictionary<string, FolderId> DictWellKnownFolders { get; private set; }
-        protected static Dictionary<string, FolderId> DictFolderNames { get; private set; }
+        protected static Dictionary<(string emailAddress, string folderName), FolderId> DictFolderNames { get; private set; }
         private IUserData UserData { get; set; }
         private bool RadixItems { get; set; }
 
@@ -42,7 +42,7 @@ namespace JalraRo.Exchange.Tasks
             retryServiceRequestExceptionPolicy = Policy.Handle<ServiceRequestException>().WaitAndRetryAsync(2, retryAttempt => TimeSpan.FromMilliseconds(100), (ex, timespan) => logger.Error(ex, "Retry"));
             logger = LogManager.GetCurrentClassLogger();
             DictWellKnownFolders = new Dictionary<string, FolderId>();
-            DictFolderNames = new Dictionary<string, FolderId>();
+            DictFolderNames = new Dictionary<(string emailAddress, string folderName), FolderId>();
             //RadixItem
             RadixPrjChkDetID = new ExtendedPropertyDefinition(DefaultExtendedPropertySet.PublicStrings, "RadixPrjChkDetID", MapiPropertyType.String); //PidNameRadixPrjChkDetID
 
@@ -380,9 +380,9 @@ namespace JalraRo.Exchange.Tasks
             }
             else if(!string.IsNullOrWhiteSpace(folderName))
             {
-                // The cache is keyed by email address only. The first folder resolved for a
-                // mailbox is reused, whatever folderName is passed later.
-                if (!DictFolderNames.TryGetValue(emailAddress, out result))
+                // The cache is keyed by email address and folder name, so each folder of a mailbox
+                // is resolved once.
+                if (!DictFolderNames.TryGetValue((emailAddress, folderName), out result))
                 {
                     Mailbox mailbox = EwsService.GetMailbox(UserData, emailAddress);
 
@@ -414,7 +414,7 @@ namespace JalraRo.Exchange.Tasks
                         default:
                             throw new FolderNotFoundException(mailbox.Address, folderName);
                     }
-                    DictFolderNames.Add(emailAddress, result);
+                    DictFolderNames.Add((emailAddress, folderName), result);
                 }
             }
             else                
