@@ -37,12 +37,12 @@ namespace JalraRo.Api.Logging
         }
 
         /// <summary>
-        /// Replaces the global Log.Logger, so it must run after all LogTo calls. Sinks added later
-        /// are not part of the built logger.
+        /// Replaces the global Log.Logger and returns it, so it must run after all LogTo calls.
+        /// Sinks added later are not part of the built logger.
         /// </summary>
-        internal void Build()
+        internal ILogger Build()
         {
-            Log.Logger = LoggerConfig.CreateBootstrapLogger();  
+            return Log.Logger = LoggerConfig.CreateBootstrapLogger();  
         }
         
         /// <summary>
@@ -199,10 +199,10 @@ namespace JalraRo.Api.Logging
                 options.DefaultLogging();
             }
             config?.Invoke(options);
-            options.Build();
-            // Hands the already-built global logger to the host, so later Serilog configuration on
-            // the host is not needed.
-            builder.UseSerilog(Log.Logger);
+            // Hands the logger just built to the host, not Log.Logger read again, which a host
+            // built at the same time may have replaced. Later Serilog configuration on the host is
+            // not needed.
+            builder.UseSerilog(options.Build());
             return builder;
         }
         
