@@ -210,14 +210,14 @@ namespace CYNOVIK.MasterData.BL.Infrastructure.Packages
         public async Task<decimal?> GettempsnbestandAsync(DbContext context, string p_Snid, string? p_Tmpsnsumkode, string? p_Depotid)
         {
             OracleParameter nBestand;
-            // The serial id is fixed-width Char while the sum code and depot id go as VarChar2.
+            // The serial id is fixed-width Char while the sum code and depot id go as Varchar2.
             // Both of those are nullable here, so the package has to cope with a missing sum code
             // or depot.
             await PackageCall("Gettempsnbestand", context)
                 .AddReturnParam(OracleDbType.Number, out nBestand)
                 .AddInParam("p_Snid", OracleDbType.Char, 14, p_Snid)
-                .AddInParam("p_Tmpsnsumkode", OracleDbType.VarChar2, p_Tmpsnsumkode)
-                .AddInParam("p_Depotid", OracleDbType.VarChar2, p_Depotid)
+                .AddInParam("p_Tmpsnsumkode", OracleDbType.Varchar2, p_Tmpsnsumkode)
+                .AddInParam("p_Depotid", OracleDbType.Varchar2, p_Depotid)
                 .ExecuteAsync();
             // The temporary stock is likewise nullable, so no value is not the same as zero stock.
             return nBestand.AsNullableDecimal();
