@@ -142,7 +142,7 @@ select new Features.V0.Documentstate.DocumentstateDto()
 
                                 Id = q.Id,
 
-                                Name = q.Name
+                                Description = q.Name
                             }
                             }).ToDictionaryAsync(q => q.ID, q => q.data);
 
@@ -157,10 +157,10 @@ select new Features.V0.Documentstate.DocumentstateDto()
 
                                     Id = q.Id
                                      ,
-                                    Bezeichnung = q.Bezeichnung,
-                                    Strasse = q.Strasse,
-                                    Plz = q.Plz,
-                                    Ort = q.Ort
+                                    Description = q.Bezeichnung,
+                                    Street = q.Strasse,
+                                    PostalCode = q.Plz,
+                                    Town = q.Ort
                                 }
                                 }).ToDictionaryAsync(q => q.ID, q => q.data);
 
