@@ -12,7 +12,7 @@ namespace CYNOVIK.MasterData.BL.Features.Stockposition
     /// Query for stock quantities per location of the current user's company. Empty or whitespace
     /// filter strings are ignored and do not narrow the result.
     /// </summary>
-    public class StockpositionQuantityQuery : IRequest<List<StockpositionQuantityDto>>
+    public partial class StockpositionQuantityQuery : IRequest<List<StockpositionQuantityDto>>
     {
         public string ArticleId { get; set; }
 

@@ -20,11 +20,7 @@ namespace CYNOVIK.MasterData.BL.Features.Stockposition
     /// <summary>
     /// All filters are nullable, so any of them can be left out of a request.
     /// </summary>
-    public class StockpositionQuantityQuery : IRequest<List<StockpositionQuantityDto>>
+    public partial class StockpositionQuantityQuery : IRequest<List<StockpositionQuantityDto>>
     {
-        public string? ArticleId { get; set; }
-        public string? DepositId { get; set; }
-        public string? StockpositionId { get; set; }
-        public bool? ForKanban { get; set; }
     }
 }
