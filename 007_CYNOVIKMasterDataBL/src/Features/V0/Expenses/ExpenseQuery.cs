@@ -61,7 +61,7 @@ public class ExpenseQueryHandler : IRequestHandler<ExpenseQuery, ExpenseDto>
             {
                 Id = q.ID,
                 Description = q.Beschreibung,
-                Price = string.Format("{0:0.00} {1}", q.BetragOW, q.Waehrungen.GetCurrency()),
+                Price = string.Format("{0:0.00} {1}", q.BetragOW, ExpensesHelper.GetCurrency(q.Waehrungen)),
                 Date = q.DokDatum,
                 DocNumber = q.DokNummer,
                 PaymentType = CommonHelper.GetLanguageDescription(language, q.MitarbSpesenZahlungsmittel.Bezeichnung1, q.MitarbSpesenZahlungsmittel.Bezeichnung2, q.MitarbSpesenZahlungsmittel.Bezeichnung3),
